@@ -1,0 +1,62 @@
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SAP.JalbeVio.DIAPI.DataObject
+{
+   /// <summary>
+   /// Key record that carries the same three fields as EmployeePosition, Description included.
+   /// </summary>
+   public class EmployeePositionParams : DIData
+   {
+	
+  	
+  	private long PositionIDField;	
+  	
+  	private string NameField;	
+  	
+  	private string DescriptionField;	
+  	
+
+		public long PositionID
+		{
+			 get
+			 {
+			 	return PositionIDField;
+			 }
+			 set
+			 {
+			 	RegisterChangedField("PositionID");
+			 	PositionIDField= value;
+			 }
+		}
+	
+	
+		public string Name
+		{
+			 get
+			 {
+			 	return NameField;
+			 }
+			 set
+			 {
+			 	RegisterChangedField("Name");
+			 	NameField= value;
+			 }
+		}
+	
+	
+		public string Description
+		{
+			 get
+			 {
+			 	return DescriptionField;
+			 }
+			 set
+			 {
+			 	RegisterChangedField("Description");
+			 	DescriptionField= value;
+			 }
+		}
+	
+   }
+}

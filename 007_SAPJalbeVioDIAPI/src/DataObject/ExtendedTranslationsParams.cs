@@ -1,0 +1,15 @@
+namespace SAP.JalbeVio.DIAPI.DataObject
+{
+    using System.Xml.Serialization;
+    using Serialization = SAP.JalbeVio.DIAPI.DataObject;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// A serializable list of translation parameter objects, with its XML root name fixed here.
+    /// </summary>
+    [System.Xml.Serialization.XmlRootAttribute(ElementName = "ExtendedTranslationsParams")]
+    public class ExtendedTranslationsParams : List<ExtendedTranslationParams>
+    {
+    }
+
+}

@@ -1,0 +1,16 @@
+namespace SAP.JalbeVio.DIAPI.DataObject
+{
+    using System.Xml.Serialization;
+    using Serialization = SAP.JalbeVio.DIAPI.DataObject;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// A serializable list of cost layers, with its XML root name fixed here.
+    /// </summary>
+    [System.Xml.Serialization.XmlRootAttribute(ElementName = "FIFOLayers")]
+    public class FIFOLayers : List<FIFOLayer>
+    {
+    }
+
+    
+}

@@ -1,0 +1,13 @@
+namespace SAP.JalbeVio.DIAPI.DataObject
+{
+    using System.Xml.Serialization;
+
+
+    /// <summary>
+    /// The XmlRoot name gives the list its element name when it is the top-level serialized object.
+    /// </summary>
+    [XmlRoot(ElementName = "ReconciliationJournalEntryLines")]
+    public class ReconciliationJournalEntryLines : System.Collections.Generic.List<ReconciliationJournalEntryLine>
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SAP.JalbeVio.DIAPI.DataObject
+{
+	/// <summary>
+	/// Root element name used when the whole collection is serialized.
+	/// </summary>
+	[XmlRoot(ElementName = "ReportLayoutsParams")]
+	public class ReportLayoutsParams : List<ReportLayoutParams>
+	{
+	}
+}

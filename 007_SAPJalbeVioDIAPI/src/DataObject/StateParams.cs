@@ -1,0 +1,61 @@
+using System.Xml.Serialization;
+using SAP.JalbeVio.DIAPI.DataObject.Search;
+
+namespace SAP.JalbeVio.DIAPI.DataObject
+{    public class StateParams : DIData
+    {         
+        #region Filed Details
+
+        /// <summary>
+        /// Same fields as State; each setter records its field name as changed.
+        /// </summary>
+        private string CodeField;
+        
+        private string CountryField;
+        
+        private string NameField;
+        #endregion
+        
+        #region Properties
+
+        public string Code
+        {
+			get 
+			{
+				return this.CodeField;
+			}
+			set 
+			{
+                this.RegisterChangedField("Code");
+				this.CodeField = value;
+			}
+        }
+        
+        public string Country
+        {
+			get 
+			{
+				return this.CountryField;
+			}
+			set 
+			{
+                this.RegisterChangedField("Country");
+				this.CountryField = value;
+			}
+        }
+        
+        public string Name
+        {
+			get 
+			{
+				return this.NameField;
+			}
+			set 
+			{
+                this.RegisterChangedField("Name");
+				this.NameField = value;
+			}
+        }
+        #endregion
+    }
+}

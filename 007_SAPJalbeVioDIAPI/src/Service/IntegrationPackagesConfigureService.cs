@@ -1,0 +1,40 @@
+using System.Xml.Serialization;
+using System.Windows.Markup;
+
+using SAP.JalbeVio.DIAPI.DataObject;
+using SAP.JalbeVio.DIAPI.Client.CommunicationsManager.ChannelManager;
+using SAP.JalbeVio.DIAPI.Client.CommunicationsManager.Utility;
+using SAP.JalbeVio.DIAPI.Client.CommunicationsManager.Networking;
+using SAP.JalbeVio.DIAPI.Client.CommunicationsManager.AuthenticationManager;
+namespace SAP.JalbeVio.DIAPI.Service
+{
+    /// <summary>
+    /// Configuration wrapper without add or delete; only get, update and list.
+    /// </summary>
+    public class IntegrationPackagesConfigureService : DIService
+    {
+        public static int SERVICE_CODE = 1470000264;
+
+        [Command(200)]
+        public IntegrationPackageConfigure Get(IntegrationPackageParams IntegrationPackageParams)
+        {
+            IntegrationPackageConfigure ret = InvokeDiService<IntegrationPackageConfigure>("IntegrationPackagesConfigureService", "Get", 200, IntegrationPackageParams);
+            return ret;
+        }
+
+        [Command(202)]
+        public void Update(IntegrationPackageConfigure IntegrationPackageConfigure)
+        {
+            object ret = InvokeDiService<object>("IntegrationPackagesConfigureService", "Update", 202, IntegrationPackageConfigure);
+            return;
+        }
+
+        [Command(206)]
+        public IntegrationPackagesParams GetList()
+        {
+            // The list returns IntegrationPackagesParams, not the configure objects themselves.
+            IntegrationPackagesParams ret = InvokeDiService<IntegrationPackagesParams>("IntegrationPackagesConfigureService", "GetList", 206);
+            return ret;
+        }
+    }
+}

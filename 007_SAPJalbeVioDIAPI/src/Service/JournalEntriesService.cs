@@ -1,0 +1,44 @@
+using SAP.JalbeVio.Foundation;
+using SAP.JalbeVio.DIAPI.BasicType;
+using SAP.JalbeVio.DIAPI.DataObject;
+
+namespace SAP.JalbeVio.DIAPI.Service
+{
+	/// <summary>
+	/// Journal entries have add, get, update and cancel only; there is no remove or close command.
+	/// </summary>
+	public class JournalEntriesService : DIService
+	{ 
+		public static int SERVICE_CODE = 30;
+
+		[Command(201)]
+		public JournalEntryParams Add(JournalEntry JournalEntry)
+		{
+		JournalEntryParams JournalEntryParams = InvokeDiService<JournalEntryParams>("JournalEntriesService", "Add", 201, new object[] { JournalEntry });
+		return JournalEntryParams;
+		}
+
+		[Command(200)]
+		public JournalEntry GetByParams(JournalEntryParams JournalEntryParams)
+		{
+		JournalEntry JournalEntry = InvokeDiService<JournalEntry>("JournalEntriesService", "GetByParams", 200, new object[] { JournalEntryParams });
+		return JournalEntry;
+		}
+
+		[Command(202)]
+		public void Update(JournalEntry JournalEntry)
+		{
+		object result = InvokeDiService<object>("JournalEntriesService", "Update", 202, new object[] { JournalEntry });
+		}
+
+		/// <summary>
+		/// Cancel takes the params object, not the full JournalEntry, so only its identifying
+		/// fields reach the invoker.
+		/// </summary>
+		[Command(205)]
+		public void Cancel(JournalEntryParams JournalEntryParams)
+		{
+		object result = InvokeDiService<object>("JournalEntriesService", "Cancel", 205, new object[] { JournalEntryParams });
+		}
+	}
+}

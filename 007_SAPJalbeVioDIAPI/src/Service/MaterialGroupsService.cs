@@ -1,0 +1,51 @@
+using SAP.JalbeVio.Foundation;
+using SAP.JalbeVio.DIAPI.BasicType;
+using SAP.JalbeVio.DIAPI.DataObject;
+
+namespace SAP.JalbeVio.DIAPI.Service
+{
+	/// <summary>
+	/// The method names carry a MaterialGroup suffix and are sent as written, with the same 200 to
+	/// 206 numbering as the other services.
+	/// </summary>
+	public class MaterialGroupsService : DIService
+	{ 
+		public static int SERVICE_CODE = 256;
+
+		[Command(201)]
+		public MaterialGroupParams AddMaterialGroup(MaterialGroup MaterialGroup)
+		{
+		MaterialGroupParams AddMaterialGroupResult = InvokeDiService<MaterialGroupParams>("MaterialGroupsService", "AddMaterialGroup", 201, new object[] { MaterialGroup });
+		return AddMaterialGroupResult;
+		}
+
+		[Command(202)]
+		public void UpdateMaterialGroup(MaterialGroup MaterialGroup)
+		{
+		object result = InvokeDiService<object>("MaterialGroupsService", "UpdateMaterialGroup", 202, new object[] { MaterialGroup });
+		}
+
+		[Command(203)]
+		public void DeleteMaterialGroup(MaterialGroupParams MaterialGroupParams)
+		{
+		object result = InvokeDiService<object>("MaterialGroupsService", "DeleteMaterialGroup", 203, new object[] { MaterialGroupParams });
+		}
+
+		[Command(200)]
+		public MaterialGroup GetMaterialGroup(MaterialGroupParams MaterialGroupParams)
+		{
+		MaterialGroup GetMaterialGroupResult = InvokeDiService<MaterialGroup>("MaterialGroupsService", "GetMaterialGroup", 200, new object[] { MaterialGroupParams });
+		return GetMaterialGroupResult;
+		}
+
+		/// <summary>
+		/// Listing takes no arguments and returns the plural MaterialGroupsParams type.
+		/// </summary>
+		[Command(206)]
+		public MaterialGroupsParams GetMaterialGroupList()
+		{
+		MaterialGroupsParams GetMaterialGroupListResult = InvokeDiService<MaterialGroupsParams>("MaterialGroupsService", "GetMaterialGroupList", 206, new object[] {  });
+		return GetMaterialGroupListResult;
+		}
+	}
+}

@@ -1,0 +1,34 @@
+namespace SAP.JalbeVio.DIAPI.Service
+{
+	using SAP.JalbeVio.DIAPI.DataObject;
+
+	/// <summary>
+	/// DI Service for <see cref="ServiceTaxPosting"/>
+	/// </summary>
+	public class ServiceTaxPostingService : DIService
+	{
+		/// <summary>
+		/// Service code of DI layer
+		/// </summary>
+		public static int SERVICE_CODE = 1520000001;
+		
+		[Command(208)]
+		public void PostServiceTax(ServiceTaxPostingParams ServiceTaxPostingParams)
+		{
+            object localObject;
+            // Command 208 posts tax for the given params and returns nothing, so the caller cannot
+            // read a result here.
+            localObject = (object)this.InvokeDiService<object>("ServiceTaxPostingService","PostServiceTax", 208, ServiceTaxPostingParams );
+		}
+		
+        /// <returns>Returns the taxable list</returns>
+		[Command(209)]
+		public ServiceTaxPostingParamsCollection GetTaxableDeliveries()
+		{
+            ServiceTaxPostingParamsCollection RetVal;
+            // Takes no filter; the DI layer decides which deliveries are listed as taxable.
+            RetVal = (ServiceTaxPostingParamsCollection)this.InvokeDiService<ServiceTaxPostingParamsCollection>("ServiceTaxPostingService","GetTaxableDeliveries", 209 );
+            return RetVal;
+		}
+	}
+}

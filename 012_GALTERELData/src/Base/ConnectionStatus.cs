@@ -1,0 +1,17 @@
+namespace GALTEREL.Data.Base
+{
+    /// <summary>
+    /// company connection status to SAP
+    /// </summary>
+    public enum ConnectionStatus
+    {
+        /// <summary>
+        /// connected
+        /// </summary>
+        Connect = 0,
+        /// <summary>
+        /// disconected
+        /// </summary>
+        DisConnect = 1,
+    }
+}

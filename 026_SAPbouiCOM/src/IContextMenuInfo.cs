@@ -1,0 +1,17 @@
+namespace SAPbouiCOM
+{
+    using System.Runtime.InteropServices;
+
+
+    [ComImportAttribute()]
+    [GuidAttribute("04C7574C-054C-494A-B1C4-892F92A6633E")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IContextMenuInfo
+    {
+        /// <summary>
+        /// menuId travels as a VARIANT, so the caller's value type is passed through unchanged.
+        /// </summary>
+        [DispId(11)]
+        void RemoveFromContent([In, MarshalAs(UnmanagedType.Struct)] object menuId);
+    }
+}

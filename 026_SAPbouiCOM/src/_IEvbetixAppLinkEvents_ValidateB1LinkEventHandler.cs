@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace SAPbouiCOM
+{
+    /// <summary>
+    /// A C# representation of a function type that will handle the ValidateB1Link event.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _IEvbetixAppLinkEvents_ValidateB1LinkEventHandler();
+}

@@ -1,0 +1,8 @@
+namespace SAPbouiCOM {
+    /// <summary>
+    /// Delegate for a grid choose-from-list event before it takes effect. BubbleEvent must be
+    /// assigned, and false can cancel the pick.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IGridEvents_ChooseFromListBeforeEventHandler([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object evbetixObject, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] EVBETIXItemEventArg pVal, out bool BubbleEvent);
+}

@@ -1,0 +1,8 @@
+namespace SAPbouiCOM {
+    /// <summary>
+    /// Delegate for a grid key press before it takes effect. BubbleEvent must be assigned, and
+    /// false can discard the key.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IGridEvents_KeyDownBeforeEventHandler([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object evbetixObject, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] EVBETIXItemEventArg pVal, out bool BubbleEvent);
+}

@@ -1,0 +1,8 @@
+namespace SAPbouiCOM {
+    /// <summary>
+    /// Delegate for a grid link press before it takes effect. BubbleEvent must be assigned, and
+    /// false can cancel following the link.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IGridEvents_LinkPressedBeforeEventHandler([global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object evbetixObject, [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] EVBETIXItemEventArg pVal, out bool BubbleEvent);
+}

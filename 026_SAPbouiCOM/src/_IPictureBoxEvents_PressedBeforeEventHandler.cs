@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+
+namespace SAPbouiCOM
+{
+    /// <summary>
+    /// A C# representation of a function type that will handle the PressedBefore event.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _IPictureBoxEvents_PressedBeforeEventHandler(
+        [In, MarshalAs(UnmanagedType.IDispatch)] object evbetixObject,
+        [In, MarshalAs(UnmanagedType.Interface)] SAPbouiCOM.EVBETIXItemEventArg pVal,
+        out bool BubbleEvent);
+}

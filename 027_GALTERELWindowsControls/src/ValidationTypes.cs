@@ -1,0 +1,23 @@
+using System;
+
+namespace GALTEREL.Windows.Controls
+{
+    /// <summary>
+    /// Enum for data validation
+    /// </summary>
+    public enum ValidationTypes
+    {
+        /// <summary>
+        /// Int type data validation
+        /// </summary>
+        Int,
+        /// <summary>
+        /// Double type data validation
+        /// </summary>
+        Double ,
+        /// <summary>
+        /// Validation for all type
+        /// </summary>
+        All
+    }
+}

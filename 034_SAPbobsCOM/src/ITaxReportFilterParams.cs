@@ -1,0 +1,54 @@
+#pragma warning disable 1591
+
+namespace SAPbobsCOM
+{
+	
+	/// <summary>
+	/// One set of filter parameters, exchanged as XML. The DispIds 1 to 5 must match the type
+	/// library.
+	/// </summary>
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+	[global::System.Runtime.InteropServices.GuidAttribute("A5CDC033-47D7-4019-801A-8443F14D52D0")]
+	[global::System.Runtime.InteropServices.ComImportAttribute()]
+	public interface ITaxReportFilterParams
+	{
+		
+		/// <summary>
+		/// Writes these parameters' XML to the named file.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[global::System.Runtime.InteropServices.DispIdAttribute(1)]
+		void ToXMLFile([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.In()] string bstrFileName);
+		
+		/// <summary>
+		/// Returns these parameters as XML in a BSTR.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[global::System.Runtime.InteropServices.DispIdAttribute(2)]
+		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+		string ToXMLString();
+		
+		/// <summary>
+		/// Returns the schema that FromXML input should conform to.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[global::System.Runtime.InteropServices.DispIdAttribute(3)]
+		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+		string GetXMLSchema();
+		
+		/// <summary>
+		/// Loads the parameters from the XML in the named file.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[global::System.Runtime.InteropServices.DispIdAttribute(4)]
+		void FromXMLFile([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.In()] string bstrFileName);
+		
+		/// <summary>
+		/// Loads the parameters from an XML string.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[global::System.Runtime.InteropServices.DispIdAttribute(5)]
+		void FromXMLString([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] [global::System.Runtime.InteropServices.In()] string bstrXML);
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,8 @@
+public class GetAgentVersionOperation : SynchronousUpdateOperation
+{
+    protected override void Do()
+    {
+        Result = 0;
+        Description = "1.0";
+    }
+}

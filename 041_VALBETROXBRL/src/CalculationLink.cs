@@ -1,0 +1,14 @@
+using System;
+using System.Xml.Linq;
+
+namespace VALBETRO.XBRL {
+    public class CalculationLink : XLinkExtendedType {
+        public CalculationLink(XbrlTaxonomyManager mgr)  : base(mgr) {
+        }
+
+        public override void FromXml(XbrlTaxonomyManager mgr, XElement p_xml, Uri p_containerUri, object p_container) {
+            
+            base.FromXml(mgr, p_xml, p_containerUri, p_container);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Web.Script.Serialization;
+using System.Data.Common;
+using Newtonsoft.Json;
+using System.Xml.Serialization;
+
+namespace SAP.JalbeVio.Cockpit.Models {
+    /// <summary>
+    /// Carries only a name; internal, so visible only inside this assembly.
+    /// </summary>
+    internal class Workbench {
+        public string Name { get; set; }
+    }
+}
