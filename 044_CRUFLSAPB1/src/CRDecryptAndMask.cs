@@ -62,6 +62,11 @@ namespace CRUFL_SAP_B1
                 return GetError(errorid);
             }
 
+            return Mask(result, fieldType);
+        }
+
+        internal static string Mask(string result, int fieldType)
+        {
             string masked = null;
 
             switch (fieldType)
