@@ -163,6 +163,43 @@ namespace AlteNix.ODataWrapper
             return m_ObjectContext;
         }
 
+        /// <summary>
+        /// Sets one setting of the context, such as the service address, before init.
+        /// </summary>
+        public unsafe void setEnv(RefEnvKey key, System.String value)
+        {
+            Module1.ContextSetEnv(m_ObjectContext, (int)key, value);
+        }
+
+        /// <summary>
+        /// Connects the context to the service named by ServiceUrl; false when that address is
+        /// missing or not an http address.
+        /// </summary>
+        public unsafe bool init()
+        {
+            return Module1.ContextInit(m_ObjectContext);
+        }
+
+        /// <summary>
+        /// Starts a call of the service's function import; parameters follow with withParameter.
+        /// </summary>
+        public unsafe ODataMethod call(System.String name)
+        {
+            ODataMethod method = new ODataMethod();
+            Module1.ContextCall(m_ObjectContext, name, method.getCurrentMethod());
+            return method;
+        }
+
+        /// <summary>
+        /// A new, empty object of the service's type of that name.
+        /// </summary>
+        public unsafe ODataObj newObjectForName(System.String typeName)
+        {
+            ODataObj obj = new ODataObj();
+            Module1.ContextNewObject(m_ObjectContext, typeName, obj.getCurrentObj());
+            return obj;
+        }
+
         protected virtual unsafe void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool finalize)
         {
             OData.ObjectContext* context;
@@ -213,6 +250,11 @@ namespace AlteNix.ODataWrapper
             this.stacktrace = stacktrace;
             this.code = code;
             this.httpStatus = status;
+        }
+
+        internal static ODataException From(OData.ServiceException e)
+        {
+            return new ODataException(e.Message, e.StackTrace, e.Code, e.HttpStatus);
         }
     }
 
@@ -316,6 +358,71 @@ namespace AlteNix.ODataWrapper
             return m_ODataObject;
         }
 
+        public unsafe void setProperty(System.String name, System.String value)
+        {
+            Module1.ObjectSetProperty(m_ODataObject, name, value);
+        }
+
+        public unsafe void setProperty(System.String name, int value)
+        {
+            Module1.ObjectSetProperty(m_ODataObject, name, value);
+        }
+
+        public unsafe void setProperty(System.String name, bool value)
+        {
+            Module1.ObjectSetProperty(m_ODataObject, name, value);
+        }
+
+        /// <summary>
+        /// The property's value as a new object; a missing property throws ODataException.
+        /// </summary>
+        public unsafe ODataObj getProperty(System.String name)
+        {
+            ODataObj value = new ODataObj();
+            try
+            {
+                Module1.ObjectGetProperty(m_ODataObject, name, value.getCurrentObj());
+            }
+            catch (OData.ServiceException e)
+            {
+                throw ODataException.From(e);
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// The number of entries of a collection; 0 for any other value.
+        /// </summary>
+        public unsafe uint size()
+        {
+            return Module1.ObjectSize(m_ODataObject);
+        }
+
+        public unsafe ODataObj get(uint index)
+        {
+            ODataObj entry = new ODataObj();
+            Module1.ObjectGet(m_ODataObject, index, entry.getCurrentObj());
+            return entry;
+        }
+
+        public unsafe int toInt()
+        {
+            return System.Convert.ToInt32(Module1.ObjectValue(m_ODataObject));
+        }
+
+        public unsafe bool toBoolen()
+        {
+            return System.Convert.ToBoolean(Module1.ObjectValue(m_ODataObject));
+        }
+
+        /// <summary>
+        /// The value as text; an empty value gives "".
+        /// </summary>
+        public unsafe System.String toString()
+        {
+            return System.Convert.ToString(Module1.ObjectValue(m_ODataObject));
+        }
+
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool finalize)
         {
             if (finalize)
@@ -376,6 +483,52 @@ namespace AlteNix.ODataWrapper
             }
 
             m_oMethod = method;
+        }
+
+        public unsafe OData.OMethod* getCurrentMethod()
+        {
+            return m_oMethod;
+        }
+
+        public unsafe ODataMethod withParameter(System.String name, System.String value)
+        {
+            Module1.MethodParameter(m_oMethod, name, value);
+            return this;
+        }
+
+        public unsafe ODataMethod withParameter(System.String name, int value)
+        {
+            Module1.MethodParameter(m_oMethod, name, value);
+            return this;
+        }
+
+        public unsafe ODataMethod withParameter(System.String name, bool value)
+        {
+            Module1.MethodParameter(m_oMethod, name, value);
+            return this;
+        }
+
+        public unsafe ODataMethod withParameter(System.String name, ODataObj value)
+        {
+            Module1.MethodParameter(m_oMethod, name, value.getCurrentObj());
+            return this;
+        }
+
+        /// <summary>
+        /// Sends the call; an error answer of the service throws ODataException with its code.
+        /// </summary>
+        public unsafe ODataObj execute()
+        {
+            ODataObj result = new ODataObj();
+            try
+            {
+                Module1.MethodExecute(m_oMethod, result.getCurrentObj());
+            }
+            catch (OData.ServiceException e)
+            {
+                throw ODataException.From(e);
+            }
+            return result;
         }
 
         private unsafe void ReleaseMethod()
@@ -594,6 +747,8 @@ namespace AlteNix.ODataWrapper
         IgnoreSecurityWarning = 3,
         MaxServiceVersion = 2,
         ServiceVersion = 1,
-        ServiceUrl = 0
+        ServiceUrl = 0,
+        REF_ODATA_SERVER = ServiceUrl,
+        REF_ODATA_VERSION = ServiceVersion
     }
 }

@@ -22,6 +22,58 @@ namespace AlteNix.Javascript
 		[ThreadStatic]
 		internal static JavascriptContext currentContext;
 
+		public unsafe JavascriptContext()
+		{
+			externals = NativeMethods.NewExternalList();
+			context = NativeMethods.NewContext(global_isolate);
+		}
+
+		/// <summary>
+		/// Runs the script inside this context and returns its last value; a script error is thrown
+		/// as a JavascriptException with its line.
+		/// </summary>
+		public object Run(string script)
+		{
+			lock (mLock) {
+				Enter();
+				try {
+					return NativeMethods.Run(script, "script");
+				}
+				catch (ScriptError e) {
+					throw new JavascriptException(e.Message, e.Script, e.Line);
+				}
+				finally {
+					Exit();
+				}
+			}
+		}
+
+		/// <summary>
+		/// Gives the object or value to the scripts as the global of that name.
+		/// </summary>
+		public unsafe void SetParameter(string name, object value)
+		{
+			NativeMethods.SetParameter(context, externals, name, value);
+		}
+
+		/// <summary>
+		/// Binds the global "application" to the client's application object and the event manager
+		/// that scripts register their handlers with.
+		/// </summary>
+		public unsafe void SetupApplicationObject(object application, object eventManager)
+		{
+			if (app != null) {
+				NativeMethods.DisposeBindingCache(app);
+				NativeMethods.Delete(app);
+			}
+			app = NativeMethods.BindApplication(context, application, eventManager);
+		}
+
+		public static void EnableDebug(bool enable)
+		{
+			NativeMethods.EnableDebug(enable);
+		}
+
 		public static void SetBOComTypes(Dictionary<string, List<Type>> typeDict)
 		{
 			ScriptDataConvert.setBOComTypes(typeDict);

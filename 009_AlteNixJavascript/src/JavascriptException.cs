@@ -7,6 +7,12 @@ namespace AlteNix.Javascript
 		private string mSource;
 		private int mLine;
 
+		public JavascriptException(string message, string source, int line) : base(message)
+		{
+			mSource = source;
+			mLine = line;
+		}
+
 		/// <summary>
 		/// Reports mSource instead of the base exception's source.
 		/// </summary>
