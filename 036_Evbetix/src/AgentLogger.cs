@@ -3,6 +3,7 @@ using System.Linq;
 using System.IO;
 
 using System.Diagnostics;
+using SAP.JalbeVio.Upgrade;
 
 /// <summary>
 /// Appends to files of up to 5 MiB (5,242,880 bytes). Before each new file it deletes the oldest

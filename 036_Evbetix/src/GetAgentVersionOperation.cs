@@ -1,3 +1,5 @@
+using SAP.JalbeVio.Upgrade;
+
 public class GetAgentVersionOperation : SynchronousUpdateOperation
 {
     protected override void Do()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SAP.JalbeVio.Upgrade;
 
 public class InstallAddonOperation : AsynchronousUpdateOperation
 {

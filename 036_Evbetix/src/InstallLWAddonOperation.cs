@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Ionic.Zip;
+using SAP.JalbeVio.Upgrade;
 
 public class InstallLWAddonOperation : SynchronousUpdateOperation
 {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using Evbetix.ClientAgent;
+using SAP.JalbeVio.Upgrade;
 
 public class RegisterLWAddonComponentsOperation : SynchronousUpdateOperation
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using System.IO;
+using SAP.JalbeVio.Upgrade;
 
 public class UnInstallLWAddonOperation : SynchronousUpdateOperation
 {

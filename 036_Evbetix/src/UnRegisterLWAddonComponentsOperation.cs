@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using Evbetix.ClientAgent;
+using SAP.JalbeVio.Upgrade;
 
 public class UnRegisterLWAddonComponentsOperation : SynchronousUpdateOperation
 {
@@ -54,7 +55,7 @@ public class UnRegisterLWAddonComponentsOperation : SynchronousUpdateOperation
 
             foreach (String path in strPaths)
             {
-                LightweightUninstaller.UnregisterCom(strWrkFolder + path, x64);
+                LightweightUninstaller.UnregisterCom(Path.Combine(strWrkFolder, path), x64);
             }
         }
         catch (Exception e)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Microsoft.Win32;
+using SAP.JalbeVio.Upgrade;
 
 public class WriteB1ConfigFileOperation : SynchronousUpdateOperation
 {

@@ -7,6 +7,7 @@ using Ionic.Zip;
 using Tool;
 using Tool.Model;
 using Tool.Parser;
+using SAP.JalbeVio.Upgrade;
 
 namespace Evbetix.ClientAgent
 {

@@ -9,6 +9,7 @@ using Evbetix.ClientAgent.Model;
 using Evbetix.Models;
 using Evbetix.ClientAgent.Service;
 using ODataClient;
+using SAP.JalbeVio.Upgrade;
 
 namespace Evbetix.ClientAgent
 {

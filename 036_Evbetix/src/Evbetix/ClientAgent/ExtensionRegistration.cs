@@ -2,6 +2,7 @@ using Evbetix.ClientAgent.Model;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
+using SAP.JalbeVio.Upgrade;
 
 namespace Evbetix.ClientAgent
 {

@@ -6,14 +6,15 @@ namespace Evbetix.ClientAgent
     /// Parse maps numbers to members explicitly, so reordering the members does not change how
     /// stored numbers are read.
     /// </summary>
-    enum ExtensionType
+    public enum ExtensionType
     {
         TraditionalAddOn,
         LightweightAddOn,
         MultipleVersionAddOn,
         XApp,
         LightweightAddOnXApp,
-        EVBETIXScript
+        EVBETIXScript,
+        Solution
     }
 
     /// <summary>

@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Xml;
 using Tool.Model;
+using FileInfo = Tool.Model.FileInfo;
 
 namespace Tool.Parser
 {

@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Xml;
 using Tool.Model;
+using FileInfo = Tool.Model.FileInfo;
 
 namespace Tool.Parser
 {
@@ -90,11 +91,11 @@ namespace Tool.Parser
                     x64AddonExecutable,
                     x64AddonExecutableSignature,
                     x64AddonExecutableDir,
-                    installer,
-                    installerSignature,
                     installerParameters,
                     installerParamsFile,
                     installerParamsFileSignature,
+                    installer,
+                    installerSignature,
                     upgrader,
                     upgraderSignature,
                     upgraderParameters,

@@ -761,7 +761,7 @@ namespace SAP.JalbeVio.Upgrade
             }
         }
 
-        private bool Run(string procName, string procParams)
+        internal static bool Run(string procName, string procParams)
         {
             logger.Debug(String.Format("B1Client::Run(procName = {0}, procParams = {1}).", procName, procParams));
 
