@@ -1,4 +1,3 @@
-using BELLERIA.Runtime.Data;
 
 namespace BELLERIA.Runtime.Formula
 {

@@ -1,4 +1,3 @@
-using BELLERIA.Runtime.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -137,6 +137,16 @@ namespace BELLERIA.Runtime.Formula
             strExsltTargetNs = strNamespace;
         }
 
+        public FunctionSignature(String strName, XPathResultType rt, FunctionType ft)
+            : this(strName, rt, ft, String.Empty)
+        {
+        }
+
+        public FunctionSignature(String strName, String strOutputName, XPathResultType rt, FunctionType ft)
+            : this(strName, strOutputName, rt, ft, String.Empty)
+        {
+        }
+
         /// <summary>
         /// The output name lets a hyphenated rule name map to a different identifier, e.g.
         /// "equal-or-greater" to "equalOrGreater".
