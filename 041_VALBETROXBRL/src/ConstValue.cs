@@ -1,7 +1,6 @@
 namespace VALBETRO.XBRL
 {
     using System.Xml.Linq;
-    using VALBETRO.Log;
 
     /// <summary>
     /// Shared names for reading and writing the report documents. Each namespace has a URI string,
@@ -21,6 +20,7 @@ namespace VALBETRO.XBRL
 
         public const string NM_XBRL_Linkbase_Name = "http://www.xbrl.org/2003/linkbase";
         public static readonly XNamespace NM_XBRL_Linkbase = NM_XBRL_Linkbase_Name;
+        public const string NM_NS_Linkbase = NM_XBRL_Linkbase_Name;
         public const string NM_XBRL_Linkbase_Prefix = "link";
 
         public const string NM_W3_XLink_Name = "http://www.w3.org/1999/xlink";

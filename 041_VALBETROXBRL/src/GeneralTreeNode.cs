@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VALBETRO.Log;
 
 namespace VALBETRO.XBRL
 {

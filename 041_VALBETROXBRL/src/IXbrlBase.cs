@@ -13,5 +13,10 @@ namespace VALBETRO.XBRL{
            get;
         }
 
+        /// <summary>
+        /// Connects the object to the documents it references, once it is stored in the
+        /// repository.
+        /// </summary>
+        void ResolveLinks();
     }
 }

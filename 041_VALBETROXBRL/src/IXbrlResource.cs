@@ -7,7 +7,7 @@ namespace VALBETRO.XBRL
     /// <summary>
     /// The common interface of any XBRL resource tree objects
     /// </summary>
-    public interface IXbrlResource:IUri
+    public interface IXbrlResource:IUri, IXbrlBase
     {
         /// <summary>
         /// the BaseUri when resolving any relative references

@@ -30,6 +30,11 @@ namespace VALBETRO.XBRL
 
         public String Id { get; set; }
 
+        public XbrlTaxonomyManager Manager
+        {
+            get { return m_mgr; }
+        }
+
         public List<String> DocumentationList
         {
             get

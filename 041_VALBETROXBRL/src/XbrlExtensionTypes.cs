@@ -24,6 +24,11 @@ namespace VALBETRO.XBRL
         /// The identifier for this xbrl instance
         /// </summary>
         public string Id { get; set; }
+
+        public XbrlTaxonomyManager Manager
+        {
+            get { return m_mgr; }
+        }
         /// <summary>
         /// A list of xml namespace attributes
         /// </summary>

@@ -286,5 +286,12 @@ namespace VALBETRO.XBRL
         {
             get { return this.m_mgr; }
         }
+
+        /// <summary>
+        /// The parser holds no links.
+        /// </summary>
+        void IXbrlBase.ResolveLinks()
+        {
+        }
     }
 }

@@ -447,6 +447,11 @@ namespace VALBETRO.XBRL
             get { return m_mgr; }
             set { this.m_mgr = value; }
         }
+
+        public XbrlTaxonomyManager Manager
+        {
+            get { return m_mgr; }
+        }
     }
     /// <summary>
     /// Indicates either standard xbrl item type object

@@ -110,6 +110,12 @@ namespace VALBETRO.XBRL {
         }
 
         /// <summary>
+        /// The documents resolve their own links when the repository stores them.
+        /// </summary>
+        void IXbrlBase.ResolveLinks() {
+        }
+
+        /// <summary>
         /// The repository and parser are bound to this instance. Reset(false) leaves every derived
         /// collection empty until BuildRelations runs.
         /// </summary>
