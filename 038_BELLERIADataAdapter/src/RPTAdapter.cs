@@ -7,6 +7,7 @@ using System.Xml;
 using System.Xml.XPath;
 using BELLERIA.Data.Adapter.CrystalReport2008;
 using System.Collections;
+using FieldValueType = BELLERIA.Data.Adapter.CrystalReport2008.FieldValueType;
 
 namespace BELLERIA.Data.Adapter
 {
@@ -649,7 +650,7 @@ namespace BELLERIA.Data.Adapter
                         // parameters are skipped.
                         if (pd.ReportName == rdoc.Name)
                         {
-                            ReportParameter p = new ReportParameter(pd.Name, pd.PromptText, pd.DiscreteOrRangeKind, pd.ParameterValueKind, pd.EnableAllowEditingDefaultValue, pd.DefaultValues);
+                            ReportParameter p = new ReportParameter(pd.Name, pd.PromptText, (ReportParameter.RPInputType)pd.DiscreteOrRangeKind, (ReportParameter.RPValueType)pd.ParameterValueKind, pd.EnableAllowEditingDefaultValue, pd.DefaultValues);
                             RPList.Add(p);
                         }
                     }

@@ -59,7 +59,7 @@ namespace BELLERIA.Data.Adapter.CrystalReport2008
         MSSQL2008,
         MSSQL2012,
         MSSQL2014,
-        HANADB,
+        HANA,
         MSSQL2016,
         MaxType,
     }

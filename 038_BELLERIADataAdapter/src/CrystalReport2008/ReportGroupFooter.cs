@@ -1,0 +1,10 @@
+namespace BELLERIA.Data.Adapter.CrystalReport2008
+{
+    class ReportGroupFooter : ReportNode
+    {
+        public ReportGroupFooter()
+        {
+            _type = ReportNodeType.GroupFooter;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace BELLERIA.Data.Adapter.CrystalReport2008
+{
+    class ReportGroupHeader : ReportNode
+    {
+        public ReportGroupHeader()
+        {
+            _type = ReportNodeType.GroupHeader;
+        }
+    }
+}
