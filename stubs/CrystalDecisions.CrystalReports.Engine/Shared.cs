@@ -198,26 +198,23 @@ namespace CrystalDecisions.Shared
         public override bool IsRange { get { return true; } }
     }
 
-    public class ParameterValues : IEnumerable
+    /// <summary>An ArrayList of parameter values, as callers cast it to one.</summary>
+    public class ParameterValues : ArrayList
     {
-        readonly List<ParameterValue> values = new List<ParameterValue>();
         bool noValue;
 
-        public int Count { get { return values.Count; } }
-        public ParameterValue this[int index] { get { return values[index]; } }
+        public new ParameterValue this[int index] { get { return (ParameterValue)base[index]; } }
 
         /// <summary>Set means "no value" was chosen for an optional prompt; adding a value clears it.</summary>
         public bool IsNoValue
         {
-            get { return noValue && values.Count == 0; }
-            set { noValue = value; if (value) values.Clear(); }
+            get { return noValue && Count == 0; }
+            set { noValue = value; if (value) base.Clear(); }
         }
 
-        public void Add(ParameterValue value) { values.Add(value); noValue = false; }
+        public void Add(ParameterValue value) { base.Add(value); noValue = false; }
         public void AddValue(object value) { Add(new ParameterDiscreteValue { Value = value }); }
-        public void AddRange(object start, object end) { Add(new ParameterRangeValue { StartValue = start, EndValue = end }); }
-        public void Clear() { values.Clear(); noValue = false; }
-        public IEnumerator GetEnumerator() { return values.GetEnumerator(); }
+        public override void Clear() { base.Clear(); noValue = false; }
     }
 
     public class ExportDestinationOptions { }

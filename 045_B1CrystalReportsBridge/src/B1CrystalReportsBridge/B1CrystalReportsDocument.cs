@@ -21,6 +21,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportAppServer.ClientDoc;
 using CrystalDecisions.ReportAppServer.Controllers;
 using CrystalDecisions.ReportAppServer.ReportDefModel;
+using ReportDocument = CrystalDecisions.CrystalReports.Engine.ReportDocument;
 #endregion
 #region JalbeVio
 using B1CrystalReportsBridge.PLD;
@@ -450,6 +451,46 @@ namespace B1CrystalReportsBridge
                 Logger.LogInfo("-B1CrystalReportsDocument::SaveAs()");
             }
         }
+        /// <summary>
+        /// Translates the loaded report's title, parameter prompts, literal formulas and texts,
+        /// subreports included, and saves the translated report to fileName when one is given.
+        /// transStrs holds the translations keyed as CRHelper.BuildTK builds them, in the Params
+        /// XML form: &lt;Params&gt;&lt;Param Name="key"&gt;&lt;Value&gt;text&lt;/Value&gt;&lt;/Param&gt;&lt;/Params&gt;.
+        /// </summary>
+        public void Translate(string fileName, long lang, string key, string transStrs)
+        {
+            Logger.LogInfo("+B1CrystalReportsDocument::Translate()");
+            try
+            {
+                Dictionary<string, string> translations = new Dictionary<string, string>();
+                if (!string.IsNullOrEmpty(transStrs))
+                {
+                    System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(Params));
+                    using (System.IO.StringReader reader = new System.IO.StringReader(transStrs))
+                    {
+                        Params entries = (Params)serializer.Deserialize(reader);
+                        foreach (Param entry in entries.Param ?? new Param[0])
+                        {
+                            if (entry.Value != null && entry.Value.Length > 0)
+                            {
+                                translations[entry.Name] = entry.Value[0];
+                            }
+                        }
+                    }
+                }
+
+                new B1CrystalReportsLanguageTranslation.Replacor.ReportReplacor(rptDocument.ReportClientDocument, lang, key, translations).Replace();
+
+                if (!string.IsNullOrEmpty(fileName))
+                {
+                    rptDocument.SaveAs(fileName, rptDocument.HasSavedData);
+                }
+            }
+            finally
+            {
+                Logger.LogInfo("-B1CrystalReportsDocument::Translate()");
+            }
+        }
         public void SetReportTitle(string rptFileName, string reportName)
         {
             Logger.LogInfo("+B1CrystalReportsDocument::SetReportTitle()");
@@ -526,7 +567,7 @@ namespace B1CrystalReportsBridge
         public static void SetPrinterInfo(PrinterSettings osPrinterSettings, int fromPage, int toPage, string printerName, IPrintSettings settings)
         {
             Logger.LogInfo("+B1CrystalReportsDocument::SetPrinterInfo()");
-            if (Logger.CurrentLogLevel >= LogLevels.Information)
+            if (Logger.CurrentLogLevel >= LogLevel.Info)
             {
                 Logger.LogInfo("==>Printer Name={0}", printerName);
                 Logger.LogInfo("==>Print Range: {0} to {1}", fromPage, toPage);
@@ -582,7 +623,7 @@ namespace B1CrystalReportsBridge
             System.Drawing.Printing.PaperSize ps = defaultPageSettings.PaperSize;
             Logger.LogInfo("==>B1CrystalReportsDocument::SetPrinterInfo():Checkpoint 4.2");
             
-            if (Logger.CurrentLogLevel >= LogLevels.Information)
+            if (Logger.CurrentLogLevel >= LogLevel.Info)
             {
                 Logger.LogInfo("==>Default Paper Size.PaperName={0}", ps.PaperName);
                 Logger.LogInfo("==>Default Paper Size.RawKind={0}", ps.RawKind);

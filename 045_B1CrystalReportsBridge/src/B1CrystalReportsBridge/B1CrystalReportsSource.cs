@@ -4,20 +4,6 @@ using CrystalDecisions.Shared;
 
 namespace B1CrystalReportsBridge
 {
-	/// <summary>
-	/// Only OLEDB starts at zero explicitly; the rest count up from it, so reordering members
-	/// changes their numeric values.
-	/// </summary>
-	public enum  B1CrystalReportsSourceType : int
-	{
-		B1CR_UNKNOWN = -1,
-		B1CR_OLEDB = 0,
-		B1CR_ODBC,
-		B1CR_CRDB,
-		B1CR_IMCE,
-		B1CR_XML,
-		B1CR_OTHER
-	};
 
 	
 	#region ReportSourcesFactory

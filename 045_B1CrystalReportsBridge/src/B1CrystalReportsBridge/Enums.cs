@@ -19,6 +19,7 @@ namespace B1CrystalReportsBridge {
         /// The numeric values are what SetViewerStyle receives as its styleCode.
         /// </summary>
         LayoutViewer = 0,
-        ReportViewer = 1
+        ReportViewer = 1,
+        ProgrammedViewer = 2
     }
 }
