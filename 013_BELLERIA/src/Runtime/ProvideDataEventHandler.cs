@@ -80,7 +80,11 @@ namespace BELLERIA.Runtime
         /// <summary>
         /// (B1 only) The tree output to Bank File
         /// </summary>
-        BNK = 5
+        BNK = 5,
+        /// <summary>
+        /// An XML instance document: the same tree as XML
+        /// </summary>
+        Instance = XML
     }
 	
 }

@@ -12,6 +12,10 @@ namespace BELLERIA.Runtime
         SPANISH_ELECTRONIC_INVOICE,
         COSTA_RICA_ELECTRONIC_INVOICE,
         CZECH_ELECTRONIC_INVOICE,
+        /// <summary>
+        /// The Spanish scheme under the name of its Facturae format.
+        /// </summary>
+        SPAIN_FACTURAE = SPANISH_ELECTRONIC_INVOICE,
 
     }
 

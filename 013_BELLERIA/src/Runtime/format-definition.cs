@@ -18,6 +18,8 @@ namespace BELLERIA.Runtime
         Payment,
         /// <remarks/>
         Predefined,
+        /// <remarks/>
+        Standard,
     }
     /// <remarks/>
     public enum rtenumDateFormats
@@ -232,6 +234,10 @@ namespace BELLERIA.Runtime
         xslt,
         /// <remarks/>
         regex,
+        /// <summary>
+        /// The same rule type as xslt; the rule's version attribute tells 1.0.
+        /// </summary>
+        xslt1_0 = xslt,
     }
 
 }
