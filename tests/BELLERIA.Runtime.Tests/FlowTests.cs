@@ -44,9 +44,11 @@ namespace BELLERIA.Runtime.Tests
         }
 
         [Fact]
-        public void GetInstance_RejectsContentThatIsNeitherPackageNorBfp()
+        public void GetInstance_RejectsUnreadableContentAndNewerSchema()
         {
             Assert.Throws<FlowRunTimeException>(() => new FlowManager().GetInstance(Encoding.UTF8.GetBytes("not a package"), false));
+            string newer = Packages.Flow("XML", Totals, null).Replace("schema_version='2.52'", "schema_version='2.53'");
+            Assert.Equal(Errors.ERR_Schema_Higher_Than_Runtime, Assert.Throws<FlowRunTimeException>(() => Load(newer)).Message);
         }
 
         [Fact]
