@@ -198,11 +198,11 @@ namespace CrystalDecisions.CrystalReports.Engine
             {
                 if (param.IsLinked())
                     param = Root(doc).DataDefinition.ParameterFields.FirstOrDefault(p => p.FormulaName == param.LinkedField && p.ReportName == "") ?? param;
-                if (param.CurrentValues.Count == 0) return param.DefaultValues.Count > 0 ? ((ParameterDiscreteValue)param.DefaultValues[0]).Value : null;
+                if (param.CurrentValues.Count == 0) return null;
                 if (param.CurrentValues.Count == 1 && !param.CurrentValues[0].IsRange) return ((ParameterDiscreteValue)param.CurrentValues[0]).Value;
                 return string.Join(", ", param.CurrentValues.Cast<ParameterValue>().Select(v => v.IsRange
-                    ? Convert.ToString(((ParameterRangeValue)v).StartValue, CultureInfo.InvariantCulture) + " - " + Convert.ToString(((ParameterRangeValue)v).EndValue, CultureInfo.InvariantCulture)
-                    : Convert.ToString(((ParameterDiscreteValue)v).Value, CultureInfo.InvariantCulture)));
+                    ? Invariant(((ParameterRangeValue)v).StartValue) + " - " + Invariant(((ParameterRangeValue)v).EndValue)
+                    : Invariant(((ParameterDiscreteValue)v).Value)));
             }
             string formula = (((FormulaFieldDefinition)field).Text ?? string.Empty).Trim();
             if (formula.Length >= 2 && (formula[0] == '"' || formula[0] == '\'') && formula[formula.Length - 1] == formula[0])
