@@ -42,7 +42,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         internal static RenderNode Render(ReportDocument doc)
         {
             bool dummy = Root(doc).ReportOptions.EnableUseDummyData && !Root(doc).HasSavedData;
-            if (doc.Parent == null && !dummy)
+            if (doc.Parent == null && !dummy && (!doc.HasSavedData || doc.Refreshed))
                 foreach (ParameterFieldDefinition p in doc.DataDefinition.ParameterFields)
                     if ((p.ParameterFieldUsage2 & ParameterFieldUsage2.InUse) != 0 && !p.IsLinked() && !p.HasCurrentValue && !p.IsOptionalPrompt)
                         throw new ParameterFieldCurrentValueException("Missing parameter values: " + p.Name);

@@ -20,6 +20,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         internal string Selection;
         internal readonly List<KeyValuePair<string, string>> Links = new List<KeyValuePair<string, string>>();
         string filePath;
+        internal bool Refreshed;
 
         public ReportDocument()
         {
@@ -57,22 +58,25 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             if (!File.Exists(fileName))
                 throw new LoadSaveReportException("Load report failed: " + fileName);
-            XElement root;
-            try { root = XElement.Load(fileName); }
-            catch (Exception e) { throw new LoadSaveReportException("Invalid report file " + fileName + ": " + e.Message); }
             Close();
-            ReportXml.Read(this, root);
+            try { ReportXml.Read(this, XElement.Load(fileName)); }
+            catch (Exception e) { Close(); throw new LoadSaveReportException("Invalid report file " + fileName + ": " + e.Message); }
             filePath = fileName;
         }
 
-        /// <summary>The stand-in reaches no database server: tables keep the rows the definition holds.</summary>
+        /// <summary>
+        /// Saved data no longer stands in for parameter values; the stand-in reaches no database
+        /// server, so tables keep the rows the definition holds.
+        /// </summary>
         public void Refresh()
         {
+            Refreshed = true;
         }
 
         public void Close()
         {
             filePath = null;
+            Refreshed = false;
             Name = string.Empty;
             Database = new Database();
             DataDefinition = new DataDefinition();

@@ -303,15 +303,20 @@ namespace CrystalDecisions.Enterprise
         internal readonly Dictionary<int, ObjectPrincipal> Items = new Dictionary<int, ObjectPrincipal>();
         internal ObjectPrincipals(InfoObject owner) { this.owner = owner; }
 
-        /// <summary>Looked up as "#" and the principal's id, e.g. "#12".</summary>
+        /// <summary>
+        /// Looked up as "#" and the principal's id, e.g. "#12"; a principal set only on a folder
+        /// above the object is listed with no rights of its own.
+        /// </summary>
         public ObjectPrincipal this[string key]
         {
             get
             {
                 ObjectPrincipal p;
-                if (!key.StartsWith("#") || !Items.TryGetValue(int.Parse(key.Substring(1)), out p))
-                    throw new SDKException("No principal " + key + " on object " + owner.ID);
-                return p;
+                int id = key.StartsWith("#") ? int.Parse(key.Substring(1)) : -1;
+                if (Items.TryGetValue(id, out p)) return p;
+                for (InfoObject parent = owner.Server.Find(owner.ParentID); parent != null; parent = parent.Server.Find(parent.ParentID))
+                    if (parent.SecurityInfo.ObjectPrincipals.Items.ContainsKey(id)) return new ObjectPrincipal(owner, id);
+                throw new SDKException("No principal " + key + " on object " + owner.ID);
             }
         }
 
