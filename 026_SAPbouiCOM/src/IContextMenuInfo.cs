@@ -13,5 +13,18 @@ namespace SAPbouiCOM
         /// </summary>
         [DispId(11)]
         void RemoveFromContent([In, MarshalAs(UnmanagedType.Struct)] object menuId);
+
+        string FormUID { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        bool BeforeAction { [DispId(2)] get; }
+
+        string ItemUID { [DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        string ColUID { [DispId(4)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        /// <summary>
+        /// The row clicked, or -1 when the click was not on a row.
+        /// </summary>
+        int Row { [DispId(5)] get; }
     }
 }

@@ -9,6 +9,15 @@ namespace SAPbouiCOM
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IDBDataSource
     {
+        string TableName { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        /// <summary>
+        /// The current record, which the form's bound items show.
+        /// </summary>
+        int Offset { [DispId(21)] get; [DispId(21)] [param: In] set; }
+
+        int Size { [DispId(22)] get; }
+
         /// <summary>
         /// Conds defaults to null, so Query() can be called with no conditions.
         /// </summary>

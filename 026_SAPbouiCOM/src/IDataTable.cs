@@ -52,5 +52,7 @@ namespace SAPbouiCOM
         [DispId(13)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetSchema();
+
+        bool IsEmpty { [DispId(14)] get; }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections;
 using System.Reflection;
+using CustomMarshalers = System.Runtime.InteropServices.CustomMarshalers;
 
 namespace SAPbouiCOM
 {
@@ -96,14 +97,14 @@ namespace SAPbouiCOM
 	}
 
 	[ComImport, Guid("2B02A1FA-2894-4977-8119-C3769D6E2CA6"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
-	public class ContextMenuInfoClass : IContextMenuInfo, ContextMenuInfo
+	public partial class ContextMenuInfoClass : IContextMenuInfo, ContextMenuInfo
 	{
 		[DispId(11)]
 		public virtual extern void RemoveFromContent([In, MarshalAs(UnmanagedType.Struct)] object menuId);
 	}
 
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("14190809-9A28-4644-BAA3-B92176A89582"), ClassInterface(ClassInterfaceType.None)]
-	public class DBDataSourceClass : IDBDataSource, DBDataSource
+	public partial class DBDataSourceClass : IDBDataSource, DBDataSource
 	{
 		/// <summary>
 		/// Conds defaults to null, which passes a null interface pointer to COM.

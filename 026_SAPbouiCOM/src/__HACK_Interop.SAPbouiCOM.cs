@@ -15,7 +15,7 @@ namespace SAPbouiCOM {
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("C4D259C1-3B99-4A42-BA55-E3E9381F01AF")]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class ItemClass : IItem, Item
+	public partial class ItemClass : IItem, Item
 	{
 		/// <summary>
 		/// The optional ClickType defaults to a regular click, so callers from C# 4 or later can
@@ -93,7 +93,7 @@ namespace SAPbouiCOM {
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("7A1C0380-1A72-464D-B642-FBFFA3BDF530")]
 	[System.Reflection.DefaultMember("Columns")]
-	public class MatrixClass : IMatrix, Matrix, _IMatrixEvents_Event
+	public partial class MatrixClass : IMatrix, Matrix, _IMatrixEvents_Event
 	{
 		/// <summary>
 		/// The defaults add one row, and Position -1 is passed through unchanged when no position
@@ -205,7 +205,7 @@ namespace SAPbouiCOM {
 	[System.Reflection.DefaultMember("SubMenus")]
 	[Guid("56B3D602-D2F7-43F2-953E-B9F35E0CC68E")]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class MenuItemClass : IMenuItem, MenuItem
+	public partial class MenuItemClass : IMenuItem, MenuItem
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(50)]

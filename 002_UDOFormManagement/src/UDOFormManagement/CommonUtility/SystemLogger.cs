@@ -1,27 +1,6 @@
 namespace UDOFormManagement.CommonUtility
 {
     /// <summary>
-    /// Trace log types
-    /// </summary>
-    enum UDOLogType
-    {
-        /// <summary>
-        /// Output to console
-        /// </summary>
-        ULT_Console,
-
-        /// <summary>
-        /// Output to file
-        /// </summary>
-        ULT_File,
-
-        /// <summary>
-        /// Output to msgbox way
-        /// </summary>
-        ULT_MsgBox
-    }
-
-    /// <summary>
     /// Logger interface
     /// </summary>
     interface IUDOLogger

@@ -114,6 +114,49 @@ namespace UDOFormManagement.FormUtility
         }
         #endregion
 
+        #region Start and stop
+
+        /// <summary>
+        /// Connects to the client with the connection string it handed over and listens to its UDO
+        /// and application events; the form collections connect with the same string when they
+        /// open their first form.
+        /// </summary>
+        public void Start(string connectionString)
+        {
+            m_UDOConnectionStr = connectionString;
+            AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
+
+            m_Connection = new B1Connection();
+            m_Connection.Logger = m_UsedLogger;
+            m_IsConnected = m_Connection.Connect(connectionString);
+            if (m_IsConnected)
+            {
+                UDOLanguageHolder.Initialize();
+                UDOLanguageHolder.ChangeLanguage(m_Connection.B1Application.Language);
+                m_Connection.B1Application.UDOEvent += B1Application_UDOEvent;
+                m_Connection.B1Application.AppEvent += B1Application_AppEvent;
+            }
+        }
+
+        public void Stop()
+        {
+            if (m_IsConnected)
+            {
+                m_Connection.B1Application.UDOEvent -= B1Application_UDOEvent;
+                m_Connection.B1Application.AppEvent -= B1Application_AppEvent;
+                foreach (var item in m_UDOForms.Values)
+                {
+                    item.DisposeAll();
+                }
+                m_UDOForms.Clear();
+                m_Connection.Disconnect();
+                m_IsConnected = false;
+            }
+            AppDomain.CurrentDomain.AssemblyResolve -= CurrentDomain_AssemblyResolve;
+        }
+
+        #endregion
+
         #region local tools
 
         internal string UDOConnectionStr
