@@ -1,5 +1,5 @@
 -- Company database of the DI API stand-in (stubs/SAPbobsCOM), for MariaDB started with
--- lower_case_table_names=1. The tables are those the add-ons' queries and forms use; running the
+-- lower_case_table_names=1. The tables are those the add-ons' queries and forms use, and running the
 -- script again empties them. Identifiers are double-quoted as in the add-ons' HANA SQL.
 SET SESSION sql_mode = CONCAT(@@sql_mode, ',ANSI_QUOTES');
 

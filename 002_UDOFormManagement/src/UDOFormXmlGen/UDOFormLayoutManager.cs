@@ -185,9 +185,9 @@ namespace UDOFormXmlGen
         {
             get 
             {
-                // The caption height is read from Windows at call time, so the form height follows
-                // the system caption metric.
-                int titleBarHeight = Win32SysAPI.GetSystemMetrics(SystemMetricEnum.SM_CYCAPTION);
+                // The caption height is read from the system at call time, so the form height
+                // follows the system caption metric (SM_CYCAPTION), here and under Mono.
+                int titleBarHeight = System.Windows.Forms.SystemInformation.CaptionHeight;
                 return ButtonPosY + DefaultButtonHeight + titleBarHeight + 18; 
             }
         }
