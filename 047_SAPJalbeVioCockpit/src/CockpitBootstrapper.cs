@@ -55,7 +55,7 @@ namespace SAP.JalbeVio.Cockpit
             private set;
         }
 
-        public WebException(Exception ex, HttpStatusCode status = HttpStatusCode.InternalServerError, AppErrorCode error = AppErrorCode.General)
+        public WebException(Exception ex, HttpStatusCode? status = null, AppErrorCode error = AppErrorCode.General)
         {
             // Wrapping a WebException copies its status, code and built response, so re-wrapping
             // never turns a specific error into a generic 500.
@@ -69,12 +69,12 @@ namespace SAP.JalbeVio.Cockpit
             }
 
             exception = ex;
-            this.status = status;
+            this.status = status ?? HttpStatusCode.InternalServerError;
             this.error = error;
             BuildResponse();
         }
 
-        public WebException(string message, HttpStatusCode status = HttpStatusCode.InternalServerError, AppErrorCode error = AppErrorCode.General)
+        public WebException(string message, HttpStatusCode? status = null, AppErrorCode error = AppErrorCode.General)
             : this(new ApplicationException(message), status, error)
         {
 

@@ -47,21 +47,21 @@ namespace SAP.JalbeVio.Cockpit.Handlers
         // A fresh service is built per request here, unlike the xdashboard module.
         var svr = new Services.BoListService();
 
-        return Response.AsJson(svr.Get(UrlAction.PreviewData, (int)parameters.id));
+        return Response.AsJson(svr.Get(UrlAction.preview, (int)parameters.id));
       };
 
       Get["/detail/{id:int}"] = parameters =>
       {
         var svr = new Services.BoListService();
 
-        return Response.AsJson(svr.Get(UrlAction.DetailData, (int)parameters.id));
+        return Response.AsJson(svr.Get(UrlAction.detail, (int)parameters.id));
       };
 
       Get["/result/{id:int}"] = parameters =>
       {
         var svr = new Services.BoListService();
 
-        return Response.AsJson(svr.Get(UrlAction.ResultData, (int)parameters.id));
+        return Response.AsJson(svr.Get(UrlAction.result, (int)parameters.id));
       };
     }
   }

@@ -20,6 +20,7 @@ namespace SAP.JalbeVio.Cockpit.Models {
         public int Category { get; set; }
         public string Desc { get; set; }
         public int MenuId { get; set; }
+        [ForeignKey("Category")]
         public virtual UserQuery Query { get; set; }
 
     }

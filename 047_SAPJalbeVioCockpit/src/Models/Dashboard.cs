@@ -5,9 +5,11 @@ using System.Xml.Serialization;
 
 namespace SAP.JalbeVio.Cockpit.Models {
     /// <summary>
-    /// Carries only a name; internal, so visible only inside this assembly.
+    /// Carries a name under its key AbsEntry; internal, so visible only inside this assembly.
     /// </summary>
     internal class Dashboard {
+        [System.ComponentModel.DataAnnotations.Key]
+        public int AbsEntry { get; set; }
         public string Name { get; set; }
     }
 }

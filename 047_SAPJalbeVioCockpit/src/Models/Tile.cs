@@ -55,7 +55,7 @@ namespace SAP.JalbeVio.Cockpit.Models
         public IList<GalleryTile> Tiles { get; set; }
     }
 
-    class Workbench
+    partial class Workbench
     {
         public string ID { get; set; }
     }

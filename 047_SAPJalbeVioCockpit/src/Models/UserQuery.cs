@@ -10,6 +10,7 @@ namespace SAP.JalbeVio.Cockpit.Models {
         [System.ComponentModel.DataAnnotations.Key]
         public int QCategory { get; set; }
         public string QName { get; set; }
+        public string QueryText { get; set; }
         public virtual ICollection<BusiObjectQuery> BusiObjectQueries { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace SAP.JalbeVio.Cockpit.Models {
     /// <summary>
     /// Carries only a name; internal, so visible only inside this assembly.
     /// </summary>
-    internal class Workbench {
+    internal partial class Workbench {
         public string Name { get; set; }
     }
 }

@@ -10,7 +10,7 @@ using log4net;
 
 namespace SAP.JalbeVio.Cockpit.Services
 {
-    internal class QuickAccessService : IWidgetService<dynamic>
+    internal class QuickAccessService : IWidgetService<object>
     {
         private static ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         public dynamic Get(UrlAction action)
