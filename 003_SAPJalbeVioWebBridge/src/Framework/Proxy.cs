@@ -488,7 +488,7 @@ namespace SAP.JalbeVio.WebBridge.Framework
         {
           var key = GetKey(type, m.Name);
           var param = m.GetParameters().Select(p => Type.GetTypeCode(p.ParameterType)).ToArray();
-          var ret = Type.GetTypeCode(m.ReturnParameter.ParameterType);
+          var ret = m.ReturnType == typeof(void) ? TypeCode.Empty : Type.GetTypeCode(m.ReturnParameter.ParameterType);
 
           // Keyed by name alone, so an overloaded contract method makes this Add throw during
           // cache setup.
