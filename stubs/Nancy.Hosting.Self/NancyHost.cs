@@ -43,14 +43,14 @@ namespace Nancy.Hosting.Self
         private void Listen(object state)
         {
             var current = (HttpListener)state;
-            while (current.IsListening)
+            while (true)
             {
                 HttpListenerContext context;
                 try
                 {
                     context = current.GetContext();
                 }
-                catch (Exception) when (!current.IsListening)
+                catch (Exception)
                 {
                     return;
                 }
