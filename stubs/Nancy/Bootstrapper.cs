@@ -171,8 +171,7 @@ namespace Nancy
                     var module = (NancyModule)Activator.CreateInstance(entry.Item1);
                     module.Context = context;
                     module.Response = formatter;
-                    var result = module.Routes[entry.Item2].Action(parameters);
-                    return result as Response ?? formatter.AsJson((object)result);
+                    return (Response)(object)module.Routes[entry.Item2].Action(parameters);
                 }
                 return new Response { StatusCode = HttpStatusCode.NotFound };
             }

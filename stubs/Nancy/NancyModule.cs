@@ -25,15 +25,11 @@ namespace Nancy
 
         public NancyContext Context { get; set; }
 
-        public Request Request => Context.Request;
-
         public IResponseFormatter Response { get; internal set; }
 
         public RouteBuilder Get => new RouteBuilder("GET", this);
 
         public RouteBuilder Put => new RouteBuilder("PUT", this);
-
-        public RouteBuilder Post => new RouteBuilder("POST", this);
 
         public RouteBuilder Delete => new RouteBuilder("DELETE", this);
 

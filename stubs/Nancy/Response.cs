@@ -21,8 +21,6 @@ namespace Nancy
     {
         bool CanSerialize(string contentType);
 
-        IEnumerable<string> Extensions { get; }
-
         void Serialize<TModel>(string contentType, TModel model, Stream outputStream);
     }
 
@@ -82,8 +80,6 @@ namespace Nancy.Responses
     public class DefaultJsonSerializer : ISerializer
     {
         public bool RetainCasing { get; set; }
-
-        public IEnumerable<string> Extensions { get { yield return "json"; } }
 
         public bool CanSerialize(string contentType)
         {
