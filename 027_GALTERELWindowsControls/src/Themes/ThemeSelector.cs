@@ -30,7 +30,7 @@ namespace GALTEREL.Windows.Controls.Themes
                     {
                         m_normalThemeStyle =
                             Application.LoadComponent(
-                                new Uri("GALTEREL.Windows.Controls.Resources;component/Themes/Normal.xaml",
+                                new Uri("GALTEREL.Windows.Controls;component/Themes/Normal.xaml",
                                         UriKind.Relative)) as ResourceDictionary;
                     }
                     // The control's own resources still take precedence over merged dictionaries.
@@ -42,7 +42,7 @@ namespace GALTEREL.Windows.Controls.Themes
                     {
                         m_goldenThemeStyle =
                             Application.LoadComponent(
-                                new Uri("GALTEREL.Windows.Controls.Resources;component/Themes/Golden.xaml",
+                                new Uri("GALTEREL.Windows.Controls;component/Themes/Golden.xaml",
                                         UriKind.Relative)) as ResourceDictionary;
                     }
                     control.Resources.MergedDictionaries.Add(m_goldenThemeStyle);
