@@ -135,7 +135,7 @@ namespace DrataZo.Designer.Workflow
             // border and slider styles come back null.
             Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("DrataZo.Designer.WFPackage;component/Themes/Generic.xaml", UriKind.Relative)) as ResourceDictionary);
             Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("DrataZo.Designer.WFPackage.Resources;component/Themes/Common.xaml", UriKind.Relative)) as ResourceDictionary);
-            Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("GALTEREL.Windows.Controls.Resources;component/Themes/Generic.xaml", UriKind.Relative)) as ResourceDictionary);
+            Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("GALTEREL.Windows.Controls;component/Themes/Generic.xaml", UriKind.Relative)) as ResourceDictionary);
 
             ScrollViewer l0 = new ScrollViewer();
             m_content_host = l0;
