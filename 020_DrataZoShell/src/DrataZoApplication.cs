@@ -1,4 +1,5 @@
 using DrataZo.Common;
+using AssemblyManager = DrataZo.Common.AssemblyManager;
 using DrataZo.Common.IO;
 using DrataZo.Interface;
 using DrataZo.Interface.Config;
@@ -50,7 +51,7 @@ namespace DrataZo.Shell
 
             // Preferences are loaded and applied only after every assembly is registered, so each
             // entry is applied exactly once.
-            foreach (var item in UserPreference.CustomerPreferenceManager.Instance)
+            foreach (System.Collections.Generic.KeyValuePair<string, IUserPreference> item in UserPreference.CustomerPreferenceManager.Instance)
             {
                 item.Value.Load(UserPreference.CustomerPreferenceManager.Instance
                     .GetPreferencePropertyValue(item.Key));

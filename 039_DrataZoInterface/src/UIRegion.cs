@@ -38,7 +38,14 @@ namespace DrataZo.Interface
     {
         Captionbar,
         Client,
-        Statusbar
+        Statusbar,
+        /// <summary>
+        /// Names the frame and the add-in shells use for the same slots.
+        /// </summary>
+        CaptionBarRegion = Captionbar,
+        Body = Captionbar,
+        ClientRegion = Client,
+        Content = Client
     }
 
     public class UIShellInitLayoutEventArgs : EventArgs

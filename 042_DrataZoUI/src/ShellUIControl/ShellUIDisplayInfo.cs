@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DrataZo.Common.Info;
 using System.Xml.Serialization;
 namespace DrataZo.UI.ShellUIControl
 {
