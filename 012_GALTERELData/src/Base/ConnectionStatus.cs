@@ -13,5 +13,9 @@ namespace GALTEREL.Data.Base
         /// disconected
         /// </summary>
         DisConnect = 1,
+        /// <summary>
+        /// connected: the name the workflow editors compare with
+        /// </summary>
+        Success = Connect,
     }
 }

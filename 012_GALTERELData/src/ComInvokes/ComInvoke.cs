@@ -13,7 +13,7 @@ namespace GALTEREL.Data.ComInvokes
         /// <param name="obj">对象</param>
         /// <param name="propertyName">属性名称</param>
         /// <param name="propertyValue">属性值</param>
-        public static void Put(object obj, string propertyName, object[] propertyValue)
+        public static void Put(object obj, string propertyName, params object[] propertyValue)
         {
             // A null target makes the set a silent no-op instead of throwing.
             if (obj == null)
@@ -30,7 +30,7 @@ namespace GALTEREL.Data.ComInvokes
         /// <param name="obj">对象</param>
         /// <param name="propertyName">属性名称</param>
         /// <returns></returns>
-        public static object Get(object obj, string propertyName)
+        public static object Get(this object obj, string propertyName)
         {
             // A null target yields null, which callers cannot tell apart from a member that
             // returned null.
@@ -47,7 +47,7 @@ namespace GALTEREL.Data.ComInvokes
         /// <param name="methodName">方法名称</param>
         /// <param name="methodValue">方法参数</param>
         /// <returns>方法的返回值</returns>
-        public static object Call(object obj, string methodName, object[] methodValue)
+        public static object Call(this object obj, string methodName, params object[] methodValue)
         {
             if (obj == null)
             {

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices.ComTypes;
 using Microsoft.Win32;
 using System.IO;
 using System.Diagnostics;
+using System.Reflection;
 
 namespace GALTEREL.Data.ComInvokes
 {
@@ -12,6 +13,16 @@ namespace GALTEREL.Data.ComInvokes
         /// A fixed name in the temp folder, so each run replaces the previous assembly.
         /// </summary>
         private static string targetPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tempForSAPbobsCOM.dll");
+
+        /// <summary>
+        /// Generates the interop assembly of the installed DI API anew and loads it, so its types
+        /// describe the business objects of that DI API version.
+        /// </summary>
+        public static Assembly Load()
+        {
+            MakeFile();
+            return Assembly.LoadFrom(targetPath);
+        }
 
         private static void CreateInteropFile(string targetFile, string outputFile)
         {

@@ -57,7 +57,7 @@ namespace GALTEREL.Data.DI
                 object recordset = ComInvoke.Call((_Connection as DIConnection).Company, "GetBusinessObject", "300"); 
                 // SQL Server accepts bare names, while HANA needs quoted upper-case identifiers,
                 // so the two queries differ only in quoting.
-                if (Base.DBType.SQL == DIConnection.DBType)
+                if (SQLHana.isSQL == DIConnection.DBType)
                 {
                     ComInvoke.Call(recordset, "DoQuery", "select userID, user_Code, u_Name, SUPERUSER  from ousr"); 
                 }

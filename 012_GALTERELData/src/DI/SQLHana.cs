@@ -13,5 +13,9 @@ namespace GALTEREL.Data.DI
         /// flag is hana
         /// </summary>
         isHANA = 1,
+        /// <summary>
+        /// not hana: the name the workflow editors compare with
+        /// </summary>
+        No = isSQL,
     }
 }
