@@ -84,7 +84,8 @@ namespace DrataZo.Shell.Tests
             Directory.CreateDirectory(BasePath + "Config");
             Directory.CreateDirectory(BasePath + "Shell");
             File.Copy(Path.Combine(bin, "DrataZo.UI.dll"), BasePath + "Shell/DrataZo.UI.dll");
-            File.Copy(Path.Combine(bin, "Config/DrataZo.xml"), BasePath + "Config/DrataZo.xml");
+            // The build puts the shipped config beside the exe's folder, here too.
+            File.Copy(Path.Combine(bin, "../Config/DrataZo.xml"), BasePath + "Config/DrataZo.xml");
             File.WriteAllText(BasePath + "Config/Test.xml", "<DrataZo><Modules><Module Identity=\"Test\" Enable=\"true\" IsActive=\"true\" ModuleClassName=\"" + typeof(TestModule).FullName
                 + "\" ModuleAssemblyName=\"" + typeof(TestModule).Assembly.Location + "\" /></Modules><UserPreferences /></DrataZo>");
 
