@@ -130,6 +130,28 @@ namespace AlteNix
         
        
         /// <summary>
+        /// Connects to the client's UI API with the connection string that the client starts the
+        /// add-on with, its only command line argument, and hooks the client's events.
+        /// </summary>
+        public void StartUI()
+        {
+            UIEnabled = false;
+            m_EvbetixGuiApi = new SAPbouiCOM.EvbetixGuiApi();
+            m_EvbetixGuiApi.Connect(Convert.ToString(Environment.GetCommandLineArgs().GetValue(1)));
+            EVBETIX_Application = m_EvbetixGuiApi.GetApplication(-1);
+            Proxy.FormProxy.Application = EVBETIX_Application;
+            Util.EVBETIXClientProcess.EvbetixGuiApi = m_EvbetixGuiApi;
+            Util.EVBETIXClientProcess.Application = EVBETIX_Application;
+            Util.EVBETIXScriptLanguageHolder.ChangeLanguage(EVBETIX_Application.Language);
+            EVBETIX_Application.ItemEvent += ItemEventHandler;
+            EVBETIX_Application.MenuEvent += MenuEventHandler;
+            EVBETIX_Application.AppEvent += AppEventHandler;
+            EVBETIX_Application.FormDataEvent += FormDataEventHandler;
+            EVBETIX_Application.RightClickEvent += RightClickEventHandler;
+            UIEnabled = true;
+        }
+
+        /// <summary>
         /// Only UIDI mode connects; any other mode leaves DI disabled after the reset below. The DI
         /// company reuses the UI client's session: a cookie from the new Company is exchanged for a
         /// connection context through the UI application, so EVBETIX_Application must already be

@@ -39,6 +39,29 @@ namespace SAPbouiCOM
 
         [DispId(8)]
         void ActivateMenuItem([In, MarshalAs(UnmanagedType.BStr)] string MenuUID);
+
+        /// <summary>
+        /// The number of this client among the clients running on the machine.
+        /// </summary>
+        int AppId { [DispId(9)] get; }
+
+        Company Company { [DispId(10)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        StatusBar StatusBar { [DispId(11)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(12)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object CreateObject([In] BoCreatableObjectType Object);
+
+        /// <summary>
+        /// Under browser access: lets the user pick a file and returns its path.
+        /// </summary>
+        [DispId(13)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetFileFromBrowser();
+
+        [DispId(14)]
+        void RemoveWindowsMessage([In] BoWindowsMessageType MessageType, [In] bool Remove);
     }
 
     [ComImport, Guid("659F6105-C1D4-5729-A78D-2DE922C7E52F")]
@@ -87,6 +110,9 @@ namespace SAPbouiCOM
         Application GetApplication([In] int AppId = -1);
 
         string AddonIdentifier { [DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(3)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(4)]
+        int GetAppIdFromProcessId([In] int ProcessId);
     }
 
     [ComImport, Guid("DC263C9F-9666-495A-AD08-93528E590982"), CoClass(typeof(EvbetixGuiApiClass))]
@@ -103,10 +129,24 @@ namespace SAPbouiCOM
         [DispId(10)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetConnectionContext([In, MarshalAs(UnmanagedType.BStr)] string Cookie);
+
+        string Name { [DispId(11)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     [ComImport, Guid("195BCB8E-4D2F-4950-947C-9E3523929229")]
     public interface Company : ICompany
+    {
+    }
+
+    [ComImport, Guid("3E4F5A6B-7C8D-5E9F-A0B1-C2D3E4F5A6B7"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IStatusBar
+    {
+        [DispId(1)]
+        void SetText([In, MarshalAs(UnmanagedType.BStr)] string Text, [In] BoMessageTime Seconds = BoMessageTime.bmt_Short, [In] BoStatusBarMessageType Type = BoStatusBarMessageType.smt_Error);
+    }
+
+    [ComImport, Guid("3E4F5A6B-7C8D-5E9F-A0B1-C2D3E4F5A6B7")]
+    public interface StatusBar : IStatusBar
     {
     }
 }

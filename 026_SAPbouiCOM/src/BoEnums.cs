@@ -243,10 +243,16 @@ namespace SAPbouiCOM
     public enum BoAutoFormMode { }
 
     [Guid("8B300455-5804-50DD-98A8-A7BEAE0F166E")]
-    public enum BoFieldsType { }
+    public enum BoFieldsType
+    {
+        ft_AlphaNumeric = 1
+    }
 
     [Guid("F1E7CAC9-DF62-5D9E-8ADB-3DB1DE0E554C")]
-    public enum BoDataType { }
+    public enum BoDataType
+    {
+        dt_SHORT_TEXT = 1
+    }
 
     [Guid("2618849F-6860-508E-8913-9C1E95ED33F6")]
     public enum BoDataTableXmlSelect { }
@@ -255,5 +261,47 @@ namespace SAPbouiCOM
     public enum BoMatrixXmlSelect { }
 
     [Guid("6E9727ED-FCC0-5D7A-842E-CEB5D1C1CB80")]
-    public enum BoMenuType { }
+    public enum BoMenuType
+    {
+        mt_STRING = 1,
+        mt_POPUP = 2
+    }
+
+    [Guid("1D4E8A34-2C85-5B0D-9E1C-6A3F2B8E7D40")]
+    public enum BoStatusBarMessageType
+    {
+        smt_None = 0,
+        smt_Warning = 1,
+        smt_Error = 2,
+        smt_Success = 3
+    }
+
+    [Guid("5B7C2E19-8F3A-5D64-A1B2-C3D4E5F60718")]
+    public enum BoMatrixSelect
+    {
+        ms_None = 0,
+        ms_Single = 1,
+        ms_Auto = 2
+    }
+
+    /// <summary>
+    /// Windows messages the client queues for the add-ons; RemoveWindowsMessage drops them.
+    /// </summary>
+    [Guid("7E2A9C41-3B6D-5F80-9A1C-2D3E4F5A6B7C")]
+    public enum BoWindowsMessageType
+    {
+        bo_WM_TIMER = 1
+    }
+
+    [Guid("9C1D2E3F-4A5B-5C6D-8E7F-0A1B2C3D4E5F")]
+    public enum BoCreatableObjectType
+    {
+        cot_MenuCreationParams = 1
+    }
+
+    [Guid("2B3C4D5E-6F70-5182-93A4-B5C6D7E8F901")]
+    public enum BoFormObjectEnum
+    {
+        fo_None = 0
+    }
 }

@@ -38,6 +38,10 @@ namespace SAPbouiCOM
         [DispId(1)]
         [return: MarshalAs(UnmanagedType.Interface)]
         UserDataSource Add([In, MarshalAs(UnmanagedType.BStr)] string UID, [In] BoDataType DataType, [In] int Length = 254);
+
+        [DispId(0)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        UserDataSource Item([In, MarshalAs(UnmanagedType.Struct)] object Index);
     }
 
     [ComImport, Guid("BD334F35-A87B-4D92-A756-EF6CD1E2E302")]
@@ -48,6 +52,7 @@ namespace SAPbouiCOM
     [ComImport, Guid("AF24DE2D-A3D7-5C01-8235-75E67E35F462"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface UserDataSource
     {
+        string Value { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
     [ComImport, Guid("128BA09E-EB9E-5080-AB3B-F84E9AC46174"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
@@ -109,6 +114,7 @@ namespace SAPbouiCOM
     [ComImport, Guid("F8D219F3-21BC-5EAC-A764-9CCFC9BBA90F"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface DataCell
     {
+        object Value { [DispId(1)] [return: MarshalAs(UnmanagedType.Struct)] get; [DispId(1)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
     }
 
     [ComImport, Guid("408AC007-3CD8-47BC-B9BD-06FFE9B654F6")]
@@ -119,6 +125,7 @@ namespace SAPbouiCOM
     [ComImport, Guid("0DE1880D-627D-5784-907E-4C959DB2C99B"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface DataColumn
     {
+        DataCells Cells { [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [ComImport, Guid("80925060-672C-4778-95E2-64C7A6D0FFE9")]

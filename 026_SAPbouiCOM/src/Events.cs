@@ -26,6 +26,16 @@ namespace SAPbouiCOM
         int Row { [DispId(7)] get; }
 
         bool ItemChanged { [DispId(8)] get; }
+
+        /// <summary>
+        /// The same as BeforeAction.
+        /// </summary>
+        bool Before_Action { [DispId(9)] get; }
+
+        /// <summary>
+        /// The form's mode (a BoFormMode value) when the event was raised.
+        /// </summary>
+        int FormMode { [DispId(10)] get; }
     }
 
     [ComImport, Guid("C7D72BC7-80DD-5132-AAF3-D9E265AF942F")]
@@ -64,6 +74,8 @@ namespace SAPbouiCOM
         string ObjectKey { [DispId(5)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
         string Type { [DispId(6)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        string FormTypeEx { [DispId(7)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     [ComImport, Guid("712C85DD-D58F-5B4D-A4D5-2082DEC5CD98")]
@@ -143,6 +155,20 @@ namespace SAPbouiCOM
         [DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
         MenuItem Item([In, MarshalAs(UnmanagedType.Struct)] object Index);
+
+        [DispId(10)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        MenuItem Add([In, MarshalAs(UnmanagedType.BStr)] string UniqueID, [In, MarshalAs(UnmanagedType.BStr)] string String, [In] BoMenuType Type, [In] int Position);
+
+        [DispId(13)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        MenuItem AddEx([In, MarshalAs(UnmanagedType.Interface)] MenuCreationParams oCreationPackage);
+
+        [DispId(14)]
+        bool Exists([In, MarshalAs(UnmanagedType.BStr)] string UniqueID);
+
+        [DispId(15)]
+        void RemoveEx([In, MarshalAs(UnmanagedType.BStr)] string UniqueID);
     }
 
     [ComImport, Guid("01DF4715-363D-5828-A805-188E3ADDF8FF")]
@@ -154,6 +180,13 @@ namespace SAPbouiCOM
     public interface IMenuItem
     {
         bool Enabled { [DispId(1)] get; [DispId(1)] [param: In] set; }
+
+        Menus SubMenus { [DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        /// <summary>
+        /// The caption.
+        /// </summary>
+        string String { [DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(3)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
     [ComImport, Guid("B86AE76C-6FC1-5938-AA3F-0F9E80A51206")]
@@ -164,5 +197,12 @@ namespace SAPbouiCOM
     [ComImport, Guid("C466C6A9-892D-5030-A68A-B470630BB9A4"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface MenuCreationParams
     {
+        string UniqueID { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        string String { [DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(2)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        bool Enabled { [DispId(3)] get; [DispId(3)] [param: In] set; }
+
+        bool Checked { [DispId(4)] get; [DispId(4)] [param: In] set; }
     }
 }

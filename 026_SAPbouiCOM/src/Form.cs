@@ -56,6 +56,21 @@ namespace SAPbouiCOM
 
         [DispId(11)]
         void EnableFormatSearch();
+
+        /// <summary>
+        /// Items of an auto-managed form are enabled by the form's mode.
+        /// </summary>
+        bool AutoManaged { [DispId(12)] get; [DispId(12)] [param: In] set; }
+
+        string Title { [DispId(13)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(13)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        /// <summary>
+        /// The UID of the item that has the focus; setting it moves the focus.
+        /// </summary>
+        string ActiveItem { [DispId(14)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(14)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(15)]
+        void Close();
     }
 
     [ComImport, Guid("82832F27-3378-52E8-82B5-3EC4E50A9603")]
@@ -146,6 +161,8 @@ namespace SAPbouiCOM
         /// The value as the user types and sees it.
         /// </summary>
         string String { [DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(3)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        DataBind DataBind { [DispId(4)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [ComImport, Guid("867CDA5A-23E0-5163-8F37-7FD4278029E2")]
@@ -171,6 +188,11 @@ namespace SAPbouiCOM
         /// </summary>
         [DispId(1)]
         void Select();
+
+        /// <summary>
+        /// Selecting the folder switches the form to the folder's pane.
+        /// </summary>
+        bool AutoPaneSelection { [DispId(2)] get; [DispId(2)] [param: In] set; }
     }
 
     [ComImport, Guid("BDD6CC9B-730C-5B9D-8DB5-118AE72769E3")]
@@ -228,6 +250,26 @@ namespace SAPbouiCOM
         /// </summary>
         [DispId(80)]
         void LoadFromDataSourceEx([In] bool bRebuildMatrix = false);
+
+        /// <summary>
+        /// Reloads the rows from the bound data sources or data table.
+        /// </summary>
+        [DispId(25)]
+        void LoadFromDataSource();
+
+        [DispId(13)]
+        void AutoResizeColumns();
+
+        /// <summary>
+        /// Rows are numbered from 1.
+        /// </summary>
+        [DispId(18)]
+        bool IsRowSelected([In] int RowNum);
+
+        [DispId(14)]
+        void SelectRow([In] int RowNum, [In] bool Select, [In] bool MultiSelect);
+
+        BoMatrixSelect SelectionMode { [DispId(2)] get; [DispId(2)] [param: In] set; }
     }
 
     [ComImport, Guid("DD7804DC-811B-4829-8E87-2F5C061EE59C")]
@@ -256,6 +298,8 @@ namespace SAPbouiCOM
         DataBind DataBind { [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         bool Editable { [DispId(2)] get; [DispId(2)] [param: In] set; }
+
+        ValidValues ValidValues { [DispId(3)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [ComImport, Guid("572B8AA1-CA6D-520F-B489-9D24892CFECB")]
@@ -267,10 +311,35 @@ namespace SAPbouiCOM
     public interface IDataBind
     {
         string TableName { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        /// <summary>
+        /// Binds a matrix column to a column of a data table.
+        /// </summary>
+        [DispId(2)]
+        void Bind([In, MarshalAs(UnmanagedType.BStr)] string UID, [In, MarshalAs(UnmanagedType.BStr)] string ColumnUID);
+
+        /// <summary>
+        /// Binds an item to a database field (TableName, Alias) or, with an empty TableName, to the
+        /// user data source named Alias.
+        /// </summary>
+        [DispId(3)]
+        void SetBound([In] bool Bound, [In, MarshalAs(UnmanagedType.BStr)] string TableName = "", [In, MarshalAs(UnmanagedType.BStr)] string Alias = "");
     }
 
     [ComImport, Guid("9047CDE2-4B40-5595-B74C-09CE404C78B3")]
     public interface DataBind : IDataBind
+    {
+    }
+
+    [ComImport, Guid("4A5B6C7D-8E9F-5A0B-B1C2-D3E4F5A6B7C8"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IValidValues
+    {
+        [DispId(1)]
+        void Add([In, MarshalAs(UnmanagedType.BStr)] string Value, [In, MarshalAs(UnmanagedType.BStr)] string Description);
+    }
+
+    [ComImport, Guid("4A5B6C7D-8E9F-5A0B-B1C2-D3E4F5A6B7C8")]
+    public interface ValidValues : IValidValues
     {
     }
 

@@ -23,5 +23,7 @@ namespace SAPbouiCOM
 
         [DispId(6)]
         void Clear();
+
+        int Count { [DispId(1)] get; }
     }
 }

@@ -54,5 +54,9 @@ namespace SAPbouiCOM
         string GetSchema();
 
         bool IsEmpty { [DispId(14)] get; }
+
+        DataColumns Columns { [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        DataRows Rows { [DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -19,6 +19,9 @@ namespace SAPbouiCOM
 		public virtual extern Application GetApplication([In] int AppId = -1);
 
 		public virtual extern string AddonIdentifier { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+		public virtual extern int GetAppIdFromProcessId([In] int ProcessId);
 	}
 
 	[ComImport, Guid("DE5825DF-3DC7-5B52-98EE-840189B3C97D"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
@@ -47,11 +50,14 @@ namespace SAPbouiCOM
 	{
 		public virtual extern Columns Columns { [MethodImpl(MethodImplOptions.InternalCall), DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 		public virtual extern int RowCount { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; }
+		public virtual extern BoMatrixSelect SelectionMode { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [param: In] set; }
 	}
 
 	public partial class MenuItemClass
 	{
 		public virtual extern bool Enabled { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In] set; }
+		public virtual extern Menus SubMenus { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern string String { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 	}
 
 	public partial class DBDataSourceClass

@@ -190,5 +190,6 @@ namespace SAPbouiCOM
 		public virtual extern void Remove([In] int Index);
 		[DispId(6)]
 		public virtual extern void Clear();
+		public virtual extern int Count { [DispId(1)] get; }
 	}
 }

@@ -78,6 +78,16 @@ namespace SAPbouiCOM
     [ComImport, Guid("5C473546-B0B2-5534-9871-47268FCA46F5"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IOptionBtn
     {
+        bool Selected { [DispId(1)] get; [DispId(1)] [param: In] set; }
+
+        DataBind DataBind { [DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        /// <summary>
+        /// Puts the button in the group of the option button item with that UID: one of a group
+        /// is selected at a time.
+        /// </summary>
+        [DispId(10)]
+        void GroupWith([In, MarshalAs(UnmanagedType.BStr)] string ItemUID);
     }
 
     [ComImport, Guid("5C473546-B0B2-5534-9871-47268FCA46F5")]

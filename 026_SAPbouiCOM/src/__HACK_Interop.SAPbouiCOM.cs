@@ -279,6 +279,10 @@ namespace SAPbouiCOM {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(10)]
 		public virtual extern void GroupWith([In][MarshalAs(UnmanagedType.BStr)] string TargetUID);
+
+		public virtual extern bool Selected { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In] set; }
+
+		public virtual extern DataBind DataBind { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 
 	[ComImport]

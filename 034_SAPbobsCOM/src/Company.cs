@@ -44,6 +44,20 @@ namespace SAPbobsCOM
         [DispId(13)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetLastErrorDescription();
+
+        string CompanyName { [DispId(14)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        /// <summary>
+        /// A cookie that the UI API exchanges for the connection context of the client's company
+        /// (Application.Company.GetConnectionContext); SetEvbetixLoginContext takes that context,
+        /// so Connect logs in to the client's company with the client's session.
+        /// </summary>
+        [DispId(15)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetContextCookie();
+
+        [DispId(16)]
+        int SetEvbetixLoginContext([In, MarshalAs(UnmanagedType.BStr)] string bstrContext);
     }
 
     [ComImport, Guid("A786AC7D-93DB-54D4-AD9C-7A0DBCA7A677"), CoClass(typeof(CompanyClass))]

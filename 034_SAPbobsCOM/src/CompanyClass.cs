@@ -35,5 +35,14 @@ namespace SAPbobsCOM
         [MethodImpl(MethodImplOptions.InternalCall), DispId(13)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetLastErrorDescription();
+
+        public virtual extern string CompanyName { [MethodImpl(MethodImplOptions.InternalCall), DispId(14)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(15)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string GetContextCookie();
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(16)]
+        public virtual extern int SetEvbetixLoginContext([In, MarshalAs(UnmanagedType.BStr)] string bstrContext);
     }
 }

@@ -3,6 +3,7 @@
 // database, DbUserName and DbPassword its login) and says it runs on HANA, so the add-ons pick their
 // HANA SQL; the recordset turns the little of that SQL MariaDB lacks into MariaDB's.
 using System;
+using System.Data.Common;
 using System.Runtime.CompilerServices;
 using MySqlConnector;
 
@@ -15,6 +16,7 @@ namespace SAPbobsCOM
         private MySqlConnection m_Connection;
         private int m_LastErrorCode;
         private string m_LastErrorDescription = "";
+        private string m_Cookie;
 
         public string Server { get; set; }
         public string CompanyDB { get; set; }
@@ -94,6 +96,44 @@ namespace SAPbobsCOM
         public string GetLastErrorDescription()
         {
             return m_LastErrorDescription;
+        }
+
+        /// <summary>
+        /// The company's name is the name of its database.
+        /// </summary>
+        public string CompanyName
+        {
+            get { return Connected ? CompanyDB : ""; }
+        }
+
+        /// <summary>
+        /// A new cookie on each call; only a context the client issued for the latest one is taken.
+        /// </summary>
+        public string GetContextCookie()
+        {
+            m_Cookie = Guid.NewGuid().ToString("N");
+            return m_Cookie;
+        }
+
+        /// <summary>
+        /// Takes the connection settings of a context that the UI API issued for this company's
+        /// cookie (Server, CompanyDB, DbUserName, DbPassword and Cookie, as a connection string).
+        /// </summary>
+        public int SetEvbetixLoginContext(string bstrContext)
+        {
+            DbConnectionStringBuilder context = new DbConnectionStringBuilder { ConnectionString = bstrContext };
+            object cookie;
+            if (m_Cookie == null || !context.TryGetValue("Cookie", out cookie) || (string)cookie != m_Cookie)
+            {
+                m_LastErrorCode = -1;
+                m_LastErrorDescription = "The login context was not issued for this company's cookie";
+                return m_LastErrorCode;
+            }
+            Server = (string)context["Server"];
+            CompanyDB = (string)context["CompanyDB"];
+            DbUserName = (string)context["DbUserName"];
+            DbPassword = (string)context["DbPassword"];
+            return 0;
         }
 
         /// <summary>

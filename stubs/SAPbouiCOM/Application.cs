@@ -5,6 +5,8 @@
 // language) and the client's UDO events are raised to the add-on's handlers from here.
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
+using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Xml;
 
@@ -17,21 +19,35 @@ namespace SAPbouiCOM
         private readonly FormsClass m_Forms = new FormsClass();
         private readonly MenusClass m_Menus = new MenusClass();
         private EventFiltersClass m_Filter;
+        private readonly StatusBarClass m_StatusBar;
 
-        public ApplicationClass(SAPbobsCOM.Company company)
+        public ApplicationClass(SAPbobsCOM.Company company) : this(company, null)
+        {
+        }
+
+        /// <summary>
+        /// A client that hands the add-ons the given connection string (by default "stand-in
+        /// client" and its AppId), as the client starts an add-on with it on its command line.
+        /// </summary>
+        public ApplicationClass(SAPbobsCOM.Company company, string connectionString)
         {
             DICompany = (SAPbobsCOM.CompanyClass)company;
             Language = BoLanguages.ln_English;
+            m_StatusBar = new StatusBarClass(this);
             lock (Running)
             {
-                ConnectionString = "stand-in client " + (Running.Count + 1);
+                AppId = Running.Count + 1;
+                ConnectionString = connectionString ?? "stand-in client " + AppId;
                 Running.Add(ConnectionString, this);
             }
-            // The client's data menus: find, add, remove, cancel, restore and close.
-            foreach (string menuUID in new[] { "1281", "1282", "1283", "1284", "1285", "1286" })
+            // The client's data menus: find, add, remove, cancel, restore, close, add and delete
+            // row; and the modules menu with its first module.
+            MenuItem data = m_Menus.Add("1280", "Data", BoMenuType.mt_POPUP, -1);
+            foreach (string menuUID in new[] { "1281", "1282", "1283", "1284", "1285", "1286", "1292", "1293" })
             {
-                m_Menus.Add(menuUID, menuUID);
+                data.SubMenus.Add(menuUID, menuUID, BoMenuType.mt_STRING, -1);
             }
+            m_Menus.Add("43520", "Modules", BoMenuType.mt_POPUP, -1).SubMenus.Add("3328", "Administration", BoMenuType.mt_POPUP, -1);
         }
 
         internal static ApplicationClass Find(string connectionString)
@@ -70,6 +86,39 @@ namespace SAPbouiCOM
 
         public BoLanguages Language { get; private set; }
 
+        public int AppId { get; private set; }
+
+        public Company Company
+        {
+            get { return new ClientCompany(this); }
+        }
+
+        public StatusBar StatusBar
+        {
+            get { return m_StatusBar; }
+        }
+
+        public object CreateObject(BoCreatableObjectType Object)
+        {
+            if (Object == BoCreatableObjectType.cot_MenuCreationParams)
+            {
+                return new MenuCreationParamsClass();
+            }
+            throw new NotSupportedException("The stand-in client creates no " + Object);
+        }
+
+        public string GetFileFromBrowser()
+        {
+            throw new COMException("The client does not run in a browser");
+        }
+
+        /// <summary>
+        /// No Windows messages are queued for the add-ons here.
+        /// </summary>
+        public void RemoveWindowsMessage(BoWindowsMessageType MessageType, bool Remove)
+        {
+        }
+
         public event _IApplicationEvents_ItemEventEventHandler ItemEvent;
         public event _IApplicationEvents_MenuEventEventHandler MenuEvent;
         public event _IApplicationEvents_AppEventEventHandler AppEvent;
@@ -84,7 +133,8 @@ namespace SAPbouiCOM
         }
 
         /// <summary>
-        /// Adds the forms of the batch, with their data sources, items and form menus.
+        /// Adds the forms of the batch, with their data sources, items and form menus; each form
+        /// raises its load event before and after it is added, and becomes the active form.
         /// </summary>
         public void LoadBatchActions(ref string XmlStr)
         {
@@ -93,11 +143,39 @@ namespace SAPbouiCOM
             foreach (XmlElement formNode in document.SelectNodes("//forms/action[@type='add']/form"))
             {
                 FormClass form = new FormClass(this, formNode);
+                if (!RaiseItemEvent(form, BoEventTypes.et_FORM_LOAD, true, ""))
+                {
+                    continue;
+                }
                 foreach (XmlElement menuNode in formNode.SelectNodes("FormMenu/Menus/action[@type='add']/Menu"))
                 {
-                    m_Menus.Add(menuNode.GetAttribute("UniqueID"), menuNode.GetAttribute("String"));
+                    if (!m_Menus.Exists(menuNode.GetAttribute("UniqueID")))
+                    {
+                        m_Menus.Add(menuNode.GetAttribute("UniqueID"), menuNode.GetAttribute("String"), BoMenuType.mt_STRING, -1);
+                    }
                 }
+                FormClass active = (FormClass)m_Forms.ActiveForm;
                 m_Forms.Add(form);
+                RaiseItemEvent(form, BoEventTypes.et_FORM_LOAD, false, "");
+                Activate(active, form);
+            }
+        }
+
+        /// <summary>
+        /// The form that was active is deactivated and the new one activated, each event before
+        /// and after.
+        /// </summary>
+        private void Activate(FormClass previous, FormClass form)
+        {
+            if (previous != null)
+            {
+                RaiseItemEvent(previous, BoEventTypes.et_FORM_DEACTIVATE, true, "");
+                RaiseItemEvent(previous, BoEventTypes.et_FORM_DEACTIVATE, false, "");
+            }
+            if (form != null)
+            {
+                RaiseItemEvent(form, BoEventTypes.et_FORM_ACTIVATE, true, "");
+                RaiseItemEvent(form, BoEventTypes.et_FORM_ACTIVATE, false, "");
             }
         }
 
@@ -212,7 +290,7 @@ namespace SAPbouiCOM
             bool result = true;
             if (ItemEvent != null && Passes(eventType, form.TypeEx))
             {
-                ItemEvent args = new ItemEventClass(form.UniqueID, form.TypeEx, eventType, beforeAction, itemUID, colUID, row, itemChanged);
+                ItemEvent args = new ItemEventClass(form.UniqueID, form.TypeEx, eventType, beforeAction, itemUID, colUID, row, itemChanged, (int)form.Mode);
                 foreach (_IApplicationEvents_ItemEventEventHandler handler in ItemEvent.GetInvocationList())
                 {
                     bool bubble;
@@ -228,7 +306,7 @@ namespace SAPbouiCOM
             bool result = true;
             if (FormDataEvent != null && Passes(eventType, form.TypeEx))
             {
-                BusinessObjectInfo args = new BusinessObjectInfoClass(form.UniqueID, eventType, beforeAction, actionSuccess, objectKey, form.ObjectType);
+                BusinessObjectInfo args = new BusinessObjectInfoClass(form.UniqueID, form.TypeEx, eventType, beforeAction, actionSuccess, objectKey, form.ObjectType);
                 foreach (_IApplicationEvents_FormDataEventEventHandler handler in FormDataEvent.GetInvocationList())
                 {
                     bool bubble;
@@ -244,9 +322,17 @@ namespace SAPbouiCOM
             return m_Filter == null || m_Filter.Passes(eventType, formType);
         }
 
+        /// <summary>
+        /// The form opened before a closed active form becomes active again.
+        /// </summary>
         internal void RemoveForm(FormClass form)
         {
+            bool wasActive = m_Forms.ActiveForm == form;
             m_Forms.Remove(form);
+            if (wasActive)
+            {
+                Activate(null, (FormClass)m_Forms.ActiveForm);
+            }
         }
     }
 
@@ -268,6 +354,67 @@ namespace SAPbouiCOM
                 throw new COMException("Not connected to a client");
             }
             return m_Application;
+        }
+
+        /// <summary>
+        /// The stand-in client runs in this process: its AppId for this process, error -7202 for
+        /// any other.
+        /// </summary>
+        public int GetAppIdFromProcessId(int ProcessId)
+        {
+            if (m_Application == null || ProcessId != Process.GetCurrentProcess().Id)
+            {
+                throw new COMException("No client runs in process " + ProcessId, -7202);
+            }
+            return m_Application.AppId;
+        }
+    }
+
+    /// <summary>
+    /// The client's company as the UI API shows it: its name, and connection contexts that let a
+    /// DI company of the add-on log in with the client's session.
+    /// </summary>
+    public class ClientCompany : Company
+    {
+        private readonly ApplicationClass m_App;
+
+        internal ClientCompany(ApplicationClass app)
+        {
+            m_App = app;
+        }
+
+        public string Name
+        {
+            get { return m_App.DICompany.CompanyName; }
+        }
+
+        /// <summary>
+        /// The connection settings of the client's company database with the add-on's cookie.
+        /// </summary>
+        public string GetConnectionContext(string Cookie)
+        {
+            DbConnectionStringBuilder context = new DbConnectionStringBuilder();
+            context["Server"] = m_App.DICompany.Server;
+            context["CompanyDB"] = m_App.DICompany.CompanyDB;
+            context["DbUserName"] = m_App.DICompany.DbUserName;
+            context["DbPassword"] = m_App.DICompany.DbPassword;
+            context["Cookie"] = Cookie;
+            return context.ConnectionString;
+        }
+    }
+
+    public class StatusBarClass : StatusBar
+    {
+        private readonly ApplicationClass m_App;
+
+        internal StatusBarClass(ApplicationClass app)
+        {
+            m_App = app;
+        }
+
+        public void SetText(string Text, BoMessageTime Seconds = BoMessageTime.bmt_Short, BoStatusBarMessageType Type = BoStatusBarMessageType.smt_Error)
+        {
+            m_App.SetStatusBarMessage(Text, Seconds, Type == BoStatusBarMessageType.smt_Error);
         }
     }
 }

@@ -258,6 +258,16 @@ namespace SAPbouiCOM
             return source;
         }
 
+        public UserDataSource Item(object Index)
+        {
+            UserDataSourceClass source;
+            if (!m_Sources.TryGetValue(Convert.ToString(Index), out source))
+            {
+                throw new COMException("UserDataSource - Not found: " + Index);
+            }
+            return source;
+        }
+
         public IEnumerator GetEnumerator()
         {
             return m_Sources.Values.GetEnumerator();
@@ -266,6 +276,13 @@ namespace SAPbouiCOM
 
     public class UserDataSourceClass : UserDataSource
     {
+        private string m_Value = "";
+
+        public string Value
+        {
+            get { return m_Value; }
+            set { m_Value = value ?? ""; }
+        }
     }
 
     public class DataTablesClass : DataTables
@@ -276,6 +293,16 @@ namespace SAPbouiCOM
         internal DataTablesClass(ApplicationClass app)
         {
             m_App = app;
+        }
+
+        internal DataTableClass Find(string uid)
+        {
+            DataTableClass table;
+            if (!m_Tables.TryGetValue(uid, out table))
+            {
+                throw new COMException("DataTable - Not found: " + uid);
+            }
+            return table;
         }
 
         public DataTable Add(string UID)
@@ -290,6 +317,10 @@ namespace SAPbouiCOM
         }
     }
 
+    /// <summary>
+    /// A data table with columns always shows at least one row: an empty one until a value is set
+    /// in it (IsEmpty tells). New cells hold "".
+    /// </summary>
     public class DataTableClass : DataTable
     {
         private readonly ApplicationClass m_App;
@@ -325,6 +356,9 @@ namespace SAPbouiCOM
             }
         }
 
+        /// <summary>
+        /// Removes the rows and the columns.
+        /// </summary>
         public void Clear()
         {
             m_Columns.Clear();
@@ -336,22 +370,83 @@ namespace SAPbouiCOM
             get { return m_Rows.Count == 0; }
         }
 
+        public DataColumns Columns
+        {
+            get { return new DataColumnsClass(this); }
+        }
+
+        public DataRows Rows
+        {
+            get { return new DataRowsClass(this); }
+        }
+
+        internal int RowCount
+        {
+            get { return m_Columns.Count > 0 ? Math.Max(1, m_Rows.Count) : 0; }
+        }
+
+        internal List<string> ColumnNames
+        {
+            get { return m_Columns; }
+        }
+
+        internal void AddColumn(string uid)
+        {
+            m_Columns.Add(uid);
+            for (int i = 0; i < m_Rows.Count; i++)
+            {
+                object[] row = m_Rows[i];
+                Array.Resize(ref row, m_Columns.Count);
+                row[row.Length - 1] = "";
+                m_Rows[i] = row;
+            }
+        }
+
+        internal void AddRows(int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                m_Rows.Add(Array.ConvertAll(new object[m_Columns.Count], v => (object)""));
+            }
+        }
+
+        internal void RemoveRow(int index)
+        {
+            m_Rows.RemoveAt(index);
+        }
+
+        internal void ClearRows()
+        {
+            m_Rows.Clear();
+        }
+
         /// <summary>
         /// Column is the column's position or name.
         /// </summary>
         public object GetValue(object Column, int rowIndex)
         {
-            return m_Rows[rowIndex][ColumnIndex(Column)];
+            int column = ColumnIndex(Column);
+            return m_Rows.Count == 0 && rowIndex == 0 ? "" : m_Rows[rowIndex][column];
         }
 
         public void SetValue(object Column, int rowIndex, object Value)
         {
-            m_Rows[rowIndex][ColumnIndex(Column)] = Value;
+            int column = ColumnIndex(Column);
+            if (m_Rows.Count == 0 && rowIndex == 0)
+            {
+                AddRows(1);
+            }
+            m_Rows[rowIndex][column] = Value;
         }
 
         private int ColumnIndex(object column)
         {
-            return column is string ? m_Columns.IndexOf((string)column) : Convert.ToInt32(column);
+            int index = column is string ? m_Columns.IndexOf((string)column) : Convert.ToInt32(column);
+            if (index < 0 || index >= m_Columns.Count)
+            {
+                throw new COMException("DataTable - Invalid column: " + column);
+            }
+            return index;
         }
 
         // The XML forms of a data table are not used by the add-ons here.
@@ -362,6 +457,144 @@ namespace SAPbouiCOM
         public string SerializeAsXML(BoDataTableXmlSelect dataTableXmlSelect) { throw new NotSupportedException(); }
         public void LoadSerializedXML(BoDataTableXmlSelect dataTableXmlSelect, string xml) { throw new NotSupportedException(); }
         public string GetSchema() { throw new NotSupportedException(); }
+    }
+
+    public class DataColumnsClass : DataColumns
+    {
+        private readonly DataTableClass m_Table;
+
+        internal DataColumnsClass(DataTableClass table)
+        {
+            m_Table = table;
+        }
+
+        /// <summary>
+        /// Index is the column's position or name.
+        /// </summary>
+        public DataColumn Item(object Index)
+        {
+            int index = Index is string ? m_Table.ColumnNames.IndexOf((string)Index) : Convert.ToInt32(Index);
+            if (index < 0 || index >= m_Table.ColumnNames.Count)
+            {
+                throw new COMException("DataColumn - Not found: " + Index);
+            }
+            return new DataColumnClass(m_Table, m_Table.ColumnNames[index]);
+        }
+
+        public DataColumn Add(string UID, BoFieldsType ColFieldType, int DataSize = 254)
+        {
+            if (m_Table.ColumnNames.Contains(UID))
+            {
+                throw new COMException("DataColumn - Already exists: " + UID);
+            }
+            m_Table.AddColumn(UID);
+            return new DataColumnClass(m_Table, UID);
+        }
+
+        public void Remove(object Index)
+        {
+            throw new NotSupportedException("Columns are removed with the table's Clear here");
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return m_Table.ColumnNames.ConvertAll(c => new DataColumnClass(m_Table, c)).GetEnumerator();
+        }
+    }
+
+    public class DataColumnClass : DataColumn
+    {
+        private readonly DataTableClass m_Table;
+        private readonly string m_Name;
+
+        internal DataColumnClass(DataTableClass table, string name)
+        {
+            m_Table = table;
+            m_Name = name;
+        }
+
+        public DataCells Cells
+        {
+            get { return new DataCellsClass(m_Table, m_Name); }
+        }
+    }
+
+    public class DataCellsClass : DataCells
+    {
+        private readonly DataTableClass m_Table;
+        private readonly string m_Column;
+
+        internal DataCellsClass(DataTableClass table, string column)
+        {
+            m_Table = table;
+            m_Column = column;
+        }
+
+        /// <summary>
+        /// The cell of the row at that position.
+        /// </summary>
+        public DataCell Item(int Index)
+        {
+            return new DataCellClass(m_Table, m_Column, Index);
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            for (int row = 0; row < m_Table.RowCount; row++)
+            {
+                yield return Item(row);
+            }
+        }
+    }
+
+    public class DataCellClass : DataCell
+    {
+        private readonly DataTableClass m_Table;
+        private readonly string m_Column;
+        private readonly int m_Row;
+
+        internal DataCellClass(DataTableClass table, string column, int row)
+        {
+            m_Table = table;
+            m_Column = column;
+            m_Row = row;
+        }
+
+        public object Value
+        {
+            get { return m_Table.GetValue(m_Column, m_Row); }
+            set { m_Table.SetValue(m_Column, m_Row, value); }
+        }
+    }
+
+    public class DataRowsClass : DataRows
+    {
+        private readonly DataTableClass m_Table;
+
+        internal DataRowsClass(DataTableClass table)
+        {
+            m_Table = table;
+        }
+
+        public int Count
+        {
+            get { return m_Table.RowCount; }
+        }
+
+        public void Add(int Count = 1)
+        {
+            m_Table.AddRows(Count);
+        }
+
+        public void Remove(int Index)
+        {
+            m_Table.RemoveRow(Index);
+        }
+
+        public void Clear()
+        {
+            m_Table.ClearRows();
+        }
     }
 
     public class ConditionsClass : List<ConditionClass>, Conditions

@@ -6,8 +6,9 @@ namespace SAPbouiCOM
 {
     public class ItemEventClass : ItemEvent
     {
-        internal ItemEventClass(string formUID, string formTypeEx, BoEventTypes eventType, bool beforeAction, string itemUID, string colUID, int row, bool itemChanged)
+        internal ItemEventClass(string formUID, string formTypeEx, BoEventTypes eventType, bool beforeAction, string itemUID, string colUID, int row, bool itemChanged, int formMode)
         {
+            FormMode = formMode;
             FormUID = formUID;
             FormTypeEx = formTypeEx;
             EventType = eventType;
@@ -26,6 +27,12 @@ namespace SAPbouiCOM
         public string ColUID { get; private set; }
         public int Row { get; private set; }
         public bool ItemChanged { get; private set; }
+        public int FormMode { get; private set; }
+
+        public bool Before_Action
+        {
+            get { return BeforeAction; }
+        }
     }
 
     public class MenuEventClass : MenuEvent
@@ -42,9 +49,10 @@ namespace SAPbouiCOM
 
     public class BusinessObjectInfoClass : BusinessObjectInfo
     {
-        internal BusinessObjectInfoClass(string formUID, BoEventTypes eventType, bool beforeAction, bool actionSuccess, string objectKey, string type)
+        internal BusinessObjectInfoClass(string formUID, string formTypeEx, BoEventTypes eventType, bool beforeAction, bool actionSuccess, string objectKey, string type)
         {
             FormUID = formUID;
+            FormTypeEx = formTypeEx;
             EventType = eventType;
             BeforeAction = beforeAction;
             ActionSuccess = actionSuccess;
@@ -53,6 +61,7 @@ namespace SAPbouiCOM
         }
 
         public string FormUID { get; private set; }
+        public string FormTypeEx { get; private set; }
         public BoEventTypes EventType { get; private set; }
         public bool BeforeAction { get; private set; }
         public bool ActionSuccess { get; private set; }

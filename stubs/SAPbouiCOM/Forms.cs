@@ -79,6 +79,7 @@ namespace SAPbouiCOM
             m_App = app;
             UniqueID = formNode.GetAttribute("uid");
             TypeEx = formNode.GetAttribute("FormType");
+            Title = formNode.GetAttribute("title");
             ObjectType = formNode.GetAttribute("ObjectType");
             Visible = formNode.GetAttribute("visible") == "1";
             PaneLevel = formNode.HasAttribute("pane") ? int.Parse(formNode.GetAttribute("pane")) : 1;
@@ -112,6 +113,21 @@ namespace SAPbouiCOM
         internal string ObjectType { get; private set; }
 
         internal string ActiveItemUID { get; set; }
+
+        internal ApplicationClass App
+        {
+            get { return m_App; }
+        }
+
+        public string ActiveItem
+        {
+            get { return ActiveItemUID; }
+            set { ActiveItemUID = ((ItemClass)m_Items.Item(value)).UniqueID; }
+        }
+
+        public string Title { get; set; }
+
+        public bool AutoManaged { get; set; }
 
         public Items Items
         {
@@ -181,12 +197,17 @@ namespace SAPbouiCOM
         }
 
         /// <summary>
-        /// An item pressed by the user: the item pressed event before, the client's own action,
-        /// then the event after.
+        /// An item pressed by the user: its click events, the item pressed event before, the
+        /// client's own action, then the event after.
         /// </summary>
         internal void Press(ItemClass item)
         {
-            if (!item.Enabled || !m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, true, item.UniqueID))
+            if (!item.Enabled || !m_App.RaiseItemEvent(this, BoEventTypes.et_CLICK, true, item.UniqueID))
+            {
+                return;
+            }
+            m_App.RaiseItemEvent(this, BoEventTypes.et_CLICK, false, item.UniqueID);
+            if (!m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, true, item.UniqueID))
             {
                 return;
             }
@@ -203,10 +224,15 @@ namespace SAPbouiCOM
             {
                 PaneLevel = ((FolderClass)item.Specific).Pane;
             }
+            else if (item.Type == BoFormItemTypes.it_OPTION_BUTTON)
+            {
+                ((OptionBtnClass)item.Specific).Selected = true;
+                OnEdit();
+            }
             m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, false, item.UniqueID);
         }
 
-        internal void Close()
+        public void Close()
         {
             if (m_App.RaiseItemEvent(this, BoEventTypes.et_FORM_CLOSE, true, ""))
             {
@@ -216,8 +242,19 @@ namespace SAPbouiCOM
             }
         }
 
+        /// <summary>
+        /// A form without a business object only leaves update mode.
+        /// </summary>
         private void OnOK()
         {
+            if (m_DataSources.DB.Count == 0)
+            {
+                if (m_Mode == BoFormMode.fm_UPDATE_MODE)
+                {
+                    m_Mode = BoFormMode.fm_OK_MODE;
+                }
+                return;
+            }
             switch (m_Mode)
             {
                 case BoFormMode.fm_ADD_MODE:

@@ -59,6 +59,7 @@ namespace SAPbouiCOM
             switch (Type)
             {
                 case BoFormItemTypes.it_EDIT:
+                case BoFormItemTypes.it_EXTEDIT:
                     m_Specific = EditTextClass.ForField(form, UniqueID, databind == null ? "" : databind.GetAttribute("table"), databind == null ? "" : databind.GetAttribute("alias"));
                     break;
                 case BoFormItemTypes.it_BUTTON:
@@ -68,7 +69,10 @@ namespace SAPbouiCOM
                     m_Specific = new FolderClass(this, int.Parse(specific.GetAttribute("pane")));
                     break;
                 case BoFormItemTypes.it_MATRIX:
-                    m_Specific = new MatrixClass(form, specific);
+                    m_Specific = new MatrixClass(form, UniqueID, specific);
+                    break;
+                case BoFormItemTypes.it_OPTION_BUTTON:
+                    m_Specific = new OptionBtnClass(form);
                     break;
             }
         }
@@ -79,8 +83,8 @@ namespace SAPbouiCOM
         }
 
         /// <summary>
-        /// The specific of an edit box, button, folder or matrix; the other item types have none
-        /// here.
+        /// The specific of an edit box, button, folder, matrix or option button; the other item
+        /// types have none here.
         /// </summary>
         public object Specific
         {
@@ -107,8 +111,8 @@ namespace SAPbouiCOM
     {
         private readonly FormClass m_Form;
         private readonly string m_UID;
-        private readonly Func<string> m_Read;
-        private readonly Action<string> m_Write;
+        private Func<string> m_Read;
+        private Action<string> m_Write;
 
         internal EditTextClass(FormClass form, string uid, Func<string> read, Action<string> write)
         {
@@ -169,10 +173,85 @@ namespace SAPbouiCOM
             get { return Value; }
             set { Value = value; }
         }
+
+        /// <summary>
+        /// SetBound with an empty table binds the box to the form's user data source of that name.
+        /// </summary>
+        public DataBind DataBind
+        {
+            get
+            {
+                return new DataBindClass("", (table, alias) =>
+                {
+                    if (table != "")
+                    {
+                        EditTextClass bound = ForField(m_Form, m_UID, table, alias);
+                        m_Read = bound.m_Read;
+                        m_Write = bound.m_Write;
+                        return;
+                    }
+                    if (alias == "")
+                    {
+                        string value = m_Read();
+                        m_Read = () => value;
+                        m_Write = v => value = v;
+                        return;
+                    }
+                    UserDataSource source = m_Form.DataSources.UserDataSources.Item(alias);
+                    m_Read = () => source.Value;
+                    m_Write = v => source.Value = v;
+                });
+            }
+        }
     }
 
     public class ButtonClass : Button
     {
+    }
+
+    /// <summary>
+    /// One option button of a group is selected at a time; pressing one selects it.
+    /// </summary>
+    public class OptionBtnClass : OptionBtn
+    {
+        private readonly FormClass m_Form;
+        private List<OptionBtnClass> m_Group;
+        private bool m_Selected;
+
+        internal OptionBtnClass(FormClass form)
+        {
+            m_Form = form;
+            m_Group = new List<OptionBtnClass> { this };
+        }
+
+        public bool Selected
+        {
+            get { return m_Selected; }
+            set
+            {
+                if (value)
+                {
+                    m_Group.ForEach(b => b.m_Selected = false);
+                }
+                m_Selected = value;
+            }
+        }
+
+        public void GroupWith(string ItemUID)
+        {
+            OptionBtnClass other = (OptionBtnClass)m_Form.Items.Item(ItemUID).Specific;
+            m_Group.Remove(this);
+            m_Group = other.m_Group;
+            m_Group.Add(this);
+        }
+
+        /// <summary>
+        /// The button keeps its selection itself; a binding changes nothing here.
+        /// </summary>
+        public DataBind DataBind
+        {
+            get { return new DataBindClass("", (table, alias) => { }); }
+        }
     }
 
     public class FolderClass : Folder
@@ -186,6 +265,8 @@ namespace SAPbouiCOM
         }
 
         internal int Pane { get; private set; }
+
+        public bool AutoPaneSelection { get; set; }
 
         public void Select()
         {

@@ -23,6 +23,44 @@ namespace AlteNix.Util
         private static extern bool GetOpenFileName([In, Out] OpenFileName ofn);
 
         /// <summary>
+        /// Shows the system's open dialog owned by the window; returns the chosen files, or null
+        /// when it is cancelled. The filter takes the form "text|pattern|text|pattern".
+        /// </summary>
+        public static string[] Show(string title, string initialDir, string filter, bool showHidden, bool multiSelect, IntPtr owner)
+        {
+            using (OpenFileName ofn = new OpenFileName(owner))
+            {
+                ofn.title = title;
+                ofn.initialDir = initialDir;
+                ofn.filter = filter.Replace('|', '\0') + "\0";
+                if (showHidden)
+                {
+                    ofn.flags |= (int)OpenFileNameFlags.OFN_FORCESHOWHIDDEN;
+                }
+                if (multiSelect)
+                {
+                    ofn.flags |= (int)OpenFileNameFlags.OFN_ALLOWMULTISELECT;
+                }
+                if (!GetOpenFileName(ofn))
+                {
+                    return null;
+                }
+                // Several files come as the folder and then each name, each ended by a NUL.
+                string[] parts = Marshal.PtrToStringUni(ofn.file, ofn.maxFile).Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length == 1)
+                {
+                    return parts;
+                }
+                string[] files = new string[parts.Length - 1];
+                for (int i = 1; i < parts.Length; i++)
+                {
+                    files[i - 1] = System.IO.Path.Combine(parts[0], parts[i]);
+                }
+                return files;
+            }
+        }
+
+        /// <summary>
         /// A class, not a struct, so it marshals by reference as the pointer the native call
         /// expects; the field order must match the native OPENFILENAME layout exactly.
         /// </summary>
