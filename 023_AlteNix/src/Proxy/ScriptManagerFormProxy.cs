@@ -419,7 +419,7 @@ namespace AlteNix.Proxy
                                             catch { }
                                         }
                                         //editor is opened in a new form
-                                        else if (obj != null && objtype.Equals(typeof(SAPbouiCOM.Form)))
+                                        else if (obj != null && obj is SAPbouiCOM.Form)
                                         {
                                             SAPbouiCOM.Form form = obj as SAPbouiCOM.Form;
                                             try
@@ -607,7 +607,7 @@ namespace AlteNix.Proxy
                 {
                     Type objecttype = pair.Value.GetType();
                     //editor is opened in a new form
-                    if (objecttype.Equals(typeof(SAPbouiCOM.Form)))
+                    if (pair.Value is SAPbouiCOM.Form)
                     {
                         SAPbouiCOM.Form form = pair.Value as SAPbouiCOM.Form;
                         if (editorForm.UniqueID == form.UniqueID)
@@ -642,7 +642,7 @@ namespace AlteNix.Proxy
                 {
                     Type objecttype = pair.Value.GetType();
                     //editor is opened in a new form
-                    if (objecttype.Equals(typeof(SAPbouiCOM.Form)))
+                    if (pair.Value is SAPbouiCOM.Form)
                     {
                         SAPbouiCOM.Form form = pair.Value as SAPbouiCOM.Form;
                         if (editorForm.UniqueID == form.UniqueID)
