@@ -6,6 +6,7 @@ using System.Collections;
 using DrataZo.Designer.Core.Model;
 using DrataZo.Designer.Core.Controller;
 using DrataZo.Designer.Core.View;
+using DrataZo.Designer.Core.Config;
 
 namespace DrataZo.Designer.Core
 {

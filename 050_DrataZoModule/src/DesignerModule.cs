@@ -1,6 +1,7 @@
 using DrataZo.Interface;
 using DrataZo.Designer.Core.View;
 using DrataZo.Common;
+using AssemblyManager = DrataZo.Common.AssemblyManager;
 using System.Reflection;
 using DrataZo.Interface.View.MultiView;
 using System.IO;

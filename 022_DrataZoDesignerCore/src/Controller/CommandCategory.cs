@@ -13,5 +13,9 @@ namespace DrataZo.Designer.Core.Controller
         UnDoCommand,
         ReDoCommand,
         SilentCommand,
+        Update = AnctionCommand,
+        Undo = UnDoCommand,
+        Redo = ReDoCommand,
+        State = SilentCommand,
     }
 }

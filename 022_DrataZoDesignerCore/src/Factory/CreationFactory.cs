@@ -50,7 +50,7 @@ namespace DrataZo.Designer.Core.Factory
             }   
         }
 
-        public static T Create(string assemblyName, string type ,object[] param)
+        public static T Create(string assemblyName, string type ,params object[] param)
         {
             if (string.IsNullOrEmpty(assemblyName))
             {

@@ -63,6 +63,7 @@ namespace DrataZo.Designer.Framework.Controller
         /// <summary>
         /// 改变尺寸
         /// </summary>
-        ALIGN_MODE_SIZE
+        ALIGN_MODE_SIZE,
+        ALIGN_MODE_LOCATION = ALIGN_MODE_POS
     }
 }

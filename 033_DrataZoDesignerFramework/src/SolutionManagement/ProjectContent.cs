@@ -57,7 +57,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
                     string fileType = fileTypeList[index];
                     string fileContent = null;
 
-                    m_b1sFileMgr.GetFileContent(projectName, fileName, ref fileContent);
+                    m_b1sFileMgr.GetFileContent(projectName, fileName, out fileContent);
 
                     // Each file type must map to an item template for this project's template, or
                     // the next line fails on a null tag.

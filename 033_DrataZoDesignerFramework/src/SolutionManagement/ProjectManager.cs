@@ -240,7 +240,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
         {
             string content = string.Empty;
             if (m_fileManager.ContainsFile(identifier.ProjectName, identifier.ProjectItemName)
-                && m_fileManager.GetFileContent(identifier.ProjectName, identifier.ProjectItemName, ref content))
+                && m_fileManager.GetFileContent(identifier.ProjectName, identifier.ProjectItemName, out content))
             {
                 return content;
             }
@@ -305,7 +305,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
             m_fileManager.Initialize();
             List<string> listFullName = null;
             List<string> listProjects = null;
-            if (m_fileManager.GetProjectList(ref listFullName, ref listProjects))
+            if (m_fileManager.GetProjectList(out listFullName, out listProjects))
             {
                 if (listProjects != null && listProjects.Count > 0)
                 {
@@ -330,7 +330,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
 
             List<string> listFullName = null;
             List<string> listProjects = null;
-            if (m_fileManager.GetProjectList(ref listFullName, ref listProjects))
+            if (m_fileManager.GetProjectList(out listFullName, out listProjects))
             {
                 for (int i = 0; i < listFullName.Count; ++i)
                 {
