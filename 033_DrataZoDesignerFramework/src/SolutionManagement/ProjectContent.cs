@@ -97,6 +97,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
             ProjectManager.Instance.RemoveProject(m_projectName, this);
              
             m_b1sFileMgr.DeleteProject(m_projectName, m_projTemplateTag.Name);
+            SaveFiles(true);
         }
 
         public void OnExclude(CloseState closeState)
@@ -230,6 +231,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
 
         public void SaveAsProjectItem(IProjectItemContent projectItemContent, string filePath)
         {             
+            projectItemContent.OnSaveAs(filePath);
         }
 
         public void ExportProjectItem(IProjectItemContent projectItemContent, string filePath)
