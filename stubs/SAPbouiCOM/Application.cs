@@ -1,5 +1,6 @@
-// Stand-in for the ERP client as the UI API shows it (SAPbouiCOM.Application of the interop) and for
-// the connection object the add-ons reach it with (SAPbouiCOM.EvbetixGuiApiClass). The program that
+// Stand-in for the ERP client as the UI API shows it (SAPbouiCOM.Application, Company and StatusBar of
+// the interop) and for the connection object the add-ons reach it with (SAPbouiCOM.EvbetixGuiApiClass).
+// The program that
 // plays the client creates an ApplicationClass on a connected DI company and hands its
 // ConnectionString to the add-on; what a user does (pressing an item, choosing a menu, changing the
 // language) and the client's UDO events are raised to the add-on's handlers from here.

@@ -1,7 +1,8 @@
 // Stand-in for a form's data sources (SAPbouiCOM.DataSources, DBDataSources, DBDataSource,
-// UserDataSources, DataTables, DataTable, Conditions and Condition of the interop). A database data
-// source holds records of one table of the company database as text, the way the client shows them;
-// a data table holds the result of a query run through the DI company.
+// UserDataSources, DataTables, DataTable with its columns, rows and cells, Conditions and Condition
+// of the interop). A database data source holds records of one table of the company database as
+// text, the way the client shows them; a data table holds the result of a query run through the DI
+// company, or the rows an add-on puts in it.
 using System;
 using System.Collections;
 using System.Collections.Generic;

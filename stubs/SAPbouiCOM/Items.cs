@@ -1,6 +1,6 @@
 // Stand-in for the client's form items and their specifics (SAPbouiCOM.Items, Item, EditText,
-// Button and Folder of the interop). An item is built from its element in the form XML; an edit box
-// shows and changes the field of the data source it is bound to.
+// Button, OptionBtn and Folder of the interop). An item is built from its element in the form XML; an
+// edit box shows and changes the field of the data source it is bound to.
 using System;
 using System.Collections;
 using System.Collections.Generic;
