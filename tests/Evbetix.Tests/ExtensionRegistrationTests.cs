@@ -10,6 +10,7 @@ public class ExtensionRegistrationTests
     [Fact]
     public void RegistrationFileKeepsWhatIsSavedAndRegisteredAndDropsWhatIsRemoved()
     {
+        Assert.True(Directory.Exists(AgentMachine.ClientDir));
         ExtensionRegistration.Save(new InstalledAddOnCollection { AddOns = new List<InstalledAddOn> { AddOn(901) } });
         ExtensionRegistration.Register(AddOn(902));
         ExtensionRegistration.Remove(901);
