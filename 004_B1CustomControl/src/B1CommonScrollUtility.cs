@@ -4,6 +4,9 @@ using System.Windows.Forms;
 
 #if !CLRSERVER
 using MS.WinAPI;
+using MS.WinAPI.Wrapper;
+using MS.WinAPI.Util;
+using MS.WinAPI.SystemStructure;
 using MS.WinAPI.Struct;
 #endif
 #endregion
