@@ -744,7 +744,7 @@ namespace DrataZo.Designer.UI
         /// Only acts when the dirty state changes. The flag is stored in the surface's Tag, and the
         /// surface is invalidated so it can repaint.
         /// </summary>
-        internal void OnStateUpdate(Framework.Model.ModelUpdatedEventArgs eventArgs)
+        public void OnStateUpdate(Framework.Model.ModelUpdatedEventArgs eventArgs)
         {
             if (m_canvasViewPresenterDirtyState != eventArgs.ViewModelIsDirty)
             {

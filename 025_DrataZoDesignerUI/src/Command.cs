@@ -167,7 +167,7 @@ namespace DrataZo.Designer.UI
 		public override void Invoke(object parameter)
 		{
 			AlignModelCommand command = new AlignModelCommand();
-			command.AlignType = AlignCategory.Left;
+			command.AlignType = AlignCategory.ALIGN_LEFT;
 			CommandManager.Instance.InvokeCommand(command);
 		}
 	}
@@ -177,7 +177,7 @@ namespace DrataZo.Designer.UI
 		public override void Invoke(object parameter)
 		{
 			AlignModelCommand command = new AlignModelCommand();
-			command.AlignType = AlignCategory.Right;
+			command.AlignType = AlignCategory.ALIGN_RIGHT;
 			CommandManager.Instance.InvokeCommand(command);
 		}
 	}
@@ -187,7 +187,7 @@ namespace DrataZo.Designer.UI
 		public override void Invoke(object parameter)
 		{
 			AlignModelCommand command = new AlignModelCommand();
-			command.AlignType = AlignCategory.Top;
+			command.AlignType = AlignCategory.ALIGN_TOP;
 			CommandManager.Instance.InvokeCommand(command);
 		}
 	}
@@ -197,7 +197,7 @@ namespace DrataZo.Designer.UI
 		public override void Invoke(object parameter)
 		{
 			AlignModelCommand command = new AlignModelCommand();
-			command.AlignType = AlignCategory.Bottom;
+			command.AlignType = AlignCategory.ALIGH_BOTOM;
 			CommandManager.Instance.InvokeCommand(command);
 		}
 	}
@@ -207,7 +207,7 @@ namespace DrataZo.Designer.UI
 		public override void Invoke(object parameter)
 		{
 			AlignModelCommand command = new AlignModelCommand();
-			command.AlignType = AlignCategory.CenterHorizontal;
+			command.AlignType = AlignCategory.ALIGN_CENTER_H;
 			CommandManager.Instance.InvokeCommand(command);
 		}
 	}
@@ -217,7 +217,7 @@ namespace DrataZo.Designer.UI
 		public override void Invoke(object parameter)
 		{
 			AlignModelCommand command = new AlignModelCommand();
-			command.AlignType = AlignCategory.CenterVertical;
+			command.AlignType = AlignCategory.ALIGN_CENTER_V;
 			CommandManager.Instance.InvokeCommand(command);
 		}
 	}
@@ -227,7 +227,7 @@ namespace DrataZo.Designer.UI
 		public override void Invoke(object parameter)
 		{
 			AlignModelCommand command = new AlignModelCommand();
-			command.AlignType = AlignCategory.Height;
+			command.AlignType = AlignCategory.ALIGN_HEIGHT;
 			CommandManager.Instance.InvokeCommand(command);
 		}
 	}
@@ -237,7 +237,7 @@ namespace DrataZo.Designer.UI
 		public override void Invoke(object parameter)
 		{
 			AlignModelCommand command = new AlignModelCommand();
-			command.AlignType = AlignCategory.Width;
+			command.AlignType = AlignCategory.ALIGH_WIDTH;
 			CommandManager.Instance.InvokeCommand(command);
 		}
 	}
@@ -247,7 +247,7 @@ namespace DrataZo.Designer.UI
 		public override void Invoke(object parameter)
 		{
 			AlignModelCommand command = new AlignModelCommand();
-			command.AlignType = AlignCategory.Size;
+			command.AlignType = AlignCategory.ALIGH_SIZE;
 			CommandManager.Instance.InvokeCommand(command);
 		}
 	}
@@ -446,7 +446,7 @@ namespace DrataZo.Designer.UI
 		public override void Invoke(object parameter)
 		{
 			// The parameter must be a CommandParameter carrying the template type name.
-			string templateType = (parameter as B1.Windows.Controls.Configs.CommandParameter).TypeName;
+			string templateType = (parameter as GALTEREL.Windows.Controls.Configs.CommandParameter).TypeName;
 			ProjectTemplateManager.Instance.GetProjectTemplateTag(templateType);
 			InitializeComponent();
 		}

@@ -169,7 +169,7 @@ namespace DrataZo.Designer.UI
         public void Closed()
         {
             if (m_propertyCurrentOpenCount != 0 
-                && this.TargetView.State == DrataZo.Designer.Core.View.ViewStateEnum.ACTIVED)
+                && this.TargetView.State == DrataZo.Designer.Core.View.ViewStateEnum.Opened)
             {
                 m_propertyCurrentOpenCount--;
                 if (m_propertyCurrentOpenCount == 0)

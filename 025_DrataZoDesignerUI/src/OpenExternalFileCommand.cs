@@ -36,7 +36,7 @@ namespace DrataZo.Designer.UI
             {
                 IProjectItemContent projectItemContent = null;
                 // A file already open is only reactivated, so the same path never loads twice.
-                if (ProjectManager.Instance.IsExternalFileOpen(m_asyncActionParam.FilePath, out projectItemContent))
+                if (ProjectManager.Instance.IsExternalFileOpen(m_asyncActionParam.FilePath, ref projectItemContent))
                 {
                     ProjectManager.Instance.ActiveProjectItemContent = projectItemContent;
                     projectItemContent.OnActivate();

@@ -30,7 +30,7 @@ namespace DrataZo.Designer.UI
         {
             {
                 DrataZo.Designer.Framework.Interface.IProjectItemContent projectItemContent = null;
-                if (ProjectManager.Instance.IsExternalFileOpen(m_asyncActionParam.FilePath, out projectItemContent))
+                if (ProjectManager.Instance.IsExternalFileOpen(m_asyncActionParam.FilePath, ref projectItemContent))
                 {
                     ProjectManager.Instance.ActiveProjectItemContent = projectItemContent;
                     projectItemContent.OnActivate();

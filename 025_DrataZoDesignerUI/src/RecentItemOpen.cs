@@ -1,10 +1,5 @@
 namespace DrataZo.Designer.UI
 {
-    /// <summary>
-    /// Handler raised when an entry in the recent list is opened.
-    /// </summary>
-    public delegate void RecentItemOpenEventHander(RecentItemOpenEventArgs eventArgs);
-
     public enum RecentItemOpenType
     {
         File = 0,

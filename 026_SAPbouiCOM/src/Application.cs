@@ -39,6 +39,8 @@ namespace SAPbouiCOM
 
         [DispId(8)]
         void ActivateMenuItem([In, MarshalAs(UnmanagedType.BStr)] string MenuUID);
+
+        int AppId { [DispId(9)] get; }
     }
 
     [ComImport, Guid("659F6105-C1D4-5729-A78D-2DE922C7E52F")]
@@ -87,6 +89,9 @@ namespace SAPbouiCOM
         Application GetApplication([In] int AppId = -1);
 
         string AddonIdentifier { [DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(3)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(4)]
+        int GetAppIdFromProcessId([In] int ProcessId);
     }
 
     [ComImport, Guid("DC263C9F-9666-495A-AD08-93528E590982"), CoClass(typeof(EvbetixGuiApiClass))]

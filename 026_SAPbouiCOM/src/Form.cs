@@ -56,6 +56,15 @@ namespace SAPbouiCOM
 
         [DispId(11)]
         void EnableFormatSearch();
+
+        string Title { [DispId(12)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [DispId(13)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetAsXML();
+
+        [DispId(14)]
+        void Select();
     }
 
     [ComImport, Guid("82832F27-3378-52E8-82B5-3EC4E50A9603")]

@@ -24,7 +24,8 @@ namespace SAPbouiCOM
             Language = BoLanguages.ln_English;
             lock (Running)
             {
-                ConnectionString = "stand-in client " + (Running.Count + 1);
+                AppId = Running.Count + 1;
+                ConnectionString = "stand-in client " + AppId;
                 Running.Add(ConnectionString, this);
             }
             // The client's data menus: find, add, remove, cancel, restore and close.
@@ -51,6 +52,8 @@ namespace SAPbouiCOM
         /// What an add-on connects with.
         /// </summary>
         public string ConnectionString { get; private set; }
+
+        public int AppId { get; private set; }
 
         internal SAPbobsCOM.CompanyClass DICompany { get; private set; }
 
@@ -248,6 +251,12 @@ namespace SAPbouiCOM
         {
             m_Forms.Remove(form);
         }
+
+        internal void SelectForm(FormClass form)
+        {
+            m_Forms.Remove(form);
+            m_Forms.Add(form);
+        }
     }
 
     public class EvbetixGuiApiClass : EvbetixGuiApi
@@ -268,6 +277,18 @@ namespace SAPbouiCOM
                 throw new COMException("Not connected to a client");
             }
             return m_Application;
+        }
+
+        /// <summary>
+        /// The stand-in clients run in the process of the program that plays the client.
+        /// </summary>
+        public int GetAppIdFromProcessId(int ProcessId)
+        {
+            if (m_Application == null || ProcessId != System.Diagnostics.Process.GetCurrentProcess().Id)
+            {
+                throw new COMException("No client runs in process " + ProcessId);
+            }
+            return m_Application.AppId;
         }
     }
 }

@@ -74,9 +74,12 @@ namespace SAPbouiCOM
         private BoFormMode m_Mode;
         private int m_FreezeCount;
 
+        private readonly XmlElement m_Node;
+
         internal FormClass(ApplicationClass app, XmlElement formNode)
         {
             m_App = app;
+            m_Node = formNode;
             UniqueID = formNode.GetAttribute("uid");
             TypeEx = formNode.GetAttribute("FormType");
             ObjectType = formNode.GetAttribute("ObjectType");
@@ -108,6 +111,27 @@ namespace SAPbouiCOM
         public string UniqueID { get; private set; }
 
         public string TypeEx { get; private set; }
+
+        public string Title
+        {
+            get { return m_Node.GetAttribute("title"); }
+        }
+
+        /// <summary>
+        /// The batch XML the form was loaded from.
+        /// </summary>
+        public string GetAsXML()
+        {
+            return "<Application><forms><action type=\"add\">" + m_Node.OuterXml + "</action></forms></Application>";
+        }
+
+        /// <summary>
+        /// Brings the form to the front: it becomes the active form.
+        /// </summary>
+        public void Select()
+        {
+            m_App.SelectForm(this);
+        }
 
         internal string ObjectType { get; private set; }
 

@@ -44,7 +44,7 @@ namespace DrataZo.Designer.UI.Toolbox
             Point dropPos = Point.Empty;
             Point validDroPos = Point.Empty;
 
-            CanvasViewContext.Instance.GetDropTargetAndPos(out parentId, out dropPos, out validDroPos);
+            CanvasViewContext.Instance.GetDropTargetAndPos(ref parentId, ref dropPos, ref validDroPos);
             // A drag that ends with no drop position is ignored; a double click still creates the
             // control.
             if (!IsDoubleClick && dropPos.Equals(Point.Empty))

@@ -115,6 +115,27 @@ namespace DrataZo.Designer.UI.Utility
 			}
 		}
 
+		internal override Point CurrentPositionOnLayoutLayer
+		{
+			get { return m_canvasLayoutLayer.CurrentPt; }
+			set { m_canvasLayoutLayer.CurrentPt = value; }
+		}
+
+		internal override Point ActiveFigureLocationRelToCanvas
+		{
+			get { return m_alignmentTargetPosRelateToLayoutLayer; }
+		}
+
+		internal override int CaculateAlignmentXRange()
+		{
+			return CurrentDropPos.X - (AlignmentTargetPosRelateToLayoutLayer.X + CaculateDragScreenXOffset());
+		}
+
+		internal override int CaculateAlignmentYRange()
+		{
+			return CurrentDropPos.Y - (AlignmentTargetPosRelateToLayoutLayer.Y + CaculateDragScreenYOffset());
+		}
+
 		/// <summary>
 		/// Shared snapping rule for the resize edges: a figure counts as aligned only when its
 		/// offset is within plus or minus 2 pixels.

@@ -16,6 +16,17 @@ namespace DrataZo.Designer.Framework.Interface
         /// <summary>
         /// 取消关闭操作
         /// </summary>
-        CloseCanceled
+        CloseCanceled,
+        /// <summary>
+        /// The names the designer's UI gives the answers of its save prompts: no prompt or Yes
+        /// saves, No closes without saving, Cancel keeps the content open.
+        /// </summary>
+        NONE = CloseWithSave,
+        Save = CloseWithSave,
+        Close = CloseWithoutSave,
+        NOTSAVE = CloseWithoutSave,
+        CANCEL = CloseCanceled,
+        Cancel = CloseCanceled,
+        CancelClose = CloseCanceled
     }
 }

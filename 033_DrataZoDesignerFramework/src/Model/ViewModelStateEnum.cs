@@ -28,7 +28,22 @@ namespace DrataZo.Designer.Framework.Model
         /// <summary>
         /// UpdateAll is 8+16+32+64+128+256 = 504.
         /// </summary>
-        UpdateAll = ModelAligned | ModelPropertyChanged | ModelClipboardUpdated | ModelSelected | ModelMutipleSelected | ModelRelationshipChanged
+        UpdateAll = ModelAligned | ModelPropertyChanged | ModelClipboardUpdated | ModelSelected | ModelMutipleSelected | ModelRelationshipChanged,
+        /// <summary>
+        /// The names the designer's UI commands test the states by.
+        /// </summary>
+        SelectedChanged = ModelSelected,
+        ModelClear = ModelDeleted,
+        ProjectItemChanged = ViewModelActivated,
+        ProjectItemChanging = ViewModelClosed,
+        SolutionOpened = ViewModelCreated,
+        SolutionClosed = ViewModelDestroyed,
+        UINeedToBeUpdate = UpdateAll,
+        AvailableComponentsChanged = ModelCreated,
+        AvailableComponentNeedToBeUpdate = ModelClipboardUpdated,
+        AvailableComponentNameChanged = ModelPropertyChanged,
+        DesignerReadOnly = 1 << 9,
+        ModelCollectionChanged = 1 << 10
     }
 
 }
