@@ -7,6 +7,7 @@ using DrataZo.Designer.Core.Config;
 using DrataZo.Localization;
 using System.Windows;
 using GALTEREL.Windows.Controls;
+using MessageBox = GALTEREL.Windows.Controls.MessageBox;
 using DrataZo.Designer.FormPackage.Model;
 using DrataZo.Designer.Core.Model;
 

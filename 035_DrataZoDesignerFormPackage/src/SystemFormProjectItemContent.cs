@@ -4,6 +4,7 @@ using System.Xml;
 using DrataZo.Designer.FormPackage.View;
 using DrataZo.Designer.Core.Config;
 using GALTEREL.Windows.Controls;
+using MessageBox = GALTEREL.Windows.Controls.MessageBox;
 using DrataZo.Designer.FormPackage.Model;
 using DrataZo.Localization;
 using System.Windows;

@@ -10,7 +10,6 @@ using System.Reflection;
 using B1CustomControl.Design;
 
 using DrataZo.Designer.Core.Model;
-using DrataZo.Designer.Common;
 using DrataZo.Designer.Core.Interface;
 using DrataZo.Designer.Core;
 using DrataZo.Designer.FormPackage.Enum;

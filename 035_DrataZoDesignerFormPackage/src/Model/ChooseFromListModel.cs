@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using DrataZo.Designer.Core.Controller;
 using DrataZo.Designer.Core.Model;
+using DrataZo.Designer.Core.Interface;
 using DrataZo.Designer.Framework.Controller;
 using DrataZo.Designer.Framework.Model;
 

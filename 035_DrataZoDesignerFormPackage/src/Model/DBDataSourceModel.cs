@@ -1,5 +1,5 @@
 using GALTEREL.Windows.Controls;
-using DrataZo.Common.Log;
+using static DrataZo.Common.Log;
 using DrataZo.Designer.Core.Controller;
 using DrataZo.Designer.Core.Global;
 using DrataZo.Designer.Core.Interface;

@@ -11,7 +11,7 @@ using System.Windows.Forms.Design;
 using GALTEREL.Windows.Controls.B1.Windows.ToolTip;
 using GALTEREL.Windows.Controls.B1.Windows.ToolTip.Content;
 using GALTEREL.Windows.Controls.B1.Windows.ToolTip.Events;
-using DrataZo.Common.Log;
+using static DrataZo.Common.Log;
 using DrataZo.Designer.Core.Controller;
 using DrataZo.Designer.Core.Global;
 using DrataZo.Designer.Core.Interface;
@@ -102,7 +102,7 @@ namespace DrataZo.Designer.FormPackage.Model {
                 lastQuery = value;
                 // The query is stored only for Select tables. Any other type stores an empty
                 // string.
-                if (Type == Enum.BoDataTableType.Select)
+                if (Type == Enum.BoDataTableType.Query)
                 {
                     m_query = value;
                 }

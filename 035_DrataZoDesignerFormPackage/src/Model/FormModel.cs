@@ -8,6 +8,7 @@ using DrataZo.Designer.Core.Model;
 using System.ComponentModel;
 using System.Drawing.Design;
 using DrataZo.Designer.FormPackage.Enum;
+using DrataZo.Designer.FormPackage.Editors;
 using DrataZo.Designer.FormPackage;
 using DrataZo.Designer.Framework;
 using DrataZo.Designer.Framework.Model;

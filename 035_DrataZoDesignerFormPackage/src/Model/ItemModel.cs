@@ -13,9 +13,9 @@ using DrataZo.Designer.Core;
 using DrataZo.Designer.Framework.Model;
 using DrataZo.Designer.Core.Model;
 using DrataZo.Designer.Core.Interface;
-using DrataZo.Designer.Common;
 using DrataZo.Designer.Framework.Controller;
 using DrataZo.Designer.FormPackage.Enum;
+using DrataZo.Designer.FormPackage.Editors;
 
 namespace DrataZo.Designer.FormPackage.Model
 {

@@ -5,7 +5,6 @@ using System.Xml;
 using DrataZo.Designer.Core.Interface;
 using DrataZo.Designer.Framework;
 using DrataZo.Designer.Framework.Manager;
-using DrataZo.Designer.Log;
 using DrataZo.Designer.FormPackage.Util;
 
 namespace DrataZo.Designer.FormPackage.Model

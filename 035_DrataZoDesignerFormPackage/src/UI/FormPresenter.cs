@@ -91,7 +91,7 @@ namespace DrataZo.Designer.FormPackage.UI
           }
           else
           {
-            DrataZo.Common.AssemblyManager.AssemblyProxy proxy = AssemblyManager.DrataZoAssemblyLoader.LoadFrom(tag.CommandAssembly);
+            DrataZo.Common.AssemblyManager.AssemblyProxy proxy = DrataZo.Common.AssemblyManager.DrataZoAssemblyLoader.LoadFrom(tag.CommandAssembly);
             uiCommand = proxy.CreateInstance(tag.Command, 
               BindingFlags.CreateInstance, null, null, null, null) as IUICommand;
           }
@@ -289,7 +289,7 @@ namespace DrataZo.Designer.FormPackage.UI
               figureSurface.Top - e.Y > adjust ||
               e.Y - figureSurface.Bottom > adjust)
           {
-            WindowUIDesignTimeBehavior.ActiveActionType = CanvasActionType.None;
+            WindowUIDesignTimeBehavior.ActiveActionType = CanvasActionType.NonAction;
             if (figureSurface.Parent.Cursor != Cursors.Default)
             {
               figureSurface.Parent.Cursor = Cursors.Default;
@@ -298,7 +298,7 @@ namespace DrataZo.Designer.FormPackage.UI
           else if ((e.X - figureSurface.Right) >= -adjust && (e.X - figureSurface.Right) <= adjust
             && (e.Y - figureSurface.Bottom) >= -adjust && (e.Y - figureSurface.Bottom) <= adjust)
           {
-            WindowUIDesignTimeBehavior.ActiveActionType = CanvasActionType.SizeXY;
+            WindowUIDesignTimeBehavior.ActiveActionType = CanvasActionType.ResizeRightBottom;
             figureSurface.Parent.Cursor = Cursors.SizeNWSE;
           }
           else if ((e.X - figureSurface.Right) >= 0
@@ -306,7 +306,7 @@ namespace DrataZo.Designer.FormPackage.UI
             && (e.Y - figureSurface.Top) > adjust
             && (figureSurface.Bottom - e.Y) > adjust)
           {
-            WindowUIDesignTimeBehavior.ActiveActionType = CanvasActionType.SizeEast;
+            WindowUIDesignTimeBehavior.ActiveActionType = CanvasActionType.ResizeRight;
             figureSurface.Parent.Cursor = Cursors.SizeWE;
           }
           else if ((e.X - figureSurface.Left) > adjust
@@ -314,7 +314,7 @@ namespace DrataZo.Designer.FormPackage.UI
             && (e.Y - figureSurface.Bottom) >= 0
             && (e.Y - figureSurface.Bottom) <= adjust)
           {
-            WindowUIDesignTimeBehavior.ActiveActionType = CanvasActionType.SizeSouth;
+            WindowUIDesignTimeBehavior.ActiveActionType = CanvasActionType.ResizeBottom;
             figureSurface.Parent.Cursor = Cursors.SizeNS;
           }
         }

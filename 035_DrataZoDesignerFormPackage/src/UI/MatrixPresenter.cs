@@ -149,7 +149,7 @@ namespace DrataZo.Designer.FormPackage.UI
             // The grid shows only for the normal layout and is hidden for every other layout.
             if (eventArgs.PropertyName == "MatrixLayout")
             {
-                if ((BoMatrixLayoutType)(eventArgs.NewValue) == BoMatrixLayoutType.bo_matrixLayout_normal)
+                if ((BoMatrixLayoutType)(eventArgs.NewValue) == BoMatrixLayoutType.mlt_Normal)
                 {
                     m_normalGrid.Visible = true;
                 }
