@@ -16,18 +16,32 @@ namespace DrataZo.Designer.UI.Tests
     /// <summary>
     /// Starts the designer as the studio does (the shell's InitializeModules reads the shipped
     /// config and the module registers the view configs beside it, the test package's among them),
-    /// on one UI thread that runs every step of the tests. The canvas views of the test package go
-    /// into TestCanvasContainer.
+    /// on one UI thread that runs every step of the tests. The views of the test package go into
+    /// TestViewContainers.
     /// </summary>
     public class DesignerFixture : IDisposable
     {
         internal readonly string Folder = Path.Combine(Path.GetTempPath(), "DrataZoDesignerUITests" + Process.GetCurrentProcess().Id);
+        /// <summary>
+        /// The user's layout file, which the designer's shell writes when the application exits;
+        /// it is put back as it was when the tests end.
+        /// </summary>
+        internal readonly string LayoutFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Contoso", "JalbeVio Studio", "LayoutRegionConfig.xml");
+        private readonly byte[] m_savedLayout;
+        private readonly string m_createdLayoutFolder;
         private readonly Form m_pump;
         private readonly Thread m_ui;
 
         public DesignerFixture()
         {
             Directory.CreateDirectory(Folder);
+            m_savedLayout = File.Exists(LayoutFile) ? File.ReadAllBytes(LayoutFile) : null;
+            for (string folder = Path.GetDirectoryName(LayoutFile); !Directory.Exists(folder); folder = Path.GetDirectoryName(folder))
+            {
+                m_createdLayoutFolder = folder;
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(LayoutFile));
+            File.Delete(LayoutFile);
             ManualResetEvent started = new ManualResetEvent(false);
             Form pump = null;
             m_ui = new Thread(() =>
@@ -49,12 +63,15 @@ namespace DrataZo.Designer.UI.Tests
                 object application = Activator.CreateInstance(shell.GetType("DrataZo.Shell.DrataZoApplication"),
                     BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { new string[0] }, null);
                 application.GetType().GetMethod("InitializeModules", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(application, null);
-                DesignerEnvironment.Instance.RegisterViewContainer("TestCanvasType", new ViewContainer(new ViewContainerTag
+                foreach (string container in new[] { "TestCanvasType", "TestPropertyType" })
                 {
-                    ID = "TestCanvasType",
-                    UIPresenterType = typeof(TestCanvasContainer).FullName,
-                    AssemblyName = "Designer/DrataZo.Designer.UI.Tests.dll"
-                }));
+                    DesignerEnvironment.Instance.RegisterViewContainer(container, new ViewContainer(new ViewContainerTag
+                    {
+                        ID = container,
+                        UIPresenterType = typeof(TestViewContainer).FullName,
+                        AssemblyName = "Designer/DrataZo.Designer.UI.Tests.dll"
+                    }));
+                }
             });
         }
 
@@ -106,6 +123,18 @@ namespace DrataZo.Designer.UI.Tests
             m_pump.Invoke((MethodInvoker)(() => Application.ExitThread()));
             m_ui.Join(10000);
             Directory.Delete(Folder, true);
+            if (m_savedLayout != null)
+            {
+                File.WriteAllBytes(LayoutFile, m_savedLayout);
+            }
+            else if (m_createdLayoutFolder != null)
+            {
+                Directory.Delete(m_createdLayoutFolder, true);
+            }
+            else
+            {
+                File.Delete(LayoutFile);
+            }
         }
     }
 }

@@ -1,6 +1,9 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Design;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,6 +12,8 @@ using DrataZo.Designer.Core.Config;
 using DrataZo.Designer.Core.Interface;
 using DrataZo.Designer.Core.Model;
 using DrataZo.Designer.Core.View;
+using DrataZo.Designer.Editors;
+using DrataZo.Designer.Framework.Env;
 using DrataZo.Designer.Framework.Interface;
 using DrataZo.Designer.Framework.Model;
 using DrataZo.Designer.Framework.SolutionManagement;
@@ -23,11 +28,28 @@ namespace DrataZo.Designer.UI.Tests
 
     public class TestControl : VisualModel
     {
+        private string m_caption;
+
         public TestControl()
             : base(ModelIDGenerator.Instance.GetUniqueID())
         {
             DefaultSize = new Size(80, 20);
+            Columns = new List<TestColumn>();
         }
+
+        public string Caption
+        {
+            get { return m_caption; }
+            set
+            {
+                string old = m_caption;
+                m_caption = value;
+                NotifyStatusChanged("Caption", old, value);
+            }
+        }
+
+        [Editor(typeof(TestColumnsEditor), typeof(UITypeEditor))]
+        public List<TestColumn> Columns { get; set; }
 
         public override IVisualModel CopyToViewModel(BaseViewModel viewModel)
         {
@@ -35,6 +57,48 @@ namespace DrataZo.Designer.UI.Tests
             copy.AddToViewModel(viewModel);
             CopyTo(copy);
             return copy;
+        }
+    }
+
+    public class TestColumn : ICloneable
+    {
+        public string Title { get; set; }
+
+        public object Clone()
+        {
+            return new TestColumn { Title = Title };
+        }
+    }
+
+    /// <summary>
+    /// The columns' collection editor; its dialog adds a column and presses OK as soon as it shows.
+    /// </summary>
+    public class TestColumnsEditor : B1CollectionEditor
+    {
+        private class AddAndConfirmForm : CollectionEditorForm
+        {
+            public AddAndConfirmForm(B1CollectionEditor editor)
+                : base(editor)
+            {
+            }
+
+            protected override void OnShown(EventArgs e)
+            {
+                base.OnShown(e);
+                m_addButton.PerformClick();
+                ((TestColumn)m_listbox.SelectedItem).Title = "Added";
+                m_okButton.PerformClick();
+            }
+        }
+
+        public TestColumnsEditor()
+            : base(typeof(List<TestColumn>))
+        {
+        }
+
+        protected override EditorDialog CreateDialog(ITypeDescriptorContext context)
+        {
+            return new AddAndConfirmForm(this);
         }
     }
 
@@ -193,6 +257,27 @@ namespace DrataZo.Designer.UI.Tests
     }
 
     /// <summary>
+    /// A form or a control in the property view, which has nothing to draw.
+    /// </summary>
+    public class TestPropertyEntry : IFigurePresenter
+    {
+        public TestPropertyEntry(string modelID)
+        {
+            ModelID = modelID;
+        }
+
+        public string ModelID { get; private set; }
+
+        public void OnHandlePropertyChange(StatusChangedEventArgs eventArgs)
+        {
+        }
+
+        public void OnInitialized()
+        {
+        }
+    }
+
+    /// <summary>
     /// A form or a control on the canvas: a panel that takes the bounds of its model; the form holds
     /// the controls and is the canvas's container for them.
     /// </summary>
@@ -302,16 +387,19 @@ namespace DrataZo.Designer.UI.Tests
     }
 
     /// <summary>
-    /// The test's place for the canvas: a form that shows the views added to it.
+    /// The test's place for the canvas and the property view: a form that shows the views added
+    /// to it.
     /// </summary>
-    public class TestCanvasContainer : Form, IViewContainerPresenter
+    public class TestViewContainer : Form, IViewContainerPresenter
     {
-        public static TestCanvasContainer Instance;
-
-        public TestCanvasContainer()
+        public TestViewContainer()
         {
-            Instance = this;
             Size = new Size(800, 600);
+        }
+
+        public static TestViewContainer Of(string containerID)
+        {
+            return DesignerEnvironment.Instance.GetViewContainerPresenter(containerID) as TestViewContainer;
         }
 
         public Control ActiveView { get; private set; }
