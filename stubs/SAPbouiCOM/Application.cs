@@ -326,6 +326,20 @@ namespace SAPbouiCOM
         /// <summary>
         /// The form opened before a closed active form becomes active again.
         /// </summary>
+        /// <summary>
+        /// The form comes to the front and becomes the active one.
+        /// </summary>
+        internal void SelectForm(FormClass form)
+        {
+            FormClass active = (FormClass)m_Forms.ActiveForm;
+            m_Forms.Remove(form);
+            m_Forms.Add(form);
+            if (active != form)
+            {
+                Activate(active, form);
+            }
+        }
+
         internal void RemoveForm(FormClass form)
         {
             bool wasActive = m_Forms.ActiveForm == form;
