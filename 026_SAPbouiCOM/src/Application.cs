@@ -8,7 +8,7 @@ namespace SAPbouiCOM
     /// it raises to them.
     /// </summary>
     [ComImport, Guid("659F6105-C1D4-5729-A78D-2DE922C7E52F"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IApplication
+    public partial interface IApplication
     {
         Forms Forms { [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 

@@ -246,7 +246,14 @@ namespace SAPbouiCOM
     public enum BoFieldsType { }
 
     [Guid("F1E7CAC9-DF62-5D9E-8ADB-3DB1DE0E554C")]
-    public enum BoDataType { }
+    public enum BoDataType
+    {
+        dt_SHORT_TEXT = 1,
+        dt_LONG_TEXT = 2,
+        dt_DATE = 3,
+        dt_LONG_NUMBER = 4,
+        dt_SUM = 5
+    }
 
     [Guid("2618849F-6860-508E-8913-9C1E95ED33F6")]
     public enum BoDataTableXmlSelect { }
@@ -255,5 +262,9 @@ namespace SAPbouiCOM
     public enum BoMatrixXmlSelect { }
 
     [Guid("6E9727ED-FCC0-5D7A-842E-CEB5D1C1CB80")]
-    public enum BoMenuType { }
+    public enum BoMenuType
+    {
+        mt_STRING = 1,
+        mt_POPUP = 2
+    }
 }

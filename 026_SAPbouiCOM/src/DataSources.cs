@@ -78,7 +78,7 @@ namespace SAPbouiCOM
     /// opening and closing brackets.
     /// </summary>
     [ComImport, Guid("69DC9DD1-1EC5-541B-B52B-706BD2B387F7"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface ICondition
+    public partial interface ICondition
     {
         int BracketOpenNum { [DispId(1)] get; [DispId(1)] [param: In] set; }
 

@@ -9,7 +9,7 @@ namespace SAPbouiCOM
     /// a handler can still stop it.
     /// </summary>
     [ComImport, Guid("C7D72BC7-80DD-5132-AAF3-D9E265AF942F"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IItemEvent
+    public partial interface IItemEvent
     {
         string FormUID { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
@@ -138,7 +138,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("01DF4715-363D-5828-A805-188E3ADDF8FF"), DefaultMember("Item"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IMenus
+    public partial interface IMenus
     {
         [DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -151,7 +151,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("B86AE76C-6FC1-5938-AA3F-0F9E80A51206"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IMenuItem
+    public partial interface IMenuItem
     {
         bool Enabled { [DispId(1)] get; [DispId(1)] [param: In] set; }
     }

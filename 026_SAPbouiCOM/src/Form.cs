@@ -27,7 +27,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("82832F27-3378-52E8-82B5-3EC4E50A9603"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IForm
+    public partial interface IForm
     {
         string UniqueID { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
@@ -75,7 +75,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("1C55EADA-8391-5AB2-9BDB-9AB685213840"), DefaultMember("Item"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IItems
+    public partial interface IItems
     {
         /// <summary>
         /// Index is a position or an item UID.
@@ -130,7 +130,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("867CDA5A-23E0-5163-8F37-7FD4278029E2"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IEditText
+    public partial interface IEditText
     {
         /// <summary>
         /// Setting it to true gives the edit box the focus.
@@ -154,7 +154,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("BE997C62-7B37-5724-9E10-1061D1A25F90"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IButton
+    public partial interface IButton
     {
     }
 
@@ -236,7 +236,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("6F400AFF-4D6B-577B-A630-DAB6B878A21B"), DefaultMember("Item"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IColumns
+    public partial interface IColumns
     {
         [DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -251,7 +251,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("572B8AA1-CA6D-520F-B489-9D24892CFECB"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IColumn
+    public partial interface IColumn
     {
         DataBind DataBind { [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
@@ -264,7 +264,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("9047CDE2-4B40-5595-B74C-09CE404C78B3"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IDataBind
+    public partial interface IDataBind
     {
         string TableName { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }

@@ -76,7 +76,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("5C473546-B0B2-5534-9871-47268FCA46F5"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IOptionBtn
+    public partial interface IOptionBtn
     {
     }
 

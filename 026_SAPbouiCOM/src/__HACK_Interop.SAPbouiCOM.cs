@@ -217,7 +217,7 @@ namespace SAPbouiCOM {
 	[System.Reflection.DefaultMember("Item")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("8D5C05F0-1D98-42EC-8424-06B1295900CA")]
-	public class MenusClass : IMenus, Menus, System.Collections.IEnumerable
+	public partial class MenusClass : IMenus, Menus, System.Collections.IEnumerable
 	{
 		/// <summary>
 		/// As with ItemsClass, the VARIANT index accepts either a position or a menu UID.
@@ -274,7 +274,7 @@ namespace SAPbouiCOM {
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("SAPbouiCOM._IOptionBtnEvents\0\0")]
 	[Guid("E1CF2D74-755B-4A21-A8B6-A08251538918")]
-	public class OptionBtnClass : IOptionBtn, OptionBtn, _IOptionBtnEvents_Event
+	public partial class OptionBtnClass : IOptionBtn, OptionBtn, _IOptionBtnEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(10)]

@@ -10,7 +10,7 @@ namespace SAPbobsCOM
     /// GetLastError tells why. Business objects, such as a Recordset, come from GetBusinessObject.
     /// </summary>
     [ComImport, Guid("A786AC7D-93DB-54D4-AD9C-7A0DBCA7A677"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface ICompany
+    public partial interface ICompany
     {
         string Server { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
@@ -100,7 +100,7 @@ namespace SAPbobsCOM
     [ComImport, Guid("E70931B2-A9BF-5370-9A3F-FAF2B6D52499"), DefaultMember("Value"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IField
     {
-        object Value { [DispId(0)] [return: MarshalAs(UnmanagedType.Struct)] get; }
+        object Value { [DispId(0)] [return: MarshalAs(UnmanagedType.Struct)] get; [DispId(0)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
 
         string Name { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
@@ -113,7 +113,16 @@ namespace SAPbobsCOM
     [Guid("05F8311A-DD56-5F09-B7FF-A22673134E86")]
     public enum BoObjectTypes
     {
-        BoRecordset = 1
+        BoRecordset = 1,
+        BoBridge = 24,
+        oChartOfAccounts = 31,
+        oBusinessPartners = 32,
+        oJournalEntries = 33,
+        oIncomingPayments = 34,
+        oVendorPayments = 35,
+        oQueryCategories = 36,
+        oUserFields = 37,
+        oVatGroups = 38
     }
 
     [Guid("31AE2750-EC14-4F66-9CC5-4DA5BD6FC6CD")]

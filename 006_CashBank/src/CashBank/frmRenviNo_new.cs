@@ -38,6 +38,33 @@ namespace CashBank
 			//to pass an application object and connection to it from the API wrapper 
 			EVBETIX_Application = oGuiApi.GetApplication(-1);
 		}
+
+		[STAThread]
+		static void Main()
+		{
+			new frmRenviNo_new().frmRenviNo_Load();
+			System.Windows.Forms.Application.Run();
+		}
+
+		/// <summary>
+		/// Connects to the client, logs the DI company in with the client's session, hooks the
+		/// client's events, adds the menu and hands both to the module. ReStartEVBETIX starts set:
+		/// a menu click that has to add the user fields clears it, and the add-on then asks to be
+		/// started again.
+		/// </summary>
+		private void frmRenviNo_Load()
+		{
+			SetApplication();
+			goCmp = new SAPbobsCOM.Company();
+			goCmp.SetEvbetixLoginContext(EVBETIX_Application.Company.GetConnectionContext(goCmp.GetContextCookie()));
+			goCmp.Connect();
+			EVBETIX_Application.AppEvent += EVBETIX_Application_AppEvent;
+			EVBETIX_Application.MenuEvent += EVBETIX_Application_MenuEvent;
+			EVBETIX_Application.ItemEvent += EVBETIX_Application_ItemEvent;
+			CreateMenu();
+			modCashAndBank.loadCashAndBank(ref goCmp, ref EVBETIX_Application);
+			ReStartEVBETIX = true;
+		}
 		#endregion
 
         #region Event Handers

@@ -26,7 +26,7 @@ namespace CashBank
 			Recordset oRs = null;
 			string sSQL = "";
 
-			oRs = modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
+			oRs = (Recordset)modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
 
 			oForm = modCashAndBank.goApp.Forms.Item(FormUID);
 			oMatrix = (Matrix)oForm.Items.Item("BP_Matrix").Specific;
@@ -242,11 +242,11 @@ namespace CashBank
 			Conditions oConds = new Conditions();
 			Condition oCond = null;
 
-			oRs = modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
-			oRs2 = modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
+			oRs = (Recordset)modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
+			oRs2 = (Recordset)modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
 			oForm = modCashAndBank.goApp.Forms.Item(FormUID);
 
-			oEdit = oForm.Items.Item("BP_EGlAcc").Specific;
+			oEdit = (EditText)oForm.Items.Item("BP_EGlAcc").Specific;
 			sGLAccount = oEdit.String;
 
 			if (modCashAndBank.oCmp.DbServerType == BoDataServerTypes.dst_HANADB)
@@ -269,10 +269,10 @@ namespace CashBank
 			}
 			oRs.DoQuery(sSQL);
 
-			oStatic = oForm.Items.Item("BP_LGlDesc").Specific;
+			oStatic = (StaticText)oForm.Items.Item("BP_LGlDesc").Specific;
 			oStatic.Caption = oRs.Fields.Item((object)0).Value.ToString();
 
-			oStatic = oForm.Items.Item("BP_SCurr").Specific;
+			oStatic = (StaticText)oForm.Items.Item("BP_SCurr").Specific;
 			oStatic.Caption = oRs2.Fields.Item((object)0).Value.ToString();
 
 			GetTypeOfAccount(ref FormUID);
@@ -298,7 +298,7 @@ namespace CashBank
 			{
 				// A Draft with document number 0 has never been numbered. It gets the largest
 				// document number in OBNK plus one, or 1 when the query returns 0.
-				if (oRs.Fields.Item((object)0).Value == 0)
+				if (Convert.ToInt32(oRs.Fields.Item((object)0).Value) == 0)
 				{
 					if (modCashAndBank.oCmp.DbServerType == BoDataServerTypes.dst_HANADB)
 					{
@@ -309,7 +309,7 @@ namespace CashBank
 						sSQL = "SELECT MAX(U_BP_DocNr) + 1 FROM OBNK";
 					}
 					oRs2.DoQuery(sSQL);
-					if (oRs2.Fields.Item((object)0).Value == 0)
+					if (Convert.ToInt32(oRs2.Fields.Item((object)0).Value) == 0)
 					{
 						sLastStatementNumber = "1";
 					}
@@ -386,11 +386,11 @@ namespace CashBank
 
 				while ((i <= oRs.RecordCount))
 				{
-					if (oRs.Fields.Item((object)1).Value == "Final")
+					if (oRs.Fields.Item((object)1).Value.ToString() == "Final")
 					{
 						bCheckDraftStatements = 1;
 					}
-					if (oRs.Fields.Item((object)1).Value == "Draft" & bCheckDraftStatements == 1)
+					if (oRs.Fields.Item((object)1).Value.ToString() == "Draft" & bCheckDraftStatements == 1)
 					{
 						bCheckDraftStatements = 2;
 					}
@@ -487,27 +487,27 @@ namespace CashBank
 			oRs.DoQuery(sSQL);
 			sGLAccount = oRs.Fields.Item((object)0).Value.ToString();
 
-			oStatic = oForm.Items.Item("BP_LDocNr").Specific;
+			oStatic = (StaticText)oForm.Items.Item("BP_LDocNr").Specific;
 			oStatic.Caption = sLastStatementNumber.ToString();
 
 			// Each header field is clicked before it is written so that it has focus when its
 			// value is set.
 			oItem = oForm.Items.Item("BP_EVDate");
 			oItem.Click(BoCellClickType.ct_Regular);
-			oEdit = oForm.Items.Item("BP_EVDate").Specific;
+			oEdit = (EditText)oForm.Items.Item("BP_EVDate").Specific;
 			oEdit.String = sValueDate;
 
 			oItem = oForm.Items.Item("BP_EPDate");
 			oItem.Click(BoCellClickType.ct_Regular);
-			oEdit = oForm.Items.Item("BP_EPDate").Specific;
+			oEdit = (EditText)oForm.Items.Item("BP_EPDate").Specific;
 			oEdit.String = sPostingDate;
 
 			oItem = oForm.Items.Item("BP_ETDate");
 			oItem.Click(BoCellClickType.ct_Regular);
-			oEdit = oForm.Items.Item("BP_ETDate").Specific;
+			oEdit = (EditText)oForm.Items.Item("BP_ETDate").Specific;
 			oEdit.String = sTaxDate;
 
-			oEdit = oForm.Items.Item("BP_LCurBal").Specific;
+			oEdit = (EditText)oForm.Items.Item("BP_LCurBal").Specific;
 			oEdit.String = modTools.ConvertDoubleToString(Convert.ToDouble(sGLAccount));
 
 			// The ledger balance is also kept in a shared field for use outside this method.
@@ -515,10 +515,10 @@ namespace CashBank
 
 			oItem = oForm.Items.Item("BP_LBStaNr");
 			oItem.Click(BoCellClickType.ct_Regular);
-			oEdit = oForm.Items.Item("BP_LBStaNr").Specific;
+			oEdit = (EditText)oForm.Items.Item("BP_LBStaNr").Specific;
 			oEdit.String = sNewStatementNumber.ToString();
 
-			oEdit = oForm.Items.Item("BP_EEndBal").Specific;
+			oEdit = (EditText)oForm.Items.Item("BP_EEndBal").Specific;
 
 			oItem = oForm.Items.Item("BP_EEndBal");
 			oItem.Click(BoCellClickType.ct_Regular);
@@ -547,7 +547,7 @@ namespace CashBank
 
 			modCashAndBank.oDds.Query(oConds);
 
-			oEdit = oForm.Items.Item("BP_EGlAcc").Specific;
+			oEdit = (EditText)oForm.Items.Item("BP_EGlAcc").Specific;
 			oConds = new Conditions();
 
 			oCond = oConds.Add();
@@ -718,7 +718,7 @@ namespace CashBank
 			Recordset oRs = null;
 			string sSQL = null;
 
-			oRs = modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
+			oRs = (Recordset)modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
 
 			if (modCashAndBank.oCmp.DbServerType == BoDataServerTypes.dst_HANADB)
 			{
@@ -759,7 +759,7 @@ namespace CashBank
 			string sql = null;
 			Recordset oRs = null;
 
-			oRs = modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
+			oRs = (Recordset)modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
 
 			if (modCashAndBank.oCmp.DbServerType == BoDataServerTypes.dst_HANADB)
 			{
@@ -858,7 +858,7 @@ namespace CashBank
 			Matrix oMatrix = null;
 
 			oForm = modCashAndBank.goApp.Forms.Item(FormUID);
-			oMatrix = oForm.Items.Item("BP_Matrix").Specific;
+			oMatrix = (Matrix)oForm.Items.Item("BP_Matrix").Specific;
 			// Before a column is hidden, focus is moved to the first date cell if it is in the
 			// matrix, so the focused cell is not in a column being hidden. This needs at least one
 			// row.
@@ -884,7 +884,7 @@ namespace CashBank
 			Matrix oMatrix = null;
 
 			oForm = modCashAndBank.goApp.Forms.Item(FormUID);
-			oMatrix = oForm.Items.Item("BP_Matrix").Specific;
+			oMatrix = (Matrix)oForm.Items.Item("BP_Matrix").Specific;
 			if (oForm.ActiveItem == "BP_Matrix")
 			{
 				oMatrix.Columns.Item("BP_MDate").Cells.Item((object)1).Click(BoCellClickType.ct_Regular, 0);
@@ -902,7 +902,7 @@ namespace CashBank
 			Matrix oMatrix = null;
 
 			oForm = modCashAndBank.goApp.Forms.Item(FormUID);
-			oMatrix = oForm.Items.Item("BP_Matrix").Specific;
+			oMatrix = (Matrix)oForm.Items.Item("BP_Matrix").Specific;
 			if (oForm.ActiveItem == "BP_Matrix")
 			{
 				oMatrix.Columns.Item("BP_MDate").Cells.Item((object)1).Click(BoCellClickType.ct_Regular, 0);
@@ -941,7 +941,7 @@ namespace CashBank
             {
                 oql = "Select Count(AcctCode) From OBNK Where U_BP_Statu = 'Draft' And AcctCode='" + modTools.SolveSingleQuotation(sAcctCode) + "' And StatemNo=" + Convert.ToInt32(sStatementNr) + " And (U_BP_FIn > 0 OR U_BP_FOut > 0 OR U_BP_FCurr <> '' OR U_BP_FRate > 0 OR U_BP_FVAT > 0)";
             }
-			Rs = modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
+			Rs = (Recordset)modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
 
 			Rs.DoQuery(oql);
 			if (Convert.ToInt32(Rs.Fields.Item((object)0).Value) > 0)
@@ -980,7 +980,7 @@ namespace CashBank
             {
                 oql = "Select Count(AcctCode) From OBNK Where U_BP_Statu = 'Draft' And AcctCode='" + modTools.SolveSingleQuotation(sAcctCode) + "' And StatemNo=" + Convert.ToInt32(sStatementNr) + " And (U_BP_PC <> '' OR U_BP_Prj <> '')";
             }
-			Rs = modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
+			Rs = (Recordset)modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
 
 			Rs.DoQuery(oql);
 			if (Convert.ToInt32(Rs.Fields.Item((object)0).Value) > 0)
@@ -1021,7 +1021,7 @@ namespace CashBank
 			{
 				oql = "Select Count(AcctCode) From OBNK Where U_BP_Statu = 'Draft' And AcctCode='" + modTools.SolveSingleQuotation(sAcctCode) + "' And StatemNo=" + Convert.ToInt32(sStatementNr) + " And (DocNum <> '')";
 			}
-			Rs = modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
+			Rs = (Recordset)modCashAndBank.oCmp.GetBusinessObject(BoObjectTypes.BoRecordset);
 
 			Rs.DoQuery(oql);
 			if (Convert.ToInt32(Rs.Fields.Item((object)0).Value) > 0)

@@ -75,6 +75,15 @@ namespace CashBank
         public static string sDecimalSeparatorWindows;
         public static int sCurrentStatementNumber;
         public static short sCompanyDB;
+
+        /// <summary>
+        /// Company database types as sCompanyDB holds them (BoDataServerTypes values). The
+        /// generic one (DB2) takes plain SQL where the others take T-SQL scripts.
+        /// </summary>
+        public enum enCompanyType : short
+        {
+            ct_Generic = 2
+        }
         public static bool bHandle;
 
         // Assigns the company and application variables

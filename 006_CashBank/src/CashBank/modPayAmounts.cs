@@ -1147,10 +1147,10 @@ namespace CashBank
 						// Rows come newest first, so the first effective date on or before the
 						// posting date is the rate in force; the loop stops after that row,
 						// whether or not a rate was written.
-						dtPostDate = oRecordset.Fields.Item(0).Value;
+						dtPostDate = (DateTime)oRecordset.Fields.Item(0).Value;
 						if (dtPostDate <= dtTaxDate)
 						{
-							llRateVAT = oRecordset.Fields.Item(1).Value;
+							llRateVAT = (double)oRecordset.Fields.Item(1).Value;
 							if (object.ReferenceEquals(llRateVAT, DBNull.Value))
 							{
 								short lError = 63;

@@ -159,7 +159,7 @@ namespace CashBank
 				dGLDesc = lblDocCaption.Caption;
 				RowCount = oMtx.RowCount;
 				for (i = 1; i <= RowCount; i++) {
-					oItem = oColumn[10].Cells.Item(i).Specific;
+					oItem = (EditText)oColumn[10].Cells.Item(i).Specific;
 					MatSeq[i - 1] = oItem.String;
 					if ((MatSeq[i - 1] == "0") | string.IsNullOrEmpty(MatSeq[i - 1])) {
 						if (modCashAndBank.oCmp.DbServerType == SAPbobsCOM.BoDataServerTypes.dst_HANADB) {
@@ -260,7 +260,7 @@ namespace CashBank
 						dPrj = modTools.SolveSingleQuotation(((EditText)oColumn[16].Cells.Item(i).Specific).String);
 						cQuery = cQuery + "\"U_BP_Prj\"='" + dPrj + "', ";
 						//debit/credit marker
-						cQuery = cQuery + "\"U_BP_DMCM\"='" + oColumn[17].Cells.Item(i).Specific.Caption + "',";
+						cQuery = cQuery + "\"U_BP_DMCM\"='" + ((CheckBox)oColumn[17].Cells.Item(i).Specific).Caption + "',";
 						//Doc number
 						cQuery = cQuery + "\"DocNum\"='" + modTools.SolveSingleQuotation(((EditText)oColumn[19].Cells.Item(i).Specific).String) + "',";
 						//Doc type
@@ -350,7 +350,7 @@ namespace CashBank
 						dPrj = modTools.SolveSingleQuotation(((EditText)oColumn[16].Cells.Item(i).Specific).String);
 						cQuery = cQuery + "U_BP_Prj='" + dPrj + "', ";
 						//debit/credit marker
-						cQuery = cQuery + "U_BP_DMCM='" + oColumn[17].Cells.Item(i).Specific.Caption + "',";
+						cQuery = cQuery + "U_BP_DMCM='" + ((CheckBox)oColumn[17].Cells.Item(i).Specific).Caption + "',";
 						//Doc number
 						cQuery = cQuery + "DocNum='" + modTools.SolveSingleQuotation(((EditText)oColumn[19].Cells.Item(i).Specific).String) + "',";
 						//Doc type

@@ -51,13 +51,13 @@ namespace CashBank
             {
                 // Any of these three older category names marks the company for cleanup. The
                 // cleanup runs whether or not a current category also exists.
-                if (oRecordset.Fields.Item(0).Value == "CashBank" | oRecordset.Fields.Item(0).Value == "Cash&Bank" | oRecordset.Fields.Item(0).Value == "CashandBank")
+                if (oRecordset.Fields.Item(0).Value.ToString() == "CashBank" | oRecordset.Fields.Item(0).Value.ToString() == "Cash&Bank" | oRecordset.Fields.Item(0).Value.ToString() == "CashandBank")
                 {
                     bCashBank2005Remove = true;
                 }
                 // If either name is found, the whole registration block below is skipped. This is
                 // what keeps a restart from inserting duplicate queries and links.
-                if (oRecordset.Fields.Item(0).Value == "CashBank2004" | oRecordset.Fields.Item(0).Value == "CashBank2005")
+                if (oRecordset.Fields.Item(0).Value.ToString() == "CashBank2004" | oRecordset.Fields.Item(0).Value.ToString() == "CashBank2005")
                 {
                     bCashBank2005Exists = true;
                 }
@@ -443,7 +443,7 @@ namespace CashBank
                     // IndexID continues from the current highest CSHS value. Together with the
                     // extra increment that follows, the first new link gets MAX + 2. For example,
                     // a maximum of 40 gives IndexIDs 42 to 49 for the eight links.
-                    tellerYesmy = (short)(oRecordset.Fields.Item(0).Value + 1);
+                    tellerYesmy = (short)(Convert.ToInt32(oRecordset.Fields.Item(0).Value) + 1);
                     // This moves sqlcode back from the last query key so that the QueryId values
                     // below count upward, one for each link. Each link takes the current value, so
                     // the order of the link inserts below decides which query a field is linked
@@ -858,7 +858,7 @@ namespace CashBank
                     }
                     oRecordset.DoQuery(sSQL);
 
-                    tellerYesmy = (short)(oRecordset.Fields.Item(0).Value + 1);
+                    tellerYesmy = (short)(Convert.ToInt32(oRecordset.Fields.Item(0).Value) + 1);
                     // Works the same way as in the first branch. The links take consecutive
                     // QueryId values, so the order of the inserts below must not change.
                     sqlcode = sqlcode - 11;

@@ -181,7 +181,7 @@ namespace CashBank
 				// For this company type the stored query uses IF/ELSE to choose between OVPM and
 				// ORCT. The other branches get the same choice from a union with opposite
 				// conditions.
-				if (modCashAndBank.sCompanyDB != modCashAndBank.enCompanyType.ct_Generic)
+				if (modCashAndBank.sCompanyDB != (short)modCashAndBank.enCompanyType.ct_Generic)
 				{
 					//Updating the Query
 					string strQueryString = "\'if ($[OBNK.U_BP_DMCM]<> ''Y'') ";
@@ -274,7 +274,7 @@ namespace CashBank
 			}
 			else
 			{
-				if (modCashAndBank.sCompanyDB != modCashAndBank.enCompanyType.ct_Generic)
+				if (modCashAndBank.sCompanyDB != (short)modCashAndBank.enCompanyType.ct_Generic)
 				{
 					//Updating the Query
 					string strQueryString = "\'if ($[OBNK.U_BP_DMCM]<> ''Y'') ";

@@ -6,7 +6,7 @@ using Microsoft.VisualBasic;
 namespace CashBank
 {
 
-	static class modTools
+	static partial class modTools
 	{
         public static string LoadMyResString(int iErrorCode)
         {
