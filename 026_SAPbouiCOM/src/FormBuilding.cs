@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace SAPbouiCOM
@@ -311,21 +310,5 @@ namespace SAPbouiCOM
         cr_NONE = 0,
         cr_AND = 1,
         cr_OR = 2
-    }
-
-    public partial class MenuItemClass
-    {
-        public virtual extern string UID { [MethodImpl(MethodImplOptions.InternalCall), DispId(101)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-        public virtual extern Menus SubMenus { [MethodImpl(MethodImplOptions.InternalCall), DispId(102)] [return: MarshalAs(UnmanagedType.Interface)] get; }
-    }
-
-    public partial class MenusClass
-    {
-        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; }
-    }
-
-    public partial class OptionBtnClass
-    {
-        public virtual extern bool Selected { [MethodImpl(MethodImplOptions.InternalCall), DispId(101)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(101)] [param: In] set; }
     }
 }

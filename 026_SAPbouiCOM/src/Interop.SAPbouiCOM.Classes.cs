@@ -69,4 +69,20 @@ namespace SAPbouiCOM
 		public virtual extern string ColUID { [MethodImpl(MethodImplOptions.InternalCall), DispId(4)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 		public virtual extern int Row { [MethodImpl(MethodImplOptions.InternalCall), DispId(5)] get; }
 	}
+
+	public partial class MenuItemClass
+	{
+		public virtual extern string UID { [MethodImpl(MethodImplOptions.InternalCall), DispId(101)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		public virtual extern Menus SubMenus { [MethodImpl(MethodImplOptions.InternalCall), DispId(102)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+	}
+
+	public partial class MenusClass
+	{
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; }
+	}
+
+	public partial class OptionBtnClass
+	{
+		public virtual extern bool Selected { [MethodImpl(MethodImplOptions.InternalCall), DispId(101)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(101)] [param: In] set; }
+	}
 }

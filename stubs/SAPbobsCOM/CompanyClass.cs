@@ -10,7 +10,7 @@ using MySqlConnector;
 
 namespace SAPbobsCOM
 {
-    public class CompanyClass : Company
+    public partial class CompanyClass : Company
     {
         private MySqlConnection m_Connection;
         private int m_LastErrorCode;
@@ -81,6 +81,11 @@ namespace SAPbobsCOM
             if (Object == BoObjectTypes.BoRecordset)
             {
                 return new RecordsetClass(this);
+            }
+            object banking = BankingObject(Object);
+            if (banking != null)
+            {
+                return banking;
             }
             throw new NotSupportedException("The stand-in company has no business object " + Object);
         }

@@ -33,6 +33,7 @@ namespace SAPbobsCOM
                 }
                 return Convert.ChangeType(value, type);
             }
+            set { throw new NotSupportedException("The fields of a recordset are read only"); }
         }
     }
 }

@@ -10,7 +10,7 @@ using System.Xml;
 
 namespace SAPbouiCOM
 {
-    public class ApplicationClass : Application
+    public partial class ApplicationClass : Application
     {
         private static readonly Dictionary<string, ApplicationClass> Running = new Dictionary<string, ApplicationClass>();
 
@@ -27,8 +27,10 @@ namespace SAPbouiCOM
                 ConnectionString = "stand-in client " + (Running.Count + 1);
                 Running.Add(ConnectionString, this);
             }
-            // The client's data menus: find, add, remove, cancel, restore and close.
-            foreach (string menuUID in new[] { "1281", "1282", "1283", "1284", "1285", "1286" })
+            m_Forms.App = this;
+            // The client's data menus: find, add, remove, cancel, restore and close; add and
+            // delete row; incoming and outgoing payment; save as draft; the banking module.
+            foreach (string menuUID in new[] { "1281", "1282", "1283", "1284", "1285", "1286", "1292", "1293", "2817", "2818", "5907", "11008" })
             {
                 m_Menus.Add(menuUID, menuUID);
             }
@@ -106,6 +108,7 @@ namespace SAPbouiCOM
         /// </summary>
         public int MessageBox(string Text, int DefaultBtn = 1, string Btn1Caption = "Ok", string Btn2Caption = "", string Btn3Caption = "")
         {
+            MessagesShown.Add(Text);
             return DefaultBtn;
         }
 
@@ -141,6 +144,7 @@ namespace SAPbouiCOM
                         break;
                 }
             }
+            ClientMenuAction(MenuUID, form);
             RaiseMenuEvent(MenuUID, false);
         }
 
@@ -207,12 +211,12 @@ namespace SAPbouiCOM
         /// Raises an item event of a form, if the event filter lets it through; false when a
         /// handler stopped it.
         /// </summary>
-        internal bool RaiseItemEvent(FormClass form, BoEventTypes eventType, bool beforeAction, string itemUID, string colUID = "", int row = 0, bool itemChanged = false)
+        internal bool RaiseItemEvent(FormClass form, BoEventTypes eventType, bool beforeAction, string itemUID, string colUID = "", int row = 0, bool itemChanged = false, int charPressed = 0, BoModifiersEnum modifiers = BoModifiersEnum.mt_None)
         {
             bool result = true;
             if (ItemEvent != null && Passes(eventType, form.TypeEx))
             {
-                ItemEvent args = new ItemEventClass(form.UniqueID, form.TypeEx, eventType, beforeAction, itemUID, colUID, row, itemChanged);
+                ItemEvent args = new ItemEventClass(form.UniqueID, form.TypeEx, eventType, beforeAction, itemUID, colUID, row, itemChanged) { CharPressed = charPressed, Modifiers = modifiers };
                 foreach (_IApplicationEvents_ItemEventEventHandler handler in ItemEvent.GetInvocationList())
                 {
                     bool bubble;
@@ -250,7 +254,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class EvbetixGuiApiClass : EvbetixGuiApi
+    public partial class EvbetixGuiApiClass : EvbetixGuiApi
     {
         private ApplicationClass m_Application;
 

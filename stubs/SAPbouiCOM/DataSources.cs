@@ -87,7 +87,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class DBDataSourceClass : DBDataSource
+    public partial class DBDataSourceClass : DBDataSource
     {
         private readonly ApplicationClass m_App;
         private readonly List<string> m_Columns = new List<string>();
@@ -247,13 +247,13 @@ namespace SAPbouiCOM
         }
     }
 
-    public class UserDataSourcesClass : UserDataSources
+    public partial class UserDataSourcesClass : UserDataSources
     {
         private readonly Dictionary<string, UserDataSourceClass> m_Sources = new Dictionary<string, UserDataSourceClass>();
 
         public UserDataSource Add(string UID, BoDataType DataType, int Length = 254)
         {
-            UserDataSourceClass source = new UserDataSourceClass();
+            UserDataSourceClass source = new UserDataSourceClass { DataType = DataType };
             m_Sources.Add(UID, source);
             return source;
         }
@@ -264,7 +264,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class UserDataSourceClass : UserDataSource
+    public partial class UserDataSourceClass : UserDataSource
     {
     }
 
@@ -389,7 +389,7 @@ namespace SAPbouiCOM
         public void LoadFromXML(string XmlStr) { throw new NotSupportedException(); }
     }
 
-    public class ConditionClass : Condition
+    public partial class ConditionClass : Condition
     {
         public int BracketOpenNum { get; set; }
         public string Alias { get; set; }

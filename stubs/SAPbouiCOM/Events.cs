@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace SAPbouiCOM
 {
-    public class ItemEventClass : ItemEvent
+    public partial class ItemEventClass : ItemEvent
     {
         internal ItemEventClass(string formUID, string formTypeEx, BoEventTypes eventType, bool beforeAction, string itemUID, string colUID, int row, bool itemChanged)
         {

@@ -12,7 +12,7 @@ using MySqlConnector;
 
 namespace SAPbouiCOM
 {
-    public class FormsClass : Forms
+    public partial class FormsClass : Forms
     {
         private readonly List<FormClass> m_Forms = new List<FormClass>();
 
@@ -44,11 +44,11 @@ namespace SAPbouiCOM
         }
 
         /// <summary>
-        /// Forms are built from XML here; an empty form has nothing to show.
+        /// An empty form, to which the add-on adds its items.
         /// </summary>
         public Form Add(string FormUID, BoFormTypes WinType = BoFormTypes.ft_Sizable, int FormType = -1)
         {
-            throw new NotSupportedException("The stand-in client builds forms through LoadBatchActions");
+            return AddForm(FormUID, FormType);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class FormClass : Form
+    public partial class FormClass : Form
     {
         private readonly ApplicationClass m_App;
         private readonly ItemsClass m_Items = new ItemsClass();
@@ -77,6 +77,7 @@ namespace SAPbouiCOM
         internal FormClass(ApplicationClass app, XmlElement formNode)
         {
             m_App = app;
+            m_Items.Form = this;
             UniqueID = formNode.GetAttribute("uid");
             TypeEx = formNode.GetAttribute("FormType");
             ObjectType = formNode.GetAttribute("ObjectType");
@@ -181,12 +182,17 @@ namespace SAPbouiCOM
         }
 
         /// <summary>
-        /// An item pressed by the user: the item pressed event before, the client's own action,
-        /// then the event after.
+        /// An item pressed by the user: its click events, the item pressed event before, the
+        /// client's own action, then the event after.
         /// </summary>
         internal void Press(ItemClass item)
         {
-            if (!item.Enabled || !m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, true, item.UniqueID))
+            if (!item.Enabled || !m_App.RaiseItemEvent(this, BoEventTypes.et_CLICK, true, item.UniqueID))
+            {
+                return;
+            }
+            m_App.RaiseItemEvent(this, BoEventTypes.et_CLICK, false, item.UniqueID);
+            if (!m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, true, item.UniqueID))
             {
                 return;
             }
@@ -206,7 +212,7 @@ namespace SAPbouiCOM
             m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, false, item.UniqueID);
         }
 
-        internal void Close()
+        public void Close()
         {
             if (m_App.RaiseItemEvent(this, BoEventTypes.et_FORM_CLOSE, true, ""))
             {

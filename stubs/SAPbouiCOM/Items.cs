@@ -9,7 +9,7 @@ using System.Xml;
 
 namespace SAPbouiCOM
 {
-    public class ItemsClass : Items, IEnumerable
+    public partial class ItemsClass : Items, IEnumerable
     {
         private readonly List<ItemClass> m_Items = new List<ItemClass>();
 
@@ -36,7 +36,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class ItemClass : Item
+    public partial class ItemClass : Item
     {
         private readonly FormClass m_Form;
         private readonly object m_Specific;
@@ -103,12 +103,12 @@ namespace SAPbouiCOM
         }
     }
 
-    public class EditTextClass : EditText
+    public partial class EditTextClass : EditText
     {
         private readonly FormClass m_Form;
         private readonly string m_UID;
-        private readonly Func<string> m_Read;
-        private readonly Action<string> m_Write;
+        private Func<string> m_Read;
+        private Action<string> m_Write;
 
         internal EditTextClass(FormClass form, string uid, Func<string> read, Action<string> write)
         {
@@ -166,12 +166,12 @@ namespace SAPbouiCOM
 
         public string String
         {
-            get { return Value; }
-            set { Value = value; }
+            get { return m_Show(Value); }
+            set { Value = m_Parse(value); }
         }
     }
 
-    public class ButtonClass : Button
+    public partial class ButtonClass : Button
     {
     }
 

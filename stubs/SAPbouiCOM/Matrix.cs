@@ -8,7 +8,7 @@ using System.Xml;
 
 namespace SAPbouiCOM
 {
-    public class MatrixClass : Matrix
+    public partial class MatrixClass : Matrix
     {
         private readonly FormClass m_Form;
         private readonly ColumnsClass m_Columns = new ColumnsClass();
@@ -49,7 +49,7 @@ namespace SAPbouiCOM
         {
             for (int i = 0; i < RowCount; i++)
             {
-                m_Rows.Insert(Position < 0 ? m_Rows.Count : Position + i, NewRow());
+                m_Rows.Insert(Position < 0 ? m_Rows.Count : Position + i, SourceRow());
             }
         }
 
@@ -150,7 +150,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class ColumnsClass : List<ColumnClass>, Columns
+    public partial class ColumnsClass : List<ColumnClass>, Columns
     {
         internal IEnumerable<ColumnClass> Bound
         {
@@ -173,7 +173,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class ColumnClass : Column
+    public partial class ColumnClass : Column
     {
         internal ColumnClass(string uid, bool editable, string table, string alias)
         {
@@ -189,13 +189,13 @@ namespace SAPbouiCOM
 
         public DataBind DataBind
         {
-            get { return new DataBindClass(Table); }
+            get { return new DataBindClass(Table, Bind); }
         }
 
         public bool Editable { get; set; }
     }
 
-    public class DataBindClass : DataBind
+    public partial class DataBindClass : DataBind
     {
         internal DataBindClass(string tableName)
         {

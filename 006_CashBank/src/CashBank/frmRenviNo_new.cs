@@ -61,8 +61,8 @@ namespace CashBank
 			EVBETIX_Application.AppEvent += EVBETIX_Application_AppEvent;
 			EVBETIX_Application.MenuEvent += EVBETIX_Application_MenuEvent;
 			EVBETIX_Application.ItemEvent += EVBETIX_Application_ItemEvent;
-			CreateMenu();
 			modCashAndBank.loadCashAndBank(ref goCmp, ref EVBETIX_Application);
+			CreateMenu();
 			ReStartEVBETIX = true;
 		}
 		#endregion

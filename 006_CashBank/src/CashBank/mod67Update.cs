@@ -48,12 +48,13 @@ namespace CashBank
             {
                 functionReturnValue = 0;
                 // The recordset is released before the metadata objects are created.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
                 oRecordSet = null;
                 return functionReturnValue;
             }
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
             oRecordSet = null;
 
             bool bMsgErr = false;
@@ -297,13 +298,14 @@ namespace CashBank
             // and the BP_FRate subtype are left untouched.
             if (oRecordSet.RecordCount > 0)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
                 oRecordSet = null;
                 functionReturnValue = 0;
                 return functionReturnValue;
             }
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
             oRecordSet = null;
 
             SAPbobsCOM.UserFieldsMD oUserFieldsMD = null;
@@ -424,7 +426,7 @@ namespace CashBank
                 functionReturnValue = -1;
                 iErrorCode = 102;
                 modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(iErrorCode), 1, "Ok", "", "");
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
                 oRecordSet = null;
                 return functionReturnValue;
             }
@@ -433,7 +435,8 @@ namespace CashBank
                 i = (short)oRecordSet.Fields.Item(0).Value;
             }
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
             oRecordSet = null;
 
             oUserFieldsMD4 = null;

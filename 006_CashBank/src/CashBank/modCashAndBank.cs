@@ -130,7 +130,8 @@ namespace CashBank
                     bDisplayCreditWithNegSign = false;
                 }
 
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(Recordset_type);
+
+                if (System.Runtime.InteropServices.Marshal.IsComObject(Recordset_type)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(Recordset_type);
                 Recordset_type = null;
             }
         }
@@ -1186,7 +1187,7 @@ namespace CashBank
             }
 
             //releasing the system-ressource recordset oRs
-            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oRecordset);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordset)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oRecordset);
             oRecordset = null;
 
             return CheckUserFields_Ret;

@@ -145,7 +145,7 @@ namespace CashBank
 
                     // The COM object is released right away so the DI API does not keep it alive
                     // until garbage collection.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oCats);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(oCats)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oCats);
                     oCats = null;
 
                     if (modCashAndBank.oCmp.DbServerType == SAPbobsCOM.BoDataServerTypes.dst_HANADB)
@@ -584,7 +584,8 @@ namespace CashBank
                     oCats.Name = "CashBank2005";
                     oCats.Add();
 
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oCats);
+
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(oCats)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oCats);
                     oCats = null;
 
                     if (modCashAndBank.oCmp.DbServerType == SAPbobsCOM.BoDataServerTypes.dst_HANADB)
@@ -989,7 +990,7 @@ namespace CashBank
             // The recordset is used for every statement in this method, so it is released once,
             // here. FinalReleaseComObject drops every remaining reference count on the COM object
             // at once.
-            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oRecordset);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordset)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oRecordset);
             oRecordset = null;
             bRes = true;
 
