@@ -1,6 +1,7 @@
 // Stand-in for the DI API's field of a recordset row (SAPbobsCOM.Field of the interop). As the DI
-// API does, it gives numbers with decimals as double, and a missing value (or a row past the last)
-// as an empty string or zero.
+// API does, it gives numbers with decimals as double, whole numbers as int (MariaDB widens sums
+// of integers to BIGINT, HANA keeps INTEGER), and a missing value (or a row past the last) as an
+// empty string or zero.
 using System;
 
 namespace SAPbobsCOM
@@ -26,7 +27,7 @@ namespace SAPbobsCOM
             get
             {
                 object value = m_Recordset.EoF ? DBNull.Value : m_Recordset.Rows.Rows[m_Recordset.Position][m_Column];
-                Type type = m_Column.DataType == typeof(decimal) ? typeof(double) : m_Column.DataType;
+                Type type = m_Column.DataType == typeof(decimal) ? typeof(double) : m_Column.DataType == typeof(long) ? typeof(int) : m_Column.DataType;
                 if (value == DBNull.Value)
                 {
                     return type == typeof(string) ? (object)"" : Activator.CreateInstance(type);

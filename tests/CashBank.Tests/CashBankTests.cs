@@ -37,5 +37,92 @@ namespace CashBank.Tests
             Assert.StartsWith("BP_CBFrm", client.Forms.ActiveForm.UniqueID);
             Assert.Equal("String 126", client.Forms.ActiveForm.Title);
         }
+
+        [Fact]
+        public void AStatementIsEnteredAndSavedButNotWithoutItsAccount()
+        {
+            FormClass form = m_StandIn.OpenStatement();
+            Edit(form, "BP_EGlAcc").String = "1020";
+            form.Leave("BP_EGlAcc");
+            Assert.Equal("1", Edit(form, "BP_LBStaNr").String);
+            form.Leave("BP_LBStaNr");
+
+            Cell(form, "BP_MOut", 1).String = "119.00";
+            form.Leave("BP_Matrix", "BP_MOut", 1);
+            Cell(form, "BP_MGLAcc", 1).String = "6000";
+            form.PressKey("BP_Matrix", 9, "BP_MGLAcc", 1);
+            Assert.Equal("Office costs", Cell(form, "BP_MBPName", 1).String);
+            Assert.Equal("V19", Cell(form, "BP_VAT", 1).String);
+
+            m_StandIn.Client.ActivateMenuItem("1292");
+            form.Leave("BP_Matrix", "BP_MDate", 2);
+            form.Leave("BP_Matrix", "BP_MTDate", 2);
+            Assert.Equal(Cell(form, "BP_MDate", 1).String, Cell(form, "BP_MDate", 2).String);
+            Cell(form, "BP_MIn", 2).String = "250.00";
+            Cell(form, "BP_FCurr", 2).String = "USD";
+            Cell(form, "BP_FRate", 2).String = "1.25";
+            form.Leave("BP_Matrix", "BP_MIn", 2);
+            Assert.Equal("200.00", Cell(form, "BP_FMIn", 2).String);
+            Cell(form, "BP_MBPCode", 2).String = "C100";
+            form.Leave("BP_Matrix", "BP_MBPCode", 2);
+            Assert.Equal("Customer One", Cell(form, "BP_MBPName", 2).String);
+
+            Edit(form, "BP_EGlAcc").String = "";
+            form.Items.Item("1").Click();
+            Assert.Equal("String 144", m_StandIn.Client.StatusBarText);
+            Assert.Equal("0", StandIn.Scalar("SELECT COUNT(*) FROM OBNK"));
+
+            Edit(form, "BP_EGlAcc").String = "1020";
+            form.Items.Item("1").Click();
+            Assert.Equal("119.000000 6000 Draft 1", StandIn.Scalar("SELECT CONCAT_WS(' ', \"DebAmount\", \"U_BP_GLacc\", \"U_BP_Statu\", \"StatemNo\") FROM OBNK WHERE \"Sequence\" = 1"));
+            Assert.Equal("250.000000 200.000000 USD C100", StandIn.Scalar("SELECT CONCAT_WS(' ', \"CredAmnt\", \"U_BP_FIn\", \"U_BP_FCurr\", \"CardCode\") FROM OBNK WHERE \"Sequence\" = 2"));
+            Assert.Equal(BoFormMode.fm_OK_MODE, form.Mode);
+        }
+
+        /// <summary>
+        /// A statement of account 1020 with its lines, each with the draft of its payment.
+        /// </summary>
+        private FormClass EnterStatement(params string[] lines)
+        {
+            FormClass form = m_StandIn.OpenStatement();
+            Edit(form, "BP_EGlAcc").String = "1020";
+            form.Leave("BP_EGlAcc");
+            form.Leave("BP_LBStaNr");
+            for (int row = 1; row <= lines.Length; row++)
+            {
+                if (row > 1)
+                {
+                    m_StandIn.Client.ActivateMenuItem("1292");
+                    form.Leave("BP_Matrix", "BP_MDate", row);
+                    form.Leave("BP_Matrix", "BP_MTDate", row);
+                }
+                string[] line = lines[row - 1].Split(' ');
+                Cell(form, line[0], row).String = line[1];
+                form.Leave("BP_Matrix", line[0], row);
+                Cell(form, "BP_MGLAcc", row).String = line[2];
+                form.PressKey("BP_Matrix", 9, "BP_MGLAcc", row);
+            }
+            return form;
+        }
+
+        [Fact]
+        public void FinalisingPostsThePaymentsWithTheirJournalEntries()
+        {
+            FormClass form = EnterStatement("BP_MIn 100.00 8000", "BP_MOut 119.00 6000");
+            StandIn.Run("INSERT INTO OPDF (\"DocEntry\", \"DocNum\", \"DocType\", \"ObjType\", \"DocTotal\", \"U_BP_DocNr\") VALUES (7, 7, 'A', '24', 100, 1), (8, 8, 'A', '46', 119, 1);" +
+                "INSERT INTO PDF4 (\"DocNum\", \"LineId\", \"AcctCode\", \"SumApplied\", \"GrossAmnt\", \"VatGroup\", \"VatAmnt\") VALUES (7, 0, '8000', 100, 100, NULL, 0), (8, 0, '6000', 100, 119, 'V19', 19)");
+            Cell(form, "BP_MPayDo", 1).Value = "7";
+            Cell(form, "BP_MPayDo", 2).Value = "8";
+
+            form.Items.Item("BP_BFinal").Click();
+
+            Assert.Equal("0", StandIn.Scalar("SELECT COUNT(*) FROM OBNK WHERE \"U_BP_Statu\" <> 'Final'"));
+            Assert.Equal("0", StandIn.Scalar("SELECT COUNT(*) FROM OPDF"));
+            Assert.Equal("2", StandIn.Scalar("SELECT \"U_BP_NeSta\" FROM OACT WHERE \"AcctCode\" = '1020'"));
+            Assert.Equal("100.000000 8000", StandIn.Scalar("SELECT CONCAT_WS(' ', P.\"DocTotal\", L.\"AcctCode\") FROM ORCT P JOIN RCT4 L ON L.\"DocNum\" = P.\"DocEntry\""));
+            Assert.Equal("1020:0.000000:119.000000 6000:100.000000:0.000000 1570:19.000000:0.000000", StandIn.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(':', J.\"Account\", J.\"Debit\", J.\"Credit\") ORDER BY J.\"Line_ID\" SEPARATOR ' ') FROM OVPM P JOIN JDT1 J ON J.\"TransId\" = P.\"TransId\""));
+            Assert.Equal("981", StandIn.Scalar("SELECT \"CurrTotal\" FROM OACT WHERE \"AcctCode\" = '1020'"));
+            Assert.Equal("2", Edit(form, "BP_LBStaNr").String);
+        }
     }
 }

@@ -284,7 +284,7 @@ namespace CashBank
                 // Filling in the posting date, if it is empty
                 if ((pVal.EventType == SAPbouiCOM.BoEventTypes.et_LOST_FOCUS) && pVal.ItemUID == "BP_Matrix" & pVal.ColUID == "BP_MTDate")
                 {
-                    oEdit = (SAPbouiCOM.EditText)((SAPbouiCOM.Matrix)goApp.Forms.Item(FormUID).Items.Item("BP_Matrix").Specific).Columns.Item("BP_MDate").Cells.Item(pVal.Row).Specific;
+                    oEdit = (SAPbouiCOM.EditText)((SAPbouiCOM.Matrix)goApp.Forms.Item(FormUID).Items.Item("BP_Matrix").Specific).Columns.Item("BP_MTDate").Cells.Item(pVal.Row).Specific;
                     if (string.IsNullOrEmpty(oEdit.String))
                     {
                         if (!string.IsNullOrEmpty(((SAPbouiCOM.EditText)goApp.Forms.Item(FormUID).Items.Item("BP_ETDate").Specific).String))
