@@ -145,7 +145,8 @@ namespace SAPbobsCOM
         }
 
         /// <summary>
-        /// What the DI API refuses: an unknown partner or account, or nothing to pay.
+        /// What the DI API refuses: an unknown partner or account, or, but for a draft, an unknown
+        /// transfer account or nothing to pay.
         /// </summary>
         private string Check()
         {
@@ -163,6 +164,10 @@ namespace SAPbobsCOM
                 {
                     return "Account " + account + " not found";
                 }
+            }
+            if (m_Table == "OPDF")
+            {
+                return null;
             }
             if (TransferSum != 0 && m_Company.Scalar("SELECT \"AcctCode\" FROM OACT WHERE \"AcctCode\" = @p0", TransferAccount) == null)
             {

@@ -1,7 +1,7 @@
 // Stand-in for the client's forms and items that an add-on builds in code (SAPbouiCOM.Forms.Add,
 // Items.Add and the item specifics StaticText, CheckBox, ComboBox, ValidValue, LinkedButton,
 // Button and OptionBtn of the interop), and for what a user does on a form besides pressing an
-// item: focusing and leaving a field or cell, pressing a key. Each user event reaches the add-ons
+// item: leaving a field or cell, pressing a key. Each user event reaches the add-ons
 // before the client acts, then after, unless a handler stopped it. An edit box bound to a date
 // or amount (a user data source of that type, or such a column of a table) keeps the value as
 // yyyyMMdd or an invariant number and shows it in the company's formats; "*" in a date stands
@@ -100,15 +100,6 @@ namespace SAPbouiCOM
                 }
                 throw new InvalidOperationException("The form " + UniqueID + " has no matrix");
             }
-        }
-
-        /// <summary>
-        /// The user puts the focus on a field or on a cell of a matrix.
-        /// </summary>
-        public void Focus(string itemUID, string colUID = "", int row = 0)
-        {
-            ActiveItemUID = itemUID;
-            UserEvent(BoEventTypes.et_GOT_FOCUS, itemUID, colUID, row);
         }
 
         /// <summary>

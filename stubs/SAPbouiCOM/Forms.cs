@@ -217,8 +217,8 @@ namespace SAPbouiCOM
             if (m_App.RaiseItemEvent(this, BoEventTypes.et_FORM_CLOSE, true, ""))
             {
                 Visible = false;
-                m_App.RemoveForm(this);
                 m_App.RaiseItemEvent(this, BoEventTypes.et_FORM_CLOSE, false, "");
+                m_App.RemoveForm(this);
             }
         }
 

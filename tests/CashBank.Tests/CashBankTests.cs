@@ -124,5 +124,57 @@ namespace CashBank.Tests
             Assert.Equal("981", StandIn.Scalar("SELECT \"CurrTotal\" FROM OACT WHERE \"AcctCode\" = '1020'"));
             Assert.Equal("2", Edit(form, "BP_LBStaNr").String);
         }
+
+        [Fact]
+        public void PaymentsAreDraftedThroughTheClientsPaymentForms()
+        {
+            FormClass form = EnterStatement("BP_MIn 100.00 8000", "BP_MOut 50.00 6000");
+            Cell(form, "BP_MGLAcc", 2).String = "";
+            Cell(form, "BP_MBPCode", 2).String = "V200";
+            form.Leave("BP_Matrix", "BP_MBPCode", 2);
+
+            form.PressKey("BP_Matrix", 9, "BP_MPayDo", 1);
+            FormClass incoming = (FormClass)m_StandIn.Client.Forms.Item("F_1");
+            Assert.Equal("170", incoming.TypeEx);
+            Assert.True(((OptionBtn)incoming.Items.Item("58").Specific).Selected);
+            Assert.Equal("8000", ((EditText)((Matrix)incoming.Items.Item("71").Specific).Columns.Item("8").Cells.Item(1).Specific).Value);
+            Assert.Equal("A 24 100.000000 1 8000", StandIn.Scalar("SELECT CONCAT_WS(' ', D.\"DocType\", D.\"ObjType\", L.\"GrossAmnt\", D.\"U_BP_DocNr\", L.\"AcctCode\") FROM OPDF D JOIN PDF4 L ON L.\"DocNum\" = D.\"DocEntry\""));
+            Assert.Equal(StandIn.Scalar("SELECT \"DocEntry\" FROM OPDF"), Cell(form, "BP_MPayDo", 1).Value);
+
+            form.PressKey("BP_Matrix", 9, "BP_MPayDo", 2);
+            FormClass outgoing = (FormClass)m_StandIn.Client.Forms.ActiveForm;
+            Assert.Equal("426", outgoing.TypeEx);
+            Assert.Equal("1", ((StaticText)outgoing.Items.Item("BP_SCBStNr").Specific).Caption);
+            ((EditText)outgoing.Items.Item("5").Specific).String = "V200";
+            outgoing.Items.Item("1").Click();
+            Assert.Equal("S 46 V200", StandIn.Scalar("SELECT CONCAT_WS(' ', \"DocType\", \"ObjType\", \"CardCode\") FROM OPDF WHERE \"DocEntry\" = 2"));
+            Assert.Equal("2", Cell(form, "BP_MPayDo", 2).Value);
+        }
+
+        [Fact]
+        public void ForeignAmountsAndRatesCompleteEachOther()
+        {
+            FormClass form = EnterStatement("BP_MOut 100.00 6000", "BP_MOut 0 6000", "BP_MIn 100.00 8000");
+            Cell(form, "BP_FCurr", 1).String = "EUR";
+            form.Leave("BP_Matrix", "BP_FCurr", 1);
+            Assert.Equal("String 195", m_StandIn.Client.StatusBarText);
+
+            Cell(form, "BP_FCurr", 1).String = "USD";
+            Cell(form, "BP_FMOut", 1).String = "80.00";
+            form.Leave("BP_Matrix", "BP_FMOut", 1);
+            Assert.Equal("1.25", Cell(form, "BP_FRate", 1).Value);
+
+            Cell(form, "BP_FCurr", 2).String = "USD";
+            Cell(form, "BP_FRate", 2).String = "1.25";
+            Cell(form, "BP_FMOut", 2).String = "40.00";
+            form.Leave("BP_Matrix", "BP_FMOut", 2);
+            Assert.Equal("50.00", Cell(form, "BP_MOut", 2).String);
+
+            StandIn.Run("UPDATE OADM SET \"DirectRate\" = 'N'");
+            Cell(form, "BP_FCurr", 3).String = "USD";
+            Cell(form, "BP_FRate", 3).String = "0.8";
+            form.Leave("BP_Matrix", "BP_MIn", 3);
+            Assert.Equal("80.00", Cell(form, "BP_FMIn", 3).String);
+        }
     }
 }
