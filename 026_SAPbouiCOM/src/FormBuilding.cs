@@ -15,12 +15,6 @@ namespace SAPbouiCOM
         /// </summary>
         [DispId(101)]
         void SendKeys([In, MarshalAs(UnmanagedType.BStr)] string Keys);
-
-        /// <summary>
-        /// The client's company, whose connection context lets a DI company log in with the
-        /// client's session.
-        /// </summary>
-        Company Company { [DispId(102)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     public partial interface IForm
@@ -30,16 +24,6 @@ namespace SAPbouiCOM
         int Width { [DispId(102)] get; [DispId(102)] [param: In] set; }
 
         int Height { [DispId(103)] get; [DispId(103)] [param: In] set; }
-
-        string Title { [DispId(104)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(104)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
-
-        /// <summary>
-        /// The UID of the item that has the focus; setting it moves the focus.
-        /// </summary>
-        string ActiveItem { [DispId(105)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(105)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
-
-        [DispId(106)]
-        void Close();
 
         /// <summary>
         /// Brings the form to the front.
@@ -74,20 +58,11 @@ namespace SAPbouiCOM
         int CharPressed { [DispId(102)] get; }
 
         BoModifiersEnum Modifiers { [DispId(103)] get; }
-
-        /// <summary>
-        /// The same as BeforeAction.
-        /// </summary>
-        bool Before_Action { [DispId(104)] get; }
     }
 
     public partial interface IMenus
     {
         int Count { [DispId(1)] get; }
-
-        [DispId(10)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        MenuItem Add([In, MarshalAs(UnmanagedType.BStr)] string MenuUID, [In, MarshalAs(UnmanagedType.BStr)] string Caption, [In] BoMenuType Type, [In] int Position);
 
         [DispId(11)]
         void Remove([In, MarshalAs(UnmanagedType.Interface)] MenuItem Menu);
@@ -96,14 +71,10 @@ namespace SAPbouiCOM
     public partial interface IMenuItem
     {
         string UID { [DispId(101)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-
-        Menus SubMenus { [DispId(102)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     public partial interface IEditText
     {
-        DataBind DataBind { [DispId(101)] [return: MarshalAs(UnmanagedType.Interface)] get; }
-
         /// <summary>
         /// The text colour as an OLE colour.
         /// </summary>
@@ -113,16 +84,6 @@ namespace SAPbouiCOM
     public partial interface IButton
     {
         string Caption { [DispId(101)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(101)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
-    }
-
-    public partial interface IDataBind
-    {
-        /// <summary>
-        /// Binds the item or column to a field of a database data source (TableName, Alias) or,
-        /// with an empty TableName, to the user data source named Alias; Bound false unbinds it.
-        /// </summary>
-        [DispId(101)]
-        void SetBound([In] bool Bound, [In, MarshalAs(UnmanagedType.BStr)] string TableName = "", [In, MarshalAs(UnmanagedType.BStr)] string Alias = "");
     }
 
     public partial interface IColumns
@@ -156,11 +117,6 @@ namespace SAPbouiCOM
         /// How this condition joins the next one.
         /// </summary>
         BoConditionRelationship Relationship { [DispId(101)] get; [DispId(101)] [param: In] set; }
-    }
-
-    public partial interface IOptionBtn
-    {
-        bool Selected { [DispId(101)] get; [DispId(101)] [param: In] set; }
     }
 
     [ComImport, Guid("3B1F0C6E-2D4A-5E57-9A61-7C0D2E4B5A01"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]

@@ -274,11 +274,15 @@ namespace SAPbouiCOM {
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("SAPbouiCOM._IOptionBtnEvents\0\0")]
 	[Guid("E1CF2D74-755B-4A21-A8B6-A08251538918")]
-	public partial class OptionBtnClass : IOptionBtn, OptionBtn, _IOptionBtnEvents_Event
+	public class OptionBtnClass : IOptionBtn, OptionBtn, _IOptionBtnEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(10)]
 		public virtual extern void GroupWith([In][MarshalAs(UnmanagedType.BStr)] string TargetUID);
+
+		public virtual extern bool Selected { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In] set; }
+
+		public virtual extern DataBind DataBind { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 
 	[ComImport]

@@ -347,18 +347,6 @@ namespace SAPbobsCOM
         int Version { [DispId(101)] get; }
 
         UserTables UserTables { [DispId(102)] [return: MarshalAs(UnmanagedType.Interface)] get; }
-
-        /// <summary>
-        /// A cookie that the UI API exchanges for the connection context of the client's company
-        /// (Application.Company.GetConnectionContext); SetEvbetixLoginContext takes that context,
-        /// and Connect then logs in to the client's company with the client's session.
-        /// </summary>
-        [DispId(103)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetContextCookie();
-
-        [DispId(104)]
-        int SetEvbetixLoginContext([In, MarshalAs(UnmanagedType.BStr)] string Context);
     }
 
     [Guid("5E0D7D2B-6A7C-5B41-9C7E-2B6C4D1F8A10")]

@@ -11,11 +11,5 @@ namespace SAPbobsCOM
         public virtual extern int Version { [MethodImpl(MethodImplOptions.InternalCall), DispId(101)] get; }
         public virtual extern UserTables UserTables { [MethodImpl(MethodImplOptions.InternalCall), DispId(102)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(103)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string GetContextCookie();
-
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(104)]
-        public virtual extern int SetEvbetixLoginContext([In, MarshalAs(UnmanagedType.BStr)] string Context);
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the DI API company's members of BankingObjects.cs (SAPbobsCOM.CompanyClass of the
-// interop): the business objects the cash and bank add-on posts, the login with a running
-// client's session (a cookie, exchanged by the client for a context, in this process), and the
-// company's number and date formats of OADM.
+// interop): the business objects the cash and bank add-on posts, and the company's number and
+// date formats of OADM.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -11,9 +10,6 @@ namespace SAPbobsCOM
 {
     public partial class CompanyClass
     {
-        private static readonly Dictionary<string, CompanyClass> LoginCookies = new Dictionary<string, CompanyClass>();
-        private static readonly Dictionary<string, CompanyClass> LoginContexts = new Dictionary<string, CompanyClass>();
-
         /// <summary>
         /// The stand-in's company databases are of this version.
         /// </summary>
@@ -28,54 +24,6 @@ namespace SAPbobsCOM
         public UserTables UserTables
         {
             get { throw new NotSupportedException("The stand-in company has no user table objects"); }
-        }
-
-        public string GetContextCookie()
-        {
-            string cookie = Guid.NewGuid().ToString("N");
-            lock (LoginCookies)
-            {
-                LoginCookies[cookie] = this;
-            }
-            return cookie;
-        }
-
-        /// <summary>
-        /// What a connected company (a client's) gives for a cookie: a context that lets the company
-        /// that asked for the cookie log in as this one.
-        /// </summary>
-        internal string GetConnectionContext(string cookie)
-        {
-            lock (LoginCookies)
-            {
-                if (!Connected || !LoginCookies.Remove(cookie ?? ""))
-                {
-                    throw new InvalidOperationException("Unknown cookie " + cookie);
-                }
-                string context = Guid.NewGuid().ToString("N");
-                LoginContexts[context] = this;
-                return context;
-            }
-        }
-
-        public int SetEvbetixLoginContext(string Context)
-        {
-            CompanyClass client;
-            lock (LoginCookies)
-            {
-                if (Connected || !LoginContexts.TryGetValue(Context ?? "", out client))
-                {
-                    return -1;
-                }
-                LoginContexts.Remove(Context);
-            }
-            Server = client.Server;
-            CompanyDB = client.CompanyDB;
-            DbUserName = client.DbUserName;
-            DbPassword = client.DbPassword;
-            UserName = client.UserName;
-            Password = client.Password;
-            return 0;
         }
 
         private object BankingObject(BoObjectTypes type)

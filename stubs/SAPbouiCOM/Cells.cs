@@ -11,12 +11,10 @@ namespace SAPbouiCOM
 {
     public partial class MatrixClass
     {
-        private readonly string m_ItemUID;
-
-        internal MatrixClass(FormClass form, string itemUID)
+        internal MatrixClass(FormClass form, string uid)
         {
             m_Form = form;
-            m_ItemUID = itemUID;
+            m_UID = uid;
             m_Columns.Matrix = this;
         }
 
@@ -53,7 +51,7 @@ namespace SAPbouiCOM
         /// </summary>
         internal void Focus(int row, ColumnClass column)
         {
-            m_Form.ActiveItemUID = m_ItemUID;
+            m_Form.ActiveItemUID = m_UID;
             SetCellFocus(row, m_Columns.IndexOf(column));
         }
     }
@@ -81,10 +79,16 @@ namespace SAPbouiCOM
         internal MatrixClass Matrix { get; set; }
         internal BoFormItemTypes Type { get; set; }
 
+        private Type m_ShowAs;
+
         /// <summary>
-        /// The type the column's edit cells show their values as.
+        /// The type the column's edit cells show their values as: that of the bound field.
         /// </summary>
-        internal Type ShowAs { get; set; }
+        internal Type ShowAs
+        {
+            get { return Table == "" ? m_ShowAs : ((DBDataSourceClass)Matrix.Form.DataSources.DBDataSources.Item(Table)).FieldType(Alias); }
+            set { m_ShowAs = value; }
+        }
 
         public bool Visible { get; set; }
         public int Width { get; set; }
@@ -99,16 +103,6 @@ namespace SAPbouiCOM
         public Cells Cells
         {
             get { return new CellsClass(this); }
-        }
-
-        private void Bind(bool bound, string table, string alias)
-        {
-            Table = bound ? table : "";
-            Alias = bound ? alias : "";
-            if (bound && table != "")
-            {
-                ShowAs = ((DBDataSourceClass)Matrix.Form.DataSources.DBDataSources.Item(table)).FieldType(alias);
-            }
         }
     }
 

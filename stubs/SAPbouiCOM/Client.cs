@@ -2,8 +2,7 @@
 // of the interop): the incoming (2817) and outgoing (2818) payment forms, plain forms of types 170
 // and 426 with the items the add-ons fill, which keep what they are given (values, selections,
 // keystrokes); saving such a form as a payment draft (5907); adding (1292) and deleting (1293) a
-// row of the active form's matrix. It also shuts down, lends its company's session to the add-ons'
-// DI companies (Company.GetConnectionContext) and keeps the messages it showed.
+// row of the active form's matrix. It also shuts down and keeps the messages it showed.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,19 +12,6 @@ namespace SAPbouiCOM
     public partial class ApplicationClass
     {
         private int m_FormNumber;
-
-        /// <summary>
-        /// A client that hands the add-on it starts a connection string of its own choosing.
-        /// </summary>
-        public ApplicationClass(SAPbobsCOM.Company company, string connectionString) : this(company)
-        {
-            lock (Running)
-            {
-                Running.Remove(ConnectionString);
-                ConnectionString = connectionString;
-                Running[connectionString] = this;
-            }
-        }
 
         /// <summary>
         /// The texts of the message boxes shown, in order.
@@ -42,11 +28,6 @@ namespace SAPbouiCOM
             {
                 form.KeysSent.Add(Keys);
             }
-        }
-
-        public Company Company
-        {
-            get { return new ClientCompany(DICompany); }
         }
 
         /// <summary>
@@ -180,24 +161,6 @@ namespace SAPbouiCOM
         private static double Amount(string value)
         {
             return value == "" ? 0 : double.Parse(value, CultureInfo.InvariantCulture);
-        }
-    }
-
-    /// <summary>
-    /// The client's company as the UI API shows it.
-    /// </summary>
-    public class ClientCompany : Company
-    {
-        private readonly SAPbobsCOM.CompanyClass m_DICompany;
-
-        internal ClientCompany(SAPbobsCOM.CompanyClass company)
-        {
-            m_DICompany = company;
-        }
-
-        public string GetConnectionContext(string Cookie)
-        {
-            return m_DICompany.GetConnectionContext(Cookie);
         }
     }
 }

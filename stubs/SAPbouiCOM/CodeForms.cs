@@ -48,11 +48,6 @@ namespace SAPbouiCOM
             m_DataSources = new DataSourcesClass(app, this);
         }
 
-        internal ApplicationClass Client
-        {
-            get { return m_App; }
-        }
-
         /// <summary>
         /// The keystrokes sent while the form was active.
         /// </summary>
@@ -66,14 +61,6 @@ namespace SAPbouiCOM
         public int Left { get; set; }
         public int Width { get; set; }
         public int Height { get; set; }
-        public string Title { get; set; }
-
-        public string ActiveItem
-        {
-            get { return ActiveItemUID; }
-            set { ActiveItemUID = ((ItemClass)m_Items.Item(value)).UniqueID; }
-        }
-
         public void Select()
         {
             ((FormsClass)m_App.Forms).BringToFront(this);
@@ -172,7 +159,7 @@ namespace SAPbouiCOM
                     m_Specific = new ComboBoxClass(() => chosen, v => chosen = v);
                     break;
                 case BoFormItemTypes.it_OPTION_BUTTON:
-                    m_Specific = new OptionBtnClass();
+                    m_Specific = new OptionBtnClass(form);
                     break;
                 case BoFormItemTypes.it_LINKED_BUTTON:
                     m_Specific = new LinkedButtonClass();
@@ -192,45 +179,11 @@ namespace SAPbouiCOM
         public int ForeColor { get; set; }
 
         /// <summary>
-        /// SetBound binds the box to a field of a table's data source or, with an empty table, to
-        /// the form's user data source of that name; unbound it keeps what it shows.
-        /// </summary>
-        public DataBind DataBind
-        {
-            get
-            {
-                return new DataBindClass("", (isBound, table, alias) =>
-                {
-                    if (isBound && table != "")
-                    {
-                        EditTextClass bound = ForField(m_Form, m_UID, table, alias);
-                        m_Read = bound.m_Read;
-                        m_Write = bound.m_Write;
-                        ShowAs(((DBDataSourceClass)m_Form.DataSources.DBDataSources.Item(table)).FieldType(alias));
-                    }
-                    else if (isBound)
-                    {
-                        UserDataSourceClass source = ((UserDataSourcesClass)m_Form.DataSources.UserDataSources).Find(alias);
-                        m_Read = () => source.Text;
-                        m_Write = v => source.Text = v;
-                        ShowAs(source.DataType == BoDataType.dt_DATE ? typeof(DateTime) : source.DataType == BoDataType.dt_SUM ? typeof(decimal) : typeof(string));
-                    }
-                    else
-                    {
-                        string value = m_Read();
-                        m_Read = () => value;
-                        m_Write = v => value = v;
-                    }
-                });
-            }
-        }
-
-        /// <summary>
         /// Dates and amounts are shown in the company's formats.
         /// </summary>
         internal void ShowAs(Type type)
         {
-            SAPbobsCOM.CompanyFormats formats = m_Form.Client.DICompany.Formats;
+            SAPbobsCOM.CompanyFormats formats = m_Form.App.DICompany.Formats;
             if (type == typeof(DateTime))
             {
                 m_Show = value => value == "" ? "" : formats.Date(DateTime.ParseExact(value, "yyyyMMdd", CultureInfo.InvariantCulture));
@@ -295,11 +248,11 @@ namespace SAPbouiCOM
         {
             get
             {
-                return new DataBindClass("", (bound, table, alias) =>
+                return new DataBindClass("", (table, alias) =>
                 {
-                    UserDataSourceClass source = ((UserDataSourcesClass)m_Form.DataSources.UserDataSources).Find(alias);
-                    m_Read = () => source.Text;
-                    m_Write = v => source.Text = v;
+                    UserDataSource source = m_Form.DataSources.UserDataSources.Item(alias);
+                    m_Read = () => source.Value;
+                    m_Write = v => source.Value = v;
                 });
             }
         }
@@ -347,11 +300,6 @@ namespace SAPbouiCOM
         public BoLinkedObject LinkedObject { get; set; }
     }
 
-    public class OptionBtnClass : OptionBtn
-    {
-        public bool Selected { get; set; }
-    }
-
     public partial class ItemEventClass
     {
         public int FormType
@@ -365,11 +313,6 @@ namespace SAPbouiCOM
 
         public int CharPressed { get; internal set; }
         public BoModifiersEnum Modifiers { get; internal set; }
-
-        public bool Before_Action
-        {
-            get { return BeforeAction; }
-        }
     }
 
     public partial class ConditionClass
@@ -377,33 +320,9 @@ namespace SAPbouiCOM
         public BoConditionRelationship Relationship { get; set; }
     }
 
-    public partial class DataBindClass
-    {
-        private readonly Action<bool, string, string> m_Bind;
-
-        internal DataBindClass(string tableName, Action<bool, string, string> bind) : this(tableName)
-        {
-            m_Bind = bind;
-        }
-
-        public void SetBound(bool Bound, string TableName = "", string Alias = "")
-        {
-            m_Bind(Bound, TableName, Alias);
-        }
-    }
-
-    public partial class UserDataSourcesClass
-    {
-        internal UserDataSourceClass Find(string uid)
-        {
-            return m_Sources[uid];
-        }
-    }
-
     public partial class UserDataSourceClass
     {
         internal BoDataType DataType;
-        internal string Text = "";
     }
 
     public partial class DBDataSourceClass

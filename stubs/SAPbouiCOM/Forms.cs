@@ -80,6 +80,7 @@ namespace SAPbouiCOM
             m_Items.Form = this;
             UniqueID = formNode.GetAttribute("uid");
             TypeEx = formNode.GetAttribute("FormType");
+            Title = formNode.GetAttribute("title");
             ObjectType = formNode.GetAttribute("ObjectType");
             Visible = formNode.GetAttribute("visible") == "1";
             PaneLevel = formNode.HasAttribute("pane") ? int.Parse(formNode.GetAttribute("pane")) : 1;
@@ -113,6 +114,21 @@ namespace SAPbouiCOM
         internal string ObjectType { get; private set; }
 
         internal string ActiveItemUID { get; set; }
+
+        internal ApplicationClass App
+        {
+            get { return m_App; }
+        }
+
+        public string ActiveItem
+        {
+            get { return ActiveItemUID; }
+            set { ActiveItemUID = ((ItemClass)m_Items.Item(value)).UniqueID; }
+        }
+
+        public string Title { get; set; }
+
+        public bool AutoManaged { get; set; }
 
         public Items Items
         {
@@ -209,6 +225,11 @@ namespace SAPbouiCOM
             {
                 PaneLevel = ((FolderClass)item.Specific).Pane;
             }
+            else if (item.Type == BoFormItemTypes.it_OPTION_BUTTON)
+            {
+                ((OptionBtnClass)item.Specific).Selected = true;
+                OnEdit();
+            }
             m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, false, item.UniqueID);
         }
 
@@ -222,8 +243,19 @@ namespace SAPbouiCOM
             }
         }
 
+        /// <summary>
+        /// A form without a business object only leaves update mode.
+        /// </summary>
         private void OnOK()
         {
+            if (m_DataSources.DB.Count == 0)
+            {
+                if (m_Mode == BoFormMode.fm_UPDATE_MODE)
+                {
+                    m_Mode = BoFormMode.fm_OK_MODE;
+                }
+                return;
+            }
             switch (m_Mode)
             {
                 case BoFormMode.fm_ADD_MODE:

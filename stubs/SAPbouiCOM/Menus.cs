@@ -1,7 +1,7 @@
-// Stand-in for the client's menus (SAPbouiCOM.Menus and MenuItem of the interop): the client's
-// data, row, payment and module menus, those the forms' XML adds and those the add-ons add. The
-// application's Menus finds a menu at any depth and lists the top entries; a SubMenus lists and
-// finds its own entries.
+// Stand-in for the client's menus (SAPbouiCOM.Menus, MenuItem and MenuCreationParams of the
+// interop): a tree of the client's data and modules menus, those the forms' XML adds and those the
+// add-ons add. The application's Menus finds a menu at any depth; a SubMenus only its own entries.
+// An entry is found by its UID or its position.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -11,40 +11,34 @@ namespace SAPbouiCOM
     public class MenusClass : Menus
     {
         private readonly Dictionary<string, MenuItemClass> m_All;
+        private readonly MenusClass m_Root;
         private readonly List<MenuItemClass> m_Items = new List<MenuItemClass>();
 
         public MenusClass()
         {
             m_All = new Dictionary<string, MenuItemClass>();
+            m_Root = this;
         }
 
-        private MenusClass(Dictionary<string, MenuItemClass> all)
+        private MenusClass(MenusClass root)
         {
-            m_All = all;
+            m_All = root.m_All;
+            m_Root = root;
         }
 
-        internal void Add(string uid, string caption)
+        private MenuItemClass Find(string uid)
         {
-            if (!m_All.ContainsKey(uid))
+            MenuItemClass item = m_Items.Find(i => i.UID == uid);
+            if (item == null && this == m_Root)
             {
-                Add(uid, caption, BoMenuType.mt_STRING, m_Items.Count);
+                m_All.TryGetValue(uid, out item);
             }
+            return item;
         }
 
-        /// <summary>
-        /// Index is the entry's position or, at any depth below, its UID.
-        /// </summary>
         public MenuItem Item(object Index)
         {
-            MenuItemClass item;
-            if (Index is int)
-            {
-                item = (int)Index < m_Items.Count ? m_Items[(int)Index] : null;
-            }
-            else if (!m_All.TryGetValue(Convert.ToString(Index), out item))
-            {
-                item = null;
-            }
+            MenuItemClass item = Index is string ? Find((string)Index) : (Convert.ToInt32(Index) < m_Items.Count ? m_Items[Convert.ToInt32(Index)] : null);
             if (item == null)
             {
                 throw new COMException("Menu - Not found: " + Index);
@@ -52,32 +46,53 @@ namespace SAPbouiCOM
             return item;
         }
 
+        public MenuItem Add(string UniqueID, string String, BoMenuType Type, int Position)
+        {
+            if (m_All.ContainsKey(UniqueID))
+            {
+                throw new COMException("Menu - Already exists: " + UniqueID);
+            }
+            MenuItemClass item = new MenuItemClass(UniqueID, String, this, new MenusClass(m_Root));
+            m_Items.Insert(Position < 0 || Position > m_Items.Count ? m_Items.Count : Position, item);
+            m_All.Add(UniqueID, item);
+            return item;
+        }
+
+        public MenuItem AddEx(MenuCreationParams oCreationPackage)
+        {
+            MenuItem item = Add(oCreationPackage.UniqueID, oCreationPackage.String, BoMenuType.mt_STRING, -1);
+            item.Enabled = oCreationPackage.Enabled;
+            return item;
+        }
+
+        public bool Exists(string UniqueID)
+        {
+            return Find(UniqueID) != null;
+        }
+
         public int Count
         {
             get { return m_Items.Count; }
         }
 
-        public MenuItem Add(string MenuUID, string Caption, BoMenuType Type, int Position)
-        {
-            if (m_All.ContainsKey(MenuUID))
-            {
-                throw new COMException("Menu - Already exists: " + MenuUID);
-            }
-            MenuItemClass item = new MenuItemClass(MenuUID, Caption, new MenusClass(m_All));
-            m_Items.Insert(Math.Min(Math.Max(Position, 0), m_Items.Count), item);
-            m_All.Add(MenuUID, item);
-            return item;
-        }
-
         public void Remove(MenuItem Menu)
         {
-            MenuItemClass item = (MenuItemClass)Menu;
-            while (item.SubMenus.Count > 0)
+            RemoveEx(((MenuItemClass)Menu).UID);
+        }
+
+        /// <summary>
+        /// Removes the entry with its own sub menus.
+        /// </summary>
+        public void RemoveEx(string UniqueID)
+        {
+            MenuItemClass item = (MenuItemClass)Item(UniqueID);
+            MenusClass subMenus = (MenusClass)item.SubMenus;
+            foreach (MenuItemClass child in subMenus.m_Items.ToArray())
             {
-                item.SubMenus.Remove(item.SubMenus.Item(0));
+                subMenus.RemoveEx(child.UID);
             }
-            m_Items.Remove(item);
-            m_All.Remove(item.UID);
+            item.Parent.m_Items.Remove(item);
+            m_All.Remove(UniqueID);
         }
     }
 
@@ -85,16 +100,20 @@ namespace SAPbouiCOM
     {
         private readonly MenusClass m_SubMenus;
 
-        internal MenuItemClass(string uid, string caption, MenusClass subMenus)
+        internal MenuItemClass(string uid, string caption, MenusClass parent, MenusClass subMenus)
         {
             UID = uid;
-            Caption = caption;
+            Parent = parent;
+            String = caption;
             Enabled = true;
             m_SubMenus = subMenus;
         }
 
         public string UID { get; private set; }
-        internal string Caption { get; private set; }
+
+        internal MenusClass Parent { get; private set; }
+
+        public string String { get; set; }
 
         public bool Enabled { get; set; }
 
@@ -102,5 +121,13 @@ namespace SAPbouiCOM
         {
             get { return m_SubMenus; }
         }
+    }
+
+    public class MenuCreationParamsClass : MenuCreationParams
+    {
+        public string UniqueID { get; set; }
+        public string String { get; set; }
+        public bool Enabled { get; set; }
+        public bool Checked { get; set; }
     }
 }

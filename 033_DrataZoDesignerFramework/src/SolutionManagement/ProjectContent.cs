@@ -57,7 +57,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
                     string fileType = fileTypeList[index];
                     string fileContent = null;
 
-                    m_b1sFileMgr.GetFileContent(projectName, fileName, ref fileContent);
+                    m_b1sFileMgr.GetFileContent(projectName, fileName, out fileContent);
 
                     // Each file type must map to an item template for this project's template, or
                     // the next line fails on a null tag.
@@ -97,6 +97,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
             ProjectManager.Instance.RemoveProject(m_projectName, this);
              
             m_b1sFileMgr.DeleteProject(m_projectName, m_projTemplateTag.Name);
+            SaveFiles(true);
         }
 
         public void OnExclude(CloseState closeState)
@@ -230,6 +231,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
 
         public void SaveAsProjectItem(IProjectItemContent projectItemContent, string filePath)
         {             
+            projectItemContent.OnSaveAs(filePath);
         }
 
         public void ExportProjectItem(IProjectItemContent projectItemContent, string filePath)
