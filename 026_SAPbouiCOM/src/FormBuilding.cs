@@ -169,8 +169,6 @@ namespace SAPbouiCOM
     public interface IValidValue
     {
         string Value { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-
-        string Description { [DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     [ComImport, Guid("3B1F0C6E-2D4A-5E57-9A61-7C0D2E4B5A04")]

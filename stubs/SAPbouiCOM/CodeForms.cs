@@ -288,11 +288,9 @@ namespace SAPbouiCOM
         internal ValidValueClass(string value)
         {
             Value = value;
-            Description = value;
         }
 
         public string Value { get; private set; }
-        public string Description { get; private set; }
     }
 
     public class LinkedButtonClass : LinkedButton
