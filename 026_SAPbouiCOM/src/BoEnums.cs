@@ -251,7 +251,11 @@ namespace SAPbouiCOM
     [Guid("F1E7CAC9-DF62-5D9E-8ADB-3DB1DE0E554C")]
     public enum BoDataType
     {
-        dt_SHORT_TEXT = 1
+        dt_SHORT_TEXT = 1,
+        dt_LONG_TEXT = 2,
+        dt_DATE = 3,
+        dt_LONG_NUMBER = 4,
+        dt_SUM = 5
     }
 
     [Guid("2618849F-6860-508E-8913-9C1E95ED33F6")]

@@ -75,4 +75,14 @@ namespace SAPbouiCOM
 		public virtual extern string ColUID { [MethodImpl(MethodImplOptions.InternalCall), DispId(4)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 		public virtual extern int Row { [MethodImpl(MethodImplOptions.InternalCall), DispId(5)] get; }
 	}
+
+	public partial class MenuItemClass
+	{
+		public virtual extern string UID { [MethodImpl(MethodImplOptions.InternalCall), DispId(101)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+	}
+
+	public partial class MenusClass
+	{
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; }
+	}
 }

@@ -217,7 +217,7 @@ namespace SAPbouiCOM {
 	[System.Reflection.DefaultMember("Item")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("8D5C05F0-1D98-42EC-8424-06B1295900CA")]
-	public class MenusClass : IMenus, Menus, System.Collections.IEnumerable
+	public partial class MenusClass : IMenus, Menus, System.Collections.IEnumerable
 	{
 		/// <summary>
 		/// As with ItemsClass, the VARIANT index accepts either a position or a menu UID.

@@ -13,7 +13,7 @@ using System.Xml;
 
 namespace SAPbouiCOM
 {
-    public class ApplicationClass : Application
+    public partial class ApplicationClass : Application
     {
         private static readonly Dictionary<string, ApplicationClass> Running = new Dictionary<string, ApplicationClass>();
 
@@ -39,16 +39,23 @@ namespace SAPbouiCOM
             {
                 AppId = Running.Count + 1;
                 ConnectionString = connectionString ?? "stand-in client " + AppId;
-                Running.Add(ConnectionString, this);
+                Running[ConnectionString] = this;
             }
             // The client's data menus: find, add, remove, cancel, restore, close, add and delete
-            // row; and the modules menu with its first module.
+            // row, save as draft; and the modules menu with the administration and banking modules,
+            // the latter with the incoming and outgoing payments.
             MenuItem data = m_Menus.Add("1280", "Data", BoMenuType.mt_POPUP, -1);
             foreach (string menuUID in new[] { "1281", "1282", "1283", "1284", "1285", "1286", "1292", "1293" })
             {
                 data.SubMenus.Add(menuUID, menuUID, BoMenuType.mt_STRING, -1);
             }
-            m_Menus.Add("43520", "Modules", BoMenuType.mt_POPUP, -1).SubMenus.Add("3328", "Administration", BoMenuType.mt_POPUP, -1);
+            data.SubMenus.Add("5907", "Save as Draft", BoMenuType.mt_STRING, -1);
+            MenuItem modules = m_Menus.Add("43520", "Modules", BoMenuType.mt_POPUP, -1);
+            modules.SubMenus.Add("3328", "Administration", BoMenuType.mt_POPUP, -1);
+            MenuItem banking = modules.SubMenus.Add("11008", "Banking", BoMenuType.mt_POPUP, -1);
+            banking.SubMenus.Add("2817", "Incoming Payments", BoMenuType.mt_STRING, -1);
+            banking.SubMenus.Add("2818", "Outgoing Payments", BoMenuType.mt_STRING, -1);
+            m_Forms.App = this;
         }
 
         internal static ApplicationClass Find(string connectionString)
@@ -185,6 +192,7 @@ namespace SAPbouiCOM
         /// </summary>
         public int MessageBox(string Text, int DefaultBtn = 1, string Btn1Caption = "Ok", string Btn2Caption = "", string Btn3Caption = "")
         {
+            MessagesShown.Add(Text);
             return DefaultBtn;
         }
 
@@ -220,6 +228,7 @@ namespace SAPbouiCOM
                         break;
                 }
             }
+            ClientMenuAction(MenuUID, form);
             RaiseMenuEvent(MenuUID, false);
         }
 
@@ -286,12 +295,12 @@ namespace SAPbouiCOM
         /// Raises an item event of a form, if the event filter lets it through; false when a
         /// handler stopped it.
         /// </summary>
-        internal bool RaiseItemEvent(FormClass form, BoEventTypes eventType, bool beforeAction, string itemUID, string colUID = "", int row = 0, bool itemChanged = false)
+        internal bool RaiseItemEvent(FormClass form, BoEventTypes eventType, bool beforeAction, string itemUID, string colUID = "", int row = 0, bool itemChanged = false, int charPressed = 0, BoModifiersEnum modifiers = BoModifiersEnum.mt_None)
         {
             bool result = true;
             if (ItemEvent != null && Passes(eventType, form.TypeEx))
             {
-                ItemEvent args = new ItemEventClass(form.UniqueID, form.TypeEx, eventType, beforeAction, itemUID, colUID, row, itemChanged, (int)form.Mode);
+                ItemEvent args = new ItemEventClass(form.UniqueID, form.TypeEx, eventType, beforeAction, itemUID, colUID, row, itemChanged, (int)form.Mode) { CharPressed = charPressed, Modifiers = modifiers };
                 foreach (_IApplicationEvents_ItemEventEventHandler handler in ItemEvent.GetInvocationList())
                 {
                     bool bubble;

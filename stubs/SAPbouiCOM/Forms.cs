@@ -12,7 +12,7 @@ using MySqlConnector;
 
 namespace SAPbouiCOM
 {
-    public class FormsClass : Forms
+    public partial class FormsClass : Forms
     {
         private readonly List<FormClass> m_Forms = new List<FormClass>();
 
@@ -44,11 +44,11 @@ namespace SAPbouiCOM
         }
 
         /// <summary>
-        /// Forms are built from XML here; an empty form has nothing to show.
+        /// An empty form, to which the add-on adds its items.
         /// </summary>
         public Form Add(string FormUID, BoFormTypes WinType = BoFormTypes.ft_Sizable, int FormType = -1)
         {
-            throw new NotSupportedException("The stand-in client builds forms through LoadBatchActions");
+            return AddForm(FormUID, FormType);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class FormClass : Form
+    public partial class FormClass : Form
     {
         private readonly ApplicationClass m_App;
         private readonly ItemsClass m_Items = new ItemsClass();
@@ -80,6 +80,7 @@ namespace SAPbouiCOM
         {
             m_App = app;
             m_Node = formNode;
+            m_Items.Form = this;
             UniqueID = formNode.GetAttribute("uid");
             TypeEx = formNode.GetAttribute("FormType");
             Title = formNode.GetAttribute("title");
@@ -256,8 +257,8 @@ namespace SAPbouiCOM
             if (m_App.RaiseItemEvent(this, BoEventTypes.et_FORM_CLOSE, true, ""))
             {
                 Visible = false;
-                m_App.RemoveForm(this);
                 m_App.RaiseItemEvent(this, BoEventTypes.et_FORM_CLOSE, false, "");
+                m_App.RemoveForm(this);
             }
         }
 

@@ -9,7 +9,7 @@ using System.Xml;
 
 namespace SAPbouiCOM
 {
-    public class ItemsClass : Items, IEnumerable
+    public partial class ItemsClass : Items, IEnumerable
     {
         private readonly List<ItemClass> m_Items = new List<ItemClass>();
 
@@ -36,7 +36,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class ItemClass : Item
+    public partial class ItemClass : Item
     {
         private readonly FormClass m_Form;
         private readonly object m_Specific;
@@ -107,7 +107,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class EditTextClass : EditText
+    public partial class EditTextClass : EditText
     {
         private readonly FormClass m_Form;
         private readonly string m_UID;
@@ -170,8 +170,8 @@ namespace SAPbouiCOM
 
         public string String
         {
-            get { return Value; }
-            set { Value = value; }
+            get { return m_Show(Value); }
+            set { Value = m_Parse(value); }
         }
 
         /// <summary>
@@ -188,6 +188,7 @@ namespace SAPbouiCOM
                         EditTextClass bound = ForField(m_Form, m_UID, table, alias);
                         m_Read = bound.m_Read;
                         m_Write = bound.m_Write;
+                        ShowAs(((DBDataSourceClass)m_Form.DataSources.DBDataSources.Item(table)).FieldType(alias));
                         return;
                     }
                     if (alias == "")
@@ -197,15 +198,16 @@ namespace SAPbouiCOM
                         m_Write = v => value = v;
                         return;
                     }
-                    UserDataSource source = m_Form.DataSources.UserDataSources.Item(alias);
+                    UserDataSourceClass source = (UserDataSourceClass)m_Form.DataSources.UserDataSources.Item(alias);
                     m_Read = () => source.Value;
                     m_Write = v => source.Value = v;
+                    ShowAs(source.DataType == BoDataType.dt_DATE ? typeof(DateTime) : source.DataType == BoDataType.dt_SUM ? typeof(decimal) : typeof(string));
                 });
             }
         }
     }
 
-    public class ButtonClass : Button
+    public partial class ButtonClass : Button
     {
     }
 

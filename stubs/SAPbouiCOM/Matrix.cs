@@ -8,7 +8,7 @@ using System.Xml;
 
 namespace SAPbouiCOM
 {
-    public class MatrixClass : Matrix
+    public partial class MatrixClass : Matrix
     {
         private readonly FormClass m_Form;
         private readonly ColumnsClass m_Columns = new ColumnsClass();
@@ -122,7 +122,7 @@ namespace SAPbouiCOM
         {
             for (int i = 0; i < RowCount; i++)
             {
-                m_Rows.Insert(Position < 0 ? m_Rows.Count : Position + i, NewRow());
+                m_Rows.Insert(Position < 0 ? m_Rows.Count : Position + i, SourceRow());
             }
         }
 
@@ -258,7 +258,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class ColumnsClass : List<ColumnClass>, Columns
+    public partial class ColumnsClass : List<ColumnClass>, Columns
     {
         internal IEnumerable<ColumnClass> Bound
         {
@@ -281,7 +281,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class ColumnClass : Column
+    public partial class ColumnClass : Column
     {
         internal ColumnClass(string uid, bool editable, string table, string alias)
         {

@@ -1,6 +1,7 @@
 // Stand-in for the client's menus (SAPbouiCOM.Menus, MenuItem and MenuCreationParams of the
 // interop): a tree of the client's data and modules menus, those the forms' XML adds and those the
 // add-ons add. The application's Menus finds a menu at any depth; a SubMenus only its own entries.
+// An entry is found by its UID or its position.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -37,7 +38,7 @@ namespace SAPbouiCOM
 
         public MenuItem Item(object Index)
         {
-            MenuItemClass item = Find(Convert.ToString(Index));
+            MenuItemClass item = Index is string ? Find((string)Index) : (Convert.ToInt32(Index) < m_Items.Count ? m_Items[Convert.ToInt32(Index)] : null);
             if (item == null)
             {
                 throw new COMException("Menu - Not found: " + Index);
@@ -69,6 +70,16 @@ namespace SAPbouiCOM
             return Find(UniqueID) != null;
         }
 
+        public int Count
+        {
+            get { return m_Items.Count; }
+        }
+
+        public void Remove(MenuItem Menu)
+        {
+            RemoveEx(((MenuItemClass)Menu).UID);
+        }
+
         /// <summary>
         /// Removes the entry with its own sub menus.
         /// </summary>
@@ -98,7 +109,7 @@ namespace SAPbouiCOM
             m_SubMenus = subMenus;
         }
 
-        internal string UID { get; private set; }
+        public string UID { get; private set; }
 
         internal MenusClass Parent { get; private set; }
 

@@ -75,6 +75,15 @@ namespace CashBank
         public static string sDecimalSeparatorWindows;
         public static int sCurrentStatementNumber;
         public static short sCompanyDB;
+
+        /// <summary>
+        /// Company database types as sCompanyDB holds them (BoDataServerTypes values). The
+        /// generic one (DB2) takes plain SQL where the others take T-SQL scripts.
+        /// </summary>
+        public enum enCompanyType : short
+        {
+            ct_Generic = 2
+        }
         public static bool bHandle;
 
         // Assigns the company and application variables
@@ -121,7 +130,8 @@ namespace CashBank
                     bDisplayCreditWithNegSign = false;
                 }
 
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(Recordset_type);
+
+                if (System.Runtime.InteropServices.Marshal.IsComObject(Recordset_type)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(Recordset_type);
                 Recordset_type = null;
             }
         }
@@ -274,7 +284,7 @@ namespace CashBank
                 // Filling in the posting date, if it is empty
                 if ((pVal.EventType == SAPbouiCOM.BoEventTypes.et_LOST_FOCUS) && pVal.ItemUID == "BP_Matrix" & pVal.ColUID == "BP_MTDate")
                 {
-                    oEdit = (SAPbouiCOM.EditText)((SAPbouiCOM.Matrix)goApp.Forms.Item(FormUID).Items.Item("BP_Matrix").Specific).Columns.Item("BP_MDate").Cells.Item(pVal.Row).Specific;
+                    oEdit = (SAPbouiCOM.EditText)((SAPbouiCOM.Matrix)goApp.Forms.Item(FormUID).Items.Item("BP_Matrix").Specific).Columns.Item("BP_MTDate").Cells.Item(pVal.Row).Specific;
                     if (string.IsNullOrEmpty(oEdit.String))
                     {
                         if (!string.IsNullOrEmpty(((SAPbouiCOM.EditText)goApp.Forms.Item(FormUID).Items.Item("BP_ETDate").Specific).String))
@@ -1177,7 +1187,7 @@ namespace CashBank
             }
 
             //releasing the system-ressource recordset oRs
-            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oRecordset);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordset)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oRecordset);
             oRecordset = null;
 
             return CheckUserFields_Ret;
