@@ -59,7 +59,7 @@ namespace talsaFen
             this.btnLanguage = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnUpdate = new System.Windows.Forms.Button();
-            this.elementHost1 = new System.Windows.Forms.Integration.ElementHost();
+            this.elementHost1 = new B1CRAddIn.Controls.ElementHost();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
@@ -373,7 +373,7 @@ namespace talsaFen
         private System.Windows.Forms.SplitContainer splitContainer3;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnUpdate;
-        private System.Windows.Forms.Integration.ElementHost elementHost1;
+        private B1CRAddIn.Controls.ElementHost elementHost1;
         private System.Windows.Forms.Panel pnlHost;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnLanguage;

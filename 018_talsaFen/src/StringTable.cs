@@ -72,6 +72,24 @@ namespace talsaFen
         /// </summary>
         public const int LAST_STRING_NUMBER = STR_Domain_User_Name;
 
+        /// <summary>
+        /// The names the commands and their messages use for the ids above.
+        /// </summary>
+        public const int Save = STR_Save;
+        public const int SaveDescription = STR_Save_Description;
+        public const int SaveAs = STR_Save_As;
+        public const int SaveAsDescription = STR_Save_As_Description;
+        public const int Preview = STR_Preview_in_B1;
+        public const int PreviewDescription = STR_Preview_Description;
+        public const int ModifyTranslation = STR_Translate;
+        public const int ModifyTranslationDescription = STR_Translate_Description;
+        public const int LogOff = STR_LogOff;
+        public const int LogOffDescription = STR_LogOff_Description;
+        public const int SaveSuccessful = STR_Operation_Succeed;
+        public const int PermissionException = STR_ERR_NO_AUTHORIZATION;
+        public const int UnkownException = STR_ERR_UNKNOWN_ERROR;
+        public const int NotLoggedOnException = STR_Not_Connected;
+
         #endregion
 
         /// <summary>

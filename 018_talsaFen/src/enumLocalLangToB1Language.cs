@@ -29,6 +29,14 @@ namespace talsaFen
         pt_BR = 29,
         ja_JP = 30,
         tr_TR = 31,
-        zh_TW = 35
+        zh_TW = 35,
+        // Languages the string table holds texts for, on codes no other language uses.
+        hr_HR = 6,
+        ro_RO = 21,
+        en_SG = 32,
+        fi_FI_rev = 33,
+        no_NO = 34,
+        bg_BG = 36,
+        ru_RU_rev = 37
     }
 }

@@ -8,7 +8,7 @@ namespace SAPbouiCOM
     /// it raises to them.
     /// </summary>
     [ComImport, Guid("659F6105-C1D4-5729-A78D-2DE922C7E52F"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IApplication
+    public partial interface IApplication
     {
         Forms Forms { [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
@@ -77,7 +77,7 @@ namespace SAPbouiCOM
     /// Default interface for the UI API connection object
     /// </summary>
     [ComImport, Guid("DC263C9F-9666-495A-AD08-93528E590982"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IEvbetixGuiApi
+    public partial interface IEvbetixGuiApi
     {
         [DispId(1)]
         void Connect([In, MarshalAs(UnmanagedType.BStr)] string ConnectionStr);

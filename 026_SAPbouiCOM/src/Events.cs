@@ -151,7 +151,7 @@ namespace SAPbouiCOM
     }
 
     [ComImport, Guid("B86AE76C-6FC1-5938-AA3F-0F9E80A51206"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IMenuItem
+    public partial interface IMenuItem
     {
         bool Enabled { [DispId(1)] get; [DispId(1)] [param: In] set; }
     }

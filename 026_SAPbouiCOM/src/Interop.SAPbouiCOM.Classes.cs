@@ -19,6 +19,9 @@ namespace SAPbouiCOM
 		public virtual extern Application GetApplication([In] int AppId = -1);
 
 		public virtual extern string AddonIdentifier { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+		public virtual extern int GetAppIdFromProcessId([In] int processId);
 	}
 
 	[ComImport, Guid("DE5825DF-3DC7-5B52-98EE-840189B3C97D"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]

@@ -10,7 +10,7 @@ namespace SAPbobsCOM
     /// GetLastError tells why. Business objects, such as a Recordset, come from GetBusinessObject.
     /// </summary>
     [ComImport, Guid("A786AC7D-93DB-54D4-AD9C-7A0DBCA7A677"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface ICompany
+    public partial interface ICompany
     {
         string Server { [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
@@ -113,7 +113,10 @@ namespace SAPbobsCOM
     [Guid("05F8311A-DD56-5F09-B7FF-A22673134E86")]
     public enum BoObjectTypes
     {
-        BoRecordset = 1
+        BoRecordset = 1,
+        oUsers = 12,
+        BoBridge = 24,
+        oUserLanguages = 73
     }
 
     [Guid("31AE2750-EC14-4F66-9CC5-4DA5BD6FC6CD")]

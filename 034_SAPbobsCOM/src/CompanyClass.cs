@@ -8,7 +8,7 @@ namespace SAPbobsCOM
     /// The COM class the add-ons create for a DI connection; every member is extern.
     /// </summary>
     [ComImport, Guid("0DD64486-2586-5CC0-9F27-36BF475698B2"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
-    public class CompanyClass : ICompany, Company
+    public partial class CompanyClass : ICompany, Company
     {
         public virtual extern string Server { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         public virtual extern string CompanyDB { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }

@@ -13,7 +13,7 @@ using CrystalDecisions.Shared;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument : IDisposable
+    public partial class ReportDocument : IDisposable
     {
         const string FilePrefix = "rassdk://";
         internal ReportDocument Parent;

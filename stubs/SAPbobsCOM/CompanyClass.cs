@@ -10,7 +10,7 @@ using MySqlConnector;
 
 namespace SAPbobsCOM
 {
-    public class CompanyClass : Company
+    public partial class CompanyClass : Company
     {
         private MySqlConnection m_Connection;
         private int m_LastErrorCode;
@@ -54,6 +54,7 @@ namespace SAPbobsCOM
                 {
                     command.ExecuteNonQuery();
                 }
+                Authenticate(connection);
                 m_Connection = connection;
                 m_LastErrorCode = 0;
                 m_LastErrorDescription = "";
@@ -81,6 +82,10 @@ namespace SAPbobsCOM
             if (Object == BoObjectTypes.BoRecordset)
             {
                 return new RecordsetClass(this);
+            }
+            if (Object == BoObjectTypes.oUsers || Object == BoObjectTypes.BoBridge || Object == BoObjectTypes.oUserLanguages)
+            {
+                return NewUserObject(Object);
             }
             throw new NotSupportedException("The stand-in company has no business object " + Object);
         }

@@ -6,7 +6,7 @@ using MySqlConnector;
 
 namespace SAPbobsCOM
 {
-    public class RecordsetClass : Recordset
+    public partial class RecordsetClass : Recordset
     {
         private static readonly Regex TopClause = new Regex(@"^\s*SELECT\s+TOP\s+(\d+)\s+(.*?)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 

@@ -10,7 +10,7 @@ using System.Xml;
 
 namespace SAPbouiCOM
 {
-    public class ApplicationClass : Application
+    public partial class ApplicationClass : Application
     {
         private static readonly Dictionary<string, ApplicationClass> Running = new Dictionary<string, ApplicationClass>();
 
@@ -250,7 +250,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class EvbetixGuiApiClass : EvbetixGuiApi
+    public partial class EvbetixGuiApiClass : EvbetixGuiApi
     {
         private ApplicationClass m_Application;
 

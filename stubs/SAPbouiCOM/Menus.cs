@@ -29,7 +29,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class MenuItemClass : MenuItem
+    public partial class MenuItemClass : MenuItem
     {
         internal MenuItemClass(string uid, string caption)
         {

@@ -1,0 +1,191 @@
+// Stand-in for the DI API company's logins, transactions and services (SAPbobsCOM.CompanyClass of the
+// interop, members of CompanyService.cs). A company user (UserName) logs in with the password kept
+// for it in the company's OUSR table; the company databases of a server are those holding that table.
+// A running client lends its login to another company through a cookie and a context, in this process.
+using System;
+using System.Collections.Generic;
+using MySqlConnector;
+
+namespace SAPbobsCOM
+{
+    public partial class CompanyClass
+    {
+        private static readonly Dictionary<string, CompanyClass> Cookies = new Dictionary<string, CompanyClass>();
+        private static readonly Dictionary<string, CompanyClass> Contexts = new Dictionary<string, CompanyClass>();
+
+        public string LicenseServer { get; set; }
+        public bool UseTrusted { get; set; }
+        public BoSuppLangs language { get; set; }
+        public bool InTransaction { get; private set; }
+
+        /// <summary>
+        /// The stand-in's company is named by its database.
+        /// </summary>
+        public string CompanyName
+        {
+            get { return CompanyDB; }
+        }
+
+        public void StartTransaction()
+        {
+            Command("START TRANSACTION").ExecuteNonQuery();
+            InTransaction = true;
+        }
+
+        public void EndTransaction(BoWfTransOpt endType)
+        {
+            Command(endType == BoWfTransOpt.wf_Commit ? "COMMIT" : "ROLLBACK").ExecuteNonQuery();
+            InTransaction = false;
+        }
+
+        public CompanyService GetCompanyService()
+        {
+            return new CompanyServiceClass(this);
+        }
+
+        /// <summary>
+        /// Reads the server's databases with Server, DbUserName and DbPassword, before a company is
+        /// chosen.
+        /// </summary>
+        public Recordset GetCompanyList()
+        {
+            string[] hostPort = (Server ?? "").Split(':');
+            MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
+            builder.Server = hostPort[0];
+            if (hostPort.Length > 1)
+            {
+                builder.Port = uint.Parse(hostPort[1]);
+            }
+            builder.UserID = DbUserName;
+            builder.Password = DbPassword;
+            using (MySqlConnection connection = new MySqlConnection(builder.ConnectionString))
+            {
+                connection.Open();
+                RecordsetClass list = new RecordsetClass(this);
+                list.Load(new MySqlCommand("SELECT TABLE_SCHEMA AS dbName FROM information_schema.TABLES WHERE LOWER(TABLE_NAME) = 'ousr' ORDER BY TABLE_SCHEMA", connection));
+                return list;
+            }
+        }
+
+        public string GetContextCookie()
+        {
+            string cookie = Guid.NewGuid().ToString("N");
+            lock (Cookies)
+            {
+                Cookies[cookie] = this;
+            }
+            return cookie;
+        }
+
+        /// <summary>
+        /// The context a connected company (a client's) gives for a cookie: it lets the company that
+        /// asked for the cookie log in as this one.
+        /// </summary>
+        internal string GetConnectionContext(string cookie)
+        {
+            lock (Cookies)
+            {
+                if (!Connected || !Cookies.Remove(cookie ?? ""))
+                {
+                    throw new InvalidOperationException("Unknown cookie " + cookie);
+                }
+                string context = Guid.NewGuid().ToString("N");
+                Contexts[context] = this;
+                return context;
+            }
+        }
+
+        public int SetEvbetixLoginContext(string context)
+        {
+            CompanyClass client;
+            lock (Cookies)
+            {
+                if (Connected || !Contexts.TryGetValue(context ?? "", out client))
+                {
+                    return -1;
+                }
+                Contexts.Remove(context);
+            }
+            Server = client.Server;
+            CompanyDB = client.CompanyDB;
+            DbUserName = client.DbUserName;
+            DbPassword = client.DbPassword;
+            UserName = client.UserName;
+            Password = client.Password;
+            language = client.language;
+            return 0;
+        }
+
+        /// <summary>
+        /// A SQL command on the company's connection, with the values as @p0, @p1, ...
+        /// </summary>
+        internal MySqlCommand Command(string sql, params object[] values)
+        {
+            MySqlCommand command = new MySqlCommand(sql, Connection);
+            for (int i = 0; i < values.Length; i++)
+            {
+                command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+            }
+            return command;
+        }
+
+        internal RecordsetClass Query(string sql, params object[] values)
+        {
+            RecordsetClass recordset = new RecordsetClass(this);
+            recordset.Load(Command(sql, values));
+            return recordset;
+        }
+
+        /// <summary>
+        /// Refuses a company user whose password is not the one kept for it; without a user name
+        /// only the database login counts.
+        /// </summary>
+        private void Authenticate(MySqlConnection connection)
+        {
+            if (string.IsNullOrEmpty(UserName))
+            {
+                return;
+            }
+            using (MySqlCommand command = new MySqlCommand("SELECT COUNT(*) FROM \"OUSR\" WHERE \"USER_CODE\" = @user AND \"PASSWORD\" = @password", connection))
+            {
+                command.Parameters.AddWithValue("@user", UserName);
+                command.Parameters.AddWithValue("@password", Password ?? "");
+                if (Convert.ToInt32(command.ExecuteScalar()) == 0)
+                {
+                    connection.Dispose();
+                    throw new InvalidOperationException("The user name or password of " + UserName + " is wrong");
+                }
+            }
+        }
+
+        private object NewUserObject(BoObjectTypes type)
+        {
+            switch (type)
+            {
+                case BoObjectTypes.oUsers:
+                    return new UsersClass(this);
+                case BoObjectTypes.BoBridge:
+                    return new SBObobClass(this);
+                default:
+                    return new UserLanguagesClass(this);
+            }
+        }
+    }
+
+    public partial class RecordsetClass
+    {
+        /// <summary>
+        /// Keeps the rows of a command that the stand-in runs itself.
+        /// </summary>
+        internal void Load(MySqlCommand command)
+        {
+            System.Data.DataTable rows = new System.Data.DataTable();
+            using (MySqlDataReader reader = command.ExecuteReader())
+            {
+                rows.Load(reader);
+            }
+            m_Rows = rows;
+            m_Position = 0;
+        }
+    }
+}
