@@ -185,6 +185,9 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             doc.Name = doc.Parent == null ? string.Empty : Attr(root, "name", string.Empty);
             doc.SummaryInfo.ReportTitle = Attr(root, "title");
+            doc.SummaryInfo.ReportSubject = Attr(root, "subject");
+            doc.SummaryInfo.ReportComments = Attr(root, "comments");
+            doc.SummaryInfo.KeywordsInReport = Attr(root, "keywords");
             XElement print = root.Element("Print");
             if (print != null)
             {
@@ -335,6 +338,9 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             XElement root = new XElement(doc.IsSubreport ? "Subreport" : "Report", new XAttribute("name", doc.Name));
             if (doc.SummaryInfo.ReportTitle != null) root.Add(new XAttribute("title", doc.SummaryInfo.ReportTitle));
+            if (doc.SummaryInfo.ReportSubject != null) root.Add(new XAttribute("subject", doc.SummaryInfo.ReportSubject));
+            if (doc.SummaryInfo.ReportComments != null) root.Add(new XAttribute("comments", doc.SummaryInfo.ReportComments));
+            if (doc.SummaryInfo.KeywordsInReport != null) root.Add(new XAttribute("keywords", doc.SummaryInfo.KeywordsInReport));
             PrintOptions o = doc.PrintOptions;
             root.Add(new XElement("Print", new XAttribute("paper", o.PaperSize), new XAttribute("orientation", o.PaperOrientation),
                 new XAttribute("width", o.PageContentWidth), new XAttribute("height", o.PageContentHeight),
