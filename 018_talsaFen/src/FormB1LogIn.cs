@@ -131,8 +131,8 @@ namespace talsaFen
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // None cancels the OK that the designer assigned to buttonOK, which keeps the dialog
-            // open.
+            // The dialog stays open: buttonOK has no DialogResult of its own (Mono closes a modal
+            // form as soon as a button sets one), and only RunWorkerCompleted sets OK.
             if (comboBoxComanyDB.SelectedItem == null)
             {
                 string str = StringTable.GetInstance().LoadString(29);

@@ -1,7 +1,7 @@
 -- Tables of the company database (see company.sql) that the report designer's add-in works on
 -- through the DI API stand-in: users with their passwords and permissions, the installed languages,
 -- report types, report layouts (RDOC) with their language versions (RDC1), and extended
--- translations; and TO_TIMESTAMP, a HANA function of the add-in's SQL. Running it again empties the
+-- translations, and TO_TIMESTAMP, a HANA function of the add-in's SQL. Running it again empties the
 -- tables and leaves the company's superuser manager (password manager), three languages and two
 -- report types.
 SET SESSION sql_mode = CONCAT(@@sql_mode, ',ANSI_QUOTES');
