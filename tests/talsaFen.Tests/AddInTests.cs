@@ -142,6 +142,54 @@ namespace talsaFen.Tests
             dialog.Controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
         }
 
+        [Fact]
+        public void PreviewsTheReportInTheRunningClient()
+        {
+            // The client started for add-on development, with its report test form on menu 4873.
+            SAPbouiCOM.ApplicationClass client = new SAPbouiCOM.ApplicationClass(user.Company, "0030002C0030002C00530041005000420044005F00440061007400650076002C0050004C006F006D0056004900490056");
+            client.AddMenuForm("4873", "Report test", "<Application><forms><action type=\"add\"><form uid=\"CRTEST\" FormType=\"410\" visible=\"1\"><items><action type=\"add\">"
+                + "<item uid=\"410000004\" type=\"16\" /><item uid=\"410000001\" type=\"4\" /><item uid=\"410000002\" type=\"4\" /></action></items></form></action></forms></Application>");
+            string previewed = null;
+            client.ItemEvent += (string formUID, ref SAPbouiCOM.ItemEvent e, out bool bubble) =>
+            {
+                bubble = true;
+                if (!e.BeforeAction && e.ItemUID == "410000001")
+                {
+                    previewed = ((SAPbouiCOM.EditText)client.Forms.Item(formUID).Items.Item("410000004").Specific).Value;
+                }
+            };
+            // The add-in looks for the client's process by its name.
+            string program = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "SAP JalbeVio");
+            Directory.CreateDirectory(Path.GetDirectoryName(program));
+            File.Copy("/bin/sleep", program);
+            Process process = Process.Start(program, "60");
+            try
+            {
+                Run(CommandID.Preview);
+            }
+            catch (DotNetExternalCommandException)
+            {
+                // Bringing the client to the front is user32's, which Mono lacks.
+            }
+            finally
+            {
+                process.Kill();
+            }
+
+            Assert.Equal(user.Report, previewed);
+        }
+
+        [Fact]
+        public void KeepsThePasswordEncryptedUnderTheLoginsKey()
+        {
+            string key = Utilities.MakeKey("127.0.0.1", "SBODEMO", "manager");
+            string encrypted = Utilities.Encrypt("secret", key);
+
+            Assert.NotEqual("secret", encrypted);
+            Assert.Equal("secret", Utilities.Decrypt(encrypted, key));
+            Assert.ThrowsAny<System.Security.Cryptography.CryptographicException>(() => Utilities.Decrypt(encrypted, Utilities.MakeKey("127.0.0.1", "SBODEMO", "clerk")));
+        }
+
         private static bool SaveAs(Form form)
         {
             User.Find<RadioButton>(form, "radioReport").Checked = true;

@@ -90,7 +90,7 @@ namespace B1CRAddIn.Controls
             foreach (TreeNode node in _nodes)
             {
                 ITagNode tag = node.Tag as ITagNode;
-                int index = _grid.Rows.Add(NameCellText(node, model), tag == null ? string.Empty : tag.Text);
+                int index = _grid.Rows.Add(NameCellText(node), tag == null ? string.Empty : tag.Text);
                 _grid.Rows[index].Tag = node;
             }
             _filling = false;
@@ -189,7 +189,7 @@ namespace B1CRAddIn.Controls
             }
         }
 
-        private static string NameCellText(TreeNode node, ITreeModel model)
+        private static string NameCellText(TreeNode node)
         {
             ITagNode tag = node.Tag as ITagNode;
             string sign = node.Children.Count == 0 ? "  " : (node.IsExpanded ? "- " : "+ ");
