@@ -25,7 +25,7 @@ namespace SAPbouiCOM
 
         public Company Company
         {
-            get { return new CompanyClass(DICompany); }
+            get { return new ClientCompany(DICompany); }
         }
 
         /// <summary>
@@ -81,11 +81,11 @@ namespace SAPbouiCOM
     /// <summary>
     /// The client's UI company: the login of its DI company, lent for a cookie.
     /// </summary>
-    public class CompanyClass : Company
+    public class ClientCompany : Company
     {
         private readonly SAPbobsCOM.CompanyClass m_DICompany;
 
-        internal CompanyClass(SAPbobsCOM.CompanyClass diCompany)
+        internal ClientCompany(SAPbobsCOM.CompanyClass diCompany)
         {
             m_DICompany = diCompany;
         }
