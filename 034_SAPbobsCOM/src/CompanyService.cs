@@ -8,43 +8,30 @@ namespace SAPbobsCOM
 
     public partial interface ICompany
     {
-        string LicenseServer { [DispId(14)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(14)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string LicenseServer { [DispId(17)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(17)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-        bool UseTrusted { [DispId(15)] get; [DispId(15)] [param: In] set; }
+        bool UseTrusted { [DispId(18)] get; [DispId(18)] [param: In] set; }
 
-        BoSuppLangs language { [DispId(16)] get; [DispId(16)] [param: In] set; }
+        BoSuppLangs language { [DispId(19)] get; [DispId(19)] [param: In] set; }
 
-        string CompanyName { [DispId(17)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-
-        bool InTransaction { [DispId(18)] get; }
-
-        [DispId(19)]
-        void StartTransaction();
-
-        [DispId(20)]
-        void EndTransaction([In] BoWfTransOpt endType);
+        bool InTransaction { [DispId(20)] get; }
 
         [DispId(21)]
+        void StartTransaction();
+
+        [DispId(22)]
+        void EndTransaction([In] BoWfTransOpt endType);
+
+        [DispId(23)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CompanyService GetCompanyService();
 
         /// <summary>
         /// The company databases of the server, one row each with the field dbName.
         /// </summary>
-        [DispId(22)]
+        [DispId(24)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Recordset GetCompanyList();
-
-        [DispId(23)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetContextCookie();
-
-        /// <summary>
-        /// Takes the login of a running client, given as the context it handed for a cookie; 0 on
-        /// success.
-        /// </summary>
-        [DispId(24)]
-        int SetEvbetixLoginContext([In, MarshalAs(UnmanagedType.BStr)] string context);
     }
 
     [ComImport, Guid("A875A388-A3EE-5EB5-B05A-119FA8C61CB6"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]

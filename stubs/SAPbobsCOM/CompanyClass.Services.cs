@@ -1,30 +1,17 @@
 // Stand-in for the DI API company's logins, transactions and services (SAPbobsCOM.CompanyClass of the
 // interop, members of CompanyService.cs). A company user (UserName) logs in with the password kept
 // for it in the company's OUSR table; the company databases of a server are those holding that table.
-// A running client lends its login to another company through a cookie and a context, in this process.
 using System;
-using System.Collections.Generic;
 using MySqlConnector;
 
 namespace SAPbobsCOM
 {
     public partial class CompanyClass
     {
-        private static readonly Dictionary<string, CompanyClass> Cookies = new Dictionary<string, CompanyClass>();
-        private static readonly Dictionary<string, CompanyClass> Contexts = new Dictionary<string, CompanyClass>();
-
         public string LicenseServer { get; set; }
         public bool UseTrusted { get; set; }
         public BoSuppLangs language { get; set; }
         public bool InTransaction { get; private set; }
-
-        /// <summary>
-        /// The stand-in's company is named by its database.
-        /// </summary>
-        public string CompanyName
-        {
-            get { return CompanyDB; }
-        }
 
         public void StartTransaction()
         {
@@ -65,55 +52,6 @@ namespace SAPbobsCOM
                 list.Load(new MySqlCommand("SELECT TABLE_SCHEMA AS dbName FROM information_schema.TABLES WHERE LOWER(TABLE_NAME) = 'ousr' ORDER BY TABLE_SCHEMA", connection));
                 return list;
             }
-        }
-
-        public string GetContextCookie()
-        {
-            string cookie = Guid.NewGuid().ToString("N");
-            lock (Cookies)
-            {
-                Cookies[cookie] = this;
-            }
-            return cookie;
-        }
-
-        /// <summary>
-        /// The context a connected company (a client's) gives for a cookie: it lets the company that
-        /// asked for the cookie log in as this one.
-        /// </summary>
-        internal string GetConnectionContext(string cookie)
-        {
-            lock (Cookies)
-            {
-                if (!Connected || !Cookies.Remove(cookie ?? ""))
-                {
-                    throw new InvalidOperationException("Unknown cookie " + cookie);
-                }
-                string context = Guid.NewGuid().ToString("N");
-                Contexts[context] = this;
-                return context;
-            }
-        }
-
-        public int SetEvbetixLoginContext(string context)
-        {
-            CompanyClass client;
-            lock (Cookies)
-            {
-                if (Connected || !Contexts.TryGetValue(context ?? "", out client))
-                {
-                    return -1;
-                }
-                Contexts.Remove(context);
-            }
-            Server = client.Server;
-            CompanyDB = client.CompanyDB;
-            DbUserName = client.DbUserName;
-            DbPassword = client.DbPassword;
-            UserName = client.UserName;
-            Password = client.Password;
-            language = client.language;
-            return 0;
         }
 
         /// <summary>

@@ -74,11 +74,15 @@ namespace SAPbouiCOM
         private BoFormMode m_Mode;
         private int m_FreezeCount;
 
+        private readonly XmlElement m_Node;
+
         internal FormClass(ApplicationClass app, XmlElement formNode)
         {
             m_App = app;
+            m_Node = formNode;
             UniqueID = formNode.GetAttribute("uid");
             TypeEx = formNode.GetAttribute("FormType");
+            Title = formNode.GetAttribute("title");
             ObjectType = formNode.GetAttribute("ObjectType");
             Visible = formNode.GetAttribute("visible") == "1";
             PaneLevel = formNode.HasAttribute("pane") ? int.Parse(formNode.GetAttribute("pane")) : 1;
@@ -109,9 +113,40 @@ namespace SAPbouiCOM
 
         public string TypeEx { get; private set; }
 
+        /// <summary>
+        /// The batch XML the form was loaded from.
+        /// </summary>
+        public string GetAsXML()
+        {
+            return "<Application><forms><action type=\"add\">" + m_Node.OuterXml + "</action></forms></Application>";
+        }
+
+        /// <summary>
+        /// Brings the form to the front: it becomes the active form.
+        /// </summary>
+        public void Select()
+        {
+            m_App.SelectForm(this);
+        }
+
         internal string ObjectType { get; private set; }
 
         internal string ActiveItemUID { get; set; }
+
+        internal ApplicationClass App
+        {
+            get { return m_App; }
+        }
+
+        public string ActiveItem
+        {
+            get { return ActiveItemUID; }
+            set { ActiveItemUID = ((ItemClass)m_Items.Item(value)).UniqueID; }
+        }
+
+        public string Title { get; set; }
+
+        public bool AutoManaged { get; set; }
 
         public Items Items
         {
@@ -181,12 +216,17 @@ namespace SAPbouiCOM
         }
 
         /// <summary>
-        /// An item pressed by the user: the item pressed event before, the client's own action,
-        /// then the event after.
+        /// An item pressed by the user: its click events, the item pressed event before, the
+        /// client's own action, then the event after.
         /// </summary>
         internal void Press(ItemClass item)
         {
-            if (!item.Enabled || !m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, true, item.UniqueID))
+            if (!item.Enabled || !m_App.RaiseItemEvent(this, BoEventTypes.et_CLICK, true, item.UniqueID))
+            {
+                return;
+            }
+            m_App.RaiseItemEvent(this, BoEventTypes.et_CLICK, false, item.UniqueID);
+            if (!m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, true, item.UniqueID))
             {
                 return;
             }
@@ -203,10 +243,15 @@ namespace SAPbouiCOM
             {
                 PaneLevel = ((FolderClass)item.Specific).Pane;
             }
+            else if (item.Type == BoFormItemTypes.it_OPTION_BUTTON)
+            {
+                ((OptionBtnClass)item.Specific).Selected = true;
+                OnEdit();
+            }
             m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, false, item.UniqueID);
         }
 
-        internal void Close()
+        public void Close()
         {
             if (m_App.RaiseItemEvent(this, BoEventTypes.et_FORM_CLOSE, true, ""))
             {
@@ -216,8 +261,19 @@ namespace SAPbouiCOM
             }
         }
 
+        /// <summary>
+        /// A form without a business object only leaves update mode.
+        /// </summary>
         private void OnOK()
         {
+            if (m_DataSources.DB.Count == 0)
+            {
+                if (m_Mode == BoFormMode.fm_UPDATE_MODE)
+                {
+                    m_Mode = BoFormMode.fm_OK_MODE;
+                }
+                return;
+            }
             switch (m_Mode)
             {
                 case BoFormMode.fm_ADD_MODE:
