@@ -100,7 +100,7 @@ namespace SAPbouiCOM
     /// Default interface for the UI API connection object
     /// </summary>
     [ComImport, Guid("DC263C9F-9666-495A-AD08-93528E590982"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IEvbetixGuiApi
+    public partial interface IEvbetixGuiApi
     {
         [DispId(1)]
         void Connect([In, MarshalAs(UnmanagedType.BStr)] string ConnectionStr);

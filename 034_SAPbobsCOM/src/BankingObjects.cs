@@ -381,11 +381,4 @@ namespace SAPbobsCOM
         mpt_Sum = 0,
         mpt_Rate = 1
     }
-
-    [Guid("5E0D7D2B-6A7C-5B41-9C7E-2B6C4D1F8A14")]
-    public enum BoYesNoEnum
-    {
-        tNO = 0,
-        tYES = 1
-    }
 }

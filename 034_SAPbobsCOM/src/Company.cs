@@ -128,6 +128,7 @@ namespace SAPbobsCOM
     public enum BoObjectTypes
     {
         BoRecordset = 1,
+        oUsers = 12,
         BoBridge = 24,
         oChartOfAccounts = 31,
         oBusinessPartners = 32,
@@ -136,7 +137,8 @@ namespace SAPbobsCOM
         oVendorPayments = 35,
         oQueryCategories = 36,
         oUserFields = 37,
-        oVatGroups = 38
+        oVatGroups = 38,
+        oUserLanguages = 73
     }
 
     [Guid("31AE2750-EC14-4F66-9CC5-4DA5BD6FC6CD")]

@@ -56,6 +56,7 @@ namespace SAPbobsCOM
                 {
                     command.ExecuteNonQuery();
                 }
+                Authenticate(connection);
                 m_Connection = connection;
                 m_LastErrorCode = 0;
                 m_LastErrorDescription = "";
@@ -88,6 +89,10 @@ namespace SAPbobsCOM
             if (banking != null)
             {
                 return banking;
+            }
+            if (Object == BoObjectTypes.oUsers || Object == BoObjectTypes.BoBridge || Object == BoObjectTypes.oUserLanguages)
+            {
+                return NewUserObject(Object);
             }
             throw new NotSupportedException("The stand-in company has no business object " + Object);
         }

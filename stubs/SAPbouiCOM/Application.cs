@@ -360,7 +360,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class EvbetixGuiApiClass : EvbetixGuiApi
+    public partial class EvbetixGuiApiClass : EvbetixGuiApi
     {
         private ApplicationClass m_Application;
 

@@ -96,7 +96,7 @@ namespace SAPbouiCOM
         }
     }
 
-    public class MenuItemClass : MenuItem
+    public partial class MenuItemClass : MenuItem
     {
         private readonly MenusClass m_SubMenus;
 
