@@ -10,6 +10,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DrataZo.Common.B1Connection;
+using DrataZo.Designer.Core.Config;
+using DrataZo.Designer.Core.View;
 using DrataZo.Designer.FileManager;
 using DrataZo.Designer.Framework.Controller;
 using DrataZo.Designer.Framework.Env;
@@ -211,6 +213,20 @@ namespace DrataZo.Designer.UI.Tests
                 Assert.IsType<DesignerClient>(frame.GetUIRegion(UIRegionEnum.ClientRegion));
                 Assert.IsType<CaptionBarRegion>(frame.GetUIRegion(UIRegionEnum.CaptionBarRegion));
                 Assert.Same(frame.GetUIRegion(UIRegionEnum.ClientRegion), module.AddInShell.GetUIRegion(UIRegionEnum.ClientRegion));
+            });
+        }
+
+        [Fact]
+        public void TheFormDesignersCaptionToolbarOffersTheDesignerCommands()
+        {
+            m_fixture.Run(() =>
+            {
+                ViewTag caption = DesignerEnvironment.Instance.GetViewConfig("FormDesigner").ViewConfig.ViewsTag.Single(v => v.ContainerID == "CaptionbarType");
+                DesignerToolbar toolbar = new CaptionViewPresenter(new SimpleView(new ViewTagCollection(caption))).ToolBar;
+                ShellToolbarItem[] items = toolbar.Controls.Cast<ShellToolbarItem>().ToArray();
+                Assert.Equal(18, items.Length);
+                Assert.All(items, item => Assert.StartsWith("DrataZo.Designer.UI.", item.Command.GetType().FullName));
+                Assert.Equal("Toolbar Save", items[0].Text);
             });
         }
 
