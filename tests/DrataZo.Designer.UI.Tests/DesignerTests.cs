@@ -226,7 +226,7 @@ namespace DrataZo.Designer.UI.Tests
                 ShellToolbarItem[] items = toolbar.Controls.Cast<ShellToolbarItem>().ToArray();
                 Assert.Equal(18, items.Length);
                 Assert.All(items, item => Assert.StartsWith("DrataZo.Designer.UI.", item.Command.GetType().FullName));
-                Assert.Equal("Toolbar Save", items[0].Text);
+                Assert.Equal("Save", items[0].Text);
             });
         }
 
