@@ -41,6 +41,10 @@ namespace DrataZo.Designer.FormPackage.Tests
             object application = Activator.CreateInstance(shell.GetType("DrataZo.Shell.DrataZoApplication"),
                 BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { new string[0] }, null);
             application.GetType().GetMethod("InitializeModules", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(application, null);
+            // The form's other views (caption toolbar, solution explorer node, toolbox) are hosted
+            // by WPF panes, which Mono can't load: the tests design on the canvas alone.
+            ViewConfigTag forms = DesignerEnvironment.Instance.GetViewConfig("FormDesigner").ViewConfig;
+            forms.ViewsTag = forms.ViewsTag.Where(v => v.ContainerID == "CanvasType").ToArray();
         }
     }
 
