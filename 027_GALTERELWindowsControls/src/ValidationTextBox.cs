@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
+using System.Windows.Data;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -28,6 +30,21 @@ namespace GALTEREL.Windows.Controls
             set { SetValue(ValidationTypeProperty, value); }
             get { return (ValidationTypes)GetValue(ValidationTypeProperty); }
         }
+
+        public static readonly DependencyProperty SanitizationRuleProperty = DependencyProperty.Register("SanitizationRule", typeof(SanitizationRules), typeof(ValidationTextBox), new PropertyMetadata(SanitizationRules.None));
+        /// <summary>
+        /// Characters that would make the text fail this rule are not taken; it comes before ValidationType.
+        /// </summary>
+        public SanitizationRules SanitizationRule
+        {
+            set { SetValue(SanitizationRuleProperty, value); }
+            get { return (SanitizationRules)GetValue(SanitizationRuleProperty); }
+        }
+
+        /// <summary>
+        /// The validation rules checked after each change, with the resources they refer to.
+        /// </summary>
+        public ResourceDictionary Rules { get; } = new ResourceDictionary();
 
         #endregion
 
@@ -59,9 +76,9 @@ namespace GALTEREL.Windows.Controls
         protected override void OnPreviewTextInput(TextCompositionEventArgs e)
         {
             // 指定された文字列のみ可（入力規制定義がすべてのとき以外）
-            if (ValidationType != ValidationTypes.All)
+            Regex pattern = GetRegex();
+            if (pattern != null)
             {
-                Regex pattern = GetRegex();
 
                 // The candidate is the current text with the typed text appended, for example "12"
                 // plus "3" gives "123".
@@ -120,6 +137,26 @@ namespace GALTEREL.Windows.Controls
                     }
                 }
             }
+            CheckRules();
+        }
+
+        /// <summary>
+        /// Marks the Text binding invalid with the first failing rule, else clears it.
+        /// </summary>
+        private void CheckRules()
+        {
+            BindingExpression expression = GetBindingExpression(TextProperty);
+            if (expression == null) return;
+            foreach (ValidationRule rule in Rules.Values.OfType<ValidationRule>())
+            {
+                ValidationResult result = rule.Validate(Text, CultureInfo.CurrentCulture);
+                if (!result.IsValid)
+                {
+                    System.Windows.Controls.Validation.MarkInvalid(expression, new ValidationError(rule, expression, result.ErrorContent, null));
+                    return;
+                }
+            }
+            System.Windows.Controls.Validation.ClearInvalid(expression);
         }
 
         /// <summary>
@@ -128,10 +165,16 @@ namespace GALTEREL.Windows.Controls
         /// <returns></returns>
         private Regex GetRegex()
         {
-            // Starts from the Int pattern, so any type other than Double is checked against it.
-            Regex pattern = new Regex(RegexExpressionProvider.INT_EXPRESSION);
+            // Null when nothing restricts the input; any other type is checked against the Int pattern.
+            Regex pattern = GetRegex(SanitizationRule);
+            if (pattern != null) return pattern;
+            pattern = new Regex(RegexExpressionProvider.INT_EXPRESSION);
             switch (ValidationType)
             {
+                case ValidationTypes.All:
+                case ValidationTypes.Any:
+                case ValidationTypes.Text:
+                    return null;
                 case ValidationTypes.Int:
                     pattern = new Regex(RegexExpressionProvider.INT_EXPRESSION);
                     break;
@@ -142,6 +185,22 @@ namespace GALTEREL.Windows.Controls
                     break;
             }
             return pattern;
+        }
+
+        /// <summary>
+        /// The whole-text pattern of a sanitization rule; null for None.
+        /// </summary>
+        internal static Regex GetRegex(SanitizationRules rule)
+        {
+            switch (rule)
+            {
+                case SanitizationRules.Numeric:
+                    return new Regex(RegexExpressionProvider.DOUBLE_EXPRESSION);
+                case SanitizationRules.NonNegativeIntegerString:
+                    return new Regex(RegexExpressionProvider.INT_EXPRESSION);
+                default:
+                    return null;
+            }
         }
 
         /// <summary>

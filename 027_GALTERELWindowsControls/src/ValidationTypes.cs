@@ -18,6 +18,18 @@ namespace GALTEREL.Windows.Controls
         /// <summary>
         /// Validation for all type
         /// </summary>
-        All
+        All,
+        /// <summary>
+        /// Any text, as All
+        /// </summary>
+        Any,
+        /// <summary>
+        /// Plain text, not restricted
+        /// </summary>
+        Text,
+        /// <summary>
+        /// Digits only, as Int
+        /// </summary>
+        PositiveInteger
     }
 }

@@ -56,7 +56,7 @@ namespace DrataZo.Designer.Workflow.Collections
 
         #region IRelationProperty Members
 
-        public DrataZo.Designer.Workflow.Models.IRelationProperty ParentProperty
+        public IRelationProperty ParentProperty
         {
             get
             {

@@ -58,7 +58,7 @@ namespace DrataZo.Designer.Workflow.Expressions
         {
             // Business objects go through the DI/UDO metadata path; every other object type reads
             // items from the data object.
-            if (field.DataObjectType == DataObjectType.BusinessObject)
+            if (field.DataObjectType == DataObjectType.JalbeVio)
             {
                 return GetConditionExpression(field.DataObjectID,field.PropertyName,field.Condition,field.Value,field.IsEnum);
             }

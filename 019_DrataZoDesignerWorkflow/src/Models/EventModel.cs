@@ -7,6 +7,7 @@ using System.Linq;
 using DrataZo.Common.Extensions;
 using DrataZo.Designer.Common.Utils;
 using DrataZo.Designer.Core.Model;
+using DrataZo.Designer.Core.Interface;
 using DrataZo.Designer.Workflow.Collections;
 using DrataZo.Designer.Workflow.Editors;
 using DrataZo.Designer.Workflow.Expressions;

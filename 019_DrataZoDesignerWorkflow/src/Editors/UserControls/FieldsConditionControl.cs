@@ -50,12 +50,12 @@ namespace DrataZo.Designer.Workflow.Editors.UserControls
             get
             {
                 string strResult = string.Empty;
-                foreach (ConditionField field in source)
+                foreach (ConditionField @field in source)
                 {
-                    strResult += ConditionProvider.GetConditionExpression(field);
+                    strResult += ConditionProvider.GetConditionExpression(@field);
                     // IndexOf compares items, so a field that is also stored at an earlier
                     // position could still receive a separator after it.
-                    if (source.IndexOf(field) != source.Count - 1)
+                    if (source.IndexOf(@field) != source.Count - 1)
                     {
                         strResult += "&&";
                     }
@@ -101,7 +101,7 @@ namespace DrataZo.Designer.Workflow.Editors.UserControls
             // metadata properties, other types offer their KeyValues.
             objectType = (e.Item as DataObjectModel).BusinessObject;
             ((sender as Control).DataContext as ConditionField).DataObjectType = (e.Item as DataObjectModel).Type;
-            if ((e.Item as DataObjectModel).Type == DataObjectType.DataObject)
+            if ((e.Item as DataObjectModel).Type == DataObjectType.JalbeVio)
             {
                 conditionControl.PropertiesSource = DIMetaDataProvider.GetProperties(objectType).ToList();
             }

@@ -1,6 +1,6 @@
 using System;
 
-namespace DrataZo.Designer.Workflow.Models.Exceptions
+namespace DrataZo.Designer.Workflow.Exceptions
 {
     /// <summary>
     /// Exception type with no members of its own.
