@@ -104,6 +104,12 @@ namespace DrataZo.Designer.Workflow
         #region ICanvasViewPresenter Members
 
 
+        public bool EnabelAutoAlignment
+        {
+            get { return m_canvasViewPresenterImp.EnabelAutoAlignment; }
+            set { m_canvasViewPresenterImp.EnabelAutoAlignment = value; }
+        }
+
         internal DrataZo.Designer.Workflow.Interfaces.ICanvasSelectionService SelectionService
         {
             get { return m_canvasViewPresenterImp.SelectionService; }

@@ -373,11 +373,18 @@ namespace DrataZo.Designer.Workflow
 
         private System.Windows.Forms.Control m_uiSurface;
         private bool m_canvasViewPresenterDirtyState;
+        private bool m_enableAutoAlignment;
+        public bool EnabelAutoAlignment
+        {
+            get { return m_enableAutoAlignment; }
+            set { m_enableAutoAlignment = value; }
+        }
+
         /// <summary>
         /// The host is touched only when the dirty flag actually changes. Tag carries the flag, and
         /// Invalidate asks the host to repaint and show the change.
         /// </summary>
-        internal void OnStateUpdate(ModelUpdatedEventArgs eventArgs)
+        public void OnStateUpdate(ModelUpdatedEventArgs eventArgs)
         {
             if (this.m_canvasViewPresenterDirtyState != eventArgs.ViewModelIsDirty)
             {

@@ -242,7 +242,7 @@ namespace DrataZo.Designer.Workflow
             Rect rect = Utility.GetBoundsInPane(this);
             Point p0 = new Point(), p1 = new Point(), p2 = new Point(), p3 = new Point();
 
-            WFMath.GetRectangle(rect, ref p0, ref p1, ref p2, ref p3);
+            WFMath.GetRectangle(rect, out p0, out p1, out p2, out p3);
 
             // Any failure in the line math ends the search quietly and returns the points found so
             // far.
@@ -260,7 +260,7 @@ namespace DrataZo.Designer.Workflow
                 if (start.X != end.X)
                 {
                     double a = -1, b = -1;
-                    WFMath.GetLine(start, end, ref a, ref b);
+                    WFMath.GetLine(start, end, out a, out b);
 
                     temp = WFMath.GetIntersection(p0, p1, a, b);
                     if (!temp.Equals(invalid))

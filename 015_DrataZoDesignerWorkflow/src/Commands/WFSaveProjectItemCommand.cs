@@ -35,10 +35,10 @@ namespace DrataZo.Designer.Workflow.Commands
                 ModelUpdatedEventArgs eArgs = stateUpdateParam as ModelUpdatedEventArgs;
                 if (eArgs != null)
                 {
-                    if (eArgs.CheckState(ViewModelStateEnum.MODIFIED) ||
-                        eArgs.CheckState(ViewModelStateEnum.ADDED) ||                        
-                        eArgs.CheckState(ViewModelStateEnum.DELETED) ||
-                        eArgs.CheckState(ViewModelStateEnum.COLLECTION_EDITED))
+                    if (eArgs.CheckState(ViewModelStateEnum.ModelPropertyChanged) ||
+                        eArgs.CheckState(ViewModelStateEnum.ModelCreated) ||                        
+                        eArgs.CheckState(ViewModelStateEnum.ModelDeleted) ||
+                        eArgs.CheckState(ViewModelStateEnum.ModelCollectionChanged))
                     {
                         // A change only enables saving while a project item is open.
                         if (ProjectManager.Instance.HasOpenedProjectItem)

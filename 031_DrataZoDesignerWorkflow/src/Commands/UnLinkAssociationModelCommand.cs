@@ -45,7 +45,7 @@ namespace DrataZo.Designer.Workflow.Commands
                 if (ownerElement is FlowNodeModel)
                 {
                     FlowNodeModel flowNode = ownerElement as FlowNodeModel;
-                    ((flowNode as ActivityModel).RemoveDataOutputAssociation((this.Model as DataOutputAssociationModel)));
+                    (flowNode as ActivityModel).RemoveDataOutputAssociation(this.Model as DataOutputAssociationModel);
                 }
 
             }
@@ -58,7 +58,7 @@ namespace DrataZo.Designer.Workflow.Commands
                 if (ownerElement is FlowNodeModel)
                 {
                     FlowNodeModel flowNode = ownerElement as FlowNodeModel;
-                    ((flowNode as ActivityModel).RemoveDataInputAssociation(this.Model as DataInputAssociationModel));
+                    (flowNode as ActivityModel).RemoveDataInputAssociation(this.Model as DataInputAssociationModel);
                 }
 
             }

@@ -112,8 +112,8 @@ namespace DrataZo.Designer.Workflow.Commands
         this.OutgoingModel = this.Model.TargetRef;
         this.IsFirstExec = false;
       }
-      this.IncomingModel.RemoveOutgoingFlow((BaseElementModel) this.Model);
-      this.OutgoingModel.RemoveIncomingFlow((BaseElementModel) this.Model);
+      this.IncomingModel.RemoveOutgoingFlow(this.Model);
+      this.OutgoingModel.RemoveIncomingFlow(this.Model);
     }
 
     /// <summary>

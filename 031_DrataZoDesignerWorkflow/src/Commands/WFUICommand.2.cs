@@ -114,7 +114,7 @@ namespace DrataZo.Designer.Workflow.Commands
 
                     // A file that is already open is activated instead of being opened a second
                     // time.
-                    if (pm.IsExternalFileOpen(filePath, out content))
+                    if (pm.IsExternalFileOpen(filePath, ref content))
                     {
                         pm.ActiveProjectItemContent = content;
                         content.OnActivate();
@@ -127,7 +127,7 @@ namespace DrataZo.Designer.Workflow.Commands
 
                     // Recorded in the recent list whether the file was opened now or was already
                     // open.
-                    RecentOpen.Instance.Add(filePath, RecentItemOpenType.Document);
+                    RecentOpen.Instance.Add(filePath, RecentItemOpenType.File);
                 }
             }
         }

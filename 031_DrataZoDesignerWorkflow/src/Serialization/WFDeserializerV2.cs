@@ -165,9 +165,10 @@ namespace DrataZo.Designer.Workflow.Serialization
                        DataAssociationModel association = model as DataAssociationModel;
                        foreach (AssignmentModel am in association.Assignments)
                        {
-                           // DATA_TO_DATA binds both ends of the assignment to the association's
-                           // endpoints. DATA_TO_INPUT binds only the target side.
-                           if (am.Type == AssignmentType.DATA_TO_DATA)
+                           // The model's own data-to-data assignment (Default) binds both ends of
+                           // the assignment to the association's endpoints. An expression chosen
+                           // for an input binds only the target side.
+                           if (am.Type == AssignmentType.Default)
                            {
                                am.From.Ref = association.SourceRef as BaseElementModel;
                                am.To.Ref = association.TargetRef as BaseElementModel;
@@ -176,7 +177,7 @@ namespace DrataZo.Designer.Workflow.Serialization
                                am.From.Format = Expressions.ExpressionProvider.GetExpressionFormat(am.From.Body);
                                am.To.Format = Expressions.ExpressionProvider.GetExpressionFormat(am.To.Body);
                            }
-                           else if (am.Type == AssignmentType.DATA_TO_INPUT)
+                           else
                            {
                                am.To.Ref = association.TargetRef as BaseElementModel;
                                am.To.Format = Expressions.ExpressionProvider.GetExpressionFormat(am.To.Body);

@@ -186,7 +186,7 @@ namespace DrataZo.Designer.Workflow.Utilities
         }
 
 
-        public static List<Point> GetStartAndDestPoint(Point[] ptStartCandidates, Point ptDest)
+        public static List<Point> GetStartAndDestPoint(this Point[] ptStartCandidates, Point ptDest)
         {
             List<Point> StartAndEndPointList = new List<Point>(2);
             double dttemp = double.MaxValue;
