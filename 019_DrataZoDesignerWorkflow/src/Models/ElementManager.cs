@@ -12,10 +12,26 @@ namespace DrataZo.Designer.Workflow.Models
     /// </summary>
     public static class ElementManager
     {
-        private static readonly Dictionary<string, Type> m_types = typeof(ElementManager).Assembly.GetTypes()
+        private static readonly Dictionary<string, Type> m_types = ModelTypes()
             .Where(t => !t.IsAbstract && Attribute.GetCustomAttribute(t, typeof(WFXmlNodeAttribute), false) != null)
             .GroupBy(t => GetXmlNodeName(t))
             .ToDictionary(g => g.Key, g => g.First());
+
+        /// <summary>
+        /// The types of this assembly; where its property editors cannot be loaded (no WPF), the
+        /// models are still found.
+        /// </summary>
+        private static IEnumerable<Type> ModelTypes()
+        {
+            try
+            {
+                return typeof(ElementManager).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null);
+            }
+        }
 
         /// <summary>
         /// Set by WFSerializer.End and taken by WFSerializerStyle, which adds the diagram to it.

@@ -14,8 +14,8 @@ namespace DrataZo.Designer.Workflow.Serialization
         /// <summary>
         /// Fills a model from its element, as WFSerializer wrote it: each XML attribute into the
         /// property marked with its name, the text into the WFXmlContent property, and, when
-        /// isDeepFill, each child element into the property named by it (a list gets it added)
-        /// or, for a child no property names, into the model itself or its collection of that
+        /// isDeepFill, each child element into the property named by it (set, or added when the
+        /// property is a list of such children) or, for a child no property names, into the model itself or its collection of that
         /// type. References by id (sourceRef, targetRef, default, dataInputRefs, ...) are left to
         /// SetRelations. A data association met inside an activity is also a child of the process,
         /// with its diagram shape.
@@ -91,7 +91,7 @@ namespace DrataZo.Designer.Workflow.Serialization
                 {
                     target = FindCollection(model, childType);
                 }
-                if (property != null && !(target is ICollection) && property.CanWrite)
+                if (property != null && property.CanWrite && property.PropertyType.IsInstanceOfType(child))
                 {
                     property.SetValue(model, child, null);
                 }

@@ -43,6 +43,9 @@ namespace DrataZo.Designer.Workflow.Serialization
         {
             DefinitionsModel rootModel = null;
             m_doc = XDocument.Parse(m_inputData as string);
+            // The view model keeps one deserializer; ids of a document read before must not
+            // resolve into this one.
+            m_buffer.Clear();
 
             try
             {

@@ -1,0 +1,64 @@
+using System;
+using DrataZo.Designer.Workflow.Exceptions;
+using DrataZo.Designer.Workflow.Models;
+using DrataZo.Designer.Workflow.Resources.Globalization;
+using Xunit;
+
+namespace DrataZo.Designer.WFPackage.Tests
+{
+    /// <summary>
+    /// ValidationCommand shows what ProcessModel.CheckValidation throws (its message box is WPF).
+    /// </summary>
+    public class ValidationTests
+    {
+        private readonly ProcessModel m_process = new ProcessModel();
+
+        private T Node<T>() where T : FlowNodeModel
+        {
+            T node = (T)Activator.CreateInstance(typeof(T), m_process);
+            m_process.AddChild(node);
+            return node;
+        }
+
+        private void Flow(FlowNodeModel from, FlowNodeModel to)
+        {
+            SequenceFlowModel flow = new SequenceFlowModel(m_process);
+            m_process.AddChild(flow);
+            from.AddOutgoingFlow(flow);
+            to.AddIncomingFlow(flow);
+        }
+
+        private string Fault()
+        {
+            Exception fault = Record.Exception(() => m_process.CheckValidation());
+            return fault is ProcessValidationException ? ((ProcessValidationException)fault).Message : ((ElementValidationException)fault).Message;
+        }
+
+        [Fact]
+        public void AProcessHasOneStartEveryPathEndsNoElementIsIsolatedAndNoIdRepeats()
+        {
+            StartEventModel start = Node<StartEventModel>();
+            UserTaskModel first = Node<UserTaskModel>();
+            UserTaskModel second = Node<UserTaskModel>();
+            EndEventModel end = Node<EndEventModel>();
+            Flow(start, first);
+            Flow(first, second);
+            Assert.Equal(GeneralResources.ERROR_MSG1_STR, Fault());
+
+            Flow(second, end);
+            Assert.True(m_process.CheckValidation());
+
+            second.WFID = first.WFID;
+            Assert.Equal(GeneralResources.Element_Str + "  " + first.WFID + " " + GeneralResources.ERROR_MSG10_STR, Fault());
+            second.WFID = "review";
+
+            UserTaskModel alone = Node<UserTaskModel>();
+            Assert.Equal(GeneralResources.ERROR_MSG4_STR, Fault());
+            m_process.RemoveChild(alone.ID);
+
+            StartEventModel another = Node<StartEventModel>();
+            Flow(another, second);
+            Assert.Equal(GeneralResources.ERROR_MSG2_STR, Fault());
+        }
+    }
+}
