@@ -1,10 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using DrataZo.Common;
 using DrataZo.Designer.Core.Config;
 using DrataZo.Designer.Framework.Env;
+using DrataZo.Designer.UI.Config;
+using DrataZo.Designer.UI.Toolbox;
 
 namespace DrataZo.Designer.WFPackage.Tests
 {
@@ -16,6 +19,11 @@ namespace DrataZo.Designer.WFPackage.Tests
     /// </summary>
     public class DesignerFixture : IDisposable
     {
+        /// <summary>
+        /// The toolbox the shipped config gives the palette.
+        /// </summary>
+        internal readonly ToolboxDataTag Toolbox;
+
         internal readonly string Folder = Path.Combine(Path.GetTempPath(), "WFPackageTests" + Process.GetCurrentProcess().Id);
 
         public DesignerFixture()
@@ -26,7 +34,9 @@ namespace DrataZo.Designer.WFPackage.Tests
             object application = Activator.CreateInstance(shell.GetType("DrataZo.Shell.DrataZoApplication"),
                 BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { new string[0] }, null);
             application.GetType().GetMethod("InitializeModules", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(application, null);
-            DesignerEnvironment.Instance.GetViewConfig("WFDesigner").ViewConfig.ViewsTag = new ViewTag[0];
+            ViewConfigTag config = DesignerEnvironment.Instance.GetViewConfig("WFDesigner").ViewConfig;
+            Toolbox = ToolboxMetaDataLoader.LoadToolbox(config.ViewsTag.Single(v => v.ContainerID == "ToolboxType").ExtensionData.OuterXml);
+            config.ViewsTag = new ViewTag[0];
             Directory.CreateDirectory(Folder);
         }
 

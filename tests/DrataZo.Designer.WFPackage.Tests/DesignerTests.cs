@@ -7,6 +7,7 @@ using DrataZo.Designer.Framework.Controller;
 using DrataZo.Designer.Framework.Env;
 using DrataZo.Designer.Framework.Interface;
 using DrataZo.Designer.Framework.SolutionManagement;
+using DrataZo.Designer.UI.Config;
 using DrataZo.Designer.Workflow;
 using DrataZo.Designer.Workflow.Commands;
 using DrataZo.Designer.Workflow.Models;
@@ -50,11 +51,13 @@ namespace DrataZo.Designer.WFPackage.Tests
         }
 
         /// <summary>
-        /// Drops a toolbox item on the process, as the palette does.
+        /// Drops a toolbox item on the process, with the command the palette builds from the
+        /// shipped toolbox data.
         /// </summary>
-        private static T Add<T>(int x, int y, string parameter = null) where T : FlowElementModel
+        private T Add<T>(string item, int x, int y) where T : FlowElementModel
         {
-            new ToolboxCommand { TargetType = typeof(T).FullName, Category = "WFDesigner", ParentID = Process.ID, Parameter = parameter, Location = new System.Drawing.Point(x, y) }.Invoke(null);
+            ToolboxItemDataTag tag = m_fixture.Toolbox.ToolboxItemsTag.SelectMany(g => g.SubToolboxItemTag).Single(i => i.Name == item);
+            new ToolboxCommand { TargetType = tag.ModelType, Category = tag.CategoryType, Parameter = tag.Parameter, ParentID = Process.ID, Location = new System.Drawing.Point(x, y) }.Invoke(null);
             return (T)Process.GetLastObject;
         }
 
@@ -77,14 +80,14 @@ namespace DrataZo.Designer.WFPackage.Tests
         /// start -> approve (user task, fed by a data object) -> gateway -> end, and gateway -> reject
         /// (manual task) -> end; the flows leaving the gateway carry conditions.
         /// </summary>
-        private static Dictionary<string, FlowElementModel> Draw()
+        private Dictionary<string, FlowElementModel> Draw()
         {
-            var start = Add<StartEventModel>(20, 100);
-            var approve = Add<UserTaskModel>(100, 85);
-            var order = Add<DataObjectModel>(110, 10, "JalbeVio");
-            var gateway = Add<ExclusiveGatewayModel>(250, 92);
-            var reject = Add<ManualTaskModel>(350, 180);
-            var end = Add<EndEventModel>(500, 100, "TerminateEndEvent");
+            var start = Add<StartEventModel>("Start", 20, 100);
+            var approve = Add<UserTaskModel>("User task", 100, 85);
+            var order = Add<DataObjectModel>("Business data object", 110, 10);
+            var gateway = Add<ExclusiveGatewayModel>("Exclusive gateway", 250, 92);
+            var reject = Add<ManualTaskModel>("Manual task", 350, 180);
+            var end = Add<EndEventModel>("Terminate end", 500, 100);
             approve.Name = "Approve";
             reject.Participants = "manager";
             Link<SequenceFlowModel>(start, approve);
