@@ -147,12 +147,12 @@ namespace GALTEREL.Windows.Controls
         {
             BindingExpression expression = GetBindingExpression(TextProperty);
             if (expression == null) return;
-            foreach (ValidationRule rule in Rules.Values.OfType<ValidationRule>())
+            foreach (TypeRule rule in Rules.Values.OfType<TypeRule>())
             {
                 ValidationResult result = rule.Validate(Text, CultureInfo.CurrentCulture);
                 if (!result.IsValid)
                 {
-                    System.Windows.Controls.Validation.MarkInvalid(expression, new ValidationError(rule, expression, result.ErrorContent, null));
+                    System.Windows.Controls.Validation.MarkInvalid(expression, new ValidationError(new DataErrorValidationRule(), expression, result.ErrorContent, null));
                     return;
                 }
             }
