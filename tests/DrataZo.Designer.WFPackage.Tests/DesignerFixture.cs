@@ -8,6 +8,7 @@ using DrataZo.Designer.Core.Config;
 using DrataZo.Designer.Framework.Env;
 using DrataZo.Designer.UI.Config;
 using DrataZo.Designer.UI.Toolbox;
+using DrataZo.UI;
 
 namespace DrataZo.Designer.WFPackage.Tests
 {
@@ -24,6 +25,11 @@ namespace DrataZo.Designer.WFPackage.Tests
         /// </summary>
         internal readonly ToolboxDataTag Toolbox;
 
+        /// <summary>
+        /// The caption toolbar the shipped config gives a process.
+        /// </summary>
+        internal readonly ShellToolbarTag Toolbar;
+
         internal readonly string Folder = Path.Combine(Path.GetTempPath(), "WFPackageTests" + Process.GetCurrentProcess().Id);
 
         public DesignerFixture()
@@ -36,6 +42,7 @@ namespace DrataZo.Designer.WFPackage.Tests
             application.GetType().GetMethod("InitializeModules", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(application, null);
             ViewConfigTag config = DesignerEnvironment.Instance.GetViewConfig("WFDesigner").ViewConfig;
             Toolbox = ToolboxMetaDataLoader.LoadToolbox(config.ViewsTag.Single(v => v.ContainerID == "ToolboxType").ExtensionData.OuterXml);
+            Toolbar = ToolbarMetaDataLoader.LoadToolbar(config.ViewsTag.Single(v => v.ContainerID == "CaptionbarType").ExtensionData.OuterXml);
             config.ViewsTag = new ViewTag[0];
             Directory.CreateDirectory(Folder);
         }

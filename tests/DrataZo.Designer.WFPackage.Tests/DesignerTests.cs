@@ -8,6 +8,10 @@ using DrataZo.Designer.Framework.Env;
 using DrataZo.Designer.Framework.Interface;
 using DrataZo.Designer.Framework.SolutionManagement;
 using DrataZo.Designer.UI.Config;
+using DrataZo.Common.AssemblyManager;
+using DrataZo.Interface;
+using DrataZo.Localization;
+using DrataZo.UI;
 using DrataZo.Designer.Workflow;
 using DrataZo.Designer.Workflow.Commands;
 using DrataZo.Designer.Workflow.Models;
@@ -175,6 +179,22 @@ namespace DrataZo.Designer.WFPackage.Tests
             new ImportCommand(XDocument.Load(export).ToString()).Invoke(null);
             AssertSameProcess(e, Process);
             m_projects.CloseSolution(CloseState.CloseWithoutSave);
+        }
+
+        /// <summary>
+        /// The studio's caption bar builds these buttons (ShellToolbar.Build) when a process is
+        /// open; the commands themselves (export image, connect, help, settings) are WPF or WinForms
+        /// dialogs.
+        /// </summary>
+        [Fact]
+        public void TheCaptionToolbarOfAProcessHasThePackagesCommands()
+        {
+            foreach (ShellToolbarItemTag item in m_fixture.Toolbar.Items)
+            {
+                string assembly = string.IsNullOrEmpty(item.CommandAssembly) ? m_fixture.Toolbar.CommandAssembly : item.CommandAssembly;
+                Assert.IsAssignableFrom<IUICommand>(DrataZoAssemblyLoader.LoadFrom(assembly).CreateInstance(item.CommandName));
+                Assert.NotNull(LocalizationService.Instance.GetLocalizedString(item.Text));
+            }
         }
 
         private class LoadAll : IProjectLoadChecker
