@@ -44,6 +44,15 @@ namespace SAPbobsCOM
         [DispId(13)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetLastErrorDescription();
+
+        string LicenseServer { [DispId(14)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(14)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        /// <summary>
+        /// The company databases of the server, one row each with the field dbName.
+        /// </summary>
+        [DispId(22)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Recordset GetCompanyList();
     }
 
     [ComImport, Guid("A786AC7D-93DB-54D4-AD9C-7A0DBCA7A677"), CoClass(typeof(CompanyClass))]
@@ -113,7 +122,8 @@ namespace SAPbobsCOM
     [Guid("05F8311A-DD56-5F09-B7FF-A22673134E86")]
     public enum BoObjectTypes
     {
-        BoRecordset = 1
+        BoRecordset = 1,
+        oUserObjectsMD = 206
     }
 
     [Guid("31AE2750-EC14-4F66-9CC5-4DA5BD6FC6CD")]

@@ -35,5 +35,11 @@ namespace SAPbobsCOM
         [MethodImpl(MethodImplOptions.InternalCall), DispId(13)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetLastErrorDescription();
+
+        public virtual extern string LicenseServer { [MethodImpl(MethodImplOptions.InternalCall), DispId(14)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(14)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(22)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern Recordset GetCompanyList();
     }
 }

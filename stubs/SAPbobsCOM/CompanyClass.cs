@@ -46,8 +46,10 @@ namespace SAPbobsCOM
                     builder.Port = uint.Parse(hostPort[1]);
                 }
                 builder.Database = CompanyDB;
-                builder.UserID = DbUserName;
-                builder.Password = DbPassword;
+                // Without a database login of the caller's, the one the server keeps for its
+                // companies (B1_DB_USER, B1_DB_PASSWORD).
+                builder.UserID = DbUserName ?? Environment.GetEnvironmentVariable("B1_DB_USER");
+                builder.Password = DbPassword ?? Environment.GetEnvironmentVariable("B1_DB_PASSWORD");
                 MySqlConnection connection = new MySqlConnection(builder.ConnectionString);
                 connection.Open();
                 using (MySqlCommand command = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',ANSI_QUOTES')", connection))
@@ -82,6 +84,10 @@ namespace SAPbobsCOM
             {
                 return new RecordsetClass(this);
             }
+            if (Object == BoObjectTypes.oUserObjectsMD)
+            {
+                return new UserObjectsMDClass(this);
+            }
             throw new NotSupportedException("The stand-in company has no business object " + Object);
         }
 
@@ -94,6 +100,25 @@ namespace SAPbobsCOM
         public string GetLastErrorDescription()
         {
             return m_LastErrorDescription;
+        }
+
+        public string LicenseServer { get; set; }
+
+        /// <summary>
+        /// The databases of the server that hold a company (an OUDO table), read before a company
+        /// is chosen.
+        /// </summary>
+        public Recordset GetCompanyList()
+        {
+            CompanyClass server = new CompanyClass { Server = Server, CompanyDB = "information_schema", DbUserName = DbUserName, DbPassword = DbPassword };
+            if (server.Connect() != 0)
+            {
+                throw new InvalidOperationException(server.GetLastErrorDescription());
+            }
+            RecordsetClass list = new RecordsetClass(server);
+            list.DoQuery("SELECT \"TABLE_SCHEMA\" AS \"dbName\" FROM \"TABLES\" WHERE LOWER(\"TABLE_NAME\") = 'oudo' ORDER BY 1");
+            server.Disconnect();
+            return list;
         }
 
         /// <summary>

@@ -20,3 +20,16 @@ CREATE TABLE "@REPAIRLINE" (
     "U_Quantity" DECIMAL(19,6) NULL,
     PRIMARY KEY ("DocEntry", "LineId")
 );
+
+-- User-defined objects with their form (NewFormSrf: none until one is saved): REPAIR, a document.
+DROP TABLE IF EXISTS "OUDO";
+CREATE TABLE "OUDO" (
+    "Code" VARCHAR(50) NOT NULL PRIMARY KEY,
+    "Name" VARCHAR(100) NOT NULL,
+    "TYPE" CHAR(1) NOT NULL,
+    "TableName" VARCHAR(20) NOT NULL,
+    "CanNewForm" CHAR(1) NOT NULL,
+    "CanDefForm" CHAR(1) NOT NULL,
+    "NewFormSrf" LONGTEXT NULL
+);
+INSERT INTO "OUDO" VALUES ('REPAIR', 'Repair order', '3', 'REPAIR', 'Y', 'Y', NULL);

@@ -1,4 +1,5 @@
 using System;
+using UDOFormXmlGen;
 
 namespace DrataZo.Designer.UDOPackage
 {

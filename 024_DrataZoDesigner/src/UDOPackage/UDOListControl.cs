@@ -222,15 +222,15 @@ namespace DrataZo.Designer.UDOPackage
             for (int i = 0; i < nRecordsCount; ++i)
             {
                 UDODataItem item = new UDODataItem();
-                item.Code = fields.Item(0).Value;
-                item.Name = fields.Item(1).Value;
+                item.Code = (string)fields.Item(0).Value;
+                item.Name = (string)fields.Item(1).Value;
                 // TYPE "1" shows as Master Data and "3" as Document; any other value leaves Type
                 // null and the column blank.
-                if (fields.Item(2).Value == "1")
+                if ((string)fields.Item(2).Value == "1")
                     item.Type = "Master Data";
-                else if (fields.Item(2).Value == "3")
+                else if ((string)fields.Item(2).Value == "3")
                     item.Type = "Document";
-                item.NewFormSRF = fields.Item(3).Value;
+                item.NewFormSRF = (string)fields.Item(3).Value;
                 
                 m_udoDataSource.Add(item);
                 // Fields always reflect the current row, so MoveNext must come after all four

@@ -146,7 +146,7 @@ namespace DrataZo.Designer.UDOPackage
 
             while (!companyListRecordset.EoF)
             {
-                this.m_companyList.Add(companyListRecordset.Fields.Item(0).Value);
+                this.m_companyList.Add((string)companyListRecordset.Fields.Item(0).Value);
                 companyListRecordset.MoveNext();
             }
 

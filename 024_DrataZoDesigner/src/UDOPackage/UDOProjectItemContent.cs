@@ -51,7 +51,7 @@ namespace DrataZo.Designer.UDOPackage
             // name.
             m_name = DefaultName;
 
-            ViewConfig viewConfig = DesignerEnvironment.Instance.GetViewConfig(ItemTemplate.ViewConfigID);
+            ViewConfigCollection viewConfig = DesignerEnvironment.Instance.GetViewConfig(ItemTemplate.ViewConfigID);
             DesignerEnvironment.Instance.CreateViews(m_viewModelID, m_name, false);
             DesignerEnvironment.Instance.InitiailizeViewModel(m_viewModelID);
             DesignerEnvironment.Instance.InitiailizeViews(m_viewModelID);
