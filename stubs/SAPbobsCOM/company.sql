@@ -21,7 +21,8 @@ CREATE TABLE "@REPAIRLINE" (
     PRIMARY KEY ("DocEntry", "LineId")
 );
 
--- User-defined objects with their form (NewFormSrf: none until one is saved): REPAIR, a document.
+-- User-defined objects with their form (NewFormSrf): REPAIR, a document, with the empty form the client
+-- gave it when it was registered.
 DROP TABLE IF EXISTS "OUDO";
 CREATE TABLE "OUDO" (
     "Code" VARCHAR(50) NOT NULL PRIMARY KEY,
@@ -32,4 +33,5 @@ CREATE TABLE "OUDO" (
     "CanDefForm" CHAR(1) NOT NULL,
     "NewFormSrf" LONGTEXT NULL
 );
-INSERT INTO "OUDO" VALUES ('REPAIR', 'Repair order', '3', 'REPAIR', 'Y', 'Y', NULL);
+INSERT INTO "OUDO" VALUES ('REPAIR', 'Repair order', '3', 'REPAIR', 'Y', 'Y',
+    '<?xml version="1.0" encoding="UTF-16"?><Application><forms><action type="add"><form appformnumber="-1" FormType="UDO_FT_REPAIR" type="0" BorderStyle="0" uid="UDO_F_REPAIR" title="Repair order" visible="1" default_button="" pane="0" color="0" left="370" top="127" width="430" height="300" AutoManaged="1" SupportedModes="15" ObjectType="REPAIR" mode="3"><datasources><dbdatasources><action type="add"><datasource tablename="@REPAIR"/></action></dbdatasources></datasources></form></action></forms></Application>');
