@@ -45,12 +45,26 @@ namespace SAPbobsCOM
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetLastErrorDescription();
 
-        string LicenseServer { [DispId(14)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(14)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string CompanyName { [DispId(14)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        /// <summary>
+        /// A cookie that the UI API exchanges for the connection context of the client's company
+        /// (Application.Company.GetConnectionContext); SetEvbetixLoginContext takes that context,
+        /// so Connect logs in to the client's company with the client's session.
+        /// </summary>
+        [DispId(15)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetContextCookie();
+
+        [DispId(16)]
+        int SetEvbetixLoginContext([In, MarshalAs(UnmanagedType.BStr)] string bstrContext);
+
+        string LicenseServer { [DispId(17)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(17)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
         /// <summary>
         /// The company databases of the server, one row each with the field dbName.
         /// </summary>
-        [DispId(22)]
+        [DispId(18)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Recordset GetCompanyList();
     }

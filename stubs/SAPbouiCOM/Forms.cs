@@ -82,6 +82,7 @@ namespace SAPbouiCOM
             m_Node = formNode;
             UniqueID = formNode.GetAttribute("uid");
             TypeEx = formNode.GetAttribute("FormType");
+            Title = formNode.GetAttribute("title");
             ObjectType = formNode.GetAttribute("ObjectType");
             Visible = formNode.GetAttribute("visible") == "1";
             PaneLevel = formNode.HasAttribute("pane") ? int.Parse(formNode.GetAttribute("pane")) : 1;
@@ -112,11 +113,6 @@ namespace SAPbouiCOM
 
         public string TypeEx { get; private set; }
 
-        public string Title
-        {
-            get { return m_Node.GetAttribute("title"); }
-        }
-
         /// <summary>
         /// The batch XML the form was loaded from.
         /// </summary>
@@ -136,6 +132,21 @@ namespace SAPbouiCOM
         internal string ObjectType { get; private set; }
 
         internal string ActiveItemUID { get; set; }
+
+        internal ApplicationClass App
+        {
+            get { return m_App; }
+        }
+
+        public string ActiveItem
+        {
+            get { return ActiveItemUID; }
+            set { ActiveItemUID = ((ItemClass)m_Items.Item(value)).UniqueID; }
+        }
+
+        public string Title { get; set; }
+
+        public bool AutoManaged { get; set; }
 
         public Items Items
         {
@@ -205,12 +216,17 @@ namespace SAPbouiCOM
         }
 
         /// <summary>
-        /// An item pressed by the user: the item pressed event before, the client's own action,
-        /// then the event after.
+        /// An item pressed by the user: its click events, the item pressed event before, the
+        /// client's own action, then the event after.
         /// </summary>
         internal void Press(ItemClass item)
         {
-            if (!item.Enabled || !m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, true, item.UniqueID))
+            if (!item.Enabled || !m_App.RaiseItemEvent(this, BoEventTypes.et_CLICK, true, item.UniqueID))
+            {
+                return;
+            }
+            m_App.RaiseItemEvent(this, BoEventTypes.et_CLICK, false, item.UniqueID);
+            if (!m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, true, item.UniqueID))
             {
                 return;
             }
@@ -227,10 +243,15 @@ namespace SAPbouiCOM
             {
                 PaneLevel = ((FolderClass)item.Specific).Pane;
             }
+            else if (item.Type == BoFormItemTypes.it_OPTION_BUTTON)
+            {
+                ((OptionBtnClass)item.Specific).Selected = true;
+                OnEdit();
+            }
             m_App.RaiseItemEvent(this, BoEventTypes.et_ITEM_PRESSED, false, item.UniqueID);
         }
 
-        internal void Close()
+        public void Close()
         {
             if (m_App.RaiseItemEvent(this, BoEventTypes.et_FORM_CLOSE, true, ""))
             {
@@ -240,8 +261,19 @@ namespace SAPbouiCOM
             }
         }
 
+        /// <summary>
+        /// A form without a business object only leaves update mode.
+        /// </summary>
         private void OnOK()
         {
+            if (m_DataSources.DB.Count == 0)
+            {
+                if (m_Mode == BoFormMode.fm_UPDATE_MODE)
+                {
+                    m_Mode = BoFormMode.fm_OK_MODE;
+                }
+                return;
+            }
             switch (m_Mode)
             {
                 case BoFormMode.fm_ADD_MODE:
