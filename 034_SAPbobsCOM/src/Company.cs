@@ -138,7 +138,8 @@ namespace SAPbobsCOM
         oQueryCategories = 36,
         oUserFields = 37,
         oVatGroups = 38,
-        oUserLanguages = 73
+        oUserLanguages = 73,
+        oUserObjectsMD = 206
     }
 
     [Guid("31AE2750-EC14-4F66-9CC5-4DA5BD6FC6CD")]

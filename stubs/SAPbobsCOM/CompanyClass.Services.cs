@@ -31,8 +31,8 @@ namespace SAPbobsCOM
         }
 
         /// <summary>
-        /// Reads the server's databases with Server, DbUserName and DbPassword, before a company is
-        /// chosen.
+        /// Reads the server's databases with Server, DbUserName and DbPassword (without a login, the
+        /// server's own: B1_DB_USER, B1_DB_PASSWORD), before a company is chosen.
         /// </summary>
         public Recordset GetCompanyList()
         {
@@ -43,8 +43,8 @@ namespace SAPbobsCOM
             {
                 builder.Port = uint.Parse(hostPort[1]);
             }
-            builder.UserID = DbUserName;
-            builder.Password = DbPassword;
+            builder.UserID = DbUserName ?? Environment.GetEnvironmentVariable("B1_DB_USER");
+            builder.Password = DbPassword ?? Environment.GetEnvironmentVariable("B1_DB_PASSWORD");
             using (MySqlConnection connection = new MySqlConnection(builder.ConnectionString))
             {
                 connection.Open();

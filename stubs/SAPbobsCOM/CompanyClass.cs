@@ -48,8 +48,10 @@ namespace SAPbobsCOM
                     builder.Port = uint.Parse(hostPort[1]);
                 }
                 builder.Database = CompanyDB;
-                builder.UserID = DbUserName;
-                builder.Password = DbPassword;
+                // Without a database login of the caller's, the one the server keeps for its
+                // companies (B1_DB_USER, B1_DB_PASSWORD).
+                builder.UserID = DbUserName ?? Environment.GetEnvironmentVariable("B1_DB_USER");
+                builder.Password = DbPassword ?? Environment.GetEnvironmentVariable("B1_DB_PASSWORD");
                 MySqlConnection connection = new MySqlConnection(builder.ConnectionString);
                 connection.Open();
                 using (MySqlCommand command = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',ANSI_QUOTES')", connection))
@@ -93,6 +95,10 @@ namespace SAPbobsCOM
             if (Object == BoObjectTypes.oUsers || Object == BoObjectTypes.BoBridge || Object == BoObjectTypes.oUserLanguages)
             {
                 return NewUserObject(Object);
+            }
+            if (Object == BoObjectTypes.oUserObjectsMD)
+            {
+                return new UserObjectsMDClass(this);
             }
             throw new NotSupportedException("The stand-in company has no business object " + Object);
         }
