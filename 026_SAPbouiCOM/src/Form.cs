@@ -71,6 +71,13 @@ namespace SAPbouiCOM
 
         [DispId(15)]
         void Close();
+
+        [DispId(16)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetAsXML();
+
+        [DispId(17)]
+        void Select();
     }
 
     [ComImport, Guid("82832F27-3378-52E8-82B5-3EC4E50A9603")]
