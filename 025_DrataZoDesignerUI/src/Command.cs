@@ -626,7 +626,6 @@ namespace DrataZo.Designer.UI
 
 		internal static int count = 0;
 
-		private DialogWindow m_window;
 		/// <summary>
 		/// get or set system form type and title.
 		/// </summary>
@@ -652,7 +651,7 @@ namespace DrataZo.Designer.UI
 			{
 				try
 				{
-					m_window = new DialogWindow();
+					DialogWindow m_window = new DialogWindow();
 					m_window.Width = 518;
 					m_window.Height = 373;
 					m_window.Title = LocalizationResource.AddSystemFormDlg_Title;

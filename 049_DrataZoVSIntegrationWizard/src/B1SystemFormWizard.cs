@@ -44,9 +44,9 @@ namespace DrataZo.VSIntegration.Wizard
                     // The category is added after conversion because it goes into the B1F text,
                     // not the SRF.
                     B1fUtil.AddFormCategoryIntoB1f(ref sysFormB1F, B1fUtilCategoryManager.BlankFormCategoryName.SystemForm);
-                    File.WriteAllText(projectItem[0], sysFormB1F);
+                    File.WriteAllText(projectItem.FileNames[0], sysFormB1F);
                     
-                    string srfCloneFile = projectItem[0] + "__orig_srf";
+                    string srfCloneFile = projectItem.FileNames[0] + "__orig_srf";
                     File.Copy(_sysFmFilePath, srfCloneFile, true);
                     // Failing to attach the clone as a child item is ignored; the form file itself
                     // is already written.
@@ -86,7 +86,7 @@ namespace DrataZo.VSIntegration.Wizard
                 //Invoke the command AddSystemFormCommand to get the system form type
                 AddSystemFormCommand command = new AddSystemFormCommand();
                 FormIDAppIDStuctParam commandParam = new FormIDAppIDStuctParam();
-                commandParam.WinHandle = new IntPtr(dteInstance.MainWindow.HWnd);
+                commandParam.WinHandle = dteInstance.MainWindow.HWnd;
                 command.Invoke((object)commandParam);
                 this._sysFormType = command.SysFormTitle;
                 this._sysFmFilePath = AddSystemFormCommand.GetSysFormFilePath(this._sysFormType.TypeID);

@@ -40,7 +40,7 @@ namespace DrataZo.VSIntegration.Wizard
                 {
                     string sysFormB1F = B1fUtil.SRF2B1FString(this.m_UDOFormSRF);
                     B1fUtil.AddFormCategoryIntoB1f(ref sysFormB1F, B1fUtilCategoryManager.BlankFormCategoryName.UDOForm);
-                    File.WriteAllText(projectItem[0], sysFormB1F);
+                    File.WriteAllText(projectItem.FileNames[0], sysFormB1F);
                 }
             }
             catch (Exception ex)
@@ -65,7 +65,7 @@ namespace DrataZo.VSIntegration.Wizard
                     LoadUDOFormsCommandParam commandParam = new LoadUDOFormsCommandParam();
                     // Only the form ID and SRF are needed here, so the form itself is not loaded.
                     commandParam.IsToLoadForm = false;
-                    commandParam.WinHandle = new IntPtr(dteInstance.MainWindow.HWnd);
+                    commandParam.WinHandle = dteInstance.MainWindow.HWnd;
                     command.Invoke((object)commandParam);
 
                     // A null result means nothing was chosen, and the wizard is cancelled.
