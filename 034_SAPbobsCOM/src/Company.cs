@@ -59,12 +59,12 @@ namespace SAPbobsCOM
         [DispId(16)]
         int SetEvbetixLoginContext([In, MarshalAs(UnmanagedType.BStr)] string bstrContext);
 
-        string LicenseServer { [DispId(14)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(14)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string LicenseServer { [DispId(17)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(17)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
         /// <summary>
         /// The company databases of the server, one row each with the field dbName.
         /// </summary>
-        [DispId(22)]
+        [DispId(18)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Recordset GetCompanyList();
     }

@@ -45,9 +45,9 @@ namespace SAPbobsCOM
         [MethodImpl(MethodImplOptions.InternalCall), DispId(16)]
         public virtual extern int SetEvbetixLoginContext([In, MarshalAs(UnmanagedType.BStr)] string bstrContext);
 
-        public virtual extern string LicenseServer { [MethodImpl(MethodImplOptions.InternalCall), DispId(14)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(14)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string LicenseServer { [MethodImpl(MethodImplOptions.InternalCall), DispId(17)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(17)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(22)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(18)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern Recordset GetCompanyList();
     }
