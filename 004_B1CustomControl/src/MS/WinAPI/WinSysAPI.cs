@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace MS.WinAPI
 {
     /// <summary>
-    /// user32 calls and the window constants the skinned controls use.
+    /// user32 calls and the window constants the skinned controls and the designer's windows use.
     /// </summary>
     public abstract class WinSysAPI
     {
@@ -40,11 +40,7 @@ namespace MS.WinAPI
 
         public enum GetWindowType
         {
-            GW_HWNDFIRST = 0,
             GW_HWNDLAST = 1,
-            GW_HWNDNEXT = 2,
-            GW_HWNDPREV = 3,
-            GW_OWNER = 4,
             GW_CHILD = 5
         }
 
@@ -73,7 +69,10 @@ namespace MS.WinAPI
         public static extern IntPtr SetParent(IntPtr hWndChild, IntPtr hWndNewParent);
 
         [DllImport("user32.dll")]
-        public static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+        public static extern IntPtr SendMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam);
+
+        [DllImport("user32.dll")]
+        public static extern bool PostMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam);
 
         [DllImport("user32.dll")]
         public static extern bool GetScrollInfo(IntPtr hWnd, int fnBar, ref Struct.SCROLLINFO lpsi);
