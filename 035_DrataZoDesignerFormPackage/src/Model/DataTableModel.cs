@@ -100,7 +100,7 @@ namespace DrataZo.Designer.FormPackage.Model {
                 // lastQuery keeps the text even when it is not stored below, so it comes back when
                 // Type later leaves Manual.
                 lastQuery = value;
-                // The query is stored only for Select tables. Any other type stores an empty
+                // The query is stored only for Query tables. Any other type stores an empty
                 // string.
                 if (Type == Enum.BoDataTableType.Query)
                 {

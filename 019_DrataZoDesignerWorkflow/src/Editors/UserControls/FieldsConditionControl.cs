@@ -97,8 +97,8 @@ namespace DrataZo.Designer.Workflow.Editors.UserControls
 
         private void conditionControl_ObjectChangedAction(object sender, ListChangedArgs e)
         {
-            // Remembers the chosen object's business object type; plain data objects offer its
-            // metadata properties, other types offer their KeyValues.
+            // Remembers the chosen object's business object type; business (JalbeVio) objects offer
+            // its metadata properties, customized ones offer their KeyValues.
             objectType = (e.Item as DataObjectModel).BusinessObject;
             ((sender as Control).DataContext as ConditionField).DataObjectType = (e.Item as DataObjectModel).Type;
             if ((e.Item as DataObjectModel).Type == DataObjectType.JalbeVio)
