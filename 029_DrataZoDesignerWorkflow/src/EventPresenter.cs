@@ -1,38 +1,18 @@
 using System.Collections.Generic;
 using System.Windows;
-using DrataZo.Designer.Core.Model;
 using DrataZo.Designer.Workflow.Utilities;
 
 namespace DrataZo.Designer.Workflow
 {
     /// <summary>
-    /// An event figure: a circle whose look follows the model's EventType (a timer start, a
-    /// terminating end, ...).
+    /// An event figure: a circle.
     /// </summary>
     public abstract class EventPresenter : ElementPresenter
     {
-        public static readonly DependencyProperty EventTypeProperty =
-            DependencyProperty.Register("EventType", typeof(string), typeof(EventPresenter), new PropertyMetadata(string.Empty));
-
         protected EventPresenter(string modelID)
             : base(modelID)
         {
             RegisterAdorner(new DecoratorComponentAdorner(this));
-        }
-
-        public string EventType
-        {
-            get { return (string)GetValue(EventTypeProperty); }
-            set { SetValue(EventTypeProperty, value); }
-        }
-
-        public override void OnHandlePropertyChange(StatusChangedEventArgs eventArgs)
-        {
-            base.OnHandlePropertyChange(eventArgs);
-            if (eventArgs.PropertyName == "EventType")
-            {
-                EventType = eventArgs.NewValue as string;
-            }
         }
 
         protected override string GetImageUri()
