@@ -1,6 +1,7 @@
 namespace VALBETRO.XBRL
 {
     using System.Xml.Linq;
+    using VALBETRO.Log;
 
     /// <summary>
     /// Shared names for reading and writing the report documents. Each namespace has a URI string,

@@ -2,6 +2,7 @@ namespace VALBETRO.XBRL
 {
     using System;
     using System.Text.RegularExpressions;
+    using VALBETRO.Log;
 
     /// <summary>
     /// Parsing and formatting helpers for dates and times.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using VALBETRO.Log;
 
 namespace VALBETRO.XBRL
 {

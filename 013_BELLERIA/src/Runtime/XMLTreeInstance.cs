@@ -10,8 +10,11 @@ using System.Globalization;
 using System.Text;
 using System.Linq;
 using System.Runtime.InteropServices;
+using EFMLogger;
+using BELLERIA.Data.BaseInfo;
 using BELLERIA.Data.Translation;
 using BELLERIA.Data.Translation.Data;
+using BELLERIA.Data.Translation.TranslationActivity;
 
 namespace BELLERIA.Runtime
 {

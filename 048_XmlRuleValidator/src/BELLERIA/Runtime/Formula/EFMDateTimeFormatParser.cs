@@ -1,3 +1,4 @@
+using BELLERIA.Runtime.Data;
 
 namespace BELLERIA.Runtime.Formula
 {

@@ -1,3 +1,4 @@
+using BELLERIA.Runtime.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,0 +1,2 @@
+// A namespace the files import and use nothing from; declared so the imports resolve.
+namespace VALBETRO.Log { }
