@@ -450,12 +450,10 @@ namespace CrystalDecisions.CrystalReports.Engine
         public string ReportComments { get; set; }
         public string ReportSubject { get; set; }
         public string KeywordsInReport { get; set; }
-        public string ReportAuthor { get; set; }
     }
 
     public class ReportOptions
     {
         public bool EnableUseDummyData { get; set; }
-        public bool EnableSaveDataWithReport { get; set; }
     }
 }

@@ -24,12 +24,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public ReportDocument()
         {
-            Name = string.Empty;
-            Database = new Database();
-            DataDefinition = new DataDefinition();
-            ReportDefinition = new ReportDefinition();
-            DataSourceConnections = new DataSourceConnections();
-            Subreports = new Subreports();
+            Close();
             PrintOptions = new PrintOptions();
             SummaryInfo = new SummaryInfo();
             ReportOptions = new ReportOptions();

@@ -114,7 +114,6 @@ namespace CrystalDecisions.Enterprise
     public class PluginInfo
     {
         internal string Kind;
-        public string ProgID { get; internal set; }
     }
 
     public class PluginManager
@@ -123,8 +122,8 @@ namespace CrystalDecisions.Enterprise
         {
             switch (progId)
             {
-                case "CrystalEnterprise.Folder": return new PluginInfo { ProgID = progId, Kind = "Folder" };
-                case "CrystalEnterprise.Report": return new PluginInfo { ProgID = progId, Kind = "CrystalReport" };
+                case "CrystalEnterprise.Folder": return new PluginInfo { Kind = "Folder" };
+                case "CrystalEnterprise.Report": return new PluginInfo { Kind = "CrystalReport" };
                 default: throw new SDKException("No plugin " + progId);
             }
         }
@@ -357,8 +356,6 @@ namespace CrystalDecisions.Enterprise.Desktop
 
     public class ReportLogon
     {
-        public string ServerName { get; internal set; }
-        public string DatabaseName { get; internal set; }
         public string UserName { get; set; }
         public string Password { get; set; }
         public bool UseOriginalDataSource { get; set; }
@@ -394,7 +391,7 @@ namespace CrystalDecisions.Enterprise.Desktop
                     logons = new ReportLogons();
                     if (Files.Count > 0)
                         foreach (XElement c in XElement.Load(new MemoryStream(Files.Contents[0])).Elements("Connection"))
-                            logons.Items.Add(new ReportLogon { ServerName = (string)c.Attribute("server"), DatabaseName = (string)c.Attribute("database"), UserName = (string)c.Attribute("user"), UseOriginalDataSource = true });
+                            logons.Items.Add(new ReportLogon { UserName = (string)c.Attribute("user"), UseOriginalDataSource = true });
                 }
                 return logons;
             }

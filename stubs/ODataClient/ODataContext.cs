@@ -26,10 +26,6 @@ namespace ODataClient
 
         public void Initialize()
         {
-            if (serviceRoot == null)
-            {
-                throw new ArgumentNullException("serviceRoot");
-            }
             cookies = new CookieContainer();
         }
 

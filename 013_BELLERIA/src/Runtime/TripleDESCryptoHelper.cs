@@ -25,8 +25,7 @@ namespace BELLERIA.Runtime
         }
 
         /// <summary>
-        /// Throws CryptographicException when the settings are missing, or the data was not
-        /// encrypted with their key.
+        /// Throws when the settings are missing, or the data was not encrypted with their key.
         /// </summary>
         public static byte[] DecryptFromStream(Stream input)
         {
@@ -48,12 +47,7 @@ namespace BELLERIA.Runtime
 
         private static byte[] ReadSetting(string name)
         {
-            string value = ConfigurationManager.AppSettings[name];
-            if (string.IsNullOrEmpty(value))
-            {
-                throw new CryptographicException(string.Format("The setting {0} is not configured", name));
-            }
-            return Convert.FromBase64String(value);
+            return Convert.FromBase64String(ConfigurationManager.AppSettings[name]);
         }
     }
 }
