@@ -10,6 +10,5 @@ namespace SAPbobsCOM
     {
         public virtual extern int Version { [MethodImpl(MethodImplOptions.InternalCall), DispId(101)] get; }
         public virtual extern UserTables UserTables { [MethodImpl(MethodImplOptions.InternalCall), DispId(102)] [return: MarshalAs(UnmanagedType.Interface)] get; }
-
     }
 }

@@ -15,13 +15,13 @@ namespace SAPbobsCOM
 
         public void StartTransaction()
         {
-            Command("START TRANSACTION").ExecuteNonQuery();
+            Sql("START TRANSACTION").ExecuteNonQuery();
             InTransaction = true;
         }
 
         public void EndTransaction(BoWfTransOpt endType)
         {
-            Command(endType == BoWfTransOpt.wf_Commit ? "COMMIT" : "ROLLBACK").ExecuteNonQuery();
+            Sql(endType == BoWfTransOpt.wf_Commit ? "COMMIT" : "ROLLBACK").ExecuteNonQuery();
             InTransaction = false;
         }
 
@@ -31,10 +31,25 @@ namespace SAPbobsCOM
         }
 
         /// <summary>
-        /// Reads the server's databases with Server, DbUserName and DbPassword (without a login, the
-        /// server's own: B1_DB_USER, B1_DB_PASSWORD), before a company is chosen.
+        /// Reads the server's databases with Server, DbUserName and DbPassword, before a company is
+        /// chosen.
         /// </summary>
         public Recordset GetCompanyList()
+        {
+            using (MySqlConnection connection = new MySqlConnection(ServerLogin().ConnectionString))
+            {
+                connection.Open();
+                RecordsetClass list = new RecordsetClass(this);
+                list.Load(new MySqlCommand("SELECT TABLE_SCHEMA AS dbName FROM information_schema.TABLES WHERE LOWER(TABLE_NAME) = 'ousr' ORDER BY TABLE_SCHEMA", connection));
+                return list;
+            }
+        }
+
+        /// <summary>
+        /// The server's address ("host" or "host:port") and the database login; without one of the
+        /// caller's, the one the server keeps for its companies (B1_DB_USER, B1_DB_PASSWORD).
+        /// </summary>
+        private MySqlConnectionStringBuilder ServerLogin()
         {
             string[] hostPort = (Server ?? "").Split(':');
             MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
@@ -45,32 +60,13 @@ namespace SAPbobsCOM
             }
             builder.UserID = DbUserName ?? Environment.GetEnvironmentVariable("B1_DB_USER");
             builder.Password = DbPassword ?? Environment.GetEnvironmentVariable("B1_DB_PASSWORD");
-            using (MySqlConnection connection = new MySqlConnection(builder.ConnectionString))
-            {
-                connection.Open();
-                RecordsetClass list = new RecordsetClass(this);
-                list.Load(new MySqlCommand("SELECT TABLE_SCHEMA AS dbName FROM information_schema.TABLES WHERE LOWER(TABLE_NAME) = 'ousr' ORDER BY TABLE_SCHEMA", connection));
-                return list;
-            }
-        }
-
-        /// <summary>
-        /// A SQL command on the company's connection, with the values as @p0, @p1, ...
-        /// </summary>
-        internal MySqlCommand Command(string sql, params object[] values)
-        {
-            MySqlCommand command = new MySqlCommand(sql, Connection);
-            for (int i = 0; i < values.Length; i++)
-            {
-                command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-            }
-            return command;
+            return builder;
         }
 
         internal RecordsetClass Query(string sql, params object[] values)
         {
             RecordsetClass recordset = new RecordsetClass(this);
-            recordset.Load(Command(sql, values));
+            recordset.Load(Sql(sql, values));
             return recordset;
         }
 
@@ -102,8 +98,6 @@ namespace SAPbobsCOM
             {
                 case BoObjectTypes.oUsers:
                     return new UsersClass(this);
-                case BoObjectTypes.BoBridge:
-                    return new SBObobClass(this);
                 default:
                     return new UserLanguagesClass(this);
             }
@@ -113,7 +107,7 @@ namespace SAPbobsCOM
     public partial class RecordsetClass
     {
         /// <summary>
-        /// Keeps the rows of a command that the stand-in runs itself.
+        /// Keeps the rows the command reads.
         /// </summary>
         internal void Load(MySqlCommand command)
         {

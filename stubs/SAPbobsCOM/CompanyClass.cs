@@ -40,18 +40,8 @@ namespace SAPbobsCOM
         {
             try
             {
-                string[] hostPort = (Server ?? "").Split(':');
-                MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
-                builder.Server = hostPort[0];
-                if (hostPort.Length > 1)
-                {
-                    builder.Port = uint.Parse(hostPort[1]);
-                }
+                MySqlConnectionStringBuilder builder = ServerLogin();
                 builder.Database = CompanyDB;
-                // Without a database login of the caller's, the one the server keeps for its
-                // companies (B1_DB_USER, B1_DB_PASSWORD).
-                builder.UserID = DbUserName ?? Environment.GetEnvironmentVariable("B1_DB_USER");
-                builder.Password = DbPassword ?? Environment.GetEnvironmentVariable("B1_DB_PASSWORD");
                 MySqlConnection connection = new MySqlConnection(builder.ConnectionString);
                 connection.Open();
                 using (MySqlCommand command = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',ANSI_QUOTES')", connection))
@@ -92,7 +82,7 @@ namespace SAPbobsCOM
             {
                 return banking;
             }
-            if (Object == BoObjectTypes.oUsers || Object == BoObjectTypes.BoBridge || Object == BoObjectTypes.oUserLanguages)
+            if (Object == BoObjectTypes.oUsers || Object == BoObjectTypes.oUserLanguages)
             {
                 return NewUserObject(Object);
             }

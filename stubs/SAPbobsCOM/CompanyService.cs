@@ -69,7 +69,7 @@ namespace SAPbobsCOM
             string where = Where(pIBlobParams, out values);
             values.Add(Convert.FromBase64String(pIBlob.Content));
             string sql = "UPDATE " + Quote(pIBlobParams.Table) + " SET " + Quote(pIBlobParams.Field) + " = @p" + (values.Count - 1) + where;
-            if (m_Company.Command(sql, values.ToArray()).ExecuteNonQuery() == 0)
+            if (m_Company.Sql(sql, values.ToArray()).ExecuteNonQuery() == 0)
             {
                 throw NotFound(pIBlobParams.Table);
             }

@@ -61,11 +61,11 @@ namespace SAPbobsCOM
             int lineId = 0;
             foreach (ExtendedTranslation_ItemLineClass line in ((ExtendedTranslation_ItemLinesClass)pIExtendedTranslation.ExtendedTranslation_ItemLines).Lines)
             {
-                m_Company.Command("INSERT INTO \"EXTENDEDTRANSLATIONS\" (\"Category\", \"ID\", \"LineId\", \"SecondaryID\", \"ItemCode\", \"ItemType\", \"SourceText\") VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                m_Company.Sql("INSERT INTO \"EXTENDEDTRANSLATIONS\" (\"Category\", \"ID\", \"LineId\", \"SecondaryID\", \"ItemCode\", \"ItemType\", \"SourceText\") VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
                     (int)pIExtendedTranslation.Category, pIExtendedTranslation.ID, lineId, pIExtendedTranslation.SecondaryID, line.ItemCode, line.ItemType, line.SourceText).ExecuteNonQuery();
                 foreach (ExtendedTranslation_ResultLineClass result in ((ExtendedTranslation_ResultLinesClass)line.ExtendedTranslation_ResultLines).Lines)
                 {
-                    m_Company.Command("INSERT INTO \"EXTENDEDTRANSLATIONRESULTS\" (\"Category\", \"ID\", \"LineId\", \"LanguageCode\", \"TranslatedText\") VALUES (@p0, @p1, @p2, @p3, @p4)",
+                    m_Company.Sql("INSERT INTO \"EXTENDEDTRANSLATIONRESULTS\" (\"Category\", \"ID\", \"LineId\", \"LanguageCode\", \"TranslatedText\") VALUES (@p0, @p1, @p2, @p3, @p4)",
                         (int)pIExtendedTranslation.Category, pIExtendedTranslation.ID, lineId, result.LanguageCode, result.TranslatedText).ExecuteNonQuery();
                 }
                 lineId++;
@@ -75,8 +75,8 @@ namespace SAPbobsCOM
         public void DeleteExtendedTranslation(ExtendedTranslationParams pIExtendedTranslationParams)
         {
             object[] key = { (int)pIExtendedTranslationParams.Category, pIExtendedTranslationParams.ID };
-            m_Company.Command("DELETE FROM \"EXTENDEDTRANSLATIONRESULTS\" WHERE \"Category\" = @p0 AND \"ID\" = @p1", key).ExecuteNonQuery();
-            if (m_Company.Command("DELETE FROM \"EXTENDEDTRANSLATIONS\" WHERE \"Category\" = @p0 AND \"ID\" = @p1", key).ExecuteNonQuery() == 0)
+            m_Company.Sql("DELETE FROM \"EXTENDEDTRANSLATIONRESULTS\" WHERE \"Category\" = @p0 AND \"ID\" = @p1", key).ExecuteNonQuery();
+            if (m_Company.Sql("DELETE FROM \"EXTENDEDTRANSLATIONS\" WHERE \"Category\" = @p0 AND \"ID\" = @p1", key).ExecuteNonQuery() == 0)
             {
                 throw CompanyServiceClass.NotFound("translation " + pIExtendedTranslationParams.ID);
             }

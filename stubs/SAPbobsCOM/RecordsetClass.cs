@@ -31,14 +31,7 @@ namespace SAPbobsCOM
 
         public void DoQuery(string QueryStr)
         {
-            System.Data.DataTable rows = new System.Data.DataTable();
-            using (MySqlCommand command = new MySqlCommand(ToMariaDb(QueryStr), m_Company.Connection))
-            using (MySqlDataReader reader = command.ExecuteReader())
-            {
-                rows.Load(reader);
-            }
-            m_Rows = rows;
-            m_Position = 0;
+            Load(new MySqlCommand(ToMariaDb(QueryStr), m_Company.Connection));
         }
 
         public int RecordCount

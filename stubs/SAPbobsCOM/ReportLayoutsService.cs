@@ -68,7 +68,7 @@ namespace SAPbobsCOM
                     code = null;
                 }
             }
-            m_Company.Command("INSERT INTO \"RDOC\" (\"DocCode\", \"DocName\", \"TypeCode\", \"Author\", \"Category\", \"Orientation\", \"PaperSize\") VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+            m_Company.Sql("INSERT INTO \"RDOC\" (\"DocCode\", \"DocName\", \"TypeCode\", \"Author\", \"Category\", \"Orientation\", \"PaperSize\") VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
                 code, pIReportLayout.Name, pIReportLayout.TypeCode, pIReportLayout.Author, (int)pIReportLayout.Category, (int)pIReportLayout.Orientation, pIReportLayout.PaperSize).ExecuteNonQuery();
             ReportLayoutParamsClass result = new ReportLayoutParamsClass();
             result.LayoutCode = code;
@@ -79,7 +79,7 @@ namespace SAPbobsCOM
 
         public void UpdatePrinterSettings(ReportLayout pIReportLayout)
         {
-            m_Company.Command("UPDATE \"RDOC\" SET \"Orientation\" = @p0, \"PaperSize\" = @p1 WHERE \"DocCode\" = @p2",
+            m_Company.Sql("UPDATE \"RDOC\" SET \"Orientation\" = @p0, \"PaperSize\" = @p1 WHERE \"DocCode\" = @p2",
                 (int)pIReportLayout.Orientation, pIReportLayout.PaperSize, ((ReportLayoutClass)pIReportLayout).LayoutCode).ExecuteNonQuery();
         }
 
@@ -110,12 +110,12 @@ namespace SAPbobsCOM
             {
                 kept.Add(line.LanguageCode.ToString());
                 object[] values = { code, line.LanguageCode, line.DocName, line.CreateDate, line.CreateTime, line.UpdateDate, line.UpdateTime };
-                if (m_Company.Command("UPDATE \"RDC1\" SET \"DocName\" = @p2, \"CreateDate\" = @p3, \"CreateTime\" = @p4, \"UpdateDate\" = @p5, \"UpdateTime\" = @p6 WHERE \"DocCode\" = @p0 AND \"LangCode\" = @p1", values).ExecuteNonQuery() == 0)
+                if (m_Company.Sql("UPDATE \"RDC1\" SET \"DocName\" = @p2, \"CreateDate\" = @p3, \"CreateTime\" = @p4, \"UpdateDate\" = @p5, \"UpdateTime\" = @p6 WHERE \"DocCode\" = @p0 AND \"LangCode\" = @p1", values).ExecuteNonQuery() == 0)
                 {
-                    m_Company.Command("INSERT INTO \"RDC1\" (\"DocCode\", \"LangCode\", \"DocName\", \"CreateDate\", \"CreateTime\", \"UpdateDate\", \"UpdateTime\") VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", values).ExecuteNonQuery();
+                    m_Company.Sql("INSERT INTO \"RDC1\" (\"DocCode\", \"LangCode\", \"DocName\", \"CreateDate\", \"CreateTime\", \"UpdateDate\", \"UpdateTime\") VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", values).ExecuteNonQuery();
                 }
             }
-            m_Company.Command("DELETE FROM \"RDC1\" WHERE \"DocCode\" = @p0 AND NOT FIND_IN_SET(\"LangCode\", @p1)", code, string.Join(",", kept.ToArray())).ExecuteNonQuery();
+            m_Company.Sql("DELETE FROM \"RDC1\" WHERE \"DocCode\" = @p0 AND NOT FIND_IN_SET(\"LangCode\", @p1)", code, string.Join(",", kept.ToArray())).ExecuteNonQuery();
         }
     }
 
