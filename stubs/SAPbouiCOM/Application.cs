@@ -1,7 +1,6 @@
 // Stand-in for the ERP client as the UI API shows it (SAPbouiCOM.Application, Company and StatusBar of
 // the interop) and for the connection object the add-ons reach it with (SAPbouiCOM.EvbetixGuiApiClass).
-// The program that
-// plays the client creates an ApplicationClass on a connected DI company and hands its
+// The program that plays the client creates an ApplicationClass on a connected DI company and hands its
 // ConnectionString to the add-on; what a user does (pressing an item, choosing a menu, changing the
 // language) and the client's UDO events are raised to the add-on's handlers from here.
 using System;
@@ -333,9 +332,6 @@ namespace SAPbouiCOM
         }
 
         /// <summary>
-        /// The form opened before a closed active form becomes active again.
-        /// </summary>
-        /// <summary>
         /// The form comes to the front and becomes the active one.
         /// </summary>
         internal void SelectForm(FormClass form)
@@ -349,6 +345,9 @@ namespace SAPbouiCOM
             }
         }
 
+        /// <summary>
+        /// The form opened before a closed active form becomes active again.
+        /// </summary>
         internal void RemoveForm(FormClass form)
         {
             bool wasActive = m_Forms.ActiveForm == form;
