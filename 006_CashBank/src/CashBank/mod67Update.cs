@@ -53,7 +53,6 @@ namespace CashBank
                 return functionReturnValue;
             }
 
-
             if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
             oRecordSet = null;
 
@@ -304,7 +303,6 @@ namespace CashBank
                 return functionReturnValue;
             }
 
-
             if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
             oRecordSet = null;
 
@@ -434,7 +432,6 @@ namespace CashBank
             {
                 i = (short)oRecordSet.Fields.Item(0).Value;
             }
-
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oRecordSet);
             oRecordSet = null;

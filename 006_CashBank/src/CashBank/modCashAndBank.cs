@@ -130,7 +130,6 @@ namespace CashBank
                     bDisplayCreditWithNegSign = false;
                 }
 
-
                 if (System.Runtime.InteropServices.Marshal.IsComObject(Recordset_type)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(Recordset_type);
                 Recordset_type = null;
             }

@@ -584,7 +584,6 @@ namespace CashBank
                     oCats.Name = "CashBank2005";
                     oCats.Add();
 
-
                     if (System.Runtime.InteropServices.Marshal.IsComObject(oCats)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oCats);
                     oCats = null;
 
