@@ -8,9 +8,8 @@ using TreeNode = B1CRAddIn.Controls.Tree.TreeNode;
 namespace B1CRAddIn.Controls
 {
     /// <summary>
-    /// A tree shown as grid rows: the node's name, indented by depth (a click on a parent's name
-    /// folds or unfolds it), its source text, and one column per language holding the node's
-    /// translation. A leaf that is not locked takes the text typed into its language cell.
+    /// A tree shown as grid rows: the node's name, indented by depth, its source text, and one
+    /// column per language holding the node's translation. A leaf that is not locked takes the text typed into its language cell.
     /// </summary>
     public class TreeWithDataGrid : UserControl
     {
@@ -46,7 +45,6 @@ namespace B1CRAddIn.Controls
                 }
             };
             _grid.CellValueChanged += Grid_CellValueChanged;
-            _grid.CellClick += Grid_CellClick;
             Controls.Add(_grid);
         }
 
@@ -72,7 +70,7 @@ namespace B1CRAddIn.Controls
         }
 
         /// <summary>
-        /// Shows the model's nodes from its top, all unfolded, dropping the language columns.
+        /// Shows the model's nodes from its top, dropping the language columns.
         /// </summary>
         public void SetModel(ITreeModel model)
         {
@@ -172,19 +170,10 @@ namespace B1CRAddIn.Controls
             }
             foreach (object child in children)
             {
-                TreeNode node = new TreeNode(child, level);
-                _nodes.Add(node);
+                _nodes.Add(new TreeNode(child, level));
                 if (model.HasChildren(child))
                 {
-                    int first = _nodes.Count;
                     AddNodes(model, child, level + 1);
-                    foreach (TreeNode descendant in _nodes.GetRange(first, _nodes.Count - first))
-                    {
-                        if (descendant.Level == level + 1)
-                        {
-                            node.Children.Add(descendant);
-                        }
-                    }
                 }
             }
         }
@@ -192,8 +181,7 @@ namespace B1CRAddIn.Controls
         private static string NameCellText(TreeNode node)
         {
             ITagNode tag = node.Tag as ITagNode;
-            string sign = node.Children.Count == 0 ? "  " : (node.IsExpanded ? "- " : "+ ");
-            return new string(' ', node.Level * 4) + sign + (tag == null ? Convert.ToString(node.Tag) : tag.Name);
+            return new string(' ', node.Level * 4) + (tag == null ? Convert.ToString(node.Tag) : tag.Name);
         }
 
         private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -209,47 +197,6 @@ namespace B1CRAddIn.Controls
                 translation.Add(_grid.Columns[e.ColumnIndex].Name, Convert.ToString(_grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
                 tag.Translation = translation;
             }
-        }
-
-        private void Grid_CellClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex < 0 || e.ColumnIndex != _grid.Columns[COLUMN_NAME].Index)
-            {
-                return;
-            }
-            TreeNode node = (TreeNode)_grid.Rows[e.RowIndex].Tag;
-            if (node.Children.Count > 0)
-            {
-                node.IsExpanded = !node.IsExpanded;
-                string text = Convert.ToString(_grid.Rows[e.RowIndex].Cells[COLUMN_NAME].Value);
-                int sign = node.Level * 4;
-                _grid.Rows[e.RowIndex].Cells[COLUMN_NAME].Value = text.Substring(0, sign) + (node.IsExpanded ? "- " : "+ ") + text.Substring(sign + 2);
-                for (int i = e.RowIndex + 1; i < _grid.Rows.Count && ((TreeNode)_grid.Rows[i].Tag).Level > node.Level; i++)
-                {
-                    _grid.Rows[i].Visible = node.IsExpanded && ParentsExpanded(i, node.Level);
-                }
-            }
-        }
-
-        /// <summary>
-        /// True when every node between the row and the folded or unfolded node is unfolded.
-        /// </summary>
-        private bool ParentsExpanded(int rowIndex, int topLevel)
-        {
-            int level = ((TreeNode)_grid.Rows[rowIndex].Tag).Level;
-            for (int i = rowIndex - 1; i >= 0 && level > topLevel + 1; i--)
-            {
-                TreeNode above = (TreeNode)_grid.Rows[i].Tag;
-                if (above.Level < level)
-                {
-                    if (!above.IsExpanded)
-                    {
-                        return false;
-                    }
-                    level = above.Level;
-                }
-            }
-            return true;
         }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace B1CRAddIn.Controls.Tree
 {
     /// <summary>
@@ -7,25 +5,15 @@ namespace B1CRAddIn.Controls.Tree
     /// </summary>
     public class TreeNode
     {
-        private readonly List<TreeNode> _children = new List<TreeNode>();
-
         public TreeNode(object tag, int level)
         {
             Tag = tag;
             Level = level;
-            IsExpanded = true;
         }
 
         public object Tag { get; private set; }
 
         public int Level { get; private set; }
-
-        public bool IsExpanded { get; set; }
-
-        public List<TreeNode> Children
-        {
-            get { return _children; }
-        }
 
         /// <summary>
         /// The lock of the tagged node; a tag that is no ITagNode is never locked.
