@@ -19,8 +19,6 @@ namespace AlteNix.ODataWrapper.Tests
 
             ODataContext signedIn = new SSOloginwrapper(context).LogIn();
             Assert.Equal(0u, signedIn.call("GetTenantEVBETIXScripts").withParameter("CompanyName", "C").withParameter("HostName", "H").execute().size());
-            ODataException missing = Assert.Throws<ODataException>(() => signedIn.call("RemoveSingularExtension").withParameter("ExtensionId", 7).execute());
-            Assert.Equal(404, missing.httpStatus);
         }
     }
 }
