@@ -72,7 +72,6 @@ namespace SAPbouiCOM
         private readonly DataSourcesClass m_DataSources;
         private readonly FormSettingsClass m_Settings = new FormSettingsClass();
         private BoFormMode m_Mode;
-        private int m_FreezeCount;
 
         private readonly XmlElement m_Node;
 
@@ -184,19 +183,13 @@ namespace SAPbouiCOM
             get { return m_Settings; }
         }
 
-        internal bool IsFrozen
-        {
-            get { return m_FreezeCount > 0; }
-        }
-
+        /// <summary>
+        /// Nothing is drawn here, so there is nothing to freeze or redraw.
+        /// </summary>
         public void Freeze(bool newVal)
         {
-            m_FreezeCount += newVal ? 1 : (m_FreezeCount > 0 ? -1 : 0);
         }
 
-        /// <summary>
-        /// Nothing is drawn here, so there is nothing to redraw.
-        /// </summary>
         public void Update()
         {
         }
