@@ -1,8 +1,6 @@
 // Stand-in for the DI API's user-defined object registration (SAPbobsCOM.UserObjectsMD of the
 // interop): an object is its row of the company's OUDO table, and its form (FormSRF) the row's
 // NewFormSrf.
-using MySqlConnector;
-
 namespace SAPbobsCOM
 {
     public class UserObjectsMDClass : IUserObjectsMD
@@ -19,20 +17,14 @@ namespace SAPbobsCOM
 
         public bool GetByKey(string Code)
         {
-            using (MySqlCommand command = new MySqlCommand("SELECT \"NewFormSrf\" FROM \"OUDO\" WHERE \"Code\" = @code", m_Company.Connection))
+            RecordsetClass udo = m_Company.Query("SELECT \"NewFormSrf\" FROM \"OUDO\" WHERE \"Code\" = @p0", Code);
+            if (udo.EoF)
             {
-                command.Parameters.AddWithValue("@code", Code);
-                using (MySqlDataReader reader = command.ExecuteReader())
-                {
-                    if (!reader.Read())
-                    {
-                        return false;
-                    }
-                    m_Code = Code;
-                    FormSRF = reader.IsDBNull(0) ? "" : reader.GetString(0);
-                    return true;
-                }
+                return false;
             }
+            m_Code = Code;
+            FormSRF = (string)udo.Fields.Item(0).Value;
+            return true;
         }
 
         /// <summary>
@@ -44,12 +36,7 @@ namespace SAPbobsCOM
             {
                 return -1;
             }
-            using (MySqlCommand command = new MySqlCommand("UPDATE \"OUDO\" SET \"NewFormSrf\" = @form WHERE \"Code\" = @code", m_Company.Connection))
-            {
-                command.Parameters.AddWithValue("@form", FormSRF);
-                command.Parameters.AddWithValue("@code", m_Code);
-                command.ExecuteNonQuery();
-            }
+            m_Company.Sql("UPDATE \"OUDO\" SET \"NewFormSrf\" = @p0 WHERE \"Code\" = @p1", FormSRF, m_Code).ExecuteNonQuery();
             return 0;
         }
     }
