@@ -207,6 +207,7 @@ namespace SAPbouiCOM
         public void ActivateMenuItem(string MenuUID)
         {
             m_Menus.Item(MenuUID);
+            int rows = MenuUID == "1292" ? ((FormClass)m_Forms.ActiveForm).Matrix.RowCount : 0;
             if (!RaiseMenuEvent(MenuUID, true))
             {
                 return;
@@ -227,7 +228,7 @@ namespace SAPbouiCOM
                         break;
                 }
             }
-            ClientMenuAction(MenuUID, form);
+            ClientMenuAction(MenuUID, form, rows);
             RaiseMenuEvent(MenuUID, false);
         }
 

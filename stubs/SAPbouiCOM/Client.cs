@@ -1,8 +1,9 @@
 // Stand-in for what the client does on its own menus besides the data menus (SAPbouiCOM.Application
 // of the interop): the incoming (2817) and outgoing (2818) payment forms, plain forms of types 170
 // and 426 with the items the add-ons fill, which keep what they are given (values, selections,
-// keystrokes); saving such a form as a payment draft (5907); adding (1292) and deleting (1293) a
-// row of the active form's matrix. It also shuts down and keeps the messages it showed.
+// keystrokes); saving such a form as a payment draft (5907); adding (1292, unless an add-on added
+// its own) and deleting (1293) a row of the active form's matrix. It also shuts down and keeps the
+// messages it showed.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -41,7 +42,11 @@ namespace SAPbouiCOM
             }
         }
 
-        private void ClientMenuAction(string menuUID, FormClass form)
+        /// <summary>
+        /// Rows is the matrix's row count before the add-ons' handlers ran: a row one of them added
+        /// on 1292 stands instead of the client's.
+        /// </summary>
+        private void ClientMenuAction(string menuUID, FormClass form, int rows)
         {
             switch (menuUID)
             {
@@ -53,7 +58,10 @@ namespace SAPbouiCOM
                     SavePaymentDraft(form);
                     break;
                 case "1292":
-                    form.Matrix.AddRow(1, -1);
+                    if (form.Matrix.RowCount == rows)
+                    {
+                        form.Matrix.AddRow(1, -1);
+                    }
                     break;
                 case "1293":
                     MatrixClass matrix = form.Matrix;
