@@ -71,9 +71,9 @@ namespace UDOFormXmlGen
         private int TypeConvert(int itemType)
         {
             int t = itemType;
-            if (t == (int)B1UIItemTypes.it_COMBO_BOX)
+            if (t == B1UIItemTypes.it_COMBO_BOX)
             {
-                t = (int)B1UIItemTypes.it_EDIT;
+                t = B1UIItemTypes.it_EDIT;
             }
 
             return t;
