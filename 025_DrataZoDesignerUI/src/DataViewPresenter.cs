@@ -163,7 +163,7 @@ namespace DrataZo.Designer.UI
         }
 
         /// <summary>
-        /// The count goes down only while this view is in the ACTIVED state, and the grid hides
+        /// The count goes down only while this view is in the Opened state, and the grid hides
         /// when it reaches zero.
         /// </summary>
         public void Closed()

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using DrataZo.Common.Info;
 using System.Xml.Serialization;
 namespace DrataZo.UI.ShellUIControl
 {
