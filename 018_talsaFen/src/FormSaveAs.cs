@@ -121,9 +121,9 @@ namespace talsaFen
                 // don't close me
                 DialogResult = System.Windows.Forms.DialogResult.None;
 
-                // buttonOK carries DialogResult.OK and would close the form after this handler.
-                // Setting None above keeps the form open. Enter takes the same path through
-                // AcceptButton.
+                // The form stays open: buttonOK has no DialogResult of its own (Mono closes a modal
+                // form as soon as a button sets one), and only a valid name sets OK below. Enter
+                // takes the same path through AcceptButton.
                 return;
             }
 
@@ -169,6 +169,7 @@ namespace talsaFen
 
             // set return value           
             reportName = textBoxLayoutName.Text.Trim();
+            DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
 
@@ -634,7 +635,6 @@ namespace talsaFen
             // buttonOK
             // 
             this.buttonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(514, 511);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(75, 23);

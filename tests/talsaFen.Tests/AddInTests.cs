@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -51,13 +52,15 @@ namespace talsaFen.Tests
         [Fact]
         public void SavesALayoutAndSavesItAsAnotherOfAnotherType()
         {
-            string type = "RCRI", name = "Sales";
+            // Save As tries the name the report type has already: the warning keeps the dialog open.
+            Queue<string[]> answers = new Queue<string[]>(new[] { new[] { "RCRI", "Sales" }, new[] { "RCRI", "Sales" }, new[] { "INV2", "Sales copy" } });
             user.Script = form =>
             {
                 if (!(form is FormSaveAs))
                 {
                     return false;
                 }
+                string type = answers.Peek()[0], name = answers.Dequeue()[1];
                 User.Find<RadioButton>(form, type == "RCRI" ? "radioReport" : "radioLayout").Checked = true;
                 ListBox types = User.Find<ListBox>(form, "listBoxDocType");
                 types.SelectedIndex = types.Items.Cast<string>().ToList().FindIndex(t => t.StartsWith(type));
@@ -68,11 +71,9 @@ namespace talsaFen.Tests
 
             Assert.Equal(0, Run(CommandID.Save));
             Assert.Equal(5, Run(CommandID.Save));
-            type = "INV2";
-            name = "Sales copy";
             Assert.Equal(0, Run(CommandID.SaveAs));
 
-            Assert.Equal(new[] { "FormB1LogIn", "FormSaveAs", "MessageBoxForm", "MessageBoxForm", "FormSaveAs", "MessageBoxForm" }, user.Dialogs);
+            Assert.Equal(new[] { "FormB1LogIn", "FormSaveAs", "MessageBoxForm", "MessageBoxForm", "FormSaveAs", "MessageBoxForm", "MessageBoxForm" }, user.Dialogs);
             Assert.Equal("2", user.Scalar("SELECT COUNT(*) FROM \"RDOC\""));
             CompanyUtilImpl.Instance.SetCompany(user.Company);
             Assert.Equal("Sales", Title(CompanyUtilImpl.Instance.ExportReport("RCRI0001")));
