@@ -541,7 +541,13 @@ namespace talsaFen
         {
             textBoxLicenseServer.Text = iniPref.IniReadValue(FormB1LogIn.STR_PREF_SECTION, STR_PREF_LICENSESERVER);
             textBoxServer.Text = iniPref.IniReadValue(FormB1LogIn.STR_PREF_SECTION, STR_PREF_SERVERNAME);
-            comboBoxServerType.SelectedItem = iniPref.IniReadValue(FormB1LogIn.STR_PREF_SECTION, STR_PREF_SERVERTYPE);
+            // A type not in the list (none saved yet) keeps the first one: Mono would clear the
+            // selection.
+            string serverType = iniPref.IniReadValue(FormB1LogIn.STR_PREF_SECTION, STR_PREF_SERVERTYPE);
+            if (comboBoxServerType.Items.Contains(serverType))
+            {
+                comboBoxServerType.SelectedItem = serverType;
+            }
         }
 
         private void SaveCommonUserPref()

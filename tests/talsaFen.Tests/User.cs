@@ -14,7 +14,8 @@ namespace talsaFen.Tests
     /// The designer's user at the add-in's dialogs, on the company database (B1_DB_SERVER,
     /// B1_DB_NAME, B1_DB_USER, B1_DB_PASSWORD; by default 127.0.0.1:3306, SBODEMO, b1, b1) emptied
     /// with reports.sql. While a command runs, a timer hands the dialog on top to the test's script;
-    /// the login dialog and message boxes it answers itself. Passwords are tried in turn.
+    /// the login dialog and message boxes it answers itself. Passwords are tried in turn. Each
+    /// user logs in for the first time (no saved preferences).
     /// </summary>
     public sealed class User : IDisposable
     {
@@ -39,7 +40,7 @@ namespace talsaFen.Tests
 
         public User()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "talsaFen.Tests"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
             Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
             Company = Connect();
             Recordset recordset = (Recordset)Company.GetBusinessObject(BoObjectTypes.BoRecordset);
@@ -136,14 +137,14 @@ namespace talsaFen.Tests
         }
 
         /// <summary>
-        /// Server step first (the database login shown), then the company, user and next password.
+        /// Server step first (the server type offered, the database login shown), then the company,
+        /// user and next password.
         /// </summary>
         private void LogIn(Form form)
         {
             ComboBox companies = Find<ComboBox>(form, "comboBoxComanyDB");
             if (!companies.Enabled)
             {
-                Find<ComboBox>(form, "comboBoxServerType").SelectedIndex = 1;
                 Find<TextBox>(form, "textBoxLicenseServer").Text = "";
                 Find<TextBox>(form, "textBoxServer").Text = Server;
                 if (Find<Panel>(form, "panelDBCredential").Height == 0)
