@@ -1,4 +1,5 @@
 using SAP.B1.TaaSConnector;
+using TaaS;
 using Xunit;
 
 namespace SAP.B1.TaaSConnector.Tests
@@ -17,7 +18,7 @@ namespace SAP.B1.TaaSConnector.Tests
         [Fact]
         public void LoginAndGetRates_ReturnsTaxLinesWithGeneratedCodes()
         {
-            using (TaxService service = new TaxService())
+            using (TaxService service = new TaxService(0))
             {
                 Client client = new Client();
                 Assert.True(client.Login(service.Url + "oauth/token", TaxService.User, TaxService.Password));
@@ -49,7 +50,7 @@ namespace SAP.B1.TaaSConnector.Tests
         [Fact]
         public void GetRates_WithoutToken_ReturnsServiceError()
         {
-            using (TaxService service = new TaxService())
+            using (TaxService service = new TaxService(0))
             {
                 Client client = new Client();
                 Assert.False(client.Login(service.Url + "oauth/token", TaxService.User, "wrong"));

@@ -1,3 +1,6 @@
+// Stand-in for the tax service (TaaS) that SAP.B1.TaaSConnector's Client calls, which can't be had
+// here: an HTTP server on 127.0.0.1 that issues a token for client credentials and computes state
+// and county tax for each item of a rates request.
 using System;
 using System.IO;
 using System.Linq;
@@ -8,13 +11,13 @@ using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-namespace SAP.B1.TaaSConnector.Tests
+namespace TaaS
 {
     /// <summary>
-    /// A tax service on 127.0.0.1 for the tests: issues a token for client credentials and
-    /// computes state and county tax for each item of a rates request.
+    /// The tax service on 127.0.0.1; its argument is the port, and it stops when its standard
+    /// input closes.
     /// </summary>
-    sealed class TaxService : IDisposable
+    public sealed class TaxService : IDisposable
     {
         public const string User = "taasuser", Password = "s3cret", Token = "token-7f3a";
         public const float StateRate = 0.05f, CountyRate = 0.01f;
@@ -22,16 +25,28 @@ namespace SAP.B1.TaaSConnector.Tests
         readonly HttpListener m_listener = new HttpListener();
         public readonly string Url;
 
-        public TaxService()
+        /// <summary>
+        /// Port 0 takes a free one.
+        /// </summary>
+        public TaxService(int port)
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            TcpListener probe = new TcpListener(IPAddress.Loopback, port);
             probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             Url = "http://127.0.0.1:" + port + "/";
             m_listener.Prefixes.Add(Url);
             m_listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        static void Main(string[] args)
+        {
+            using (TaxService service = new TaxService(int.Parse(args[0])))
+            {
+                Console.WriteLine("Tax service stand-in on " + service.Url + " (client " + User + ", secret " + Password + ")");
+                Console.In.ReadToEnd();
+            }
         }
 
         void Serve()
