@@ -54,7 +54,16 @@ namespace Nancy.Hosting.Self
                 {
                     return;
                 }
-                Answer(context);
+                try
+                {
+                    Answer(context);
+                }
+                catch (Exception)
+                {
+                    // The listener answered the request itself or the client went away: that
+                    // request ends, the host keeps listening.
+                    context.Response.Abort();
+                }
             }
         }
 
