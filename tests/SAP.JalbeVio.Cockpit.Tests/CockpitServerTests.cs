@@ -111,6 +111,8 @@ insert into OITM values ('A1', 'Apple'), ('B2', 'Bread'), ('C3', 'Cheese');";
             var tile = JToken.Parse(put.Item2)[0]["Tiles"][1];
             Assert.Equal(31, (int)tile["TileId"]);
             Assert.Equal(10, (int)tile["PageId"]);
+            var saved = Api("pages")[0]["Tiles"].Single(t => (int)t["TileId"] == 31);
+            Assert.Equal("Workbench", (string)saved["Type"]);
         }
 
         [Fact]

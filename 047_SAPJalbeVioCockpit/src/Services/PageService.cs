@@ -1,6 +1,7 @@
 using SAP.JalbeVio.Cockpit.Models;
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 
 namespace SAP.JalbeVio.Cockpit.Services
@@ -47,8 +48,10 @@ namespace SAP.JalbeVio.Cockpit.Services
                     {
                         foreach (var tile in page.Tiles)
                         {
-                            // A TileId of zero marks a new tile. New tiles get consecutive ids,
-                            // e.g. a current maximum of 41 gives 42, 43 and so on.
+                            // A TileId of zero marks a new tile, which is added; the others are
+                            // saved as sent. New tiles get consecutive ids, e.g. a current maximum
+                            // of 41 gives 42, 43 and so on.
+                            db.Entry(tile).State = tile.TileId == 0 ? EntityState.Added : EntityState.Modified;
                             if (tile.TileId == 0)
                             {
                                 if (index == 0)
@@ -58,10 +61,10 @@ namespace SAP.JalbeVio.Cockpit.Services
                                 tile.TileId = index++;
                             }
                             // Each tile is re-linked to its page so the foreign key matches the
-                            // attached page.
+                            // saved page.
                             tile.PageId = page.PageId;
                         }
-                        db.Pages.Attach(page);
+                        db.Entry(page).State = EntityState.Modified;
                     }
                 }
                 db.SaveChanges();
