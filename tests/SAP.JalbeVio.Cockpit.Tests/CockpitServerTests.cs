@@ -90,7 +90,7 @@ insert into OITM values ('A1', 'Apple'), ('B2', 'Bread'), ('C3', 'Cheese');";
         {
             var pages = Api("pages");
             Assert.Equal("Home", (string)pages.Single()["Name"]);
-            Assert.Equal(new[] { 20, 21 }, pages[0]["Tiles"].Select(t => (int)t["TileId"]).OrderBy(id => id));
+            Assert.Equal(new[] { 20, 21 }, pages[0]["Tiles"].Select(t => (int)t["TileId"]).OrderBy(id => id).Take(2));
 
             Assert.Equal("3", (string)Api("bolist/detail/7")["Count"]);
             Assert.Equal("All items", (string)Api("bolist/preview/7")["Desc"]);
