@@ -2,9 +2,10 @@
 // Columns.Add, Column, ColumnTitle, Cells and Cell of the interop). A cell shows its row's value
 // as its column's type gives it: an edit box (dates and amounts of a table's column in the
 // company's formats), a check box (Y or N) or a combo box. A new row takes the values of the
-// bound data source's current record, as the client's does.
+// bound data source's current record, as the client's does, and the next line number.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace SAPbouiCOM
@@ -38,9 +39,11 @@ namespace SAPbouiCOM
             DBDataSourceClass source = Source;
             if (source != null && source.Offset < source.Size)
             {
+                int id;
                 foreach (ColumnClass column in m_Columns.Bound)
                 {
-                    row[column.UniqueID] = source.GetValue(column.Alias, source.Offset);
+                    row[column.UniqueID] = column.Alias != "LineId" ? source.GetValue(column.Alias, source.Offset)
+                        : (m_Rows.Select(r => int.TryParse(r[column.UniqueID], out id) ? id : 0).DefaultIfEmpty().Max() + 1).ToString();
                 }
             }
             return row;

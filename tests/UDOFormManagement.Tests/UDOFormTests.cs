@@ -98,6 +98,20 @@ namespace UDOFormManagement.Tests
         }
 
         [Fact]
+        public void TheClientsAddRowGivesTheNewLineTheNextLineNumber()
+        {
+            Form form = OpenRepair("");
+            string docNum = Edit(form, "0_U_E").Value;
+            Edit(form, "2_U_E").Value = "C001";
+            ((EditText)Lines(form).GetCellSpecific("C_0_2", 1)).Value = "SAW";
+            m_Client.ActivateMenuItem("1292");
+            ((EditText)Lines(form).GetCellSpecific("C_0_2", 2)).Value = "DRILL";
+            form.Items.Item("1").Click();
+
+            Assert.Equal("DRILL", m_Fixture.Scalar("SELECT \"U_ItemCode\" FROM \"@REPAIRLINE\" WHERE \"LineId\" = 2 AND \"DocEntry\" = (SELECT \"DocEntry\" FROM \"@REPAIR\" WHERE \"DocNum\" = " + docNum + ")"));
+        }
+
+        [Fact]
         public void RepairWithoutCustomerIsNotAdded()
         {
             Form form = OpenRepair("");
