@@ -3,6 +3,7 @@
 // data table its columns are bound to.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml;
 
@@ -127,11 +128,15 @@ namespace SAPbouiCOM
         }
 
         /// <summary>
-        /// Rows are numbered from 1.
+        /// Rows are numbered from 1; the deleted row leaves the selection, and the selected rows
+        /// after it move up with their rows.
         /// </summary>
         public void DeleteRow(int RowNum)
         {
             m_Rows.RemoveAt(RowNum - 1);
+            int[] selected = m_Selected.Where(row => row != RowNum).Select(row => row < RowNum ? row : row - 1).ToArray();
+            m_Selected.Clear();
+            m_Selected.UnionWith(selected);
         }
 
         public void Clear()

@@ -68,6 +68,24 @@ namespace AlteNix.Tests
             Assert.Equal("var inForm = 2;", AccessHelper.GetScriptContent(new List<string> { internalCode })[internalCode]);
         }
 
+        [Fact]
+        public void DeletingAScriptInTheManagerDeletesThatScriptAlone()
+        {
+            string[] codes = { AddOnFixture.Store("DeleteForm", "var a = 1;"), AddOnFixture.Store("DeleteForm", "var b = 1;"), AddOnFixture.Store("DeleteForm", "var c = 1;") };
+            fixture.Client.ActivateMenuItem("ScriptMgr");
+            // A manager left open shows the scripts it loaded then: it is closed and opened again.
+            fixture.Client.Forms.Item("ScriptMgrForm").Items.Item("2").Click();
+            fixture.Client.ActivateMenuItem("ScriptMgr");
+            Form manager = fixture.Client.Forms.Item("ScriptMgrForm");
+
+            Select(manager, codes[1]);
+            fixture.Client.ActivateMenuItem("1293");
+            manager.Items.Item("1").Click();
+            manager.Items.Item("2").Click();
+            List<string> stored = AccessHelper.GetScriptView()["0"].ConvertAll(s => s.Code);
+            Assert.Equal(new[] { true, false, true }, System.Array.ConvertAll(codes, stored.Contains));
+        }
+
         private static void Select(Form manager, string code)
         {
             MatrixClass scripts = (MatrixClass)manager.Items.Item("myMatrix").Specific;
