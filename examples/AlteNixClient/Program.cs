@@ -8,8 +8,9 @@ namespace AlteNixClient
     /// <summary>
     /// Plays the ERP client for the script engine add-on: connects to the company database
     /// (B1_DB_SERVER, B1_DB_NAME, B1_DB_USER, B1_DB_PASSWORD; by default 127.0.0.1:3306, SBODEMO,
-    /// b1, b1) and starts the add-on in its own process with its connection string, the first
-    /// argument. The landscape server's address goes into a registry folder beside this program.
+    /// b1, b1) and runs the add-on on a thread of this process; the add-on reads its connection
+    /// string from the command line, this program's first argument. The landscape server's address
+    /// goes into a registry folder beside this program.
     /// Then it does what a user does: adds a script bound to a form type in the script manager,
     /// writes it in the script editor, saves it to the landscape server, and opens such a form.
     /// </summary>
@@ -39,12 +40,13 @@ namespace AlteNixClient
             addOn.SetApartmentState(ApartmentState.STA);
             addOn.IsBackground = true;
             addOn.Start();
-            // The add-on adds its menus, then runs its start-up scripts: a moment is left for them.
+            // The add-on starts in its type initializer: once its menus are there, it is inside it,
+            // and reading its interpreter waits for the rest (the start-up scripts).
             for (int i = 0; i < 300 && !client.Menus.Exists("ScriptMgr"); i++)
             {
                 Thread.Sleep(100);
             }
-            Thread.Sleep(1000);
+            Type.GetType("AlteNix.IEPMain, AlteNix").GetField("interpreter").GetValue(null);
             Console.WriteLine("Add-on started, menu " + ((MenuItemClass)client.Menus.Item("Extension")).String);
 
             client.ActivateMenuItem("ScriptMgr");
