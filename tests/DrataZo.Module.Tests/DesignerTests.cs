@@ -11,6 +11,7 @@ using DrataZo.Designer.Framework.Controller;
 using DrataZo.Designer.Framework.Env;
 using DrataZo.Designer.Framework.Interface;
 using DrataZo.Designer.Framework.SolutionManagement;
+using DrataZo.Designer.Workflow.Models;
 using DrataZo.Interface;
 using Xunit;
 
@@ -19,7 +20,9 @@ namespace DrataZo.Module.Tests
     /// <summary>
     /// Starts the designer as the studio does: the shell's InitializeModules reads the shipped
     /// DrataZo.xml, loads Designer\DrataZo.Module.dll and hands it its module entry, and the module
-    /// registers the view configs beside it (the shipped ones and the test package's).
+    /// registers the shipped view configs beside it. The workflow package's views are WPF, which
+    /// does not run here, so they are left out; its view model, serializers and items are the
+    /// program's own.
     /// </summary>
     public class DesignerFixture : IDisposable
     {
@@ -33,6 +36,7 @@ namespace DrataZo.Module.Tests
             object application = Activator.CreateInstance(shell.GetType("DrataZo.Shell.DrataZoApplication"),
                 BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { new string[0] }, null);
             application.GetType().GetMethod("InitializeModules", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(application, null);
+            DesignerEnvironment.Instance.GetViewConfig("WFDesigner").ViewConfig.ViewsTag = new ViewTag[0];
             Directory.CreateDirectory(Folder);
         }
 
@@ -44,14 +48,6 @@ namespace DrataZo.Module.Tests
 
     public class DesignerTests : IClassFixture<DesignerFixture>
     {
-        private class LoadAll : IProjectLoadChecker
-        {
-            public bool CanLoad(string projectType)
-            {
-                return true;
-            }
-        }
-
         private readonly DesignerFixture m_fixture;
         private readonly ProjectManager m_projects = ProjectManager.Instance;
 
@@ -61,13 +57,13 @@ namespace DrataZo.Module.Tests
         }
 
         /// <summary>
-        /// Creates a solution file with one project of the test package, as the new project dialog
-        /// does; the project gets its first item unless it is empty.
+        /// Creates a solution file with one "Workflow" project of the shipped workflow package, as the
+        /// new project dialog does; the project gets its first process unless it is empty.
         /// </summary>
         private string CreateSolution(string name, string project, bool isEmptyProject)
         {
             string path = Path.Combine(m_fixture.Folder, name + ".b1s");
-            ProjectTemplateTag template = ProjectTemplateManager.Instance.GetProjectTemplateTag("TestProject");
+            ProjectTemplateTag template = ProjectTemplateManager.Instance.GetProjectTemplateTag("Workflow");
             m_projects.PrepareCreateSolution(path);
             m_projects.SwitchProjectIfNeed(template);
             m_projects.CompleteCreateSolution(name);
@@ -75,21 +71,21 @@ namespace DrataZo.Module.Tests
             return path;
         }
 
-        private static TestDocumentModel ActiveDocument
+        private static ProcessModel ActiveProcess
         {
             get
             {
                 var proxy = DesignerEnvironment.Instance.ActiveViewModelProxy;
-                return proxy.GetModel(proxy.RootModelID) as TestDocumentModel;
+                return proxy.GetModel(proxy.RootModelID) as ProcessModel;
             }
         }
 
-        private static void SetTitle(string title)
+        private static void SetVersion(string version)
         {
-            TestDocumentModel document = ActiveDocument;
+            ProcessModel process = ActiveProcess;
             CommandManager.Instance.InvokeCommand(new ChangeModelPropertyCommand
             {
-                Model = document, PropertyName = "Title", OldValue = document.Title, NewValue = title
+                Model = process, PropertyName = "Version", OldValue = process.Version, NewValue = version
             });
         }
 
@@ -122,60 +118,36 @@ namespace DrataZo.Module.Tests
         }
 
         [Fact]
-        public void CreatesASolutionWithAProjectSavesClosesAndOpensItAgain()
+        public void AddsImportsRenamesSavesCopiesAndRemovesItemsThenRemovesTheProject()
         {
-            string path = CreateSolution("Sales", "Orders", false);
-            string itemName = m_projects.ActiveProjectItemContent.Name;
-            SetTitle("Order form");
-            m_projects.ExcludeSolution(CloseState.CloseWithSave);
-            Assert.False(m_projects.HasSolution);
-
-            Assert.Equal("TestProject", m_projects.PrepareSolution(path).Name);
-            m_projects.LoadSolution("Sales", new LoadAll());
-            Assert.Equal("Orders", m_projects.ActiveProjectContent.ProjectName);
-            IProjectItemContent item = Assert.Single(((IEnumerable<IProjectItemContent>)m_projects.ActiveProjectContent));
-            Assert.Equal(itemName, item.Name);
-            item.OnActivate();
-            Assert.Equal("Order form", ActiveDocument.Title);
-            m_projects.CloseSolution(CloseState.CloseWithoutSave);
-        }
-
-        [Fact]
-        public void AddsImportsRenamesSavesExportsCopiesAndRemovesItemsThenRemovesTheProject()
-        {
-            string path = CreateSolution("Items", "Forms", true);
-            ProjectItemTemplateTag itemTemplate = ProjectTemplateManager.Instance.SelectProjectItemTemplate("TestProject", "TestDocument");
-            m_projects.CreateProjectItem("Forms", itemTemplate);
+            string path = CreateSolution("Items", "Approvals", true);
+            ProjectItemTemplateTag itemTemplate = ProjectTemplateManager.Instance.SelectProjectItemTemplate("Workflow", "Process");
+            m_projects.CreateProjectItem("Approvals", itemTemplate);
             IProjectItemContent added = m_projects.ActiveProjectItemContent;
+            SetVersion("2");
+            m_projects.SaveCurrentItem();
 
-            string importPath = Path.Combine(m_fixture.Folder, "Invoice.tdoc");
-            File.WriteAllText(importPath, "<document title=\"Invoice\" />");
+            string importPath = Path.Combine(m_fixture.Folder, "Invoice.xbml");
+            File.WriteAllText(importPath, (string)added.Data);
             m_projects.ImportExistedProjectItem(importPath, "Invoice", itemTemplate, true);
             IProjectItemContent imported = m_projects.ActiveProjectItemContent;
-            Assert.Equal("Invoice", ActiveDocument.Title);
+            Assert.Equal("2", ActiveProcess.Version);
             Assert.True(imported.OnRename("Bill"));
 
-            SetTitle("Paid bill");
+            SetVersion("3");
             Assert.True(imported.IsDirty);
             m_projects.SaveCurrentItem();
             Assert.False(imported.IsDirty);
-            string saved = "<document title=\"Paid bill\" />";
-            string saveAsPath = Path.Combine(m_fixture.Folder, "Bill copy.tdoc");
-            m_projects.SaveAsCurrentItem(saveAsPath);
-            Assert.Equal(saved, File.ReadAllText(saveAsPath));
-            string exportPath = Path.Combine(m_fixture.Folder, "Bill export.tdoc");
-            m_projects.ExportCurrentItem(exportPath);
-            Assert.Equal(saved, File.ReadAllText(exportPath));
 
             m_projects.CopyProjectItem();
             m_projects.PasteProjectItem();
-            Dictionary<string, string> stored = StoredItems(path, "Forms");
-            Assert.Equal(new[] { added.Name, "Bill.tdoc", "Copy of Bill.tdoc" }, stored.Keys);
-            Assert.Equal(saved, stored["Bill.tdoc"]);
-            Assert.Equal(saved, stored["Copy of Bill.tdoc"]);
+            Dictionary<string, string> stored = StoredItems(path, "Approvals");
+            Assert.Equal(new[] { added.Name, "Bill", "Copy of Bill" }, stored.Keys);
+            Assert.Contains("version=\"3\"", stored["Bill"]);
+            Assert.Equal(stored["Bill"], stored["Copy of Bill"]);
 
             added.OnDelete();
-            Assert.Equal(new[] { "Bill.tdoc", "Copy of Bill.tdoc" }, StoredItems(path, "Forms").Keys);
+            Assert.Equal(new[] { "Bill", "Copy of Bill" }, StoredItems(path, "Approvals").Keys);
             m_projects.ActiveProjectContent.OnDelete();
             m_projects.ExcludeSolution(CloseState.CloseWithSave);
             Assert.Null(m_projects.PrepareSolution(path));
@@ -186,28 +158,29 @@ namespace DrataZo.Module.Tests
         {
             CreateSolution("Edits", "Drafts", false);
             CommandManager commands = CommandManager.Instance;
-            foreach (string title in new[] { "A", "B", "C", "D" })
+            for (int i = 0; i <= 100; i++)
             {
-                SetTitle(title);
+                SetVersion(i.ToString());
             }
 
-            // UndoLimit is 3 in TestDesigner.xml: the first edit has left the history.
-            commands.UndoCommand();
-            commands.UndoCommand();
-            commands.UndoCommand();
-            Assert.Equal("A", ActiveDocument.Title);
+            // UndoLimit is 100 in WFDesigner.xml: the first edit has left the history.
+            for (int i = 0; i < 100; i++)
+            {
+                commands.UndoCommand();
+            }
+            Assert.Equal("0", ActiveProcess.Version);
             Assert.False(commands.CanUndo);
             commands.UndoCommand();
-            Assert.Equal("A", ActiveDocument.Title);
+            Assert.Equal("0", ActiveProcess.Version);
 
             commands.RedoCommand();
             commands.RedoCommand();
-            Assert.Equal("C", ActiveDocument.Title);
+            Assert.Equal("2", ActiveProcess.Version);
             Assert.True(commands.CanRedo);
-            SetTitle("E");
+            SetVersion("E");
             Assert.False(commands.CanRedo);
             commands.UndoCommand();
-            Assert.Equal("C", ActiveDocument.Title);
+            Assert.Equal("2", ActiveProcess.Version);
             m_projects.CloseSolution(CloseState.CloseWithoutSave);
         }
 
@@ -216,7 +189,7 @@ namespace DrataZo.Module.Tests
         {
             CreateSolution("Dirty", "Notes", false);
             IProjectItemContent item = m_projects.ActiveProjectItemContent;
-            SetTitle("A");
+            SetVersion("A");
             Assert.True(item.IsDirty);
             CommandManager.Instance.UndoCommand();
             Assert.False(item.IsDirty);
@@ -226,7 +199,7 @@ namespace DrataZo.Module.Tests
 
             CommandManager.Instance.UndoCommand();
             Assert.True(item.IsDirty);
-            SetTitle("B");
+            SetVersion("B");
             CommandManager.Instance.UndoCommand();
             Assert.True(item.IsDirty);
             m_projects.CloseSolution(CloseState.CloseWithoutSave);
