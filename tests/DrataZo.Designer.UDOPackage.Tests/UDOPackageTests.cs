@@ -30,10 +30,7 @@ namespace DrataZo.Designer.UDOPackage.Tests
 
     public class UDOPackageTests : IClassFixture<CompanyFixture>
     {
-        /// <summary>
-        /// The UDO list's query (UDOListControl, for the server type HANA that the company reports).
-        /// </summary>
-        private const string UDOList = "select \"Code\", \"Name\", \"TYPE\", \"NewFormSrf\" from \"OUDO\" where \"CanNewForm\" = 'Y' and \"CanDefForm\" = 'Y' and \"NewFormSrf\" is NOT NULL";
+        private const string UDOList = "select \"Code\", \"Name\", \"TYPE\", \"NewFormSrf\" from \"OUDO\"";
 
         private readonly CompanyFixture m_fixture;
 
