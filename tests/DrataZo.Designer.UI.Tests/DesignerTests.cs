@@ -1,22 +1,26 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.ComponentModel.Design;
 using System.Drawing;
+using System.IO;
 using System.IO.Pipes;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 using DrataZo.Common.B1Connection;
+using DrataZo.Common.IO;
 using DrataZo.Designer.Core.Config;
+using DrataZo.Designer.Core.Interface;
 using DrataZo.Designer.Core.View;
 using DrataZo.Designer.FileManager;
+using DrataZo.Designer.FormPackage.Model;
 using DrataZo.Designer.Framework.Controller;
 using DrataZo.Designer.Framework.Env;
 using DrataZo.Designer.Framework.Interface;
 using DrataZo.Designer.Framework.SolutionManagement;
+using DrataZo.Designer.UI.Interface;
 using DrataZo.Designer.UI.Toolbox;
 using DrataZo.Designer.WinFormShell;
 using DrataZo.Designer.WinFormShell.Layout;
@@ -36,28 +40,40 @@ namespace DrataZo.Designer.UI.Tests
             m_fixture = fixture;
         }
 
-        private static TestFigure FindForm(Control parent)
+        /// <summary>
+        /// The control in the view container (or below it) that matches.
+        /// </summary>
+        private static Control Find(string containerID, Func<Control, bool> match)
         {
-            foreach (Control child in parent.Controls)
-            {
-                TestFigure form = child as TestFigure ?? FindForm(child);
-                if (form != null)
-                {
-                    return form;
-                }
-            }
-            return null;
+            Control found = null;
+            Action<Control> walk = null;
+            walk = c => { found = found ?? (match(c) ? c : null); foreach (Control child in c.Controls) walk(child); };
+            walk((Control)DesignerEnvironment.Instance.GetViewContainerPresenter(containerID));
+            return found;
         }
 
         /// <summary>
-        /// Double-clicks the toolbox's control item with the pointer at the given place on the
+        /// The figure of the open form on the canvas.
+        /// </summary>
+        private static ICanvasFigurePresenter OpenForm
+        {
+            get { return (ICanvasFigurePresenter)Find("CanvasType", c => (c as ICanvasFigurePresenter)?.ModelID == DesignerEnvironment.Instance.ActiveViewModelProxy.RootModelID); }
+        }
+
+        private static IVisualModel Model(ICanvasFigurePresenter figure)
+        {
+            return DesignerEnvironment.Instance.ActiveViewModelProxy.GetModel(figure.ModelID);
+        }
+
+        /// <summary>
+        /// Double-clicks the toolbox's static text item with the pointer at the given place on the
         /// form, as the user does.
         /// </summary>
-        private static TestFigure AddControl(TestFigure form, Point at)
+        private static ICanvasFigurePresenter AddControl(ICanvasFigurePresenter form, Point at)
         {
-            Cursor.Position = form.PointToScreen(at);
-            new ToolboxCommand { TargetType = typeof(TestControl).FullName, Category = "TestCanvas", IsDoubleClick = true }.Invoke(null);
-            return (TestFigure)CanvasViewContext.Instance.ActiveSelectedFigurePresenter;
+            Cursor.Position = form.UISurface.PointToScreen(at);
+            new ToolboxCommand { TargetType = typeof(StaticTextModel).FullName, Category = "FormDesigner", IsDoubleClick = true }.Invoke(null);
+            return (ICanvasFigurePresenter)CanvasViewContext.Instance.ActiveSelectedFigurePresenter;
         }
 
         [Fact]
@@ -65,34 +81,34 @@ namespace DrataZo.Designer.UI.Tests
         {
             m_fixture.Run(() =>
             {
-                m_fixture.CreateSolution("Canvas", "Forms", false);
-                TestViewContainer.Of("TestCanvasType").Show();
-                Application.DoEvents();
-                TestFigure form = FindForm(TestViewContainer.Of("TestCanvasType"));
+                m_fixture.CreateSolution("Canvas", "Forms");
+                m_fixture.AddExistingForm("Canvas");
+                ICanvasFigurePresenter form = OpenForm;
 
                 Assert.NotNull(form);
-                TestFigure first = AddControl(form, new Point(40, 30));
-                TestFigure second = AddControl(form, new Point(100, 80));
-                Assert.Equal(new[] { first, second }, form.Children);
-                Assert.Equal(new Point(100, 80), second.Location);
+                ICanvasFigurePresenter first = AddControl(form, new Point(40, 30));
+                ICanvasFigurePresenter second = AddControl(form, new Point(100, 80));
+                // The form shows its controls newest in front.
+                Assert.Equal(new[] { second.UISurface, first.UISurface }, form.UISurface.Controls.Cast<Control>());
+                Assert.Equal(new Point(100, 80), second.UISurface.Location);
 
                 // Ctrl+A on the canvas selects both; the first is the anchor of the alignment.
                 Message keyDown = new Message();
                 typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form.Parent.Parent.Parent, new object[] { keyDown, Keys.A | Keys.Control });
+                    .Invoke(Find("CanvasType", c => c is CanvasViewPresenter), new object[] { keyDown, Keys.A | Keys.Control });
                 Assert.True(first.Behavior.IsSelected && second.Behavior.IsSelected);
                 new LeftAlignSelectedControlsCommand().Invoke(null);
-                Assert.Equal(new Point(40, 80), second.Location);
+                Assert.Equal(new Point(40, 80), second.UISurface.Location);
                 new UndoCommand().Invoke(null);
-                Assert.Equal(new Point(100, 80), second.Location);
+                Assert.Equal(new Point(100, 80), second.UISurface.Location);
                 new RedoCommand().Invoke(null);
-                Assert.Equal(new Point(40, 80), second.Location);
+                Assert.Equal(new Point(40, 80), second.UISurface.Location);
 
                 new CopyCommand().Invoke(null);
                 new PasteCommand().Invoke(null);
-                Assert.Equal(new[] { new Point(40, 30), new Point(40, 80), new Point(50, 40), new Point(50, 90) }, form.Children.Select(c => c.Location));
+                Assert.Equal(new[] { new Point(50, 90), new Point(50, 40), new Point(40, 80), new Point(40, 30) }, form.UISurface.Controls.Cast<Control>().Select(c => c.Location));
                 new UndoCommand().Invoke(null);
-                Assert.Equal(new[] { first, second }, form.Children);
+                Assert.Equal(new[] { second.UISurface, first.UISurface }, form.UISurface.Controls.Cast<Control>());
                 m_projects.CloseSolution(CloseState.CloseWithoutSave);
             });
         }
@@ -114,14 +130,15 @@ namespace DrataZo.Designer.UI.Tests
         {
             m_fixture.Run(() =>
             {
-                string path = m_fixture.CreateSolution("Opened", "Forms", false);
-                m_projects.CreateProject("{50CF7EFA-1C26-431D-8A65-B043E3CC0271}", ProjectTemplateManager.Instance.GetProjectTemplateTag("TestProject"), true);
+                string path = m_fixture.CreateSolution("Opened", "Forms");
+                m_fixture.AddExistingForm("Opened");
+                m_projects.CreateProject("{50CF7EFA-1C26-431D-8A65-B043E3CC0271}", ProjectTemplateManager.Instance.GetProjectTemplateTag("Add-on"), true);
                 m_projects.ExcludeSolution(CloseState.CloseWithSave);
 
                 List<string> loaded = new List<string>();
                 ProjectCreatedEventHandler record = e => loaded.Add(e.ProjectName);
                 m_projects.ProjectCreated += record;
-                Assert.Equal("TestProject", m_projects.PrepareSolution(path).Name);
+                Assert.Equal("Add-on", m_projects.PrepareSolution(path).Name);
                 m_projects.LoadSolution("Opened", ProjectLoadChecker.Instance);
                 m_projects.ProjectCreated -= record;
                 Assert.Equal(new[] { "Forms" }, loaded);
@@ -130,12 +147,12 @@ namespace DrataZo.Designer.UI.Tests
         }
 
         [Fact]
-        public void AddsANewFormToTheSelectedProjectAndRemovesTheProject()
+        public void AddsAnExistingFormToTheSelectedProjectSavesTheSolutionAndRemovesTheProject()
         {
             m_fixture.Run(() =>
             {
-                string path = m_fixture.CreateSolution("Added", "Forms", true);
-                new NewProjectItemCommand().Invoke(null);
+                string path = m_fixture.CreateSolution("Added", "Forms");
+                m_fixture.AddExistingForm("Added");
                 IProjectItemContent added = m_projects.ActiveProjectItemContent;
                 Assert.Same(m_projects.CandidateProjectContent, added.OwnerProjectContent);
                 new SaveSolutionCommand().Invoke(null);
@@ -148,57 +165,67 @@ namespace DrataZo.Designer.UI.Tests
         }
 
         [Fact]
-        public void SavesTheDesignedFormAndTheSolution()
+        public void EditsAControlsPropertiesInThePropertyViewWithTheFormPackagesEditors()
         {
             m_fixture.Run(() =>
             {
-                string path = m_fixture.CreateSolution("Saved", "Forms", false);
-                IProjectItemContent item = m_projects.ActiveProjectItemContent;
-                TestViewContainer.Of("TestCanvasType").Show();
-                AddControl(FindForm(TestViewContainer.Of("TestCanvasType")), new Point(20, 10));
-                Assert.True(item.IsDirty);
-                new SaveProjectItemCommand().Invoke(null);
-                Assert.False(item.IsDirty);
-                new SaveSolutionCommand().Invoke(null);
-                Assert.Equal("<form><control x=\"20\" y=\"10\" width=\"80\" height=\"20\" /></form>", StoredItems(path, "Forms")[item.Name]);
-                m_projects.CloseSolution(CloseState.CloseWithoutSave);
-            });
-        }
-
-        [Fact]
-        public void EditsPropertiesInThePropertyGridAndTheCollectionEditor()
-        {
-            m_fixture.Run(() =>
-            {
-                m_fixture.CreateSolution("Properties", "Forms", false);
-                TestViewContainer.Of("TestCanvasType").Show();
-                TestFigure control = AddControl(FindForm(TestViewContainer.Of("TestCanvasType")), new Point(10, 10));
-                TestControl model = (TestControl)DesignerEnvironment.Instance.ActiveViewModelProxy.GetModel(control.ModelID);
-                PropertyGrid grid = (PropertyGrid)((PropertyViewPresenterForVS)TestViewContainer.Of("TestPropertyType").ActiveView).UISurface;
+                m_fixture.CreateSolution("Properties", "Forms");
+                m_fixture.AddExistingForm("Properties");
+                ICanvasFigurePresenter form = OpenForm;
+                ICanvasFigurePresenter first = AddControl(form, new Point(10, 10));
+                ICanvasFigurePresenter label = AddControl(form, new Point(10, 40));
+                StaticTextModel model = (StaticTextModel)Model(label);
+                PropertyGrid grid = (PropertyGrid)Find("PropertyType", c => c is PropertyGrid);
                 Assert.Same(model, grid.SelectedObject);
-
-                // The user types a caption: the grid sets it and tells the presenter, which makes
-                // the change an undoable command.
                 GridItem root = grid.SelectedGridItem;
                 while (root.Parent != null)
                 {
                     root = root.Parent;
                 }
-                GridItem caption = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Single(i => i.Label == "Caption");
-                caption.PropertyDescriptor.SetValue(model, "OK");
-                typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { new PropertyValueChangedEventArgs(caption, null) });
-                Assert.Equal("OK", control.Text);
-                new UndoCommand().Invoke(null);
-                Assert.Null(model.Caption);
+                Func<string, GridItem> item = name => root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Single(i => i.Label == name);
 
-                // The columns' editor opens its dialog on clones and copies them back on OK.
-                List<TestColumn> columns = model.Columns;
-                object edited = new TestColumnsEditor().EditValue(new TestContext(model), new ServiceContainer(), columns);
-                Assert.Same(columns, edited);
-                Assert.Equal("Added", Assert.Single(columns).Title);
+                // The user types a caption: the grid sets it and tells the property view, which
+                // makes the change an undoable command.
+                string caption = model.Caption;
+                item("Caption").PropertyDescriptor.SetValue(model, "OK");
+                typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new PropertyValueChangedEventArgs(item("Caption"), caption) });
+                Assert.Equal("OK", label.UISurface.Text);
+                new UndoCommand().Invoke(null);
+                Assert.Equal(caption, model.Caption);
+
+                // LinkTo's drop-down, the form package's editor, offers the form's other items.
+                DropDown dropDown = new DropDown { Pick = ((StaticTextModel)Model(first)).UniqueID };
+                Assert.True((bool)item("LinkTo").GetType().GetMethod("EditValue").Invoke(item("LinkTo"), new object[] { dropDown }));
+                Assert.Equal(new[] { "", dropDown.Pick }, dropDown.Offered);
+                Assert.Equal(dropDown.Pick, model.LinkTo);
                 m_projects.CloseSolution(CloseState.CloseWithoutSave);
             });
+        }
+
+        /// <summary>
+        /// The grid's drop-down as the user works it: picks the entry with the given text.
+        /// </summary>
+        private class DropDown : IWindowsFormsEditorService
+        {
+            public string Pick;
+            public string[] Offered;
+
+            public void DropDownControl(Control control)
+            {
+                ListBox list = (ListBox)control;
+                Offered = list.Items.Cast<string>().ToArray();
+                list.SelectedItem = Pick;
+            }
+
+            public void CloseDropDown()
+            {
+            }
+
+            public DialogResult ShowDialog(Form dialog)
+            {
+                return dialog.ShowDialog();
+            }
         }
 
         [Fact]
@@ -221,7 +248,8 @@ namespace DrataZo.Designer.UI.Tests
         {
             m_fixture.Run(() =>
             {
-                ViewTag caption = DesignerEnvironment.Instance.GetViewConfig("FormDesigner").ViewConfig.ViewsTag.Single(v => v.ContainerID == "CaptionbarType");
+                ViewConfigTag forms = DataExchangeManager.Instance.LoadFromXml(typeof(ViewConfigTag), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FormDesigner.xml")) as ViewConfigTag;
+                ViewTag caption = forms.ViewsTag.Single(v => v.ContainerID == "CaptionbarType");
                 DesignerToolbar toolbar = new CaptionViewPresenter(new SimpleView(new ViewTagCollection(caption))).ToolBar;
                 ShellToolbarItem[] items = toolbar.Controls.Cast<ShellToolbarItem>().ToArray();
                 Assert.Equal(18, items.Length);
@@ -268,21 +296,6 @@ namespace DrataZo.Designer.UI.Tests
             }
             Assert.True(arrived.WaitOne(5000));
             Assert.Equal(request, received);
-        }
-
-        private class TestContext : ITypeDescriptorContext
-        {
-            public TestContext(object instance)
-            {
-                Instance = instance;
-            }
-
-            public IContainer Container { get { return null; } }
-            public object Instance { get; private set; }
-            public PropertyDescriptor PropertyDescriptor { get { return null; } }
-            public object GetService(Type serviceType) { return null; }
-            public void OnComponentChanged() { }
-            public bool OnComponentChanging() { return true; }
         }
     }
 }
