@@ -39,11 +39,10 @@ namespace SAPbouiCOM
             DBDataSourceClass source = Source;
             if (source != null && source.Offset < source.Size)
             {
-                int id;
                 foreach (ColumnClass column in m_Columns.Bound)
                 {
                     row[column.UniqueID] = column.Alias != "LineId" ? source.GetValue(column.Alias, source.Offset)
-                        : (m_Rows.Select(r => int.TryParse(r[column.UniqueID], out id) ? id : 0).DefaultIfEmpty().Max() + 1).ToString();
+                        : (m_Rows.Select(r => int.TryParse(r[column.UniqueID], out int id) ? id : 0).DefaultIfEmpty().Max() + 1).ToString();
                 }
             }
             return row;

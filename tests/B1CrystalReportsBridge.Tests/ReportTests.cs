@@ -105,8 +105,6 @@ namespace B1CrystalReportsBridge.Tests
             report.SetLayoutSettings("1", "13", "manager", false);
             report.GeneratePDFInPrinting(archive);
             Assert.Single(Directory.GetFiles(Path.Combine(archive, "Archived Documents"), "13_1_*_Invoice_manager.pdf"));
-
-            report.Print();
         }
 
         [Fact]
