@@ -128,8 +128,18 @@ namespace SAP.B1.TaaSConnector
       Stream readStream = resp.GetResponseStream();
 
       long dataLen = resp.ContentLength;
-      // Without a Content-Length, at most 2048 bytes are read. The loop ends when the buffer is
-      // full or the stream ends.
+      // Without a Content-Length, the stream is read to its end. Otherwise the loop ends when the
+      // buffer is full or the stream ends.
+      if (dataLen < 0)
+      {
+        MemoryStream ms = new MemoryStream();
+        byte[] buf = new byte[2048];
+        int n;
+        while ((n = readStream.Read(buf, 0, buf.Length)) > 0)
+          ms.Write(buf, 0, n);
+        readStream.Close();
+        return Encoding.Default.GetString(ms.ToArray());
+      }
       data = new byte[(dataLen < 0 ? 2048 : dataLen)];
 
       int total = 0;
