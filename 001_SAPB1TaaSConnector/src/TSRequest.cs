@@ -138,7 +138,7 @@ namespace SAP.B1.TaaSConnector
   {
     {TExemptionReasonCode.FEDGOV, "A" },
     {TExemptionReasonCode.STATELOCGOV, "B" },
-    {TExemptionReasonCode.TRIBALGOV, "D" },
+    {TExemptionReasonCode.TRIBALGOV, "C" },
     {TExemptionReasonCode.FOREIGN, "D" },
     {TExemptionReasonCode.CHARITY, "E" },
     {TExemptionReasonCode.RELOREDU, "F" },
