@@ -256,7 +256,12 @@ namespace UDOFormManagement.FormUtility
                 foreach (UserDefinedFormBase udoForm in m_OpenedList.Values)
                 {
                     if (udoForm != null)
-                        udoForm.OnHandleMenuEvent(ref pVal, out BubbleEvent);
+                    {
+                        bool formBubble;
+                        udoForm.OnHandleMenuEvent(ref pVal, out formBubble);
+                        if (!formBubble)
+                            BubbleEvent = false;
+                    }
                 }
             }
             catch (System.Exception e)
