@@ -289,7 +289,7 @@ namespace UDOFormXmlGen
         }
         private void BuildChildData(int tableIdx, B1ChildTableMD childTableMD)
         {
-            if (childTableMD.FieldsMD.Length > 0)
+            if (childTableMD.FieldsMD != null && childTableMD.FieldsMD.Length > 0)
             {
                 ItemTag gridTag = BuildGridTag(tableIdx, childTableMD);
                 m_cachedItemTags.Append(gridTag);
@@ -399,7 +399,7 @@ namespace UDOFormXmlGen
             OnBuildItemAddTag(OKButton);
 
             // The button row sits lower when a tab area exists, meaning child tables with fields.
-            UDOFormLayoutManager.SetButtonPosY(((m_B1TableMD.ChildTableMDs.Length == 0 || (IsNeedBuildChild(m_B1TableMD.ChildTableMDs) == false)) == true) ? false : true);
+            UDOFormLayoutManager.SetButtonPosY(((m_B1TableMD.ChildTableMDs == null || m_B1TableMD.ChildTableMDs.Length == 0 || (IsNeedBuildChild(m_B1TableMD.ChildTableMDs) == false)) == true) ? false : true);
 
             OKButton.Bounds = new System.Drawing.Rectangle(UDOFormLayoutManager.GetButtonPosX(nCnt++), UDOFormLayoutManager.ButtonPosY,
                                                 65,
