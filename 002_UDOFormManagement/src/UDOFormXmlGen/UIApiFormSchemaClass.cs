@@ -17,7 +17,7 @@ namespace UDOFormXmlGen
         public void AddToMergeMap(ItemsTagArr itemTagArr)
         {
             // Each level dereferences its child without a null check, so the existing form must
-            // contain forms, action, form and itemsAdd elements.
+            // contain forms, action and form elements.
             forms.AddToMergeMap(itemTagArr);
         }
     }
@@ -110,7 +110,10 @@ namespace UDOFormXmlGen
 
         public void AddToMergeMap(ItemsTagArr itemTagArr)
         {
-            itemsAddTag.AddToMergeMap(itemTagArr);
+            if (itemsAddTag != null && itemsAddTag.action != null)
+            {
+                itemsAddTag.AddToMergeMap(itemTagArr);
+            }
             // Groups are not added to the merge candidates; they are carried over as a whole.
             itemTagArr.ItemGroupsTag = ItemGroups;
             if(datasources != null)
