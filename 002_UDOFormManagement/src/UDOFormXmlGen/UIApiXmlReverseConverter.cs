@@ -76,7 +76,7 @@ namespace UDOFormXmlGen
             XmlNodeList itemsActionNodes = root.SelectNodes(ItemActionPath);
             if (itemsActionNodes != null)
             {
-                foreach (XmlNode itemsActionNode in itemsActionNodes)
+                foreach (XmlNode itemsActionNode in itemsActionNodes.Cast<XmlNode>().ToList())
                 {
                     XmlNode currentNode = itemsActionNode;
                     XmlNode firstItemNode = itemsActionNode.FirstChild;
@@ -112,7 +112,7 @@ namespace UDOFormXmlGen
             if (itemsActionNodes != null && oldParentNode != null)
             {
                 List<XmlNode> itemGroupNodeList = new List<XmlNode>();
-                foreach (XmlNode itemsActionNode in itemsActionNodes)
+                foreach (XmlNode itemsActionNode in itemsActionNodes.Cast<XmlNode>().ToList())
                 {
                     XmlNode currentNode = itemsActionNode;
                     XmlNode firstItemNode = itemsActionNode.FirstChild;
