@@ -143,6 +143,7 @@ namespace SAP.JalbeVio.WebBridge
             }catch (Exception e)
             {
                 log.Error("Failed to login B1i server", e);
+                return -500;
             }           
 
             return 0;
