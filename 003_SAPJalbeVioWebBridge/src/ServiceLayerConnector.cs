@@ -31,8 +31,7 @@ namespace SAP.JalbeVio.WebBridge
 
 
             // Add Tls1.2 Explictly 
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3
-                                                            | SecurityProtocolType.Tls
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls
                                                              | SecurityProtocolType.Tls11
                                                              | SecurityProtocolType.Tls12;
             ServicePointManager.Expect100Continue = true;
@@ -170,9 +169,9 @@ namespace SAP.JalbeVio.WebBridge
 
                 if (!cookie.Contains(COOKIE_ROUTEID))
                 {
-                    if (!cookie.EndsWith(";")) cookie += ";";
                     if (cookies.ContainsKey(COOKIE_ROUTEID))
                     {
+                        if (!cookie.EndsWith(";")) cookie += ";";
                         cookie += "ROUTEID=" + cookies[COOKIE_ROUTEID];
                     }
                 }
