@@ -160,7 +160,10 @@ namespace SAP.JalbeVio.WebBridge.Utils
             if (payload != null)
             {
                 var bytes = Encoding.UTF8.GetBytes(payload);
-                request.GetRequestStream().Write(bytes, 0, bytes.Length);
+                using (var stream = request.GetRequestStream())
+                {
+                    stream.Write(bytes, 0, bytes.Length);
+                }
             }
         }
 
