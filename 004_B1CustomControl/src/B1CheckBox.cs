@@ -103,6 +103,21 @@ namespace B1CustomControl
             base.OnMouseDown(e);
         }
 
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            bool hovered = this.IsHandleCreated && this.ClientRectangle.Contains(this.PointToClient(Control.MousePosition));
+            if (this.Checked)
+            {
+                m_CurrentFace = hovered ? m_HoveredCheckedFace : m_NormalCheckedFace;
+            }
+            else
+            {
+                m_CurrentFace = hovered ? m_HoveredUnCheckedFace : m_NormalUnCheckedFace;
+            }
+            base.OnCheckedChanged(e);
+            this.Invalidate();
+        }
+
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);
