@@ -149,11 +149,12 @@ namespace B1CustomControl
         }
 
         /// <summary>
-        /// base.OnResize is not called; the button stays 2 px from the right edge and EditOffSet px
+        /// base.OnResize is called first; the button stays 2 px from the right edge and EditOffSet px
         /// from the top.
         /// </summary>
         protected override void OnResize(EventArgs e)
         {
+            base.OnResize(e);
             if (m_EmbedControl != null)
             {
                 m_EmbedControl.Location = new Point(this.Width - m_EmbedControl.Width - 2, ChooseFormEditConst.EditOffSet);
