@@ -65,8 +65,8 @@ namespace B1CustomControl
         {
             int topOverlap;
             int bottomOverlap;
-            // Only controls overlapping clipRect get a new Region; one scrolled fully outside
-            // keeps its previous region. For example, with a clipRect bottom of 300 and a 40 px
+            // Controls overlapping clipRect get a clipped Region; one scrolled fully outside
+            // gets an empty region. For example, with a clipRect bottom of 300 and a 40 px
             // control at top 280, bottomOverlap is 20 and the region is (0, 0, w, 20).
             if (scrollTarget.Bounds.IntersectsWith(clipRect))
             {
@@ -82,6 +82,10 @@ namespace B1CustomControl
                 }
                 scrollTarget.Region = new Region(new Rectangle(0, topOverlap, scrollTarget.Width, scrollTarget.Height - bottomOverlap));
 
+            }
+            else
+            {
+                scrollTarget.Region = new Region(Rectangle.Empty);
             }
         }
 
@@ -108,6 +112,10 @@ namespace B1CustomControl
                 // clip
                 scrollTarget.Region = new Region(new Rectangle(leftOverlap, 0, scrollTarget.Width - rightOverlap, scrollTarget.Height));
 
+            }
+            else
+            {
+                scrollTarget.Region = new Region(Rectangle.Empty);
             }
         }
 
