@@ -149,12 +149,14 @@ namespace B1CustomControl
             m_VScrollBar.Minimum = base.VerticalScrollBar.Minimum;
             m_VScrollBar.Maximum = base.VerticalScrollBar.Maximum;
             m_VScrollBar.LargeChange = base.VerticalScrollBar.LargeChange;
+            m_VScrollBar.Value = base.VerticalScrollBar.Value;
             // One small step equals one row, which matches the row-based rounding in ScrollRow.
             m_VScrollBar.SmallChange = this.RowTemplate.Height;
 
             m_HScrollBar.Minimum = base.HorizontalScrollBar.Minimum;
             m_HScrollBar.Maximum = base.HorizontalScrollBar.Maximum;
             m_HScrollBar.LargeChange = base.HorizontalScrollBar.LargeChange ;
+            m_HScrollBar.Value = base.HorizontalScrollBar.Value;
             // A horizontal small step is four times the built-in one.
             m_HScrollBar.SmallChange = base.HorizontalScrollBar.SmallChange * 4;
         }
@@ -171,10 +173,10 @@ namespace B1CustomControl
 
         protected override void OnMouseWheel(MouseEventArgs e)
         {
+            base.OnMouseWheel(e);
+
             m_VScrollBar.Value = base.VerticalScrollBar.Value;
             this.Invalidate();
-
-            base.OnMouseWheel(e);
         }
 
         #endregion
