@@ -56,7 +56,7 @@ namespace B1CustomControl
 
 		public B1GridCheckBoxCell()
 		{
-			m_currentState = B1ControlImageMgr.CBUnCheckedEnabled;
+			m_currentState = null;
 			m_Ischekced = false;
 		}
 
@@ -80,14 +80,37 @@ namespace B1CustomControl
 
 			// The check image is drawn after the base paint so it sits on top of the default
 			// rendering.
-			B1SingleImageRender.Draw(graphics, new B1GridCheckBoxCellLayoutProvider(ref cellBounds), m_currentState);
+			Image image = m_currentState;
+			if (image == null)
+			{
+				if (formattedValue is CheckState && (CheckState)formattedValue == CheckState.Indeterminate)
+				{
+					return;
+				}
+				image = IsChecked(formattedValue) ? B1ControlImageMgr.CBCheckedEnabled : B1ControlImageMgr.CBUnCheckedEnabled;
+			}
+			B1SingleImageRender.Draw(graphics, new B1GridCheckBoxCellLayoutProvider(ref cellBounds), image);
+		}
+
+		private static bool IsChecked(object formattedValue)
+		{
+			if (formattedValue is CheckState)
+			{
+				return (CheckState)formattedValue == CheckState.Checked;
+			}
+			return formattedValue is bool && (bool)formattedValue;
 		}
 
 		protected override void OnMouseDown(DataGridViewCellMouseEventArgs e)
 		{
 			base.OnMouseDown(e);
-			// Mouse down shows the highlighted image for the current state; the state itself flips
+			// Mouse down shows the highlighted image for the current value; the value itself changes
 			// only on mouse up.
+			if (e.Button != MouseButtons.Left)
+			{
+				return;
+			}
+			m_Ischekced = IsChecked(GetEditedFormattedValue(e.RowIndex, DataGridViewDataErrorContexts.Formatting));
 			if (m_Ischekced)
 			{
 				m_currentState = B1ControlImageMgr.CBCheckedHilite;
@@ -97,24 +120,16 @@ namespace B1CustomControl
 				m_currentState = B1ControlImageMgr.CBUnCheckedHilite;
 			}
 			this.DataGridView.InvalidateCell(this.ColumnIndex,
-				this.RowIndex);
+				e.RowIndex);
 		}
 
 		protected override void OnMouseUp(DataGridViewCellMouseEventArgs e)
 		{
 			base.OnMouseUp(e);
-			// The flag flips on every mouse up and is kept apart from the cell's Value.
-			m_Ischekced = !m_Ischekced;
-			if (m_Ischekced)
-			{
-				m_currentState = B1ControlImageMgr.CBCheckedEnabled;
-			}
-			else
-			{
-				m_currentState = B1ControlImageMgr.CBUnCheckedEnabled;
-			}
+			// Mouse up ends the highlight; the image then follows the cell's value.
+			m_currentState = null;
 			this.DataGridView.InvalidateCell(this.ColumnIndex,
-				this.RowIndex);
+				e.RowIndex);
 		}
 
 	}
