@@ -27,6 +27,18 @@ namespace B1CustomControl
 			m_BindChooseFromListColumn = string.Empty;
 		}
 
+		public override object Clone()
+		{
+			B1GridChooseFromColumn column = (B1GridChooseFromColumn)base.Clone();
+			if (column != null)
+			{
+				column.m_chooseFormListType = m_chooseFormListType;
+				column.m_BindChooseFromListColumn = m_BindChooseFromListColumn;
+				column.m_CanNew = m_CanNew;
+			}
+			return column;
+		}
+
 		public Type ChooseFormListType
 		{
 			get
