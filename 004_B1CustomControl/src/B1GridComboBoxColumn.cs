@@ -245,8 +245,9 @@ namespace B1CustomControl
 			base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             m_hostedControl = this.DataGridView.EditingControl as B1GridComboBoxEditingControl;
             m_hostedControl.InternalWidth = Size.Width;
-            // Items are copied from the column only when the editor is empty, so a reused editor
-            // keeps its list.
+            // The editor's list is emptied and refilled from this column, so a reused editor
+            // shows this column's items.
+            m_hostedControl.Items.Clear();
             if (m_hostedControl.Items.Count == 0)
             {
                 LoadValidValues();
