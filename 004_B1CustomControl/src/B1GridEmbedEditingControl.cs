@@ -84,8 +84,12 @@ namespace B1CustomControl
 			base.OnParentChanged(e);
 
 			// Settings are read from the column of the grid's current cell each time the editor
-			// changes parent; this needs a current cell in a B1GridChooseFromColumn, or the code
-			// throws.
+			// changes parent; nothing is read when there is no current cell, and the current cell
+			// must be in a B1GridChooseFromColumn, or the code throws.
+			if (EditingControlDataGridView.CurrentCell == null)
+			{
+				return;
+			}
 			int currcolIndex = EditingControlDataGridView.CurrentCell.ColumnIndex;
 			B1GridChooseFromColumn column = EditingControlDataGridView.Columns[currcolIndex] as B1GridChooseFromColumn;
 			this.ChooseFormListType = column.ChooseFormListType;
