@@ -41,9 +41,9 @@ namespace B1CustomControl
             }
             else if ((trackPos) >= (m_TrackHeight - m_scrollThumb.Height + 1))
             {
-                // At the bottom of travel the position is Maximum minus the track height, not
+                // At the bottom of travel the position is Maximum minus the visible height, not
                 // Maximum.
-                pixelPosition = Maximum - m_TrackHeight;
+                pixelPosition = Maximum - this.Height;
             }
             else
             {
