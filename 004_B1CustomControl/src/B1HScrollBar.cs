@@ -150,6 +150,8 @@ namespace B1CustomControl
         internal int m_miniumOffset;
 
         private B1ScrollState m_CurrentState;
+
+        private int m_PreviousValue;
         
         public B1HScrollBar()
 		{
@@ -262,7 +264,7 @@ namespace B1CustomControl
                     }
                     else if (value < Minimum)
                     {
-                        ChangeThumbPosition(m_Value - Minimum);
+                        ChangeThumbPosition(Minimum - m_Value);
                         m_Value = Minimum;
                     }
                     else
@@ -425,6 +427,7 @@ namespace B1CustomControl
             // Changes only when the current value is in range, and clamps the result. E.g. 95 plus
             // 10 with Maximum 100 gives 100. ValueChanged fires even when clamping leaves the
             // value unchanged.
+            m_PreviousValue = m_Value;
             if (this.m_Value >= this.Minimum && this.m_Value <= this.Maximum)
             {
                 int valueChanged = m_Value + offset;
@@ -506,9 +509,9 @@ namespace B1CustomControl
         {
             if (this.Value >= this.Minimum && this.Value <= this.Maximum)
             {
-                // Stays silent when the value already sits at the end it is moving toward, so
-                // repeated clicks at an end raise nothing.
-                if (this.Value == this.Minimum && offset < 0 || this.Value == this.Maximum && offset > 0)
+                // Stays silent when the value already sat, before the step, at the end it is moving
+                // toward, so repeated clicks at an end raise nothing.
+                if (m_PreviousValue == this.Minimum && offset < 0 || m_PreviousValue == this.Maximum && offset > 0)
                 { return; }
                 if (this.Scroll != null)
                 {
@@ -551,7 +554,10 @@ namespace B1CustomControl
                     }
                     // The anchor moves only after a step is applied, so the next delta counts from
                     // this point.
-                    this.m_currentPt = e.Location;
+                    if (offset != 0)
+                    {
+                        this.m_currentPt = e.Location;
+                    }
                 }
             }
         }
