@@ -262,9 +262,9 @@ namespace B1CustomControl
         private void AdjustScrollBarPosition()
         {
             // The bar is as tall as the list and its top is aligned with the list's Top. With a
-            // list width of 200 and a bar width w, the bar's left edge is at 198 - w.
+            // list width of 200 and a bar width w, the bar's left edge is at Left + 198 - w.
             m_VScrollBar.Size = new Size(B1CommonScrollUtility.VScrollbarW, this.Height);
-            m_VScrollBar.Location = new Point(this.Width - m_VScrollBar.Width - 2, this.Top);
+            m_VScrollBar.Location = new Point(this.Left + this.Width - m_VScrollBar.Width - 2, this.Top);
 
         }
 
