@@ -81,11 +81,11 @@ namespace B1CustomControl
             get { return m_b1windowState; }
             set
             {
-                m_b1windowState = value;
-                switch (m_b1windowState)
+                switch (value)
                 {
                     case FormWindowState.Minimized:
                         Minimize();
+                        m_b1windowState = value;
                         break;
                     case FormWindowState.Maximized:
                         Maximize();
@@ -189,12 +189,12 @@ namespace B1CustomControl
                 if ((m_autoScroll) && m_isVScrollVisable)
                 {
                     B1ControlScrollUitility.ScrollVertically(this, ref m_ScrollClipRectangle, m_IScrollFilter, m_currentDrawOrignY - value.Y);
-                    m_currentDrawOrignY += value.Y;
+                    m_currentDrawOrignY = value.Y;
                 }
                 else if ((m_autoScroll) && m_isHScrollVisable)
                 {
                     B1ControlScrollUitility.ScrollHorizentally(this, ref m_ScrollClipRectangle, m_IScrollFilter, m_currentDrawOrignX - value.X);
-                    m_currentDrawOrignX += value.X;
+                    m_currentDrawOrignX = value.X;
                 }
             }
         }
@@ -408,7 +408,7 @@ namespace B1CustomControl
                 {
                     // LParam holds screen coordinates, x in the low 16 bits and y in the high 16
                     // bits, which is how Point(int) splits it.
-                    Point pt = this.PointToClient(new Point(m.LParam.ToInt32()));
+                    Point pt = this.PointToClient(new Point(unchecked((int)m.LParam.ToInt64())));
                     // Resize and title-bar hit results are computed only when the form is
                     // touchable, has a title bar and is sizeable.
                     if (m_CanTouch && m_titleBar != null && m_bSizeable)
@@ -585,6 +585,10 @@ namespace B1CustomControl
             {
                 // Saved so Restore can return to the state held before minimizing.
                 PrevWindowState = WindowState;
+                if (PrevWindowState == FormWindowState.Normal)
+                {
+                    m_latestBounds = Bounds;
+                }
 
                 if (WindowState == FormWindowState.Maximized)
                 {
@@ -616,12 +620,13 @@ namespace B1CustomControl
         /// </summary>
         internal override void Restore()
         {
-            // Coming from maximized only resets the underlying window to Normal. Bounds and
-            // sizeability are restored only on the other path.
+            // Coming from maximized only resets the underlying window to Normal and makes the
+            // form sizeable again. Bounds are restored only on the other path.
             if (WindowState == FormWindowState.Maximized)
             {
                 base.WindowState = FormWindowState.Normal;
                 m_b1windowState = FormWindowState.Normal;
+                m_bSizeable = true;
             }
             else
             {
@@ -779,8 +784,8 @@ namespace B1CustomControl
         /// </summary>
         private void ScrollToBottom()
         {
-            // Does nothing while the origin is 0, that is, when starting from the unscrolled top.
-            if (m_currentDrawOrignY != 0)
+            // Does nothing when already at the bottom.
+            if (m_currentDrawOrignY != -m_VScrollBar.Maximum)
             {
                 SuspendLayout();
                 Invalidate(m_ScrollClipRectangle);
