@@ -295,7 +295,7 @@ namespace B1CustomControl
             base.OnContentsResized(e);
             // Shows the scrollbar once the content height exceeds the page size, then the block
             // below hides it again or resyncs it as the content changes.
-            if (EnableVScroll == false)
+            if (EnableVScroll == false && m_VScrollBar != null)
             {
                 Rectangle oRect= e.NewRectangle;
                 if (oRect.Height > m_scrollPageSize)
