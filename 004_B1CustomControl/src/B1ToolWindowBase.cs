@@ -52,10 +52,10 @@ namespace B1CustomControl
                 {
                     // LParam packs the screen x in the low word and y in the high word; Point(int)
                     // splits them the same way.
-                    hitPt = this.PointToClient(new Point(m.LParam.ToInt32()));
+                    hitPt = this.PointToClient(new Point(unchecked((int)m.LParam.ToInt64())));
 
-                    // A result of 0 means HTNOWHERE, so outside the edge bands the window does not
-                    // respond to the mouse as a caption or border.
+                    // A result of 1 means HTCLIENT, so outside the edge bands the window responds to
+                    // the mouse as client area, not as a caption or border.
                     m.Result = OnHitTest(ref hitPt);
                 }
                 catch (Exception ex){
@@ -71,7 +71,7 @@ namespace B1CustomControl
 
         internal virtual IntPtr OnHitTest(ref Point hitPt)
         {
-            IntPtr result = new IntPtr(0);
+            IntPtr result = new IntPtr(1);// HTCLIENT
 
             int dragableBaseLineBottomRight = 4;
             int dragableBaseLineTopLeft = 8;
