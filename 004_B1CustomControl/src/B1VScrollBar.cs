@@ -328,7 +328,7 @@ namespace B1CustomControl
                 // A click above the thumb pages up. SetValue clamps and raises ValueChanged before
                 // Scroll is raised. A click exactly on a thumb edge pages in neither direction.
                 SetValue(-LargeChange + Value);
-                ChangeThumbPosition(-LargeChange);
+                ChangeThumbPosition(CaculateTrackOffSet(-LargeChange));
                 RaiseScrollEvent(-LargeChange, ScrollEventType.LargeDecrement);
             }
 
@@ -337,7 +337,7 @@ namespace B1CustomControl
             {
                 // A click below the thumb pages down, in the same order as the page-up branch.
                 SetValue(LargeChange + Value);
-                ChangeThumbPosition(LargeChange);
+                ChangeThumbPosition(CaculateTrackOffSet(LargeChange));
                 RaiseScrollEvent(LargeChange, ScrollEventType.LargeIncrement);
             }
             this.Invalidate();
