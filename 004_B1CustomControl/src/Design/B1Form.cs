@@ -42,7 +42,7 @@ namespace B1CustomControl.Design
 
            B1TitleBarRender.DrawMDIChild(e.Graphics, 0, 0, this.Width - 1, TitleBarHeight, true, true);
 
-           e.Graphics.DrawString(this.Text, B1FontStyle.FormTitleFont, B1BrushStyle.FormBackGroundBrush, this.Left, this.Top / 2); 
+           e.Graphics.DrawString(this.Text, B1FontStyle.FormTitleFont, B1BrushStyle.FormBackGroundBrush, 0, (TitleBarHeight - B1FontStyle.FormTitleFont.Height) / 2); 
 
            base.OnPaint(e);
        }
