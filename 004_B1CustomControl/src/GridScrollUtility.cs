@@ -51,11 +51,11 @@ namespace B1CustomControl
                     {
                         if (voffset > 0)
                         {
-                            voffset = (voffset + (int)(m_Grid.RowTemplate.Height * 0.7f)) / m_Grid.RowTemplate.Height;
+                            voffset = (voffset + (int)(m_Grid.RowTemplate.Height * 0.3f)) / m_Grid.RowTemplate.Height;
                         }
                         if (voffset < 0)
                         {
-                            voffset = (voffset - (int)(m_Grid.RowTemplate.Height * 0.7f)) / m_Grid.RowTemplate.Height;
+                            voffset = (voffset - (int)(m_Grid.RowTemplate.Height * 0.3f)) / m_Grid.RowTemplate.Height;
                         }
                     }
                     else
