@@ -88,6 +88,9 @@ namespace CashBank
                 _with1.MessageBox(modTools.LoadMyResString(67) + " VAT: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD);
+            oUserFieldsMD = null;
+
             // BP_VAT_A
             oUserFieldsMD1 = null;
             oUserFieldsMD1 = (SAPbobsCOM.UserFieldsMD)modCashAndBank.oCmp.GetBusinessObject(SAPbobsCOM.BoObjectTypes.oUserFields);
@@ -108,6 +111,9 @@ namespace CashBank
                 var _with2 = modCashAndBank.goApp;
                 _with2.MessageBox(modTools.LoadMyResString(67) + " VATAmount: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD1)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD1);
+            oUserFieldsMD1 = null;
 
             // BP_PC
             oUserFieldsMD2 = null;
@@ -130,6 +136,9 @@ namespace CashBank
                 _with3.MessageBox(modTools.LoadMyResString(iErrorCode) + " " + modTools.LoadMyResString(iErrorCode2) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD2);
+            oUserFieldsMD2 = null;
+
             // BP_Prj
             oUserFieldsMD3 = null;
             oUserFieldsMD3 = (SAPbobsCOM.UserFieldsMD)modCashAndBank.oCmp.GetBusinessObject(SAPbobsCOM.BoObjectTypes.oUserFields);
@@ -150,6 +159,9 @@ namespace CashBank
                 var _with4 = modCashAndBank.goApp;
                 _with4.MessageBox(modTools.LoadMyResString(iErrorCode) + " " + modTools.LoadMyResString(iErrorCode2) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD3)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD3);
+            oUserFieldsMD3 = null;
 
             // BP_DMCM
             oUserFieldsMD4 = null;
@@ -173,6 +185,9 @@ namespace CashBank
                 _with5.MessageBox(modTools.LoadMyResString(iErrorCode) + " " + modTools.LoadMyResString(iErrorCode2) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD4)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD4);
+            oUserFieldsMD4 = null;
+
             // BP_FOut
             oUserFieldsMD5 = null;
             oUserFieldsMD5 = (SAPbobsCOM.UserFieldsMD)modCashAndBank.oCmp.GetBusinessObject(SAPbobsCOM.BoObjectTypes.oUserFields);
@@ -192,6 +207,9 @@ namespace CashBank
                 _with6.MessageBox(modTools.LoadMyResString(67) + " Foreign AOut: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD5)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD5);
+            oUserFieldsMD5 = null;
+
             // BP_FIn
             oUserFieldsMD6 = null;
             oUserFieldsMD6 = (SAPbobsCOM.UserFieldsMD)modCashAndBank.oCmp.GetBusinessObject(SAPbobsCOM.BoObjectTypes.oUserFields);
@@ -210,6 +228,9 @@ namespace CashBank
                 var _with7 = modCashAndBank.goApp;
                 _with7.MessageBox(modTools.LoadMyResString(65) + " Foreign AIn: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD6)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD6);
+            oUserFieldsMD6 = null;
 
             // BP_FCurr
             oUserFieldsMD7 = null;
@@ -231,6 +252,9 @@ namespace CashBank
                 _with8.MessageBox(modTools.LoadMyResString(65) + " Foreign Currency: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD7)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD7);
+            oUserFieldsMD7 = null;
+
             // BP_FRate
             oUserFieldsMD8 = null;
             oUserFieldsMD8 = (SAPbobsCOM.UserFieldsMD)modCashAndBank.oCmp.GetBusinessObject(SAPbobsCOM.BoObjectTypes.oUserFields);
@@ -251,6 +275,9 @@ namespace CashBank
                 var _with9 = modCashAndBank.goApp;
                 _with9.MessageBox(modTools.LoadMyResString(65) + "Foreign Rate: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD8)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD8);
+            oUserFieldsMD8 = null;
 
             // 1 means every field was added; -1 means at least one failed and the user has already
             // seen a message for it.
@@ -337,6 +364,9 @@ namespace CashBank
                 _with1.MessageBox(modTools.LoadMyResString(67) + " FVAT: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD);
+            oUserFieldsMD = null;
+
             // BP_JESe
             oUserFieldsMD1 = null;
             oUserFieldsMD1 = (SAPbobsCOM.UserFieldsMD)modCashAndBank.oCmp.GetBusinessObject(SAPbobsCOM.BoObjectTypes.oUserFields);
@@ -356,6 +386,9 @@ namespace CashBank
                 var _with2 = modCashAndBank.goApp;
                 _with2.MessageBox(modTools.LoadMyResString(67) + " JE Series: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD1)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD1);
+            oUserFieldsMD1 = null;
 
             // BP_IPSe
             oUserFieldsMD2 = null;
@@ -378,6 +411,9 @@ namespace CashBank
                 _with3.MessageBox(modTools.LoadMyResString(iErrorCode) + " IP Series" + modTools.LoadMyResString(iErrorCode1) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD2);
+            oUserFieldsMD2 = null;
+
             // BP_OPSe
             oUserFieldsMD3 = null;
             oUserFieldsMD3 = (SAPbobsCOM.UserFieldsMD)modCashAndBank.oCmp.GetBusinessObject(SAPbobsCOM.BoObjectTypes.oUserFields);
@@ -398,6 +434,9 @@ namespace CashBank
                 var _with4 = modCashAndBank.goApp;
                 _with4.MessageBox(modTools.LoadMyResString(iErrorCode) + " OP Series" + modTools.LoadMyResString(iErrorCode1) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD3)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD3);
+            oUserFieldsMD3 = null;
 
             // BP_FRate
             i = 0;
@@ -462,6 +501,9 @@ namespace CashBank
                     _with5.MessageBox(modTools.LoadMyResString(iErrorCode2) + " Rate 2005" + modTools.LoadMyResString(iErrorCode3) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
                 }
             }
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD4)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD4);
+            oUserFieldsMD4 = null;
 
             if (bMsgErr)
             {
@@ -607,6 +649,9 @@ namespace CashBank
                     functionReturnValue = false;
                 }
             }
+
+            if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD);
+            oUserFieldsMD = null;
 
             return functionReturnValue;
         }
