@@ -254,11 +254,10 @@ namespace CashBank
 				
 				oRecordset.DoQuery(pOper);
 				// Reached only when no OBNK row matches this number and account. MAX over no
-				// 'Final' rows gives a database null, and Convert.ToInt32 of that is not zero, so
-				// this path is only known to work once the account has at least one final
-				// statement. A number below the highest final one is refused and the field is
-				// cleared.
-				if( Convert.ToInt32(pNumber) < Convert.ToInt32(oRecordset.Fields.Item(0).Value) )
+				// 'Final' rows gives a database null, which is read here as zero, so the first
+				// statement of an account is accepted. A number below the highest final one is
+				// refused and the field is cleared.
+				if( Convert.ToInt32(pNumber) < Conversion.Val(Convert.ToString(oRecordset.Fields.Item(0).Value, System.Globalization.CultureInfo.InvariantCulture)) )
 				{
 					modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(91), 1, "Ok", "", "");
 					((SAPbouiCOM.EditText) oForm.Items.Item("BP_LBStaNr").Specific).String = "";
