@@ -116,7 +116,7 @@ namespace CashBank
                 SetCurrentDate();
 
                 //Retrieving the decimal separator string
-                modCashAndBank.sDecimalSeparatorWindows = Microsoft.VisualBasic.Strings.Mid(System.Convert.ToString(0), 2, 1);
+                modCashAndBank.sDecimalSeparatorWindows = Microsoft.VisualBasic.Strings.Mid(System.Convert.ToString(0.5), 2, 1);
 
                 //Creating a unique form number
                 modCashAndBank.iFormCounter = modCashAndBank.iFormCounter + 1;
