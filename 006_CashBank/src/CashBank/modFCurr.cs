@@ -32,7 +32,7 @@ namespace CashBank
             // Reads the first field of the bridge result as the rate; this assumes the recordset
             // holds a row.
             dblRate = Convert.ToDouble(oRecordSet.Fields.Item(0).Value);
-            ((SAPbouiCOM.EditText)((SAPbouiCOM.Matrix)modCashAndBank.goApp.Forms.Item(FormUID).Items.Item("BP_Matrix").Specific).Columns.Item("BP_FRate").Cells.Item(iRow).Specific).String = dblRate.ToString();
+            ((SAPbouiCOM.EditText)((SAPbouiCOM.Matrix)modCashAndBank.goApp.Forms.Item(FormUID).Items.Item("BP_Matrix").Specific).Columns.Item("BP_FRate").Cells.Item(iRow).Specific).String = modTools.ConvertValueToString(dblRate, SAPbobsCOM.BoMoneyPrecisionTypes.mpt_Rate);
 		}
 
         /// <summary>
