@@ -41,6 +41,7 @@ namespace CashBank
             // inherit the details or reference of the previous row.
             modCashAndBank.sPaymentDetails = "";
             modCashAndBank.sPaymentReference = "";
+            modCashAndBank.sFCCurr = "";
 
             oCurrForm = modCashAndBank.goApp.Forms.Item(FormUID);
             oMatrix = (Matrix)oCurrForm.Items.Item("BP_Matrix").Specific;
@@ -303,7 +304,14 @@ namespace CashBank
 
             if (!System.Convert.ToBoolean(modCashAndBank.bRadioButtonAccount))
             {
-                oEditText.String = modCashAndBank.sBPOrGLCode;
+                try
+                {
+                    oEditText.String = modCashAndBank.sBPOrGLCode;
+                }
+                catch (Exception)
+                {
+                    oEditText.String = "";
+                }
             }
 
             // retrieve data from the data row:
@@ -690,7 +698,14 @@ namespace CashBank
 
             if (!System.Convert.ToBoolean(modCashAndBank.bRadioButtonAccount))
             {
-                oEditText.String = modCashAndBank.sBPOrGLCode;
+                try
+                {
+                    oEditText.String = modCashAndBank.sBPOrGLCode;
+                }
+                catch (Exception)
+                {
+                    oEditText.String = "";
+                }
             }
 
             // retrieve data from the data row:
