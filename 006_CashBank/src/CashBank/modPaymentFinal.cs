@@ -54,7 +54,7 @@ namespace CashBank
 				// this check.
 				if (!modCashAndBank.bTypeOfAccountIsCash) {
 
-					if (Convert.ToInt32(modCashAndBank.dBP_LDiff.ToString()) != 0) {
+					if (Convert.ToDouble(modCashAndBank.dBP_LDiff.ToString()) != 0) {
 						short tmpErrN = 37;
 						modTools.DisplayError(ref tmpErrN);
 						return functionReturnValue;
