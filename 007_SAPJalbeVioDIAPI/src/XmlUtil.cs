@@ -38,6 +38,23 @@ namespace SAP.JalbeVio.DIAPI
             return ret;
         }
 
+        static readonly Dictionary<Tuple<Type, string>, XmlSerializer> rootSerializers = new Dictionary<Tuple<Type, string>, XmlSerializer>();
+
+        private static XmlSerializer GetRootSerializer(Type type, string rootName)
+        {
+            Tuple<Type, string> key = Tuple.Create(type, rootName);
+            lock (rootSerializers)
+            {
+                XmlSerializer ser;
+                if (!rootSerializers.TryGetValue(key, out ser))
+                {
+                    ser = new XmlSerializer(type, new XmlRootAttribute(rootName));
+                    rootSerializers.Add(key, ser);
+                }
+                return ser;
+            }
+        }
+
         /// <summary>
         /// Returns the objects as one string of sibling root elements, not a well-formed document;
         /// a null array gives an empty string and a null element throws.
@@ -59,7 +76,7 @@ namespace SAP.JalbeVio.DIAPI
                 {
                     if (eleObj.RootName == null)
                         throw new ArgumentException("UDO's root name must be specified before any operation.");
-                    sr = new XmlSerializer(obj.GetType(), new XmlRootAttribute(eleObj.RootName));
+                    sr = GetRootSerializer(obj.GetType(), eleObj.RootName);
                 }
                 else
                 {
@@ -99,7 +116,7 @@ namespace SAP.JalbeVio.DIAPI
                     throw new ArgumentException("UDO's root name must be specified before any operation.");
                 // Uses targetType rather than the runtime type, so the declared type decides which
                 // members are written.
-                ser = new XmlSerializer(targetType, new XmlRootAttribute(userObject.RootName));
+                ser = GetRootSerializer(targetType, userObject.RootName);
                 ser.Serialize(writer, userObject, emptyNamespace);
             }
             else if (ixml != null)
@@ -121,7 +138,7 @@ namespace SAP.JalbeVio.DIAPI
         {
             if (item.RootName == null)
                 throw new ArgumentException("UDO's root name must be specified before any operation.");
-            XmlSerializer ser = new XmlSerializer(item.GetType(), new XmlRootAttribute(item.RootName));
+            XmlSerializer ser = GetRootSerializer(item.GetType(), item.RootName);
             ser.Serialize(writer, item, emptyNamespace);
         }
 
@@ -135,7 +152,7 @@ namespace SAP.JalbeVio.DIAPI
             {
                 if (userObject.RootName == null)
                     throw new ArgumentException("UDO's root name must be specified before any operation.");
-                XmlSerializer ser = new XmlSerializer(value.GetType(), new XmlRootAttribute(userObject.RootName));
+                XmlSerializer ser = GetRootSerializer(value.GetType(), userObject.RootName);
 
                 ser.Serialize(writer, value, emptyNamespace);
             }
@@ -171,7 +188,7 @@ namespace SAP.JalbeVio.DIAPI
                 xmlDoc.XmlResolver = null;
                 xmlDoc.LoadXml(result);
                 documentType = xmlDoc.DocumentElement.Name;
-                ser = new XmlSerializer(t.GetType(), new XmlRootAttribute(documentType));
+                ser = GetRootSerializer(t.GetType(), documentType);
             }
             else
             {
@@ -302,7 +319,7 @@ namespace SAP.JalbeVio.DIAPI
                     // under key X.
                     if (key.EndsWith("Collection"))
                     {
-                        XmlSerializer ser = new XmlSerializer(typeof(GeneralDataCollection), new XmlRootAttribute(key));
+                        XmlSerializer ser = GetRootSerializer(typeof(GeneralDataCollection), key);
                         value = ser.Deserialize(reader);
                         ((GeneralDataCollection)value).RootName = key;
                         key = key.Substring(0, key.Length - "Collection".Length);
