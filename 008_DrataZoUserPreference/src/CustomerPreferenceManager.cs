@@ -211,13 +211,9 @@ namespace DrataZo.UserPreference
         /// </summary>
         public void Save()
         {
-            // The old file is deleted before the new one is written, so a failure mid-save leaves
-            // no file; the directory is only created when the file is missing.
-            if (File.Exists(FilePath))
-            {
-                File.Delete(FilePath);
-            }
-            else if (!Directory.Exists(Path.GetDirectoryName(FilePath)))
+            // The new document is written to a temporary file first and only then replaces the
+            // old one, so a failure mid-save keeps the previous file; the directory is created when missing.
+            if (!Directory.Exists(Path.GetDirectoryName(FilePath)))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
             }
@@ -254,7 +250,16 @@ namespace DrataZo.UserPreference
                 }
             }
 
-            doc.Save(FilePath);
+            string tempPath = FilePath + ".tmp";
+            doc.Save(tempPath);
+            if (File.Exists(FilePath))
+            {
+                File.Replace(tempPath, FilePath, null);
+            }
+            else
+            {
+                File.Move(tempPath, FilePath);
+            }
         }
 
         /// <summary>
