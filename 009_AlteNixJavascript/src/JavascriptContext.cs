@@ -126,6 +126,9 @@ namespace AlteNix.Javascript
 
 		private unsafe void ReleaseNative()
 		{
+			if (context == null) {
+				return;
+			}
 			NativeMethods.DisposeContext(context);
 			if (app != null) {
 				NativeMethods.DisposeBindingCache(app);
@@ -147,6 +150,12 @@ namespace AlteNix.Javascript
 			}
 
 			NativeMethods.Delete(app);
+
+			context = null;
+			app = null;
+			loadedModules = null;
+			bindingCache = null;
+			externals = null;
 		}
 
 		internal static object mLock = new object();
