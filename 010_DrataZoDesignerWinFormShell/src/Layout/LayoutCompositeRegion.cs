@@ -551,7 +551,7 @@ namespace DrataZo.Designer.WinFormShell.Layout
                 newChildObj.m_parentRegion = oldChildObj.m_parentRegion;
                 if ((oldChildObj.m_parentRegion as LayoutCompositeRegion).m_headerRegion == oldChildObj)
                     (oldChildObj.m_parentRegion as LayoutCompositeRegion).m_headerRegion = newChildObj;
-                else if ((oldChildObj.m_parentRegion as LayoutCompositeRegion).m_tailRegion == oldChildObj)
+                if ((oldChildObj.m_parentRegion as LayoutCompositeRegion).m_tailRegion == oldChildObj)
                     (oldChildObj.m_parentRegion as LayoutCompositeRegion).m_tailRegion = newChildObj;
                 newChildObj.m_linkedCategory = oldChildObj.m_linkedCategory;
 
