@@ -637,6 +637,7 @@ namespace DrataZo.Designer.WinFormShell.Layout
                     }
                     // The docking option form is hidden on every release, whether or not a dock
                     // happened.
+                    m_dockStyle = LayoutDockStyleEnum.None;
                     LayoutRegionManager.Instance.HideDockingOptionForm();
                     //不知道是什么地方会产生激活的
                     this.Capture = false;
@@ -817,7 +818,7 @@ namespace DrataZo.Designer.WinFormShell.Layout
                         case WM_NCHITTEST:
                             // The low and high words of LParam hold the screen X and Y of the hit;
                             // PointToClient turns them into form coordinates for the hit tests.
-                            Point hitPt = this.PointToClient(new Point(m.LParam.ToInt32()));
+                            Point hitPt = this.PointToClient(new Point(unchecked((int)m.LParam.ToInt64())));
                             m.Result = OnHitTestWhenFloatMode(ref hitPt);
                             break;
                         default:
@@ -830,7 +831,7 @@ namespace DrataZo.Designer.WinFormShell.Layout
                     switch (m.Msg)
                     {
                         case WM_NCHITTEST:
-                            Point hitPt = this.PointToClient(new Point(m.LParam.ToInt32()));
+                            Point hitPt = this.PointToClient(new Point(unchecked((int)m.LParam.ToInt64())));
                             m.Result = OnHitTest(ref hitPt);
                             break;
                         default:
