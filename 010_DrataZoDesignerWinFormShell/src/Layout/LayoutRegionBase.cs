@@ -1257,6 +1257,7 @@ namespace DrataZo.Designer.WinFormShell.Layout
             // until it unlinks too.
             if (m_prevBar != null)
             {
+                m_oldPrevRegion = m_prevBar.PrevRegion;
                 m_prevBar.Release();
                 m_prevBar = null;
             }
@@ -1269,6 +1270,7 @@ namespace DrataZo.Designer.WinFormShell.Layout
         {
             if (m_nextBar != null)
             {
+                m_oldNextRegion = m_nextBar.NextRegion;
                 m_nextBar.Release();
                 m_nextBar = null;
             }
