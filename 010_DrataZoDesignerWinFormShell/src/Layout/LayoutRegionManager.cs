@@ -1034,6 +1034,7 @@ namespace DrataZo.Designer.WinFormShell.Layout
                 prodiver.SaveRegions(doc, root, m_clientUI);
             }
 
+            Directory.CreateDirectory(Path.GetDirectoryName(layoutUserPreferPath));
             doc.Save(layoutUserPreferPath);
         }
         #endregion
