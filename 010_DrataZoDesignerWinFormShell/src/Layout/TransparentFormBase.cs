@@ -85,14 +85,14 @@ namespace DrataZo.Designer.WinFormShell.Layout
         }
         /// <summary>
         /// The overlay covers the target form, or its MDI parent's desktop bounds for an MDI
-        /// container. A posted left-button-down makes the overlay's own mouse handling start the
+        /// container that has one. A posted left-button-down makes the overlay's own mouse handling start the
         /// drag.
         /// </summary>
         public void DoDragAndDrop()
         {
             if (m_destForm != null)
             {
-                if (m_destForm.IsMdiContainer)
+                if (m_destForm.IsMdiContainer && m_destForm.MdiParent != null)
                 {
                     if (this.Bounds != m_destForm.MdiParent.DesktopBounds)
                         this.Bounds = m_destForm.MdiParent.DesktopBounds;
