@@ -22,6 +22,7 @@ namespace DotNetInterop
 		private bool _redirectConsoleOutput = false;
 		private string _consoleOutput = string.Empty;
 		private static readonly string _ERROR_MESSAGE_NOT_REACH_RESULT = "RUNTIME ERROR: Premature run-time termination. Check exception message for details.";
+		private static readonly object _consoleLock = new object();
 
 		private class Parameter
 		{
@@ -105,8 +106,8 @@ namespace DotNetInterop
 								return this.paramValues.ElementAt(0);
 
 							default:
-								object valueC = Convert.ChangeType(this.paramValues, Type.GetType(this.paramType));
-								return this.paramValues;
+								object valueC = Convert.ChangeType(this.paramValues.ElementAt(0), Type.GetType(this.paramType));
+								return valueC;
 						}
 					}
 					else
@@ -230,10 +231,10 @@ namespace DotNetInterop
 
 							default:
 								object[] arrayValO = new object[this.paramValues.Count];
-								object valueC = Convert.ChangeType(this.paramValues, Type.GetType(this.paramType));
+								Type valueC = Type.GetType(this.paramType);
 								for (int a = 0; a < arrayValO.Length; a++)
 								{
-									arrayValO[a] = this.paramValues.ElementAt(a);
+									arrayValO[a] = Convert.ChangeType(this.paramValues.ElementAt(a), valueC);
 								}
 								return arrayValO;
 						}
@@ -337,8 +338,20 @@ namespace DotNetInterop
 
 				//invoke the entrypoint method
 				System.IO.StringWriter sw = new StringWriter();
-				System.Console.SetOut(sw);
-				this._result = assemblyTypes[assemblyLocation].InvokeMember(_functionToCall, BindingFlags.InvokeMethod, Type.DefaultBinder, "", paramVals);
+				lock (_consoleLock)
+				{
+					TextWriter originalOut = System.Console.Out;
+					if (_redirectConsoleOutput)
+						System.Console.SetOut(sw);
+					try
+					{
+						this._result = assemblyTypes[assemblyLocation].InvokeMember(_functionToCall, BindingFlags.InvokeMethod, Type.DefaultBinder, "", paramVals);
+					}
+					finally
+					{
+						System.Console.SetOut(originalOut);
+					}
+				}
 				this._consoleOutput = sw.ToString();
 			}
 			catch (Exception e)
@@ -388,7 +401,7 @@ namespace DotNetInterop
 						sub1.ReadToDescendant("Value");
 						List<string> parameterVals = new List<string>();
 						parameterVals.Add(sub1.ReadElementContentAsString());
-						while (sub1.Name == "Value")
+						while (sub1.MoveToContent() == XmlNodeType.Element && sub1.Name == "Value")
 						{
 							parameterVals.Add(sub1.ReadElementContentAsString());
 						}
@@ -417,7 +430,7 @@ namespace DotNetInterop
 							sub2.ReadToDescendant("Value");
 							psVals = new List<string>();
 							psVals.Add(sub2.ReadElementContentAsString());
-							while (reader.Name == "Value")
+							while (sub2.MoveToContent() == XmlNodeType.Element && sub2.Name == "Value")
 							{
 								psVals.Add(sub2.ReadElementContentAsString());
 							}
@@ -478,7 +491,7 @@ namespace DotNetInterop
 						returnResultArray = new string[((Array)this._result).Length];
 						for (int i = 0; i < returnResultArray.Length; i++)
 						{
-							returnResultArray[i] = ((Array)this._result).GetValue(i).ToString();
+							returnResultArray[i] = Convert.ToString(((Array)this._result).GetValue(i));
 						}
 					}
 					else
