@@ -33,8 +33,19 @@ namespace GALTEREL.Data.ComInvokes
             }
             //通过 T.GUID创建一个父的路径，是一个 给定类型的字符串 接口的类型
             string filePath = Registry.GetValue("HKEY_CLASSES_ROOT\\CLSID\\{" + T.GUID + "}\\InprocServer32", "", "") as string;// 进程中的接口的总注册路径
-            // Only the default registry view is read here, so a server registered solely under
-            // Wow6432Node leaves filePath null.
+            // The default registry view is read first; a server registered solely under
+            // Wow6432Node is then read from the 32-bit view.
+            if (filePath == null)
+            {
+                using (RegistryKey baseKey = RegistryKey.OpenBaseKey(RegistryHive.ClassesRoot, RegistryView.Registry32))
+                using (RegistryKey key = baseKey.OpenSubKey("CLSID\\{" + T.GUID + "}\\InprocServer32"))
+                {
+                    if (key != null)
+                    {
+                        filePath = key.GetValue("") as string;
+                    }
+                }
+            }
             ITypeLib TypeLib = null;
             // REGKIND_NONE loads the library without writing registry entries.
             LoadTypeLibEx(filePath, REGKIND.REGKIND_NONE, out TypeLib);//获取类型保存在TypeLib中。
