@@ -227,8 +227,14 @@ namespace GALTEREL.Data.DI
                 this.connInfo.B1UserPassword = this.Logincontrol.Password.Password;
                 this.connInfo.LicenseServer = this.Logincontrol.LicenseServer.Text;
                 // Assumes the combo holds ComboBoxItem entries. A null selection or a different
-                // item type throws here, outside the try block.
-                this.connInfo.DBType = ConvertSQLType(Convert.ToString(((ComboBoxItem)(this.Logincontrol.ServerType.SelectedValue)).Content));
+                // item type shows an error and aborts the login.
+                ComboBoxItem serverTypeItem = this.Logincontrol.ServerType.SelectedValue as ComboBoxItem;
+                if (serverTypeItem == null)
+                {
+                    GALTEREL.Windows.Controls.MessageBox.Show(GeneralResources.ERROR_MSG15_STR, GeneralResources.ERROR_MSG16_STR, MessageBoxButton.OK, MessageBoxImage.Hand);
+                    return;
+                }
+                this.connInfo.DBType = ConvertSQLType(Convert.ToString(serverTypeItem.Content));
                 // The static connection is replaced before Connect. If Connect fails, the new
                 // disconnected object stays cached and CurrentDIConnection reports it.
                 m_DIConnection = new DIConnection(connInfo);
