@@ -398,13 +398,13 @@ namespace BELLERIA.Data.Translation.Data
                     throw new TransException_NewItemNotExist(itm.Key);
                 }
 
-                // A new validation-message key passes this check but then fails on the Data.Items
-                // indexer below, which throws KeyNotFoundException.
+                // A new validation-message key passes this check and is skipped when the values
+                // are applied.
                 if (!this.Data.Items.ContainsKey(itm.Key) && itm.ItemType != enumItemType.ValidationMsg)
                 {
                     throw new TransException_NewItemNotExist(itm.Key);
                 }
-                if (itm.BaseLanguageValue.Trim() != this.Data.Items[itm.Key].BaseLanguageValue.Trim())
+                if (this.Data.Items.ContainsKey(itm.Key) && itm.BaseLanguageValue.Trim() != this.Data.Items[itm.Key].BaseLanguageValue.Trim())
                 {
                     throw new TransException_Inonsistent_BaseLanguage(itm.Key);
                 }
@@ -425,7 +425,8 @@ namespace BELLERIA.Data.Translation.Data
             // Transaction to update
             foreach (TranslationItem itm in tmpItems.Values)
             {
-                this.Data.Items[itm.Key].UpdateLanguages(itm.Values);
+                if (this.Data.Items.ContainsKey(itm.Key))
+                    this.Data.Items[itm.Key].UpdateLanguages(itm.Values);
             }
 
             notifyTranslationDataReloaded();
