@@ -91,7 +91,7 @@ namespace BELLERIA.Data.Translation.Data
 
                     strType += ": ";
 
-                    description = value.Replace(strType, String.Empty);
+                    description = value.StartsWith(strType, StringComparison.Ordinal) ? value.Substring(strType.Length) : value;
                 }
             }
         }
