@@ -225,14 +225,14 @@ namespace BELLERIA.Runtime
 
                     // The fraction part is optional, so "00012.50" gives "12.50", and "000" gives
                     // "0".
-                    return _data.TrimStart('0').nullOrEmpty2Default("0").substringByRegEx(pat_integerOrFloatDot, "0");
+                    return _data.replaceByRegEx("^0+(?=[0-9])", "").nullOrEmpty2Default("0").substringByRegEx(pat_integerOrFloatDot, "0");
 
 
                 case rtenumNumericFormats._6_LeftZeroPadding_Float_CommaSplit: //float format defined by comma with left padding zero
 
                     // The comma is matched as the decimal separator and then turned into a dot.
                     // For example, "0012,5" gives "12.5".
-                    return _data.TrimStart('0').nullOrEmpty2Default("0").substringByRegEx(pat_integerOrFloatComma, "0").replaceByRegEx(",", ".");
+                    return _data.replaceByRegEx("^0+(?=[0-9])", "").nullOrEmpty2Default("0").substringByRegEx(pat_integerOrFloatComma, "0").replaceByRegEx(",", ".");
 
                 #endregion
 
