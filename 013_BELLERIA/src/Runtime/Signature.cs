@@ -123,7 +123,7 @@ namespace BELLERIA.Runtime
                 // The xml prefix and the ds prefix itself are skipped, since SignedInfo already
                 // declares its own prefix.
                 if (!a.LocalName.Equals("xml") && !a.Prefix.Equals(tempDoc.DocumentElement.Prefix))
-                    tempDoc.DocumentElement.SetAttributeNode(xmlDoc.ImportNode(a, true) as XmlAttribute);
+                    tempDoc.DocumentElement.SetAttributeNode(tempDoc.ImportNode(a, true) as XmlAttribute);
             }
             foreach (KeyValuePair<string, string> item in nsList)
             {
