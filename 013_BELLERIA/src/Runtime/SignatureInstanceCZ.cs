@@ -231,7 +231,7 @@ namespace BELLERIA.Runtime
 			XmlElement wsseRef = xmlDoc.CreateElement("wsse", "Reference", NS_WSSE);
 
 			XmlAttribute wsseRefData;
-			wsseRefData = xmlDoc.CreateAttribute("wsu", "URI", NS_WSU);
+			wsseRefData = xmlDoc.CreateAttribute("URI");
 			// Points back to the BinarySecurityToken id set above.
 			wsseRefData.Value = "#X509-" + randStr;
 			wsseRef.Attributes.Append(wsseRefData);
