@@ -122,7 +122,7 @@ namespace BELLERIA.Runtime
 			{
 				if (nsItem.LocalName != "xml") //Skip xml prefix - should not be specified (we also can't in Xml API)
 				{
-					freshDoc.DocumentElement.SetAttributeNode(xmlDoc.ImportNode(nsItem, true) as XmlAttribute);
+					freshDoc.DocumentElement.SetAttributeNode(freshDoc.ImportNode(nsItem, true) as XmlAttribute);
 				}
 			}
 
@@ -191,6 +191,11 @@ namespace BELLERIA.Runtime
 				else if (signatureTransform.Transform.OutputTypes.Contains(typeof(XmlNodeList)) == true)
 				{
 					XmlNodeList nodeList = signatureTransform.Transform.GetOutput(typeof(XmlNodeList)) as XmlNodeList;
+					XmlDsigC14NTransform nodeListC14N = new XmlDsigC14NTransform();
+					nodeListC14N.LoadInput(nodeList);
+					memoryStream = nodeListC14N.GetOutput(typeof(Stream)) as MemoryStream;
+					HashAlgorithm hashAlg = HashAlgorithm.Create(DigestMethod.Name);
+					hashBytes = hashAlg.ComputeHash(memoryStream.ToArray());
 				}
 				
 				if (signatureTransform.Publish == true)
@@ -212,8 +217,8 @@ namespace BELLERIA.Runtime
 			reference.AppendChild(digestMethod);
 
 			XmlElement digestValue = xmlDoc.CreateElement("ds", "DigestValue", Signature.NS_DS);
-			// Throws if no transform produced XmlDocument or Stream output, since hashBytes stays
-			// null.
+			// Throws if no transform produced XmlDocument, Stream or XmlNodeList output, since
+			// hashBytes stays null.
 			digestValue.InnerText = Convert.ToBase64String(hashBytes);
 			reference.AppendChild(digestValue);
 
