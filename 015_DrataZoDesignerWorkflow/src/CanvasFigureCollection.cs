@@ -129,17 +129,22 @@ namespace DrataZo.Designer.Workflow
         }
 
         /// <summary>
-        /// Only the list of all figures is cleared; composite figures and their size handlers stay
+        /// The lists of all figures and of composite figures are cleared; the size handlers stay
         /// registered.
         /// </summary>
         public void UnRegisterDesignComponents()
         {
             m_allFigures.Clear();
+            m_compositeFigures.Clear();
         }
 
         public void UnRegisterDesignComponent(ICanvasFigurePresenter item)
         {
             m_allFigures.Remove(item);
+            if (item is ICanvasCompositeFigurePresenter)
+            {
+                m_compositeFigures.Remove(item as ICanvasCompositeFigurePresenter);
+            }
         }
 
         public ICanvasFigurePresenter ActiveSelectedComponent
