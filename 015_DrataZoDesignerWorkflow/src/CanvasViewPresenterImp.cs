@@ -190,6 +190,10 @@ namespace DrataZo.Designer.Workflow
         Grid meshGrid;
         private void slider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
+            if (!(m_canvas is DiagramPresenter))
+            {
+                return;
+            }
             (m_canvas as DiagramPresenter).ScaleTransform.ScaleX = e.NewValue;
             (m_canvas as DiagramPresenter).ScaleTransform.ScaleY = e.NewValue;
             // The grid is sized to the diagram's unscaled size times the zoom, so it matches the
@@ -218,8 +222,8 @@ namespace DrataZo.Designer.Workflow
             m_figureCollection.RegisterDesignComponent(childView);
             if (childView is DiagramPresenter)
             {
-                // m_canvas is read by the zoom and key handlers, so those need a diagram to have
-                // been added first.
+                // m_canvas is read by the zoom and key handlers, which do nothing until a diagram
+                // has been added.
                 m_canvas = childView;
                 if (childView as DiagramCanvas != null)
                 {
@@ -253,7 +257,10 @@ namespace DrataZo.Designer.Workflow
                 ((DiagramCanvas)parent).SelectionService.RemoveFromSelection(child as ISelectable);
             }
 
-            (parent as Canvas).Children.Remove(child as FrameworkElement);
+            if (parent != null)
+            {
+                (parent as Canvas).Children.Remove(child as FrameworkElement);
+            }
         }
 
         public void Activated()
@@ -388,16 +395,19 @@ namespace DrataZo.Designer.Workflow
         {
             if (this.m_canvasViewPresenterDirtyState != eventArgs.ViewModelIsDirty)
             {
-                if (eventArgs.ViewModelIsDirty)
+                if (this.m_uiSurface != null)
                 {
-                    this.m_uiSurface.Tag = true;
-                }
-                else
-                {
-                    this.m_uiSurface.Tag = false;
-                }
+                    if (eventArgs.ViewModelIsDirty)
+                    {
+                        this.m_uiSurface.Tag = true;
+                    }
+                    else
+                    {
+                        this.m_uiSurface.Tag = false;
+                    }
 
-                this.m_uiSurface.Invalidate(System.Drawing.Rectangle.Empty);
+                    this.m_uiSurface.Invalidate(System.Drawing.Rectangle.Empty);
+                }
                 this.m_canvasViewPresenterDirtyState = eventArgs.ViewModelIsDirty;
             }
         }
