@@ -167,9 +167,6 @@ namespace B1CrystalServerBridge
             enterpriseService = enterpriseSession.GetService("InfoStore");
 
             infoStore = new CrystalDecisions.Enterprise.InfoStore(enterpriseService);
-            // This assignment overrides the one above. The store actually used is the service cast
-            // to InfoStore.
-            infoStore = (CrystalDecisions.Enterprise.InfoStore)enterpriseService;
 
             return true;
         }
@@ -704,8 +701,8 @@ namespace B1CrystalServerBridge
 
             foreach (SecurityRight right in securityRights)
             {
-                // Only the VIEW right id counts here; the right's Granted flag is not read.
-                if (right.ID == (int)UserRIGHTSIDS.VIEW)
+                // Only a granted VIEW right counts here.
+                if (right.ID == (int)UserRIGHTSIDS.VIEW && right.Granted)
                 {
                     return true;
                 }
