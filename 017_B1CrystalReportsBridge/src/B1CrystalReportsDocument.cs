@@ -490,14 +490,14 @@ namespace B1CrystalReportsBridge
                     //if auto-size is needed, then use printer's margin setting to set the report's margin.
                     if (bNeedToReformat)
                     {
-                        // The same divisor is used for all four margins. Example: 720 twips / 20 =
-                        // 36. The printer's own margins are replaced only when the report is
+                        // The same divisor is used for all four margins. Example: 720 twips / 14.4 =
+                        // 50. The printer's own margins are replaced only when the report is
                         // reformatted.
-                        printerSettings.DefaultPageSettings.Margins.Left = rptDocument.PrintOptions.PageMargins.leftMargin / 20;      //crystal report's margin unit is twips; GDI+'s unit is hundredth of inch
+                        printerSettings.DefaultPageSettings.Margins.Left = (int)Math.Round(rptDocument.PrintOptions.PageMargins.leftMargin / 14.4);      //crystal report's margin unit is twips; GDI+'s unit is hundredth of inch
 
-                        printerSettings.DefaultPageSettings.Margins.Top = rptDocument.PrintOptions.PageMargins.topMargin / 20;
-                        printerSettings.DefaultPageSettings.Margins.Right = rptDocument.PrintOptions.PageMargins.rightMargin / 20;
-                        printerSettings.DefaultPageSettings.Margins.Bottom = rptDocument.PrintOptions.PageMargins.bottomMargin / 20;
+                        printerSettings.DefaultPageSettings.Margins.Top = (int)Math.Round(rptDocument.PrintOptions.PageMargins.topMargin / 14.4);
+                        printerSettings.DefaultPageSettings.Margins.Right = (int)Math.Round(rptDocument.PrintOptions.PageMargins.rightMargin / 14.4);
+                        printerSettings.DefaultPageSettings.Margins.Bottom = (int)Math.Round(rptDocument.PrintOptions.PageMargins.bottomMargin / 14.4);
                     }
 
                     Logger.LogInfo("Call ReportDocument's PrintToPrinter()");
@@ -1010,7 +1010,8 @@ namespace B1CrystalReportsBridge
                                     {
                                         // Multi-value parameters add each value to the
                                         // current-values buffer and then apply it once. Values
-                                        // already in the buffer are not cleared first.
+                                        // already in the buffer are cleared first.
+                                        ClearParamaterValuesInBuffer(i);
                                         System.Array.ForEach(p.Value, value => SetDiscreteParameterValue(i, value, true));
                                         ApplyParamaterValuesInBuffer(i);
                                         bFound = true;
