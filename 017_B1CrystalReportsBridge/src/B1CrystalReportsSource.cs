@@ -233,8 +233,8 @@ namespace B1CrystalReportsBridge
         }
 
         /// <summary>
-        /// Applies new logon info to every table whose source type is supported and leaves the
-        /// others untouched. OriginalConnInfo must be set, or the first lines throw.
+        /// Applies new logon info to every table of this connection whose source type is supported
+        /// and leaves the others untouched. OriginalConnInfo must be set, or the first lines throw.
         /// </summary>
         public virtual void UpdateTableLogonInfo(DBLogonInfo logOnInfo, RptLoadTime loadTime)
         {
@@ -261,6 +261,12 @@ namespace B1CrystalReportsBridge
                     {
                         // Original logon info
                         ConnectionInfo connInfo = item.LogOnInfo.ConnectionInfo;
+
+                        // Only tables that belong to this source's connection are updated.
+                        if (!string.Equals(connInfo.ServerName, serverName) || !string.Equals(connInfo.DatabaseName, dBName))
+                        {
+                            continue;
+                        }
                         
                         // New logon info.
                         TableLogOnInfo newLogOnInfo = (TableLogOnInfo)item.LogOnInfo.Clone();
