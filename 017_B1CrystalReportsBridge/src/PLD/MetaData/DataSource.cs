@@ -99,6 +99,8 @@ namespace B1CrystalReportsBridge.PLD.MetaData
                 return DefaultLinesTableName;
 
             int uplineIndex = tableName.IndexOf("_", 4);
+            if (uplineIndex < 0)
+                return tableName;
             return DefaultTablePrefix + tableName.Substring(uplineIndex + 1);
 
         }
