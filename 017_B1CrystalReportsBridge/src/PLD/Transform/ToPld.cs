@@ -180,7 +180,8 @@ namespace B1CrystalReportsBridge.PLD.Transform
             }
             // Each drawn border adds 40 twips. For example, Width 2000 with both side lines gives
             // (2000 + 80) / 20 = 104.
-            item.Width = (obj.Width + 40 * (item.LeftLine + item.RightLine)) / 20;
+            if (!(IsSectionItem(config) && section != null))
+                item.Width = (obj.Width + 40 * (item.LeftLine + item.RightLine)) / 20;
             item.Height = (obj.Height + 40 * (item.TopLine + item.BottomLine)) / 20;
             if (obj.ObjectFormat.EnableCanGrow && item.Container != 4 && item.Container != 5)
             {
@@ -390,7 +391,7 @@ namespace B1CrystalReportsBridge.PLD.Transform
             List<ReportDocument> reportDocumentList = Utilities.GetReportDocumentList(reportDocument);
             foreach (ReportDocument rd in reportDocumentList)
             {
-                InitDataTable(reportDocument);
+                InitDataTable(rd);
                 LoopDocument(rd);
             }
             // Ids run from 1 across every subreport in list order.
