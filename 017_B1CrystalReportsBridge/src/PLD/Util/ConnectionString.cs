@@ -150,8 +150,9 @@ namespace B1CrystalReportsBridge.PLD.Util
         {
             try
             {
-                // Only length is set here and index is never reset, so a second assignment to
-                // StringLine parses from where the first one ended.
+                // Both index and length are set here, so every assignment to StringLine parses
+                // from the start of the new line.
+                this.index = 0;
                 this.length = this.stringLine.Length;
                 StringBuilder sb = new StringBuilder();
                 while (!IsEof())
