@@ -299,6 +299,7 @@ namespace talsaFen
 			}
 			catch (System.Exception e)
 			{
+				throw;
 			}
 		}
 
@@ -325,6 +326,7 @@ namespace talsaFen
 			}
 			catch (System.Exception e)
 			{
+				throw;
 			}
 
 			return;
@@ -628,17 +630,19 @@ namespace talsaFen
 				oBlob.Content = FileContent;
 				try
 				{
-					// A failed upload is swallowed here, so UpdateLangReport cannot tell whether
+					// A failed upload is passed on, so UpdateLangReport can tell whether
 					// the template was stored.
 					oCmpSrv.SetBlob(oBlobParams, oBlob);
 				}
 				catch (Exception e)
 				{
 					string szMsg = e.Message;
+					throw;
 				}
 			}
 			catch (System.Exception e)
 			{
+				throw;
 			}
 			return;
 		}
