@@ -188,7 +188,7 @@ namespace talsaFen
         /// </summary>
         private void dgvSelectedLang_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == INT_SELGRID_VISIBLEINDEX)
+            if (e.ColumnIndex == INT_SELGRID_VISIBLEINDEX && e.RowIndex >= 0)
             {
                 DataGridViewRow row = dgvSelectedLang.Rows[e.RowIndex];
                 bool bOldValue = (bool)row.Cells[INT_SELGRID_VISIBLEINDEX].Value;
