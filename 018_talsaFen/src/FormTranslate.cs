@@ -851,8 +851,9 @@ namespace talsaFen
                     IsChanged = false;
                     SetButtonStatus();
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    System.Windows.Forms.MessageBox.Show(ex.Message, StringTable.SAPJalbeVio, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
