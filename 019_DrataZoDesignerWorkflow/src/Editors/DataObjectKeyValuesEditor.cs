@@ -87,8 +87,8 @@ namespace DrataZo.Designer.Workflow.Editors
                     return;
                 }
 
-                // "hh" is a 12-hour field, so "09:30:00" passes while "13:00:00" fails.
-                if (item.Type.Equals("b1:time") && (!DateTime.TryParseExact(item.Value, "hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out dt)))
+                // "HH" is a 24-hour field, so "09:30:00" and "13:00:00" both pass.
+                if (item.Type.Equals("b1:time") && (!DateTime.TryParseExact(item.Value, "HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out dt)))
                 {
                     GALTEREL.Windows.Controls.MessageBox.Show("The time format should be hh:mm:ss", "Error", MessageBoxButton.OK);
                     return;
