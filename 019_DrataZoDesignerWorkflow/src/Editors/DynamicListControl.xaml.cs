@@ -210,8 +210,11 @@ namespace DrataZo.Designer.Workflow.Editors
 
             var comboBoxObject = (sender as ComboBox).FindName("comboBoxObject") as ComboBox;
 
-            // Uses the last object combo box touched in any row, not necessarily this row's.
-            var modelName = (currentObject as ComboBox).SelectedItem as DataObjectModel;
+            // Uses the object combo box in this row; nothing is looked up until an object is chosen.
+            var modelName = comboBoxObject.SelectedItem as DataObjectModel;
+
+            if (modelName == null)
+                return;
 
             // Metadata key is "businessObject|property"; a null result means the property has no
             // enumeration.
