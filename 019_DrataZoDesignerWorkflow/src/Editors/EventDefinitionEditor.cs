@@ -49,6 +49,9 @@ namespace DrataZo.Designer.Workflow.Editors
                     value = (value as ConditionalEventDefinitionModel).Condition.Body;
             }
 
+            if (m_control == null)
+                return;
+
             m_window.UserContent = m_control;
             m_control.SelectedValue = value;
             m_control.OnInit();
