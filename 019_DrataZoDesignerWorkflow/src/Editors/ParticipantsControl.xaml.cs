@@ -27,7 +27,7 @@ namespace DrataZo.Designer.Workflow.Editors
     {
         /// <summary>
         /// Holds whatever was passed to the constructor; InitUserTaskList casts it to UserTaskModel
-        /// or else ManualTaskModel, so any other type, or null, fails there.
+        /// or else ManualTaskModel, so any other non-null type fails there; null excludes no task.
         /// </summary>
         private object userTask;
 
@@ -195,9 +195,9 @@ namespace DrataZo.Designer.Workflow.Editors
 
                 return strUserValue;
             }
-            // Expects the getter's format: outer quotes are stripped first, then each item's own
-            // quotes. A name containing a comma splits into broken items, and a string shorter
-            // than two characters throws.
+            // Expects the getter's format inside the "[...]" that the task's Participants adds:
+            // the brackets are stripped first, then each item's own quotes. A name containing a
+            // comma splits into broken items, and a string shorter than two characters throws.
             set
             {
                 // Parse the string to ObservableCollection, and then add it to Users.
@@ -309,11 +309,11 @@ namespace DrataZo.Designer.Workflow.Editors
             List<BaseElementModel> elementModel = processModel.GetElementByType(typeof(UserTaskModel)).ToList();
             // Get the userTask's id.
             string curWFId = string.Empty;
-            if (userTask.GetType() == typeof(UserTaskModel))
+            if (userTask != null && userTask.GetType() == typeof(UserTaskModel))
             {
                 curWFId = ((UserTaskModel)userTask).WFID;
             }
-            else
+            else if (userTask != null)
             {
                 curWFId = ((ManualTaskModel)userTask).WFID;
             }
