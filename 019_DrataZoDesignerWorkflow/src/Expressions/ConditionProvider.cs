@@ -122,12 +122,12 @@ namespace DrataZo.Designer.Workflow.Expressions
             else
             {
                 DataObjectModel doModel=null;
-                // The UDO branch matches on WFID rather than Name to get the model holding the
+                // The UDO branch matches on Name, as above, to get the model holding the
                 // record key.
                 foreach (KeyValuePair<string, IBaseModel> item in obj.Elements)
                 {
                     if (item.Value.ModelType == typeof(DataObjectModel).ToString() &&
-                       (item.Value as DataObjectModel).WFID == dataObjectID)
+                       (item.Value as DataObjectModel).Name.Equals(dataObjectID))
                         doModel = item.Value as DataObjectModel;
                 }
 
