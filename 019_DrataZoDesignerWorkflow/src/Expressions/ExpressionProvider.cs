@@ -54,9 +54,8 @@ namespace DrataZo.Designer.Workflow.Expressions
             string value = expression;
             if (expression.StartsWith("expr:"))
             {
-                // Keeps only the part between the first and second colon, so content with its own
-                // ':' is cut off.
-                value = expression.Split(':')[1];
+                // Keeps everything after the first colon, including any further ':' in the content.
+                value = expression.Substring("expr:".Length);
             }
             return value;
         }
@@ -103,10 +102,8 @@ namespace DrataZo.Designer.Workflow.Expressions
                 {
                     var values = items[1].Split('.').ToList();
                     values[0] = "{0}";
-                    // Split dropped the dots; re-inserting "." after the placeholder restores the
-                    // separator.
-                    values.Insert(1, ".");
-                    items[1] = string.Concat(values);
+                    // Split dropped the dots; joining with "." restores every separator.
+                    items[1] = string.Join(".", values);
 
                     // Restores the ':' removed by Split; only the first separator is restored.
                     items.Insert(1, ":");
