@@ -84,11 +84,12 @@ namespace DrataZo.Designer.Workflow.Expressions
                     }
                     if (item.Contains("+") || item.Contains("-"))
                     {
-                        // A '-' is searched from the end so the dashes of the date are skipped and
-                        // only an offset sign is found.
+                        // A '-' is searched from the end; a sign inside the date part is ignored so
+                        // only an offset sign is used.
                         int idx = item.IndexOf("+") > 0 ? item.IndexOf("+") : item.LastIndexOf("-");
                         // Takes the five characters after the sign, e.g. "+08:00" gives "08:00".
-                        fullFormatDelimiter = item.Substring(idx + 1, 5);
+                        if (idx > 9)
+                            fullFormatDelimiter = item.Substring(idx + 1, 5);
                     }
                 }
             }
