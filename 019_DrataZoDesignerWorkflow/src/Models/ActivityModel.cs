@@ -121,8 +121,8 @@ namespace DrataZo.Designer.Workflow.Models
                 m_DataInputAssociations.Remove(dataInputAssociationModel);
                 dataInputAssociationModel.RemoveTargetNode();
                 NotifyStatusChangedService.NotifyStatusChanged("RemoveAssociation", null, dataInputAssociationModel);
-                // When no input matched, dataInput is null and is still passed on.
-                m_processModel.RemoveIncomingConnection(this, dataInput);
+                // When no input matched, dataInput is null and is still passed on for the outgoing connection.
+                m_processModel.RemoveIncomingConnection(dataInputAssociationModel, this);
                 m_processModel.RemoveOutgoingConnection(dataInputAssociationModel, dataInput);
             }
         }
@@ -213,7 +213,7 @@ namespace DrataZo.Designer.Workflow.Models
                 dataOutputAssociationModel.RemoveSourceNode();
                 NotifyStatusChangedService.NotifyStatusChanged("RemoveAssociation", null, dataOutputAssociationModel);
                 m_processModel.RemoveOutgoingConnection(this, dataOutputAssociationModel);
-                m_processModel.RemoveIncomingConnection(dataOutput, dataOutputAssociationModel);
+                m_processModel.RemoveIncomingConnection(dataOutputAssociationModel, dataOutput);
             }
 
         }
