@@ -30,13 +30,13 @@ namespace DrataZo.Designer.Workflow.Models
         public ExpressionModel To { get; set; }
 
         /// <summary>
-        /// From and To must be set before copying, as Copy is called on both.
+        /// From and To are copied when set; an unset one stays null in the copy.
         /// </summary>
         public override void CopyTo(BaseModel m)
         {
             base.CopyTo(m);
-            (m as AssignmentModel).From = this.From.Copy() as ExpressionModel;
-            (m as AssignmentModel).To = this.To.Copy() as ExpressionModel;
+            (m as AssignmentModel).From = this.From == null ? null : this.From.Copy() as ExpressionModel;
+            (m as AssignmentModel).To = this.To == null ? null : this.To.Copy() as ExpressionModel;
             (m as AssignmentModel).Type = this.Type;
         }
 
