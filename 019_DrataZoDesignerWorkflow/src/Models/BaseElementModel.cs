@@ -94,6 +94,10 @@ namespace DrataZo.Designer.Workflow.Models
             }
             set
             {
+                if (m_Documentations.Count != 0)
+                {
+                    m_DocModel = (DocumentationModel)m_Documentations[0];
+                }
                 m_DocModel.Text = value;
                 if (!string.IsNullOrEmpty(m_DocModel.Text))
                 {
