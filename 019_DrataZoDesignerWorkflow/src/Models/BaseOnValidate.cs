@@ -256,12 +256,12 @@ namespace DrataZo.Designer.Workflow.Models
                 {
                     bool isCommand = false;
                     string sourceRefID = string.Empty;
-                    // Only the source of the last association is kept, but isCommand turns true if
-                    // any association has a Command assignment.
+                    // The source of the first association with a Command assignment is kept, and
+                    // isCommand turns true if any association has a Command assignment.
                     for (int i = 0; i < node.DataInputAssociations.Count; i++)
                     {
                         DataInputAssociationModel inputAssociation = node.DataInputAssociations[i];
-                        sourceRefID = inputAssociation.SourceRef.ID;
+                        if (!isCommand) sourceRefID = inputAssociation.SourceRef.ID;
                         foreach (var item in inputAssociation.Assignments)
                         {
                             if (item.Type == AssignmentType.Command)
@@ -281,11 +281,11 @@ namespace DrataZo.Designer.Workflow.Models
                         fromObjectName = (p.FindElement(sourceRefID) as DataObjectModel).BusinessObject;
                         toObjectName = node.BusinessObject;
 
-                        // Updating the same business object is allowed, but returning here skips
-                        // every remaining user task.
+                        // Updating the same business object is allowed; the remaining user tasks
+                        // are still checked.
                         if (toObjectName == fromObjectName && node.OperationType == OperationType.Update)
                         {
-                            return true;
+                            continue;
                         }
 
                         bool contain = false;
