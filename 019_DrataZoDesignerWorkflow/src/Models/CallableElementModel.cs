@@ -26,8 +26,8 @@ namespace DrataZo.Designer.Workflow.Models
             {
                 string oldValue = m_Name;
                 m_Name = value;
-                // Throws when the old name is null, so assigning null makes the next set fail.
-                if (!oldValue.Equals(m_Name))
+                // Either the old or the new name may be null.
+                if (!string.Equals(oldValue, m_Name))
                 {
                     NotifyStatusChangedService.NotifyStatusChanged("Name", oldValue, m_Name);
                 }
