@@ -366,7 +366,7 @@ namespace DrataZo.Designer.Workflow.Models
 
         public void CopyTo(ItemAwareElementModel model)
         {
-            CopyTo(model as DataObjectModel);
+            CopyTo((BaseModel)(model as DataObjectModel));
         }
         /// <summary>
         /// Data objects do not track their links, so these link-line hooks do nothing.
