@@ -34,7 +34,7 @@ namespace DrataZo.Designer.Workflow.Models
             m_imports = new List<ImportModel>();
             ImportModel importModel = new ImportModel("", "http://www.omg.org/spec/BPMN/20100524/MODEL");
             this.Imports.Add(importModel);
-            importModel = new ImportModel("xsi", "http://www.w3.org/2001/XMLSchema");
+            importModel = new ImportModel("xsi", "http://www.w3.org/2001/XMLSchema-instance");
             this.Imports.Add(importModel);
             importModel = new ImportModel("bpmndi", "http://www.omg.org/spec/BPMN/20100524/DI");
             this.Imports.Add(importModel);
@@ -65,7 +65,7 @@ namespace DrataZo.Designer.Workflow.Models
 
         /// <summary>
         /// The target is built by the constructor, which already adds the seven default imports, so
-        /// these copies are appended after them.
+        /// those are cleared before these copies are added.
         /// </summary>
         public override void CopyTo(BaseModel m)
         {
@@ -73,6 +73,7 @@ namespace DrataZo.Designer.Workflow.Models
             (m as DefinitionsModel).TargetNamespace = this.TargetNamespace;
             (m as DefinitionsModel).ExpressionLanguage = this.ExpressionLanguage;
             (m as DefinitionsModel).TypeLanguage = this.TypeLanguage;
+            (m as DefinitionsModel).Imports.Clear();
             foreach (ImportModel importModel in this.Imports)
             {
                 (m as DefinitionsModel).Imports.Add(importModel.Copy() as ImportModel);
