@@ -631,8 +631,8 @@ namespace DrataZo.Designer.Workflow.Models
                     m_SourceRef.AddOutgoingFlow(this);
                 }
 
-                // The notification passes the target as its new value, not the new source.
-                NotifyStatusChangedService.NotifyStatusChanged("IncomingElement", oldSourceRef, m_TargetRef);
+                // The notification passes the new source as its new value.
+                NotifyStatusChangedService.NotifyStatusChanged("IncomingElement", oldSourceRef, m_SourceRef);
             }
             
         }
