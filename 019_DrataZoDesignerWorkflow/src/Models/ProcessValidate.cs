@@ -85,6 +85,7 @@ namespace DrataZo.Designer.Workflow.Models
                 // empty key instead of following it again.
                 if (p.Flag==true)
                 {
+                    IsCycle = true;
                     CTree can=null;
                     return can;
                 }
@@ -112,6 +113,34 @@ namespace DrataZo.Designer.Workflow.Models
             }
             return t;
               
+        }
+
+        /// <summary>
+        /// True if an end event can be reached from key along relations, not following data
+        /// output associations.
+        /// </summary>
+        private bool ReachesEnd(string key, HashSet<string> seen)
+        {
+            if (!seen.Add(key))
+            {
+                return false;
+            }
+            IBaseModel m = null;
+            dict.TryGetValue(key, out m);
+            if (m != null && m.GetType() == typeof(EndEventModel))
+            {
+                return true;
+            }
+            foreach (ProcessModel.InternalPair p in pCollect.GetEnumerableByFirstKey(key, true))
+            {
+                IBaseModel n = null;
+                m_process.Elements.TryGetValue(p.SecondKey, out n);
+                if (n != null && n.GetType() != typeof(DataOutputAssociationModel) && ReachesEnd(p.SecondKey, seen))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>
@@ -178,6 +207,18 @@ namespace DrataZo.Designer.Workflow.Models
             IsCycle = false;
             CycleKey = string.Empty;
             ConstructTree(string.Empty, StartKey);
+            // A walk that came back to a reached relation may have entered a loop; every element
+            // it reached must still lead to an end event.
+            if (IsCycle)
+            {
+                foreach (ProcessModel.InternalPair pair in pCollect.GetEnumerator())
+                {
+                    if (pair.Flag == true && !ReachesEnd(pair.FirstKey, new HashSet<string>()))
+                    {
+                        throw new Exceptions.ProcessValidationException(Resources.Globalization.GeneralResources.ERROR_MSG1_STR);
+                    }
+                }
+            }
 
             // Every relation the walk left unflagged is unreachable from the start; its non-data
             // endpoints are collected, and any such entry fails validation.
