@@ -70,7 +70,12 @@ namespace B1CrystalReportsLanguageTranslation.Replacor
                     if ((text.StartsWith("'") && text.EndsWith("'")) || (text.StartsWith("\"") && text.EndsWith("\"")))
                     {
                         string quote = text.Substring(0, 1);
-                        string translated = CRHelper.GetTransEntry(this.TransStrs, strTK, text.Substring(1, text.Length - 2));
+                        string inner = text.Substring(1, text.Length - 2);
+                        string translated = CRHelper.GetTransEntry(this.TransStrs, strTK, inner);
+                        if (translated == inner)
+                        {
+                            continue;
+                        }
                         // Quote characters inside the translation are doubled, so the literal
                         // still parses. For example, it's in single quotes becomes 'it''s'.
                         translated = translated.Replace(quote, quote + quote);
