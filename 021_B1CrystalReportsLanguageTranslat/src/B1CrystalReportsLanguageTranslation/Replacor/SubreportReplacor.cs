@@ -56,7 +56,12 @@ namespace B1CrystalReportsLanguageTranslation.Replacor
                     if ((text.StartsWith("'") && text.EndsWith("'")) || (text.StartsWith("\"") && text.EndsWith("\"")))
                     {
                         string quote = text.Substring(0, 1);
-                        string translated = CRHelper.GetTransEntry(this.TransStrs, strTK, text.Substring(1, text.Length - 2));
+                        string inner = text.Substring(1, text.Length - 2);
+                        string translated = CRHelper.GetTransEntry(this.TransStrs, strTK, inner);
+                        if (translated == inner)
+                        {
+                            continue;
+                        }
                         translated = translated.Replace(quote, quote + quote);
                         copy.Text = quote + translated + quote;
                         this._subDoc.DataDefController.FormulaFieldController.Modify(original, copy);
