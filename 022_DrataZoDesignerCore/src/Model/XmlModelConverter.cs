@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.Text;
+using System.Globalization;
 using DrataZo.Designer.Core.Model;
 
 namespace DrataZo.Designer.Core.Model
@@ -43,6 +44,10 @@ namespace DrataZo.Designer.Core.Model
             }
 
             XmlDocument xmlDoc = convertObj2Xml(obj);
+            if (xmlDoc == null)
+            {
+                return false;
+            }
             MemoryStream ms = new MemoryStream();
             StreamWriter sw = new StreamWriter(ms, new UTF32Encoding());
             xmlDoc.Save(sw);
@@ -102,6 +107,10 @@ namespace DrataZo.Designer.Core.Model
                 {
                     curElement.InnerText = obj.ToString();
                 }
+                else if (type.IsPrimitive || type == typeof(string))
+                {
+                    curElement.InnerText = Convert.ToString(obj, CultureInfo.InvariantCulture);
+                }
                 else if(type.Namespace.StartsWith("DrataZo"))
                 {
                     //Try to Serializable Classes in DrataZo assembie.
@@ -123,7 +132,10 @@ namespace DrataZo.Designer.Core.Model
 
                         foreach(object curObj in objList)
                         {
-                            createItemElement(curObj, null, curElement);
+                            if (!createItemElement(curObj, null, curElement))
+                            {
+                                return false;
+                            }
                         }
                         
                     }
@@ -139,7 +151,10 @@ namespace DrataZo.Designer.Core.Model
                                 object propValue = prop.GetValue(obj, null);
                                 if (propValue != null)
                                 {
-                                    createItemElement(propValue, prop.Name, curElement);
+                                    if (!createItemElement(propValue, prop.Name, curElement))
+                                    {
+                                        return false;
+                                    }
                                 }
                             }
                         }
@@ -203,6 +218,10 @@ namespace DrataZo.Designer.Core.Model
             if (type.IsEnum)
             {
                 curObj = Enum.Parse(type, node.InnerText);
+            }
+            else if (type.IsPrimitive || type == typeof(string))
+            {
+                curObj = Convert.ChangeType(node.InnerText, type, CultureInfo.InvariantCulture);
             }
             else
             {
