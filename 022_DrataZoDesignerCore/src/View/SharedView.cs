@@ -78,10 +78,16 @@ namespace DrataZo.Designer.Core.View
             {
                 if (m_sharedViewInfo != null)
                 {
-                    // Only the first add of the shared instance notifies the container.
+                    // The first add of the shared instance notifies the container; a later add while
+                    // no sharing view is open reopens it.
                     if (m_sharedViewInfo.ViewInstance.m_state == ViewStateEnum.Created)
                     {
                         viewContainerPresenter.OnHandleViewAdd(ViewPresenter);
+                    }
+                    else if (m_sharedViewInfo.OpenCount == 0)
+                    {
+                        viewContainerPresenter.OnHandleViewOpen(ViewPresenter);
+                        ViewPresenter.Opened();
                     }
                     m_sharedViewInfo.ViewInstance.m_state = ViewStateEnum.Opened;
                     m_sharedViewInfo.OpenCount++;
@@ -121,7 +127,7 @@ namespace DrataZo.Designer.Core.View
         {
             if (viewContainerPresenter != null)
             {
-                if (m_sharedViewInfo != null && m_sharedViewInfo.OpenCount != 0)
+                if (m_sharedViewInfo != null && m_sharedViewInfo.OpenCount != 0 && m_state == ViewStateEnum.Opened)
                 {
                     m_sharedViewInfo.OpenCount--;
                     if (m_sharedViewInfo.OpenCount == 0)
