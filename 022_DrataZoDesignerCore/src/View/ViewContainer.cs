@@ -42,6 +42,7 @@ namespace DrataZo.Designer.Core.View
             if (m_viewMap.TryGetValue(viewModelID, out view) == true)
             {
                 view.ReleaseFromViewContainer(UIPresenter);
+                m_viewMap.Remove(viewModelID);
             }
         }
 
