@@ -199,9 +199,8 @@ namespace AlteNix.Proxy
         }
 
         /// <summary>
-        /// A newer proxy of the same FormType replaces the older one. Menu entries use Add, so
-        /// registering a second proxy with the same MenuUID throws. The catch then skips the
-        /// HandlingMenus step and the final form-table insert.
+        /// A newer proxy of the same FormType replaces the older one. A newer proxy with the same
+        /// MenuUID likewise replaces the older menu entry.
         /// </summary>
         protected void SelfReg(FormProxy self)
         {
@@ -213,7 +212,7 @@ namespace AlteNix.Proxy
                 }
                 if (self.MenuUID != null)
                 {
-                    m_menuEntries.Add(self.MenuUID, self);
+                    m_menuEntries[self.MenuUID] = self;
                 }
                 if (self.HandlingMenus != null)
                 {
