@@ -61,8 +61,8 @@ namespace AlteNix.Util
         {
             if (m_bIsInited)
                 return true;
-            // Set before the file is opened, so if opening fails once, later calls report success
-            // while m_fStream is still null. The next Write then throws.
+            // Set before the file is opened and cleared again if opening fails, so a later call
+            // tries to open the file again.
             m_bIsInited = true;
             if (FilePath == null || FilePath.Length == 0)
             {
@@ -85,6 +85,7 @@ namespace AlteNix.Util
             }
             catch (Exception)
             {
+                m_bIsInited = false;
                 return false;
             }
             return true;
