@@ -130,6 +130,7 @@ namespace DrataZo.Designer.UDOPackage
             }
             else
             {
+                m_udoB1fFileContent = String.Empty;
                 InvokeInternal();
             }
         }
