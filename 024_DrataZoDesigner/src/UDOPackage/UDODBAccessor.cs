@@ -46,10 +46,9 @@ namespace DrataZo.Designer.UDOPackage
         {
             String csk = String.Empty;
 
-            // The cache key is server plus user only, so a second call for another database on the
-            // same server and user reuses nothing, adds no tables and leaves the current
-            // connection unchanged.
-            if (! m_connectionStringCollection.TryGetValue( serverName + userName, out csk) ) {
+            // The cache key is server, database and user, so only a repeated call for the loaded
+            // combination reuses the cached tables and the current connection.
+            if (! m_connectionStringCollection.TryGetValue( serverName + dbName + userName, out csk) ) {
 
                 SqlConnectionStringBuilder cssb = new SqlConnectionStringBuilder();
                 cssb.UserID = userName;
@@ -58,11 +57,9 @@ namespace DrataZo.Designer.UDOPackage
                 cssb.InitialCatalog = dbName;
                 csk = cssb.ConnectionString;
                 
-                // Registering the key before opening means a failed open or query still marks this
-                // server and user as loaded, and later calls return without retrying.
-                m_connectionStringCollection.Add( serverName + userName, csk);
-                m_currentConnStr = csk;
-                using (SqlConnection oConn = new SqlConnection(m_currentConnStr))
+                // The key is registered only after the open and all queries succeed, so a failed
+                // call is retried on the next call.
+                using (SqlConnection oConn = new SqlConnection(csk))
                 {
                     oConn.Open();
 
@@ -82,7 +79,11 @@ namespace DrataZo.Designer.UDOPackage
                     }
                     // Tables are added only after all five fills succeed, so a failing query adds
                     // none of them to the DataSet.
+                    m_UDOTables.Tables.Clear();
                     m_UDOTables.Tables.AddRange( dts );
+                    m_connectionStringCollection.Clear();
+                    m_connectionStringCollection.Add( serverName + dbName + userName, csk);
+                    m_currentConnStr = csk;
                 }
             }
         }
@@ -133,8 +134,8 @@ namespace DrataZo.Designer.UDOPackage
             StringBuilder queryBuilder = new StringBuilder();
             queryBuilder.Append("Code = '").Append(UDOCode).Append("' AND ")
                 .Append("SonNum = 0");
-            // This filter runs against OUDO (dt), not the UDO3 table fetched just above.
-            DataRow[] mainTableCols = dt.Select(queryBuilder.ToString());
+            // This filter runs against the UDO3 table fetched just above.
+            DataRow[] mainTableCols = dt_ColumnDef.Select(queryBuilder.ToString());
 
             List<FieldMD> mainFieldMDList = new List<FieldMD>();
             foreach (DataRow dr in mainTableCols)
