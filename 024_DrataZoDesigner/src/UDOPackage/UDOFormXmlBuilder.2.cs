@@ -68,6 +68,8 @@ namespace DrataZo.Designer.UDOPackage
 			// Layout positions, tab order and form size live in the static manager. Without this
 			// reset a second build would carry on from where the last one stopped.
 			UDOFormLayoutManager.Reset();
+			this.m_cachedItemTags = new ItemsTagArr();
+			this.m_cachedGroupTagList.Clear();
 			this.BuildUDOForm(this.m_B1Application.forms.action.form);
 			return DataExchangeManager.Instance.SaveToXmlString(this.m_B1Application);
 		}
@@ -83,6 +85,8 @@ namespace DrataZo.Designer.UDOPackage
 			this.m_B1Application.forms.action.type = "add";
 			this.m_B1Application.forms.action.form = new FormTag();
 			UDOFormLayoutManager.Reset();
+			this.m_cachedItemTags = new ItemsTagArr();
+			this.m_cachedGroupTagList.Clear();
 			this.BuildUDOForm(this.m_B1Application.forms.action.form);
 			return this.m_B1Application;
 
@@ -352,8 +356,8 @@ namespace DrataZo.Designer.UDOPackage
 			return item;
 		}
         /// <summary>
-        /// Uids "1" and "2" are fixed. This assumes ChildTableMDs is not null, whereas
-        /// BuildUDOFormElemnts checks for null.
+        /// Uids "1" and "2" are fixed. A null ChildTableMDs counts as no child tables, as in
+        /// BuildUDOFormElemnts.
         /// </summary>
         internal void BuildButtonTag()
 		{
@@ -366,7 +370,7 @@ namespace DrataZo.Designer.UDOPackage
             OnBuildItemAddTag(okBtn);
             // Same test as needBuildChild, so the buttons are placed below the folder area only
             // when grids exist.
-            bool hasFoldItem = this.m_B1TableMD.ChildTableMDs.Length != 0 && this.IsNeedBuildChild(this.m_B1TableMD.ChildTableMDs);
+            bool hasFoldItem = this.m_B1TableMD.ChildTableMDs != null && this.m_B1TableMD.ChildTableMDs.Length != 0 && this.IsNeedBuildChild(this.m_B1TableMD.ChildTableMDs);
             UDOFormLayoutManager.SetButtonPosY(hasFoldItem);
             okBtn.Bounds = new Rectangle(UDOFormLayoutManager.GetButtonPosX(btnUID++), UDOFormLayoutManager.ButtonPosY, 65, 19);
             okBtn.specific.caption = "Ok";
