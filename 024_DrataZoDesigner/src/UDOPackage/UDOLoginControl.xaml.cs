@@ -27,8 +27,7 @@ namespace DrataZo.Designer.UDOPackage
 
         /// <summary>
         /// Per-user folder under the profile, ending in a backslash so the file name can be
-        /// appended directly. Nothing here creates the folder, so saving fails if it does not
-        /// exist.
+        /// appended directly. Saving creates the folder if it does not yet exist.
         /// </summary>
         string DIDirectoryPath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + "\\SAP\\JalbeVio Studio\\"; 
 
@@ -245,6 +244,7 @@ namespace DrataZo.Designer.UDOPackage
 
             xmlDoc.AppendChild(xmlNode);
 
+            Directory.CreateDirectory(DIDirectoryPath);
             xmlDoc.Save(DIDirectoryPath + DIConnectionInfoFile);
         }
 
