@@ -87,9 +87,9 @@ namespace DrataZo.Designer.UDOPackage
                 // "UDO_ABC".
                 m_name = name.Substring(0, name.LastIndexOf(Suffix));
             }
-            // Assumes the four-character "UDO_" prefix; names shorter than four characters throw,
-            // and the suffix is kept, so "UDO_ABC.b1f" gives "ABC.b1f".
-            UDOCode = name.Substring(4);
+            // Assumes the four-character "UDO_" prefix of the name without its suffix, so
+            // "UDO_ABC.b1f" gives "ABC"; names shorter than four characters are used as they are.
+            UDOCode = m_name.Length >= 4 ? m_name.Substring(4) : m_name;
                 
             return; 
         }
