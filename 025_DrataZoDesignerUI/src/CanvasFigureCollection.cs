@@ -32,7 +32,7 @@ namespace DrataZo.Designer.UI
             m_simpleFigures = new List<ICanvasFigurePresenter>();
             m_compositeSortComparer = new CompositeSortComparer();
             // Sorting is lazy: the list is sorted only when it is first used after a container has
-            // been added or removed.
+            // been added, removed or resized.
             m_isNeedSort = true;
             m_figuresCanAlign = false;
         }
@@ -115,8 +115,8 @@ namespace DrataZo.Designer.UI
             if (item is ICanvasCompositeFigurePresenter)
             {
                 m_compositeControlFigures.Add(item);
-                // Resizing a container later does not mark the list for sorting, so the area order
-                // can be out of date until the next add or remove.
+                // Resizing a container later also marks the list for sorting, through the size
+                // handler.
                 m_isNeedSort = true;
             }
             else
@@ -178,6 +178,8 @@ namespace DrataZo.Designer.UI
             // The region is reset to the new client rectangle so that the whole resized control
             // can paint.
             senderCtrl.Region = new Region(senderCtrl.ClientRectangle);
+
+            m_isNeedSort = true;
 
             senderCtrl.Invalidate();
         }
