@@ -81,7 +81,7 @@ namespace DrataZo.Designer.UI
                 }
                 commandAction.Bounds = new Rectangle(newLeft,
                     layoutLayer.ActiveFigurePresenter.UISurface.Top,
-                    layoutLayer.ActiveFigurePresenter.UISurface.Width + X,
+                    layoutLayer.ActiveFigurePresenter.UISurface.Right - newLeft,
                     layoutLayer.ActiveFigurePresenter.UISurface.Height - Y);
                 // The change is applied through the command manager rather than by setting the
                 // surface bounds directly.
