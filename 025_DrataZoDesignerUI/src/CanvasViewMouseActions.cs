@@ -272,6 +272,7 @@ namespace DrataZo.Designer.UI
 
         protected override void OnEndInvoke(CanvasViewLayoutLayer layoutLayer, MouseEventArgs e)
         {
+            base.OnEndInvoke(layoutLayer, e);
             CanvasFigureAlignmentService alignmentService = CanvasViewContext.Instance.GetAlignmentService(AlignmentServiceType.OnResize);
             layoutLayer.CurrentPt = layoutLayer.PointToClient(Control.MousePosition);
             // The snap correction is taken off the raw mouse delta, so the committed edge lands on
@@ -340,6 +341,7 @@ namespace DrataZo.Designer.UI
 
         protected override void OnEndInvoke(CanvasViewLayoutLayer layoutLayer, MouseEventArgs e)
         {
+            base.OnEndInvoke(layoutLayer, e);
             CanvasFigureAlignmentService alignmentService = CanvasViewContext.Instance.GetAlignmentService(AlignmentServiceType.OnResize);
             Point p = layoutLayer.PointToClient(Control.MousePosition);
             layoutLayer.CurrentPt = p;
