@@ -64,7 +64,7 @@ namespace DrataZo.Designer.UI
 			openFileDialog.CheckPathExists = true;
 			openFileDialog.CheckFileExists = true;
 
-			List<string> listFileExts = null;
+			List<string> listFileExts = ProjectTemplateManager.Instance.GetSupportedFileExts();
 			string curTemplateTypeName = ProjectManager.Instance.CandidateProjectContent.ProjTemplate.Name;
 			if (!string.IsNullOrEmpty(curTemplateTypeName))
 			{
