@@ -240,6 +240,7 @@ namespace DrataZo.Designer.UI
         {
             // Selection is cleared on any removal, whatever figure was removed.
             m_propertyGrid.SelectedObject = null;
+            m_cachedBindingData = null;
         }
 
         [MethodImplAttribute(MethodImplOptions.Synchronized)]
