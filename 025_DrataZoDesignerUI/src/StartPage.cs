@@ -245,7 +245,7 @@ namespace DrataZo.Designer.UI
 
             /// <summary>
             /// Subscribes to recent-item events at construction, before the WPF control exists; an
-            /// event arriving before the handle is created would meet a null control.
+            /// event arriving before the handle is created is skipped.
             /// </summary>
             public StartPagePanel()
             {
@@ -444,6 +444,12 @@ namespace DrataZo.Designer.UI
             /// </summary>
             void Instance_ItemOpened(RecentItemOpenEventArgs eventArgs)
             {
+                // Before the UI is built there is no list to update; the build reads the current
+                // recent items.
+                if (m_startPageControl == null)
+                {
+                    return;
+                }
          
                 switch (eventArgs.OpenedItemType)
                 {
