@@ -128,6 +128,7 @@ namespace DrataZo.Designer.UI
                     // then LostFocus, does not repeat the work.
                     if (m_mode)
                     {
+                        TxtBlock.Text = TxtBox.Text;
                         TxtBlock.Visibility = Visibility.Visible;
                         TxtBox.Visibility = Visibility.Hidden;
                     }
