@@ -57,8 +57,8 @@ namespace DrataZo.Designer.UI
 
             CommandParameter cmdParam = parameter as CommandParameter;
 
-            // A parameter that is not a CommandParameter makes cmdParam null and throws here.
-            return cmdParam.CanExecute;
+            // A parameter that is not a CommandParameter is treated like a missing parameter.
+            return cmdParam == null || cmdParam.CanExecute;
         }
 
         public void Execute(object parameter) {
