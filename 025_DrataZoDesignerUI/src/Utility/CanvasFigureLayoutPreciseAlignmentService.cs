@@ -172,9 +172,9 @@ namespace DrataZo.Designer.UI.Utility
             }
             internal override void CaculateAlignRange(CanvasFigureAlignmentService alignmentService)
             {
-                // Unlike the other three edges, the top edge measures its range from a point 20
-                // pixels to the right of the figure's dragged X.
-                UpdateAlignRange(alignmentService.ActiveFigureLocationRelToCanvas.X + alignmentService.CaculateDragScreenXOffset() + 20);
+                // Like the bottom edge, the top edge measures its range from the figure's
+                // dragged X.
+                UpdateAlignRange(alignmentService.ActiveFigureLocationRelToCanvas.X + alignmentService.CaculateDragScreenXOffset());
             }
             protected override bool IsOutOfAlignRange(CanvasFigureAlignmentService alignmentService)
             {
