@@ -35,8 +35,9 @@ namespace DrataZo.Designer.UI.Utility
 
 				// Only direct child controls of the active container are tested; nested children
 				// and controls that are not figures are skipped.
-				foreach (ICanvasFigurePresenter figure in form.Controls)
+				foreach (Control control in form.Controls)
 				{
+					ICanvasFigurePresenter figure = control as ICanvasFigurePresenter;
 					if (figure != null && figure.Behavior.CanSelect && figure.Behavior.Contains(selectionBound))
 					{
 						command.AddSelectModelIDs(figure.ModelID);
