@@ -100,9 +100,9 @@ namespace DrataZo.Designer.UI.Utility
 
         public virtual void OnDrawToImage(Bitmap bmp, Rectangle bound)
         {
-            // A bound touching the left or top edge (coordinate 0) is skipped as well as an empty
-            // one, so a figure at X = 0 is never drawn into the bitmap.
-            if (bound.Left > 0 && bound.Top > 0 && bound.Width > 0 && bound.Height > 0)
+            // An empty bound or one with a negative left or top is skipped; a bound touching the
+            // left or top edge (coordinate 0) is drawn into the bitmap.
+            if (bound.Left >= 0 && bound.Top >= 0 && bound.Width > 0 && bound.Height > 0)
             {
                 m_currentFigurePresenter.UISurface.DrawToBitmap(bmp, bound);
             }
@@ -505,8 +505,9 @@ namespace DrataZo.Designer.UI.Utility
             Control designCompoent = CurrentFigurePresenter.UISurface;
 
             // ClientRectangle is in the control's own coordinates while Bounds is in the parent's,
-            // so the two tests compare against different origins.
+            // so the client rectangle is moved to the parent's coordinates before testing.
             Rectangle clientBounds = designCompoent.ClientRectangle;
+            clientBounds.Offset(designCompoent.Location);
             bool isInner = clientBounds.Contains(selectionBound);//只要能部分相交判定为“包含”;
 
             if (isInner == false)
