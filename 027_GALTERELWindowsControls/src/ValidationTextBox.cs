@@ -80,9 +80,9 @@ namespace GALTEREL.Windows.Controls
             if (pattern != null)
             {
 
-                // The candidate is the current text with the typed text appended, for example "12"
-                // plus "3" gives "123".
-                string result = Text + e.Text;
+                // The candidate is the current text with the selection replaced by the typed text at
+                // the caret, for example "12" plus "3" at the end gives "123".
+                string result = Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, e.Text);
                 // 小数点入力時は末尾に0を補って判定する
                 if (e.Text == ".")
                 {
