@@ -190,6 +190,14 @@ namespace VALBETRO.Addon
                 return;
             }
 
+            // A listener on a full file is closed so that the loop below picks the next file.
+            if (Trace.Listeners.Count > 0 && IsOverSizeLimit())
+            {
+                Trace.Listeners[0].Flush();
+                Trace.Listeners[0].Close();
+                Trace.Listeners.Clear();
+            }
+
             // Opens a listener only when none is attached, trying at most mFileCount files. The
             // index wraps with modulo, so with mFileCount 3 and mCurrentFile 2 the tries use
             // currentNum 2, 0, 1.
