@@ -43,6 +43,7 @@ namespace DrataZo.Designer.Workflow
                 if (!Utility.CheckExistence(this, layer.GetAdorners(AdornedElement)))
                 {
                     layer.Add(this);
+                    this.Visibility = Visibility.Visible;
                 }
                 else
                 {
