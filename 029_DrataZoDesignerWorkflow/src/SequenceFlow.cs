@@ -327,8 +327,8 @@ namespace DrataZo.Designer.Workflow
                     path = PathFinder.FindPath(
                          Utility.GetBoundsInPane(this.IncomingElement),
                          Utility.GetBoundsInPane(this.OutgoingElement),
-                         ptDest,
-                         this.TranslatePoint(this.WayPoints.First(), VisualTreeHelper.GetParent(this) as UIElement));
+                         this.TranslatePoint(this.WayPoints.First(), VisualTreeHelper.GetParent(this) as UIElement),
+                         ptDest);
                 }
                 else if (this.OutgoingElement != null && this.IncomingElement == null)
                 {
