@@ -37,6 +37,7 @@ namespace DrataZo.Common.IO
             catch (Exception exp)
             {
                 exp.ToString();
+                throw;
             }
             finally
             {
@@ -76,6 +77,7 @@ namespace DrataZo.Common.IO
             catch (Exception exp)
             {
                 exp.ToString();
+                throw;
             }
             finally
             {
@@ -138,6 +140,7 @@ namespace DrataZo.Common.IO
             catch (Exception exp)
             {
                 exp.ToString();
+                throw;
             }
             finally
             {
