@@ -14,7 +14,7 @@ namespace DrataZo.Designer.Workflow.Commands
             openFileDialog.Title = "Open";
             openFileDialog.Filter = "*.xbml|*.xbml";
             openFileDialog.DefaultExt = "xbml";
-            openFileDialog.CheckFileExists = false;
+            openFileDialog.CheckFileExists = true;
             openFileDialog.CheckPathExists = true;
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
