@@ -77,7 +77,7 @@ namespace DrataZo.Designer.Workflow.Serialization
             // Shapes are collected from every diagram before any process element is parsed,
             // because Action looks up layout by element id as it goes. This holds whether the
             // diagram comes before or after the process in the document.
-            foreach (XmlElement childXml in xml.ChildNodes)
+            foreach (XmlElement childXml in xml.ChildNodes.OfType<XmlElement>())
             {
                 if (string.Compare(childXml.Name, "bpmndi:BPMNDiagram", true) == 0)
                 {
@@ -490,7 +490,7 @@ namespace DrataZo.Designer.Workflow.Serialization
                             // Child elements with a complex type are parsed recursively as nested,
                             // not top-level. Generic lists receive the result via Add.
                             // Simple-typed children take the element's text.
-                            if (!obj.GetType().GetProperty(name1).PropertyType.IsValueType && obj.GetType().GetProperty(name1).PropertyType.Name != "String")
+                            if (name1 == null || (!obj.GetType().GetProperty(name1).PropertyType.IsValueType && obj.GetType().GetProperty(name1).PropertyType.Name != "String"))
                             {
                                 isOnTopLayer = false;
                                 object childObj = Action(node as XmlElement); //循环解析子元素
