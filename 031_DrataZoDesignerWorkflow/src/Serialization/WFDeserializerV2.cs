@@ -271,6 +271,8 @@ namespace DrataZo.Designer.Workflow.Serialization
             // Only the direct children of the diagram's first child are searched. The match is on
             // an "id" attribute with no namespace.
             XElement diagramElement = m_bpmnDiagram.Elements().ElementAt(0).Elements().FirstOrDefault(c => c.Attributes().FirstOrDefault(a => a.Name == "id" && a.Value.Equals(diagramId)) != null);
+            if (diagramElement == null)
+                return;
 
             if (typeof(ILinkNodeModel).IsAssignableFrom(type))
             {
