@@ -89,6 +89,10 @@ namespace DrataZo.Designer.Workflow.Utilities
             double b = -1;
             GetLine(start, end, out k, out b);
             point = AdjustCoordinates(point);
+            if (start.X == end.X)
+            {
+                return Math.Abs(point.X - start.X);
+            }
             distance = Math.Abs(k * point.X - point.Y + b);
             distance /= Math.Sqrt(k * k + 1.0);
             return distance;
