@@ -93,10 +93,8 @@ namespace DrataZo.Designer.Framework.Controller {
             if (CurrentViewModel == null) {
                 return;
             }
-            // Undo returns early when the selection is now empty, even though it restores from the
-            // stored child list.
-            if (m_selecionNotifyService.SelectedModelIDs == null
-                || m_selecionNotifyService.SelectedModelIDs.Count == 0) {
+            // Undo restores from the stored child list, independent of the current selection.
+            if (m_childIDs == null) {
                 return;
             }
             if (m_origLocation == null && m_origSize == null) {
