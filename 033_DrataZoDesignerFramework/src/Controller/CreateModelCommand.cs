@@ -69,10 +69,10 @@ namespace DrataZo.Designer.Framework.Controller{
 		{
 			ModelRemovedNotifyService notifyService = CurrentViewModel.GetService(NotifyServiceEnum.ModelRemovedNotifyService) as ModelRemovedNotifyService;
 			
-			// The container ID is read from model.Container, so this needs every removed node to
-			// still have a container.
+			// The container ID is read from model.Container; a node with no container is announced
+			// with an empty container ID, as in NotifyAdd.
 			notifyService.CurrentModelID = model.ID;
-			notifyService.ContainerModelID = model.Container.ID;
+			notifyService.ContainerModelID = model.Container != null ? model.Container.ID : String.Empty;
 			CurrentViewModel.Notify(notifyService);
 		}
 		
