@@ -166,7 +166,10 @@ namespace DrataZo.Designer.Framework.Controller{
 			}
 			
 			// The first pasted element becomes active. With an empty paste the list has no item 0.
-			selectionNotifyService.SelectedModelIDs.ActiveModelID = selectionNotifyService.SelectedModelIDs[0];
+			if (m_pastedModels.Count > 0)
+			{
+				selectionNotifyService.SelectedModelIDs.ActiveModelID = selectionNotifyService.SelectedModelIDs[0];
+			}
 			CurrentViewModel.Notify(selectionNotifyService);
 			
 		}
