@@ -46,6 +46,12 @@ namespace DrataZo.Designer.Framework.Controller
 
         protected override void OnUnDoExecute()
         {
+            // Execute moved nothing when either parent was missing, so there is nothing to undo.
+            if (m_oldParentModel == null || m_newParentModel == null)
+            {
+                return;
+            }
+
             FreezeUINotifyService freeUIService = CurrentViewModel.GetService(NotifyServiceEnum.FreezeUINotifyService) as FreezeUINotifyService;
             // The UI is frozen while many models move, so views refresh once at unfreeze.
             freeUIService.Freeze = true;
@@ -57,8 +63,6 @@ namespace DrataZo.Designer.Framework.Controller
             notifyService.ParentID = OldParentID;
             CurrentViewModel.Notify(notifyService);
             
-            // Undo expects Execute to have run its move loop. Otherwise m_newParentModel may be
-            // null and the old locations default values.
             foreach ( PointPair pointPair  in m_locations)
             {
                 IVisualModel model = CurrentViewModel.GetModel(pointPair.ModelID);
