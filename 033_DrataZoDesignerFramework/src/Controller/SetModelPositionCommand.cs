@@ -33,8 +33,9 @@ namespace DrataZo.Designer.Framework.Controller
             FreezeUINotifyService freeUIService = CurrentViewModel.GetService(NotifyServiceEnum.FreezeUINotifyService) as FreezeUINotifyService;
             freeUIService.Freeze = true;
             CurrentViewModel.Notify(freeUIService);
-            foreach (PointPair pointPair in m_locations)
+            for (int i = m_locations.Count - 1; i >= 0; i--)
             {
+                PointPair pointPair = m_locations[i];
                 IVisualModel model = CurrentViewModel.GetModel(pointPair.ModelID);
                 if (model != null)
                 {
