@@ -76,11 +76,11 @@ namespace DrataZo.Designer.Framework.Model
         }
 
         /// <summary>
-        /// The guard lets the index reach -1, which Peek then clamps to the last command.
+        /// Moves at most down to 0; a step before the start is ignored.
         /// </summary>
         public override void StepBackward()
         {
-            if (CurrentIndex < 0)
+            if (CurrentIndex <= 0)
             {
                 return;
             }
