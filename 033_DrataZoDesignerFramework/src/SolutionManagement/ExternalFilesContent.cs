@@ -107,13 +107,12 @@ namespace DrataZo.Designer.Framework.SolutionManagement
         }
 
         /// <summary>
-        /// Errors from saving an item are caught and dropped, so the caller never learns that the
-        /// save failed.
+        /// Errors from saving an item are passed on to the caller, so a failed save is reported.
         /// </summary>
         public void SaveProjectItem(IProjectItemContent projectItemContent)
         {
             try { projectItemContent.OnSave(); }
-            catch (Exception ex) { string a = ex.Message; }
+            catch (Exception ex) { string a = ex.Message; throw; }
         }
 
         public void SaveAsProjectItem(IProjectItemContent projectItemContent, string filePath)
@@ -123,7 +122,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
         public void ExportProjectItem(IProjectItemContent projectItemContent, string filePath)
         {
             try { projectItemContent.OnExport(filePath); }
-            catch (Exception ex) { string a = ex.Message; }
+            catch (Exception ex) { string a = ex.Message; throw; }
         }
 
         public void PasteProjectItem(IProjectItemContent projectItemContent)
