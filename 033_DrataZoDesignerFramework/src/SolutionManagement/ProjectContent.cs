@@ -237,7 +237,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
         public void ExportProjectItem(IProjectItemContent projectItemContent, string filePath)
         {
             try { projectItemContent.OnExport(filePath); }
-            catch (Exception ex) { string a = ex.Message; }            
+            catch (Exception ex) { string a = ex.Message; throw; }            
         }
 
         #endregion
