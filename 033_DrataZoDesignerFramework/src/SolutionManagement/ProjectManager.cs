@@ -394,6 +394,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
                     m_projectContents.Clear();
                 }
                 m_hasSolution = false;
+                m_fileManager = null;
             }
         }
         /// <summary>
