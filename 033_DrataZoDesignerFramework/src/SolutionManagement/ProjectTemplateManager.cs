@@ -84,7 +84,7 @@ namespace DrataZo.Designer.Framework.SolutionManagement
             // returns null when none does.
             foreach (KeyValuePair<string, ProjectTemplate> projKvp in m_projectTemplates)
             {
-                if (projKvp.Value.GetSupportedFileExts().Contains(fileExtension))
+                if (projKvp.Value.GetSupportedFileExts().Contains(fileExtension.ToLowerInvariant()))
                 {
                     projTemplate = projKvp.Value;
                     break;
