@@ -225,7 +225,12 @@ namespace DrataZo.Designer.Framework.Utility
             }
 
             // Target model
-            m_targetViewModelID = DesignerEnvironment.Instance.ActiveViewModel.ID;
+            BaseViewModel _activeViewModel = DesignerEnvironment.Instance.ActiveViewModel;
+            if (_activeViewModel == null)
+            {
+                return;
+            }
+            m_targetViewModelID = _activeViewModel.ID;
 
             // Paste
             OnPaste();
