@@ -177,7 +177,14 @@ namespace DrataZo.Designer.Framework.View
             // Existing content is cleared before loading, so reloading never merges old and new
             // models.
             m_viewManager.ClearAll();
-            return LoadFile(data);
+
+            // Deserializing targets this design's ID, so the cleared design is the one reloaded.
+            DeserializeModelCommand _deserializeCommand = new DeserializeModelCommand();
+            _deserializeCommand.InputData = data;
+
+            CommandManager.Instance.SilentInvokeCommand(_deserializeCommand, m_viewManager.ViewModel.ID);
+
+            return true;
         }
 
         private ViewManager m_viewManager = null;
