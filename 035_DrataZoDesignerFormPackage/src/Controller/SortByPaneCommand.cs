@@ -93,11 +93,12 @@ namespace DrataZo.Designer.FormPackage.Controller
             }
             IVisualModel model = CurrentViewModel.GetModel(CurrentViewModel.RootID);
 
-            // Undo marks every item visible and pane-level again; after it the flag stays set, so
-            // later runs of this instance also show all.
+            // Undo marks every item visible and pane-level again; the flag is cleared afterwards, so
+            // later runs of this instance filter by pane again.
             m_bForceShow = true;
             SortPaneFunctor functor = new SortPaneFunctor(this);
             model.PreorderBFS(functor);
+            m_bForceShow = false;
         }
 
         protected override void OnHandleOutOfScope()
