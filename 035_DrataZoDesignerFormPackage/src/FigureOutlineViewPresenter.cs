@@ -279,7 +279,7 @@ namespace DrataZo.Designer.FormPackage
             {
                 if (currentItem.Parent != null)     /**父节点不为空*/
                 {
-                    (currentItem.Parent as TreeViewItem).Items.Remove(currentItem);
+                    (currentItem.Parent as ItemsControl).Items.Remove(currentItem);
                 }
                 parentItem.Items.Add(currentItem);
             }
@@ -382,8 +382,17 @@ namespace DrataZo.Designer.FormPackage
         /// </summary>
         public void Cleared()
         {
-            // Only the tree is emptied. Entries in m_paneFigureList and their PropertyChanged
-            // handlers stay in place.
+            // The tree is emptied, and the entries in m_paneFigureList are removed together with
+            // their PropertyChanged handlers.
+            foreach (IFigurePresenter presenter in m_paneFigureList.Values)
+            {
+                FigureOutlineItemPresenter itemPresenter = presenter as FigureOutlineItemPresenter;
+                if (itemPresenter != null)
+                {
+                    itemPresenter.PropertyChanged -= childItemPresenter_PropertyChanged;
+                }
+            }
+            m_paneFigureList.Clear();
             m_treeView.Items.Clear();
         }
 
