@@ -436,9 +436,8 @@ namespace DrataZo.Designer.FormPackage.Model
             }
 
             XmlNode userDsNode = null;
-            // The XPath starts with //, so the search covers the whole document and not only the
-            // user data sources.
-            foreach (XmlNode uidNode in m_srfuserdsActionNode.SelectNodes("//*[@uid]"))
+            // The XPath is relative, so the search covers only the user data sources.
+            foreach (XmlNode uidNode in m_srfuserdsActionNode.SelectNodes("*[@uid]"))
             {
                 if (uidNode.Attributes["uid"].Value == uidName)
                 {
