@@ -124,11 +124,10 @@ namespace DrataZo.Designer.FormPackage.Model
             }
             set
             {
+                string oldCaption = m_caption;
                 m_caption = value;
-                // The old value reported here is the remembered caption, not the value being
-                // replaced. A switch between modes is therefore reported against the text that
-                // mode restores.
-                NotifyStatusChanged("Caption", m_lastCaption, value);
+                // The old value reported here is the value being replaced.
+                NotifyStatusChanged("Caption", oldCaption, value);
             }
         }
 
@@ -147,10 +146,10 @@ namespace DrataZo.Designer.FormPackage.Model
             }
             set
             {
+                string oldImage = m_Image;
                 m_Image = value;
-                // As with Caption, the previous value reported is the remembered image path rather
-                // than the one being overwritten.
-                NotifyStatusChanged("Image", m_lastImage, m_Image);
+                // As with Caption, the previous value reported is the one being overwritten.
+                NotifyStatusChanged("Image", oldImage, m_Image);
             }
         }
 
