@@ -67,7 +67,7 @@ namespace DrataZo.Designer.FormPackage.Model
                     {
                         p_tableName.SetValue(obj, uniqueID, null);
                     }
-                    if (baseDataSourceModel is UserDataSourceModel)
+                    if (baseDataSourceModel is UserDataSourceModel && p_alias != null)
                     {
                         // A user data source is addressed by its own unique ID, so that ID becomes
                         // the alias.
@@ -92,7 +92,8 @@ namespace DrataZo.Designer.FormPackage.Model
                 if (item.DataSourceModel != null)
                 {
                     string uniqueID = item.DataSourceModel.UniqueID;
-                    UnbindAlias(p_alias.GetValue(sender, null) as string, item);
+                    if (p_alias != null)
+                        UnbindAlias(p_alias.GetValue(sender, null) as string, item);
                     UnbindDataSource(uniqueID, item);
                 }
             }
@@ -232,8 +233,8 @@ namespace DrataZo.Designer.FormPackage.Model
         }
 
         /// <summary>
-        /// Subscribes only when the list has no handlers at all, so a restore onto a list that
-        /// another item still watches leaves this item unsubscribed.
+        /// Subscribes only when this item is not already among the list's handlers, so a restore
+        /// onto a list that another item still watches subscribes this item as well.
         /// </summary>
         public static void OnRestoreIBind_ChooseFromListUID(string uid, IBind obj)
         {
@@ -243,7 +244,7 @@ namespace DrataZo.Designer.FormPackage.Model
             {
                 try
                 {
-                    if (choosefromlist.Notify == null)
+                    if (choosefromlist.Notify == null || Array.IndexOf(choosefromlist.Notify.GetInvocationList(), new DataSourceEventHandler(obj.OnDataSourceNotify)) < 0)
                     {
                         choosefromlist.Notify += new DataSourceEventHandler(obj.OnDataSourceNotify);
                     }
