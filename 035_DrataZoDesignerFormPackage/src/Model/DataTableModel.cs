@@ -154,7 +154,7 @@ namespace DrataZo.Designer.FormPackage.Model {
         public Enum.BoDataTableType Type {
             get { return m_dataTableType; }
             set {
-                if (Notify != null)
+                if (m_dataTableType == value)
                 {
                     return;
                 }
@@ -166,7 +166,7 @@ namespace DrataZo.Designer.FormPackage.Model {
                 {
                     lastQuery = m_query;
                     m_query = string.Empty;
-                    m_columns = lastColumns;
+                    m_columns = lastColumns ?? new List<DataTableColumn>();
                 }
                 else
                 {              
