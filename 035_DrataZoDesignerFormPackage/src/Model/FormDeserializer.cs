@@ -33,6 +33,7 @@ namespace DrataZo.Designer.FormPackage.Model
         private XmlDocument m_xmlDoc;
         private bool m_bInited;
         private bool m_bFormLoaded;
+        private FormModel m_formModel;
 
         private HashSet<int> m_loadedPanes;
 
@@ -97,7 +98,7 @@ namespace DrataZo.Designer.FormPackage.Model
                 return null;
             }
 
-            if (!m_bInited && !Init())
+            if ((!m_bInited && !Init()) || m_xmlDoc == null)
             {
                 return null;
             }
@@ -108,7 +109,7 @@ namespace DrataZo.Designer.FormPackage.Model
                 return null;
             }
 
-            FormModel root = null;
+            FormModel root = m_formModel;
             if (!m_bFormLoaded && !LoadForm(formNode, out root))
             {
                 return null;
@@ -158,6 +159,7 @@ namespace DrataZo.Designer.FormPackage.Model
             // Set before the input is checked, so Deserialize does not call Init again until
             // Reset, whether parsing succeeded or not.
             m_bInited = true;
+            m_xmlDoc = null;
 
             if (string.IsNullOrEmpty(m_inputData))
             {
@@ -187,6 +189,7 @@ namespace DrataZo.Designer.FormPackage.Model
         {
             formModel = new FormModel(true);
             LoadAttributes(formNode, formModel);
+            m_formModel = formModel;
             m_bFormLoaded = true;
             return true;
         }
