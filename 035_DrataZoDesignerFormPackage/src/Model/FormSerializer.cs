@@ -394,9 +394,9 @@ namespace DrataZo.Designer.FormPackage.Model
                                         validValuesElem = m_xmlDoc.CreateElement("ValidValues");
                                         XmlElement validValueElem = null;
                                         object itemDict = collField.GetValue(collItem);
-                                        // Unlike the model-level branch, a null valid-values field
-                                        // on a collection item is not checked and throws here.
-                                        foreach (var validValue in itemDict as System.Collections.IEnumerable)
+                                        // As in the model-level branch, a null valid-values field
+                                        // on a collection item writes no ValidValues element.
+                                        foreach (var validValue in (itemDict as System.Collections.IEnumerable) ?? new object[0])
                                         {
                                             KeyValuePair<string, string> pair = (KeyValuePair<string, string>)(validValue);
                                             validValueElem = m_xmlDoc.CreateElement(itemAttri.TagName);
@@ -404,7 +404,10 @@ namespace DrataZo.Designer.FormPackage.Model
                                             validValueElem.SetAttribute("Description", pair.Value);
                                             validValuesElem.AppendChild(validValueElem);
                                         }
-                                        collItemElem.AppendChild(validValuesElem);
+                                        if (itemDict != null)
+                                        {
+                                            collItemElem.AppendChild(validValuesElem);
+                                        }
                                     }
                                     else
                                     {
