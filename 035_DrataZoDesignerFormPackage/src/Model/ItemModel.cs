@@ -295,11 +295,11 @@ namespace DrataZo.Designer.FormPackage.Model
         {
             get
             {
-                // Until the base holds a location, the cached fields are returned as they are,
-                // without adding the title bar offset.
+                // Until the base holds a location, the cached fields are returned with the title
+                // bar offset added to the top.
                 if (base.Location.IsEmpty)
                 {
-                    return new Point(m_left, m_top);
+                    return new Point(m_left, m_top + B1Form.TitleBarHeight);
                 }
                 return base.Location;
             }
@@ -835,6 +835,14 @@ namespace DrataZo.Designer.FormPackage.Model
 
         internal void ItemUidChanged(object sender, ItemUIDChangedEventArgs e)
         {
+            ItemModel item = sender as ItemModel;
+            if (!string.IsNullOrEmpty(m_linkTo) && m_linkTo != e.OldUID)
+            {
+                // This item now links elsewhere, so it stops following the sender.
+                item.RemoveItem -= new EventHandler(ItemDelete);
+                item.UidChanged -= new ItemUIDChangedEventHandler(ItemUidChanged);
+                return;
+            }
             // The field is written directly, so a rename does not rewire subscriptions or send a
             // LinkTo notification.
             m_linkTo = (sender as ItemModel).UniqueID;
