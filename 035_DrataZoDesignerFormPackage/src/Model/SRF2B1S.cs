@@ -444,7 +444,7 @@ namespace DrataZo.Designer.FormPackage.Model
                 if (query != null)
                 {
                     b1shDT.SetAttribute("Type", "0");
-                    b1shDT.SetAttribute("Query", query.InnerXml);
+                    b1shDT.SetAttribute("Query", query.InnerText);
                 }
                 else
                 {
