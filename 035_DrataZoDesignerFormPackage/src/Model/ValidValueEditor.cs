@@ -60,11 +60,8 @@ namespace DrataZo.Designer.FormPackage.Model
 
         protected override void OnInit(object value)
         {
-            // Rows are loaded only for a non-null value.
-            if (value != null)
-            {
-                m_control.SelectedValue = value;
-            }
+            // Rows are loaded from the value; a null value gives an empty list of rows.
+            m_control.SelectedValue = value ?? new Dictionary<string, string>();
         }
     }
 }
