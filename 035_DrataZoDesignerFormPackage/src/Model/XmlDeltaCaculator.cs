@@ -570,7 +570,7 @@ namespace DrataZo.Designer.FormPackage.Model
             {
                 if (File.Exists(OrigXmlFile))
                 {
-                    using (FileStream fileStream = new FileStream(OrigXmlFile, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(OrigXmlFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         StreamReader reader = new StreamReader(fileStream);
                         OrigXmlString = reader.ReadToEnd();
@@ -579,7 +579,7 @@ namespace DrataZo.Designer.FormPackage.Model
 
                 if (File.Exists(NewXmlFile))
                 {
-                    using (FileStream fileStream = new FileStream(NewXmlFile, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(NewXmlFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         StreamReader reader = new StreamReader(fileStream);
                         NewXmlString = reader.ReadToEnd();
