@@ -67,11 +67,11 @@ namespace DrataZo.Designer.FormPackage.UI
         {
             // The shared handler runs first, then the flag specific to this type.
             CommonFigurePropertyChangeHander.OnPropertyChange(this, eventArgs);
-            // This assumes NewValue is a boxed bool for this property. A string or null value
-            // throws on the cast.
+            // NewValue may be a boxed bool or the UID string for this property. A non-empty UID
+            // sets the flag.
             if (eventArgs.PropertyName == "ChooseFromListUID")
             {
-                m_flag = (bool)eventArgs.NewValue;
+                m_flag = eventArgs.NewValue is bool ? (bool)eventArgs.NewValue : !string.IsNullOrEmpty(eventArgs.NewValue as string);
             }
         }
 
