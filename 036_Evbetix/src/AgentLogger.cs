@@ -126,7 +126,7 @@ public class FileAppender : IAppender
                 }
                 catch (IOException e)
                 {
-                    LogManager.Instance.GetLogger().Error("RemoveOldestFile failed, exception description: " + e.Message);
+                    Trace.WriteLine("RemoveOldestFile failed, exception description: " + e.Message);
                     break;
                 }
             }
@@ -181,7 +181,7 @@ public class FileAppender : IAppender
             fs.Close();
         }
 
-        using (StreamWriter writer = new StreamWriter(logFileName, true))
+        using (StreamWriter writer = new StreamWriter(logFileName, false))
         {
             writer.Write(_fileName);
             writer.Flush();
