@@ -706,6 +706,11 @@ namespace Evbetix.ClientAgent
                     string xmlPath = ardFiles[0];
                     ArdParser ardParser = new ArdParser();
                     Extension ard = ardParser.parse(xmlPath);
+                    if (ardParser.SchemaVersion == "" || Tool.Version.VersionUtility.compareVersion(ardParser.SchemaVersion, "3.0") >= 0)
+                    {
+                        ardParser = new NewArdParser();
+                        ard = ardParser.parse(xmlPath);
+                    }
 
                     return ard;
                 }
