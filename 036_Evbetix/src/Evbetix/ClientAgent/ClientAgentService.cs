@@ -277,9 +277,10 @@ namespace Evbetix.ClientAgent
                                         hasFound = true;
                                         InstalledAddOn foundAddOn = installedAddOnsDic[k];
 
-                                        // Assumes Common is set. An entry without Common throws
-                                        // here and aborts the whole run.
-                                        installedAddOnsDicWithID.Remove(foundAddOn.Common.ID);
+                                        // An entry without Common is not among the removal
+                                        // candidates, so there is nothing to take off.
+                                        if (foundAddOn.Common != null)
+                                            installedAddOnsDicWithID.Remove(foundAddOn.Common.ID);
                                         OData.UpdateStatus(ext.ID, InstallationStatus.UpgradeFailed);
                                         break;
                                     }
@@ -313,7 +314,8 @@ namespace Evbetix.ClientAgent
                                     Extension toUpgradeExt = ext;
                                     // Taken off the removal candidates before the upgrade runs, so
                                     // the old version isn't uninstalled first.
-                                    installedAddOnsDicWithID.Remove(installedAddOn.Common.ID);
+                                    if (installedAddOn.Common != null)
+                                        installedAddOnsDicWithID.Remove(installedAddOn.Common.ID);
                                     upgradeList.Add(new ExtensionUpgrade(() =>
                                         {
                                             ExtensionUpgrader upgrader = ExtensionUpgrader.Create(toUpgradeExt.ExtensionType);
