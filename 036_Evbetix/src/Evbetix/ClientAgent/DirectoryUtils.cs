@@ -103,9 +103,12 @@ namespace Evbetix.ClientAgent
                 }
                 finally
                 {
-                    // This runs after a rollback too. The temp tree is then empty of files, but it
-                    // is not checked to exist before deletion.
-                    Directory.Delete(tempPath, true);
+                    // This runs after a rollback too. The temp tree is then empty of files, and it
+                    // is checked to exist before deletion.
+                    if (Directory.Exists(tempPath))
+                    {
+                        Directory.Delete(tempPath, true);
+                    }
                 }
             }
         }
