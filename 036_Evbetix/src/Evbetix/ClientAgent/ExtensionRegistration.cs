@@ -87,6 +87,9 @@ namespace Evbetix.ClientAgent
                     collection.AddOns = new System.Collections.Generic.List<InstalledAddOn>();
                 }
 
+                if (collection.AddOns == null)
+                    collection.AddOns = new System.Collections.Generic.List<InstalledAddOn>();
+
                 // add an extension
                 collection.AddOns.Add(addon);
 
