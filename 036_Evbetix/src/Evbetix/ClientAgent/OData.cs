@@ -19,11 +19,12 @@ namespace Evbetix.ClientAgent
         public static void Initialize()
         {
             // Uses the address from Settings, which is null outside a hosted setup.
-            context = new ODataContext(Settings.GetSldUri(), "2.5");
-            context.Initialize();
+            ODataContext newContext = new ODataContext(Settings.GetSldUri(), "2.5");
+            newContext.Initialize();
 
-            SingleSignOn sso = new SingleSignOn(context);
+            SingleSignOn sso = new SingleSignOn(newContext);
             sso.LogIn();
+            context = newContext;
         }
 
         public static ODataContext Context
@@ -73,9 +74,10 @@ namespace Evbetix.ClientAgent
             catch (Exception err)
             {
                 logger.Error(err.ToString());
+                throw;
             }
-            // After a failed call the object stays null, so this line throws
-            // NullReferenceException instead of returning.
+            // A failed call is rethrown above, so this line runs only after the call
+            // has succeeded.
             return objectExtensionInstallation.ToString();
         }
 
