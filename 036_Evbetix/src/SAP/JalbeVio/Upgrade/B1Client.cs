@@ -217,6 +217,10 @@ namespace SAP.JalbeVio.Upgrade
         private bool DeleteUpdateTempFiles()
         {
             String pathName = Path.GetDirectoryName(_installerName);
+            if (String.IsNullOrEmpty(pathName))
+            {
+                return false;
+            }
             DirectoryInfo di = new DirectoryInfo(pathName);
             String parentPath = di.Parent.FullName;
             DeleteDirectory(parentPath, parentPath, ClientUpgradeConsts.UPGRADE_TOOL_NAME, ClientUpgradeConsts.LOG_PATH_FILE);
