@@ -54,7 +54,16 @@ namespace SAP.JalbeVio.Upgrade
         private void DoAndNotify()
         {
             m_startTime = DateTime.Now;
-            Do();
+            try
+            {
+                Do();
+            }
+            catch (Exception e)
+            {
+                // The operation failed; still record the end time and notify listeners.
+                Result = (long)ResultCode.UnknownError;
+                Description = e.Message;
+            }
             m_endTime = DateTime.Now;
 
             if (UpdateOperationFinishEvent != null)
