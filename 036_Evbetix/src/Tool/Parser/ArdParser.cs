@@ -260,7 +260,7 @@ namespace Tool.Parser
             nvMap.TryGetValue("ugdsig", out upgraderSignature);
             nvMap.TryGetValue("ugdcmdargs", out upgraderParameters);
             nvMap.TryGetValue("zipnameugd", out upgraderParamsFile);
-            nvMap.TryGetValue("addonnazipsigugdme", out upgraderParamsFileSignature);
+            nvMap.TryGetValue("zipsigugd", out upgraderParamsFileSignature);
 
             nvMap.TryGetValue("uninstname", out uninstaller);
             nvMap.TryGetValue("uninstsig", out uninstallerSignature);
@@ -334,6 +334,10 @@ namespace Tool.Parser
         /// </summary>
         protected virtual void handleActions(XmlReader reader, FileInfo fileInfo)
         {
+            if (reader.IsEmptyElement)
+            {
+                return;
+            }
             while (reader.Read())
             {
                 switch (reader.NodeType)
