@@ -189,7 +189,7 @@ namespace DrataZo.VSIntegration.B1DesignerVSPackage.Utilities
             // Only the first project of the solution is checked. A first project of the kind with
             // this GUID counts as empty, and so does a DTE that cannot be reached.
             DTE dte = B1FormConvUtil.ServiceProvider.GetService(typeof(DTE)) as DTE;
-            if (dte != null)
+            if (dte != null && dte.Solution.Projects.Count > 0)
             {
                 EnvDTE.Project proj = dte.Solution.Projects.Item(1);
                 if (proj.Kind != "{66A2671D-8FB5-11D2-AA7E-00C04F688DDE}")
@@ -234,7 +234,7 @@ namespace DrataZo.VSIntegration.B1DesignerVSPackage.Utilities
                 {
                     // Collection indexes in the automation model start at 1, so this is the first
                     // project.
-                    proj = dte.Solution.Projects.Item(1);
+                    proj = dte.Solution.Projects.Count > 0 ? dte.Solution.Projects.Item(1) : null;
                     if (proj == null)
                     {
                         return;
@@ -249,7 +249,7 @@ namespace DrataZo.VSIntegration.B1DesignerVSPackage.Utilities
                 {
                     ProjectItem projItem = dte.SelectedItems.Item(1).ProjectItem;
 
-                    if (projItem != null)
+                    if (projItem != null && projItem.ContainingProject != null && projItem.ContainingProject.UniqueName == proj.UniqueName)
                     {
                         if (projItem.Kind == "{6BB5F8F0-4483-11D3-8BCF-00C04F8EC28C}"
                             || projItem.Kind == "{6BB5F8EF-4483-11D3-8BCF-00C04F8EC28C}")
