@@ -54,7 +54,7 @@ namespace BELLERIA.Data.Adapter.CrystalReport2008
                 {
                     // Braces are doubled so the driver name is wrapped in literal braces, e.g.
                     // Driver={SQL Server Native Client 11.0}.
-                    connectionString = string.Format("Driver={{{0}}};Server={1};Database={2};Uid={3};Pwd={4};", DriverConst.DefaultSqlSrvDriver.Driver, hostname, databaseName, username, password);
+                    connectionString = string.Format("Driver={{{0}}};Server={1};Database={2};Uid={3};Pwd={4};", DriverConst.DefaultSqlSrvDriver.Driver, hostname, databaseName, username, QuoteOdbcValue(password));
                 }
                 else
                 {
@@ -70,12 +70,12 @@ namespace BELLERIA.Data.Adapter.CrystalReport2008
                 if (System.Environment.Is64BitProcess)
                 {
                     connectionString = string.Format("DRIVER={{{0}}};SERVERNODE={1};DATABASE={2};UID={3};PWD={4};",
-                        DriverConst.STR_B1CRHPROXY_ODBC_VER64, hostname, databaseName, username, password);
+                        DriverConst.STR_B1CRHPROXY_ODBC_VER64, hostname, databaseName, username, QuoteOdbcValue(password));
                 }
                 else
                 {
                     connectionString = string.Format("DRIVER={{{0}}};SERVERNODE={1};DATABASE={2};UID={3};PWD={4};",
-                        DriverConst.STR_B1CRHPROXY_ODBC_VER32, hostname, databaseName, username, password);
+                        DriverConst.STR_B1CRHPROXY_ODBC_VER32, hostname, databaseName, username, QuoteOdbcValue(password));
                 }
             }
             else
@@ -103,7 +103,7 @@ namespace BELLERIA.Data.Adapter.CrystalReport2008
             {
                 if (bNTTrusted == false)
                 {
-                    connectionString = string.Format("Driver={{{0}}};Server={1};Database={2};Uid={3};Pwd={4};", DriverConst.DefaultSqlSrvDriver.Driver, hostname, databaseName, username, password);
+                    connectionString = string.Format("Driver={{{0}}};Server={1};Database={2};Uid={3};Pwd={4};", DriverConst.DefaultSqlSrvDriver.Driver, hostname, databaseName, username, QuoteOdbcValue(password));
                 }
                 else
                 {
@@ -115,12 +115,12 @@ namespace BELLERIA.Data.Adapter.CrystalReport2008
                 if (System.Environment.Is64BitProcess)
                 {
                     connectionString = string.Format("DRIVER={{{0}}};SERVERNODE={1};DATABASE={2};UID={3};PWD={4};",
-                        DriverConst.STR_B1CRHPROXY_ODBC_VER64, hostname, databaseName, username, password);
+                        DriverConst.STR_B1CRHPROXY_ODBC_VER64, hostname, databaseName, username, QuoteOdbcValue(password));
                 }
                 else
                 {
                     connectionString = string.Format("DRIVER={{{0}}};SERVERNODE={1};DATABASE={2};UID={3};PWD={4};",
-                        DriverConst.STR_B1CRHPROXY_ODBC_VER32, hostname, databaseName, username, password);
+                        DriverConst.STR_B1CRHPROXY_ODBC_VER32, hostname, databaseName, username, QuoteOdbcValue(password));
                 }
 
 
@@ -140,6 +140,15 @@ namespace BELLERIA.Data.Adapter.CrystalReport2008
             return connectionString;
         }
 
+
+        // Wraps a value that holds a separator or brace in braces and doubles any closing brace,
+        // so that these are kept as part of the value.
+        private static string QuoteOdbcValue(string value)
+        {
+            if (value == null || value.IndexOfAny(new char[] { ';', '{', '}' }) < 0)
+                return value;
+            return "{" + value.Replace("}", "}}") + "}";
+        }
 
         /// <summary>
         /// Extension that lets callers trim possibly null strings without a check; null stays null.
