@@ -321,7 +321,7 @@ namespace BELLERIA.Data.Adapter.CrystalReport2008
                 string folderPath = Path.Combine(Path.GetDirectoryName(xmlDirPath), fileName);
 
                 string rptName = GetReportName();
-                if (string.IsNullOrEmpty(rptName))
+                if (!string.IsNullOrEmpty(rptName))
                    folderPath = Path.Combine(folderPath, rptName);
 
                 if (!Directory.Exists(folderPath))
