@@ -77,19 +77,21 @@ namespace BELLERIA.Data.Adapter.CrystalReport2008
                     pair.Description = (item as ParameterRangeValue).Description;
                 }
 
-                // Dates use 12-hour hh with no AM/PM, so 13:05 and 01:05 give the same text.
-                if (valueType == RPValueType.DateParameter)
+                // Dates use 24-hour HH, so 13:05 and 01:05 give different text.
+                if (val == null)
+                    pair.Value = val;
+                else if (valueType == RPValueType.DateParameter)
                     pair.Value = ((DateTime)val).ToString("MM/dd/yyyy");
                 else if (valueType == RPValueType.DateTimeParameter)
-                    pair.Value = ((DateTime)val).ToString("MM/dd/yyyy hh:mm:ss");
+                    pair.Value = ((DateTime)val).ToString("MM/dd/yyyy HH:mm:ss");
                 else if (valueType == RPValueType.TimeParameter)
-                    pair.Value = ((DateTime)val).ToString("hh:mm:ss");
+                    pair.Value = ((DateTime)val).ToString("HH:mm:ss");
                 else
                     pair.Value = val;
 
-                // With no description the value text is used; a null value throws here.
+                // With no description the value text is used; a null value gives empty text.
                 if (string.IsNullOrEmpty(pair.Description))
-                    pair.Description = pair.Value.ToString();
+                    pair.Description = Convert.ToString(pair.Value);
 
                 _default_Values.Add(pair);
             }
