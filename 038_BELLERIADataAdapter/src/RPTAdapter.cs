@@ -57,7 +57,16 @@ namespace BELLERIA.Data.Adapter
         #region 匯出TXT檔案
         public static string Export2TXTDefaultFormat(String strRptPath, bool generateDummyData)
         {
-            return Export2TXTDefaultFormat(GetReport(strRptPath), generateDummyData);
+            ReportDocument rdoc = GetReport(strRptPath);
+            try
+            {
+                return Export2TXTDefaultFormat(rdoc, generateDummyData);
+            }
+            finally
+            {
+                rdoc.Close();
+                rdoc.Dispose();
+            }
         }
 
         public static string Export2TXTDefaultFormat(ReportDocumentWrappper rdocProx, bool generateDummyData)
@@ -119,7 +128,16 @@ namespace BELLERIA.Data.Adapter
         #region 匯出XML檔案
         public static Stream Export2XMLDefaultFormat(String strRptPath, bool generateDummyData)
         {
-            return Export2XMLDefaultFormat(GetReport(strRptPath), generateDummyData);
+            ReportDocument rdoc = GetReport(strRptPath);
+            try
+            {
+                return Export2XMLDefaultFormat(rdoc, generateDummyData);
+            }
+            finally
+            {
+                rdoc.Close();
+                rdoc.Dispose();
+            }
         }
 
         public static Stream Export2XMLDefaultFormat(ReportDocumentWrappper rdocProx, bool generateDummyData)
@@ -201,15 +219,23 @@ namespace BELLERIA.Data.Adapter
         public static Report GetRPTTree(String strRptPath)
         {
             ReportDocument rdoc = GetReport(strRptPath);
-            Report rn = new Report();
-            GetRPTTree(rdoc, rn);
+            try
+            {
+                Report rn = new Report();
+                GetRPTTree(rdoc, rn);
 
-            rn.HasSampleData = rdoc.HasSavedData;
+                rn.HasSampleData = rdoc.HasSavedData;
 
-            //取得預設參數
-            GetRPTParameter(rdoc, rn.ReportParameters);
+                //取得預設參數
+                GetRPTParameter(rdoc, rn.ReportParameters);
 
-            return rn;
+                return rn;
+            }
+            finally
+            {
+                rdoc.Close();
+                rdoc.Dispose();
+            }
         }
 
         //參考 http://support.microsoft.com/kb/841802/ja
