@@ -132,6 +132,7 @@ namespace BELLERIA.Data.Adapter
 
             if (_reader != null)
                 _reader.Close();
+            _valueList.Clear();
 
             // The reader stays open on the temp file so ValueList can read from it later.
             _reader = new StreamReader(tempFileName);
