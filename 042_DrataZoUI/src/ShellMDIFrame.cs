@@ -448,7 +448,7 @@ namespace DrataZo.UI
                     {
                         // LParam holds the cursor position in screen coordinates, which is
                         // converted to client coordinates for OnHitTest.
-                        Point pt = this.PointToClient(new Point(m.LParam.ToInt32()));
+                        Point pt = this.PointToClient(new Point(unchecked((int)m.LParam.ToInt64())));
                         m.Result = OnHitTest(ref pt);
                         break;
                     }
