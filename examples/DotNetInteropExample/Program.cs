@@ -1,7 +1,6 @@
 // Example: what a caller of DotNetInterop does - describe a static .NET call in <dotnetcall> XML,
 // hand the bytes to LoadDotNetAssembly.Loader and print the XML it returns.
 using System;
-using System.IO;
 using System.Security;
 using System.Text;
 using DotNetInterop;
@@ -27,10 +26,7 @@ class Program
         }
         inbound.Append("</ParameterList></dotnetcall>");
 
-        // The call's console output is captured into the result, so the console is put back after it.
-        TextWriter console = Console.Out;
         byte[] outbound = new LoadDotNetAssembly().Loader(Encoding.UTF8.GetBytes(inbound.ToString()));
-        Console.SetOut(console);
         Console.WriteLine(Encoding.Unicode.GetString(outbound));
         return 0;
     }
