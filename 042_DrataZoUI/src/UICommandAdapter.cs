@@ -41,7 +41,7 @@ namespace DrataZo.UI
             }
             else
             {
-                return (parameter as GALTEREL.Windows.Controls.Configs.CommandParameter).CanExecute;
+                return (parameter as GALTEREL.Windows.Controls.Configs.CommandParameter)?.CanExecute ?? true;
             }
         }
 
