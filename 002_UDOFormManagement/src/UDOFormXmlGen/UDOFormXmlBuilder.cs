@@ -56,6 +56,8 @@ namespace UDOFormXmlGen
             // Reset has to run before BuildUDOForm, because every item position and the final form
             // size are read from state that builds up during the build.
             UDOFormLayoutManager.Reset();
+            m_cachedItemTags = new ItemsTagArr();
+            m_cachedGroupTagList.Clear();
 
             BuildUDOForm(m_B1Application.forms.action.form);
 
@@ -75,6 +77,8 @@ namespace UDOFormXmlGen
             m_B1Application.forms.action.form = new FormTag();
 
             UDOFormLayoutManager.Reset();
+            m_cachedItemTags = new ItemsTagArr();
+            m_cachedGroupTagList.Clear();
 
             BuildUDOForm(m_B1Application.forms.action.form);
 
