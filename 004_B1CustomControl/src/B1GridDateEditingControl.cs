@@ -18,6 +18,7 @@ namespace B1CustomControl
 
         protected override void OnResize(EventArgs e)
         {
+            base.OnResize(e);
             if (m_EmbedControl != null)
             {
                 // Pins the date button 2 px in from the right edge, e.g. width 100 with a 13 px
