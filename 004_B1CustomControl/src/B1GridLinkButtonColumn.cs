@@ -81,6 +81,7 @@ namespace B1CustomControl
 
         protected override void OnResize(EventArgs e)
         {
+            base.OnResize(e);
             if (m_EmbedControl != null)
             {
                 // The button stays at (1,1) whatever the control's size, unlike the date button,
