@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Windows.Forms;
 using B1CustomControl;
 using B1CustomControl.Drawing;
 using B1CustomControl.Resources;
@@ -36,6 +38,68 @@ namespace B1CustomControl.Tests
             form.Controls.Add(new Design.B1EditText { Bounds = new Rectangle(10, 40, 100, 14) });
             Assert.Equal(Color.White.ToArgb(), Render(form.Controls[1], 50, 7).ToArgb());
             Render(form, 100, 60);
+        }
+
+        class ToolWindow : B1ToolWindowBase
+        {
+        }
+
+        static int TitleBarPixelsDiffering(Control a, Control b)
+        {
+            using (Bitmap first = new Bitmap(a.Width, a.Height))
+            using (Bitmap second = new Bitmap(b.Width, b.Height))
+            {
+                a.DrawToBitmap(first, new Rectangle(0, 0, a.Width, a.Height));
+                b.DrawToBitmap(second, new Rectangle(0, 0, b.Width, b.Height));
+                int differing = 0;
+                for (int x = 0; x < a.Width; x++)
+                    for (int y = 0; y < Design.B1Form.TitleBarHeight; y++)
+                        if (first.GetPixel(x, y) != second.GetPixel(x, y))
+                            differing++;
+                return differing;
+            }
+        }
+
+        [Fact]
+        public void CheckBoxCheckedFromCodeShowsTheCheckedFace()
+        {
+            ThemeManager.Instance.SelectTheme("Nova");
+            B1CheckBox box = new B1CheckBox { Text = "Active" };
+            box.Checked = true;
+            Assert.Same(box.m_NormalCheckedFace, box.m_CurrentFace);
+        }
+
+        [Fact]
+        public void FormTitleIsDrawnOnTheTitleBarAwayFromTheParentOrigin()
+        {
+            ThemeManager.Instance.SelectTheme("Nova");
+            Design.B1Form titled = new Design.B1Form { Text = "Sales Order", Bounds = new Rectangle(200, 100, 200, 120) };
+            Design.B1Form untitled = new Design.B1Form { Text = "", Bounds = new Rectangle(200, 100, 200, 120) };
+            Assert.NotEqual(0, TitleBarPixelsDiffering(titled, untitled));
+        }
+
+        [Fact]
+        public void ToolWindowTakesMouseInputInsideTheEdgeBands()
+        {
+            using (ToolWindow window = new ToolWindow { Size = new Size(200, 150) })
+            {
+                Point middle = new Point(100, 75);
+                Assert.Equal(new IntPtr(1), window.OnHitTest(ref middle));
+            }
+        }
+
+        [Fact]
+        public void ControlScrolledOutOfTheClipAreaIsHidden()
+        {
+            Rectangle clip = new Rectangle(5, 25, 389, 270);
+            using (Button button = new Button { Bounds = new Rectangle(10, 280, 60, 40) })
+            using (Graphics graphics = button.CreateGraphics())
+            {
+                B1ControlScrollUitility.ClipControlWhenVScroll(button, ref clip);
+                button.Top = 320;
+                B1ControlScrollUitility.ClipControlWhenVScroll(button, ref clip);
+                Assert.True(button.Region.IsEmpty(graphics));
+            }
         }
 
         [Fact]
