@@ -60,5 +60,17 @@ namespace DrataZo.Designer.WFPackage.Tests
             Flow(another, second);
             Assert.Equal(GeneralResources.ERROR_MSG2_STR, Fault());
         }
+
+        [Fact]
+        public void ALoopThatNeverReachesAnEndFails()
+        {
+            StartEventModel start = Node<StartEventModel>();
+            UserTaskModel first = Node<UserTaskModel>();
+            UserTaskModel second = Node<UserTaskModel>();
+            Flow(start, first);
+            Flow(first, second);
+            Flow(second, first);
+            Assert.Equal(GeneralResources.ERROR_MSG1_STR, Fault());
+        }
     }
 }
