@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using DrataZo.Designer.Workflow;
 using DrataZo.Designer.Workflow.Exceptions;
 using DrataZo.Designer.Workflow.Models;
 using DrataZo.Designer.Workflow.Resources.Globalization;
@@ -71,6 +74,34 @@ namespace DrataZo.Designer.WFPackage.Tests
             Flow(first, second);
             Flow(second, first);
             Assert.Equal(GeneralResources.ERROR_MSG1_STR, Fault());
+        }
+
+        /// <summary>
+        /// A user task fed by a data object through a Command assignment. Without the DI API a data
+        /// object's business object stays unset; BaseOnValidate reads it as null.
+        /// </summary>
+        private void BasedOnDataObject(string businessObject, OperationType operation)
+        {
+            UserTaskModel task = Node<UserTaskModel>();
+            task.BusinessObject = businessObject;
+            task.OperationType = operation;
+            DataObjectModel data = new DataObjectModel(m_process, null);
+            m_process.AddChild(data);
+            DataInputAssociationModel input = new DataInputAssociationModel(m_process, data, task, new List<Point>());
+            m_process.AddChild(input);
+            task.AddDataInputAssociation(input);
+            input.Assignments.Add(new AssignmentModel { Type = AssignmentType.Command });
+        }
+
+        [Fact]
+        public void AUserTaskAfterOneUpdatingItsOwnObjectIsStillChecked()
+        {
+            BasedOnDataObject(null, OperationType.Update);
+            Assert.True(new BaseOnValidate(m_process).Check());
+
+            BasedOnDataObject("Orders", OperationType.Add);
+            Exception fault = Record.Exception(() => new BaseOnValidate(m_process).Check());
+            Assert.Equal("Orders can not based on ", ((ElementValidationException)fault).Message);
         }
     }
 }
