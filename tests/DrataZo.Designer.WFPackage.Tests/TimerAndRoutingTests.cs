@@ -35,6 +35,18 @@ namespace DrataZo.Designer.WFPackage.Tests
         }
 
         [Fact]
+        public void TimerCycleStartingOnAPlainDateIsRead()
+        {
+            TimerEventDefinitionModel definition = new TimerEventDefinitionModel();
+            definition.TimeCycle = new TimerExpressionModel { Body = "expr:'R3/2024-01-01/P2D'", StartDate = "2024-01-01" };
+
+            TimeCycleTriggerPattern read = (TimeCycleTriggerPattern)TimerExpressionDeserializer.Deserialize(definition).Pattern;
+            Assert.Equal(new DateTime(2024, 1, 1), read.Range.StartDate);
+            Assert.Equal(3, read.Range.EndValue);
+            Assert.Equal(2, ((TimerDailyPattern)read.Pattern).EveryDays);
+        }
+
+        [Fact]
         public void PathFinderRoutesAnElbowConnectorBetweenTwoFigures()
         {
             Rect start = new Rect(0, 0, 100, 60);
