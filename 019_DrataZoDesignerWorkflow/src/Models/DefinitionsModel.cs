@@ -123,8 +123,8 @@ namespace DrataZo.Designer.Workflow.Models
             {
                 string oldName = m_Name;
                 m_Name = value;
-                // Notifies listeners only when the name really changes.
-                if (!oldName.Equals(value))
+                // Notifies listeners only when the name really changes; either name may be null.
+                if (!string.Equals(oldName, value))
                 {
                     this.NotifyStatusChangedService.NotifyStatusChanged("Name", oldName, m_Name);
                 }
