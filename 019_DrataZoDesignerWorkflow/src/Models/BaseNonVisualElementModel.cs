@@ -37,9 +37,8 @@ namespace DrataZo.Designer.Workflow.Models
             {
                 string oldName = m_Name;
                 m_Name = value;
-                // Notifies only on a real change; assigning null throws here on the next set,
-                // because Equals is called on the old value.
-                if (!oldName.Equals(m_Name))
+                // Notifies only on a real change; either name may be null.
+                if (!string.Equals(oldName, m_Name))
                 {
                     this.NotifyStatusChangedService.NotifyStatusChanged("Name", oldName,m_Name);
                 }
