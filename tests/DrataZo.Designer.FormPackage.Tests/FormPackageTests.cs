@@ -256,6 +256,21 @@ namespace DrataZo.Designer.FormPackage.Tests
         }
 
         [Fact]
+        public void LoadsTheItemsOfAFurtherPaneIntoTheFormLoadedBefore()
+        {
+            FormDeserializer deserializer = new FormDeserializer { InputData = B1fUtil.SRF2B1FString(OrderSrf), Pane = 1 };
+            FormModel form = Assert.IsType<FormModel>(deserializer.Deserialize());
+            Assert.Single(Children(form).OfType<MatrixModel>());
+            Assert.Empty(Children(form).OfType<GridModel>());
+
+            // the data sources came with the first pane
+            deserializer.IsLoadDataSource = false;
+            deserializer.Pane = 2;
+            Assert.Same(form, deserializer.Deserialize());
+            Assert.Equal("DT_ITEMS", Assert.Single(Children(form).OfType<GridModel>()).DataTableID);
+        }
+
+        [Fact]
         public void ExportsASystemFormWithAnAddedItemAsADeltaOfItsBaseline()
         {
             // The client's form is the baseline; the designer adds a label to its form file.
