@@ -271,6 +271,17 @@ namespace DrataZo.Designer.FormPackage.Tests
         }
 
         [Fact]
+        public void KeepsTheTopOfALoadedItemWhenItsLeftIsChanged()
+        {
+            FormModel form = Assert.IsType<FormModel>(new FormDeserializer { InputData = B1fUtil.SRF2B1FString(OrderSrf) }.Deserialize());
+            EditTextModel card = Children(form).OfType<EditTextModel>().Single(i => i.UniqueID == "tCard");
+            Assert.Equal(6, card.Top);
+            card.Left = 100;
+            Assert.Equal(100, card.Left);
+            Assert.Equal(6, card.Top);
+        }
+
+        [Fact]
         public void ExportsASystemFormWithAnAddedItemAsADeltaOfItsBaseline()
         {
             // The client's form is the baseline; the designer adds a label to its form file.
