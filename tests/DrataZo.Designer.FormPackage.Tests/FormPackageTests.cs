@@ -282,6 +282,17 @@ namespace DrataZo.Designer.FormPackage.Tests
         }
 
         [Fact]
+        public void KeepsTheQueryTextOfADataTableWithALessThanSign()
+        {
+            const string query = "SELECT ItemCode, ItemName FROM OITM WHERE OnHand < 10";
+            string srfQuery = "<Query>" + query.Replace("<", "&lt;") + "</Query>";
+            XmlDocument b1f = Xml(B1fUtil.SRF2B1FString(OrderSrf.Replace("<Query>SELECT ItemCode, ItemName FROM OITM</Query>", srfQuery)));
+            Assert.Equal(query, Attr(b1f, "/form/datasources/DataTables/DataTable[@Uid='DT_ITEMS']/@Query"));
+            XmlDocument srf = Xml(B1fUtil.B1F2SRFString(b1f.OuterXml));
+            Assert.Equal(query, srf.SelectSingleNode("//DataTable[@Uid='DT_ITEMS']/Query").InnerText);
+        }
+
+        [Fact]
         public void ExportsASystemFormWithAnAddedItemAsADeltaOfItsBaseline()
         {
             // The client's form is the baseline; the designer adds a label to its form file.
