@@ -293,6 +293,27 @@ namespace DrataZo.Designer.FormPackage.Tests
         }
 
         [Fact]
+        public void SwitchesTheTypeOfADataTableThatAFieldIsBoundTo()
+        {
+            NewFormItem().OnCreate();
+            LayOutCanvasContainer();
+            IVisualModel form = Root;
+            CommandManager.Instance.InvokeCommand(new CreateModelCommand { TargetType = Model + "DataTableModel", Category = "FormDesigner", ParentID = form.ID, DropPos = new Point(10, 60) });
+            CommandManager.Instance.InvokeCommand(new CreateModelCommand { TargetType = Model + "EditTextModel", Category = "FormDesigner", ParentID = form.ID, DropPos = new Point(10, 90) });
+            Collect all = new Collect();
+            form.PreorderBFS(all);
+            DataTableModel table = all.Models.OfType<DataTableModel>().Single();
+            EditTextModel field = all.Models.OfType<EditTextModel>().Single();
+            CommandManager.Instance.InvokeCommand(new ChangeModelPropertyCommand { Model = field, PropertyName = "DataSource", OldValue = field.DataSource, NewValue = new BindingDataSourceTag { UniqueID = table.UniqueID, Type = typeof(DataTableModel) } });
+            Assert.NotNull(table.Notify);
+
+            CommandManager.Instance.InvokeCommand(new ChangeModelPropertyCommand { Model = table, PropertyName = "Type", OldValue = table.Type, NewValue = Enum.BoDataTableType.Query });
+            Assert.Equal(Enum.BoDataTableType.Query, table.Type);
+            table.Query = "SELECT ItemCode FROM OITM";
+            Assert.Equal("SELECT ItemCode FROM OITM", table.Query);
+        }
+
+        [Fact]
         public void ExportsASystemFormWithAnAddedItemAsADeltaOfItsBaseline()
         {
             // The client's form is the baseline; the designer adds a label to its form file.
