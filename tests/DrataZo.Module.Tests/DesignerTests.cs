@@ -118,6 +118,21 @@ namespace DrataZo.Module.Tests
         }
 
         [Fact]
+        public void FindsTheTemplateOfAFileWhoseExtensionIsUpperCase()
+        {
+            Assert.Equal("Add-on", ProjectTemplateManager.Instance.GetProjectTemplateByFileExtension("SRF").CurrentProjectTemplateTag.Name);
+        }
+
+        [Fact]
+        public void AClosedSolutionIsNoLongerOpen()
+        {
+            string path = CreateSolution("Closed", "Drafts", true);
+            Assert.True(m_projects.IsSolutionOpen(path));
+            m_projects.CloseSolution(CloseState.CloseWithoutSave);
+            Assert.False(m_projects.IsSolutionOpen(path));
+        }
+
+        [Fact]
         public void AddsImportsRenamesSavesCopiesAndRemovesItemsThenRemovesTheProject()
         {
             string path = CreateSolution("Items", "Approvals", true);
