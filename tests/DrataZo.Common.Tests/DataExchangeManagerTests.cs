@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.IO;
+using System.Runtime.Serialization;
 using DrataZo.Common.IO;
 using Xunit;
 
@@ -11,6 +13,11 @@ namespace DrataZo.Common.Tests
         public string FormType;
         public int Width;
         public string[] Columns;
+    }
+
+    public class UnmarkedSettings
+    {
+        public string FormType;
     }
 
     public class DataExchangeManagerTests
@@ -48,6 +55,22 @@ namespace DrataZo.Common.Tests
             {
                 File.Delete(xmlFile);
                 File.Delete(binFile);
+            }
+        }
+
+        [Fact]
+        public void SavingAnObjectThatCannotBeSerializedFails()
+        {
+            DataExchangeManager manager = DataExchangeManager.Instance;
+            string file = Path.GetTempFileName();
+            try
+            {
+                Assert.Throws<SerializationException>(() => manager.SaveToBin(new UnmarkedSettings { FormType = "139" }, file));
+                Assert.Throws<InvalidOperationException>(() => manager.SaveToXml(new ArrayList { Settings }, file));
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }
