@@ -181,6 +181,22 @@ namespace DrataZo.Designer.WFPackage.Tests
             m_projects.CloseSolution(CloseState.CloseWithoutSave);
         }
 
+        [Fact]
+        public void OpensAProcessWhoseDiagramHasNoShapeForAnElement()
+        {
+            CreateProcessItem("Shapeless");
+            var e = Draw();
+            m_projects.SaveCurrentItem();
+            XDocument saved = XDocument.Parse((string)m_projects.ActiveProjectItemContent.Data);
+            saved.Descendants().Single(x => x.Name.LocalName == "BPMNShape" && (string)x.Attribute("bpmnElement") == e["approve"].WFID).Remove();
+
+            new ImportCommand(saved.ToString()).Invoke(null);
+            var byWFID = Process.FlowElements.Values.ToDictionary(m => m.WFID);
+            Assert.Equal("Approve", byWFID[e["approve"].WFID].Name);
+            Assert.Equal(e["start"].Bounds, byWFID[e["start"].WFID].Bounds);
+            m_projects.CloseSolution(CloseState.CloseWithoutSave);
+        }
+
         /// <summary>
         /// The studio's caption bar builds these buttons (ShellToolbar.Build) when a process is
         /// open; the commands themselves (export image, connect, help, settings) are WPF or WinForms
