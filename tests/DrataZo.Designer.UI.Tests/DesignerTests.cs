@@ -113,6 +113,33 @@ namespace DrataZo.Designer.UI.Tests
             });
         }
 
+        [Fact]
+        public void UndoesAnAlignmentAfterTheControlsWereDeselected()
+        {
+            m_fixture.Run(() =>
+            {
+                m_fixture.CreateSolution("Aligned", "Forms");
+                m_fixture.AddExistingForm("Aligned");
+                ICanvasFigurePresenter form = OpenForm;
+                ICanvasFigurePresenter first = AddControl(form, new Point(40, 30));
+                ICanvasFigurePresenter second = AddControl(form, new Point(100, 80));
+                typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Find("CanvasType", c => c is CanvasViewPresenter), new object[] { new Message(), Keys.A | Keys.Control });
+                new LeftAlignSelectedControlsCommand().Invoke(null);
+                Assert.Equal(new Point(40, 80), second.UISurface.Location);
+
+                // Ctrl+click on each selected control takes it out of the selection, as the canvas does.
+                foreach (ICanvasFigurePresenter figure in new[] { first, second })
+                {
+                    CommandManager.Instance.SilentInvokeCommand(new SelectModelCommand { ModelID = figure.ModelID, AllowMutipleSelect = true });
+                }
+                Assert.False(first.Behavior.IsSelected || second.Behavior.IsSelected);
+                new UndoCommand().Invoke(null);
+                Assert.Equal(new Point(100, 80), second.UISurface.Location);
+                m_projects.CloseSolution(CloseState.CloseWithoutSave);
+            });
+        }
+
         /// <summary>
         /// The forms the package file holds for a project, by name.
         /// </summary>
