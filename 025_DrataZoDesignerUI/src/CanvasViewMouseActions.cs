@@ -292,7 +292,7 @@ namespace DrataZo.Designer.UI
                 {
                     newTop = layoutLayer.ActiveFigurePresenter.UISurface.Bottom - layoutLayer.ActiveFigurePresenter.UISurface.MinimumSize.Height;
                 }
-                command.Bounds = new Rectangle(layoutLayer.ActiveFigurePresenter.UISurface.Left, newTop, layoutLayer.ActiveFigurePresenter.UISurface.Width, layoutLayer.ActiveFigurePresenter.UISurface.Height + yMove);
+                command.Bounds = new Rectangle(layoutLayer.ActiveFigurePresenter.UISurface.Left, newTop, layoutLayer.ActiveFigurePresenter.UISurface.Width, layoutLayer.ActiveFigurePresenter.UISurface.Bottom - newTop);
                 CommandManager.Instance.InvokeCommand(command);
 
                 m_updatedBound = Rectangle.Empty;
@@ -424,7 +424,7 @@ namespace DrataZo.Designer.UI
                 {
                     newLeft = layoutLayer.ActiveFigurePresenter.UISurface.Right - layoutLayer.ActiveFigurePresenter.UISurface.MinimumSize.Width;
                 }
-                command.Bounds = new Rectangle(newLeft, layoutLayer.ActiveFigurePresenter.UISurface.Top, layoutLayer.ActiveFigurePresenter.UISurface.Width + xMove, layoutLayer.ActiveFigurePresenter.UISurface.Height);
+                command.Bounds = new Rectangle(newLeft, layoutLayer.ActiveFigurePresenter.UISurface.Top, layoutLayer.ActiveFigurePresenter.UISurface.Right - newLeft, layoutLayer.ActiveFigurePresenter.UISurface.Height);
                 CommandManager.Instance.InvokeCommand(command);
 
                 m_updatedBound = Rectangle.Empty;
@@ -565,7 +565,7 @@ namespace DrataZo.Designer.UI
                 }
                 // The width and height grow by the same amounts the left and top edges moved
                 // outward.
-                command.Bounds = new Rectangle(newLeft, newTop, layoutLayer.ActiveFigurePresenter.UISurface.Width + xMove, layoutLayer.ActiveFigurePresenter.UISurface.Height + yMove);
+                command.Bounds = new Rectangle(newLeft, newTop, layoutLayer.ActiveFigurePresenter.UISurface.Right - newLeft, layoutLayer.ActiveFigurePresenter.UISurface.Bottom - newTop);
                 CommandManager.Instance.InvokeCommand(command);
 
                 m_updatedBound = Rectangle.Empty;
@@ -635,7 +635,7 @@ namespace DrataZo.Designer.UI
                 }
                 // Left is kept. For example, Width 80 with a drag 10 right and 5 up gives xMove
                 // -10 and yMove 5, which commits Width 90, Height grown by 5, and Top raised by 5.
-                command.Bounds = new Rectangle(layoutLayer.ActiveFigurePresenter.UISurface.Left, newTop, layoutLayer.ActiveFigurePresenter.UISurface.Width - xMove, layoutLayer.ActiveFigurePresenter.UISurface.Height + yMove); 
+                command.Bounds = new Rectangle(layoutLayer.ActiveFigurePresenter.UISurface.Left, newTop, layoutLayer.ActiveFigurePresenter.UISurface.Width - xMove, layoutLayer.ActiveFigurePresenter.UISurface.Bottom - newTop); 
                 CommandManager.Instance.InvokeCommand(command);
 
                 m_updatedBound = Rectangle.Empty;
