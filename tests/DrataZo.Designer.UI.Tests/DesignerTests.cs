@@ -22,6 +22,7 @@ using DrataZo.Designer.Framework.Interface;
 using DrataZo.Designer.Framework.SolutionManagement;
 using DrataZo.Designer.UI.Interface;
 using DrataZo.Designer.UI.Toolbox;
+using DrataZo.Designer.UI.Utility;
 using DrataZo.Designer.WinFormShell;
 using DrataZo.Designer.WinFormShell.Layout;
 using DrataZo.Interface;
@@ -136,6 +137,31 @@ namespace DrataZo.Designer.UI.Tests
                 Assert.False(first.Behavior.IsSelected || second.Behavior.IsSelected);
                 new UndoCommand().Invoke(null);
                 Assert.Equal(new Point(100, 80), second.UISurface.Location);
+                m_projects.CloseSolution(CloseState.CloseWithoutSave);
+            });
+        }
+
+        [Fact]
+        public void ATopEdgeResizeEndsWithTheDefaultCursor()
+        {
+            m_fixture.Run(() =>
+            {
+                m_fixture.CreateSolution("TopResized", "Forms");
+                m_fixture.AddExistingForm("TopResized");
+                ICanvasFigurePresenter label = AddControl(OpenForm, new Point(40, 30));
+                // The user presses on the label's top edge, drags it 10 pixels up and releases.
+                CanvasViewLayoutLayer layer = CanvasViewContext.Instance.GetAlignmentService(AlignmentServiceType.OnResize).m_canvasLayoutLayer;
+                CanvasViewContext.Instance.SetActiveFigurePresenter(label);
+                layer.SetCanvasActionType(CanvasActionType.ResizeTop);
+                Action<string> mouse = name => typeof(CanvasViewLayoutLayer).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(layer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                Cursor.Position = label.UISurface.PointToScreen(new Point(5, 0));
+                mouse("OnMouseDown");
+                Cursor.Position = label.UISurface.PointToScreen(new Point(5, -10));
+                mouse("OnMouseMove");
+                mouse("OnMouseUp");
+                Assert.Equal(new Point(40, 20), label.UISurface.Location);
+                Assert.Equal(Cursors.Default, layer.Cursor);
                 m_projects.CloseSolution(CloseState.CloseWithoutSave);
             });
         }
