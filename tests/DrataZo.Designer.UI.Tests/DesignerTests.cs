@@ -256,6 +256,27 @@ namespace DrataZo.Designer.UI.Tests
             });
         }
 
+        [Fact]
+        public void ARemovedControlIsNotShownAgainWhenItsFormIsActivatedAgain()
+        {
+            m_fixture.Run(() =>
+            {
+                m_fixture.CreateSolution("Removed", "Forms");
+                m_fixture.AddExistingForm("Removed");
+                IProjectItemContent item = m_projects.ActiveProjectItemContent;
+                ICanvasFigurePresenter label = AddControl(OpenForm, new Point(10, 10));
+                IVisualModel model = Model(label);
+                PropertyGrid grid = (PropertyGrid)Find("PropertyType", c => c is PropertyGrid);
+                Assert.Same(model, grid.SelectedObject);
+                // Delete on the canvas removes the selected label; then the form is activated again.
+                typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Find("CanvasType", c => c is CanvasViewPresenter), new object[] { new Message(), Keys.Delete });
+                item.OnActivate();
+                Assert.NotSame(model, grid.SelectedObject);
+                m_projects.CloseSolution(CloseState.CloseWithoutSave);
+            });
+        }
+
         /// <summary>
         /// The grid's drop-down as the user works it: picks the entry with the given text.
         /// </summary>
