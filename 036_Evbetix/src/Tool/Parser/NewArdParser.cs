@@ -187,7 +187,7 @@ namespace Tool.Parser
             nvMap.TryGetValue("ugdsig", out upgraderSignature);
             nvMap.TryGetValue("ugdcmdargs", out upgraderParameters);
             nvMap.TryGetValue("zipnameugd", out upgraderParamsFile);
-            nvMap.TryGetValue("addonnazipsigugdme", out upgraderParamsFileSignature);
+            nvMap.TryGetValue("zipsigugd", out upgraderParamsFileSignature);
 
             nvMap.TryGetValue("uninstname", out uninstaller);
             nvMap.TryGetValue("uninstsig", out uninstallerSignature);
