@@ -140,7 +140,7 @@ namespace Evbetix.ClientAgent
                     // remove and the file is left unchanged.
                     if (collection.AddOns != null)
                     {
-                        int count = collection.AddOns.RemoveAll((addon) => addon.Common.ID == addOnId);
+                        int count = collection.AddOns.RemoveAll((addon) => addon.Common != null && addon.Common.ID == addOnId);
                         // Writes only when something was removed, so the file is not touched
                         // otherwise.
                         if (count > 0)
