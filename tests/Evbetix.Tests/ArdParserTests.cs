@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Tool.Model;
 using Tool.Parser;
 using Tool.Version;
@@ -35,6 +36,18 @@ public class ArdParserTests
         Assert.True(VersionUtility.compareVersion("1.0", "1.0.1") < 0);
         Assert.True(VersionUtility.compareVersion("0.12.0.0", "0.3.0.0") < 0);
         Assert.Equal(-1, VersionUtility.compareVersion(null, "1.0"));
+    }
+
+    [Fact]
+    public void ArdParserReadsTheFilesAfterAnEmptyActionsElement()
+    {
+        string ard = Write("empty-actions.ard",
+            "<AddOnRegData SchemaVersion=\"2.0\" Type=\"LightAddOn\"><addon addonname=\"Tool\" addonver=\"1.0\" partnernmsp=\"Acme\" />" +
+            "<Installation><File FileName=\"Tool.exe\"><Actions /></File><File FileName=\"Tool.dll\"><Actions><Register32bit /></Actions></File></Installation></AddOnRegData>");
+        Extension parsed = new ArdParser().parse(ard);
+        Assert.Equal(new[] { "Tool.exe", "Tool.dll" }, parsed.InstallationFiles.Select(f => f.FileName));
+        Assert.Empty(parsed.InstallationFiles[0].Actions);
+        Assert.Equal(new[] { "Register32bit" }, parsed.InstallationFiles[1].Actions);
     }
 
     static string Write(string name, string xml)
