@@ -97,6 +97,13 @@ namespace BELLERIA.Runtime.Tests
         }
 
         [Fact]
+        public void FormatData_KeepsTheZeroOfALeftZeroPaddedAmountBelowOne()
+        {
+            Assert.Equal("0.50", DataFormatHelper.FormatData("0000.50", "Numeric", "_5_LeftZeroPadding_Float_DotSplit"));
+            Assert.Equal("0.50", DataFormatHelper.FormatData("0000,50", "Numeric", "_6_LeftZeroPadding_Float_CommaSplit"));
+        }
+
+        [Fact]
         public void ExecuteAndValidate_WellformsXbrlOutput()
         {
             string facts = "<xsl:template match='/'><xbrli:xbrl xmlns:xbrli='http://www.xbrl.org/2003/instance' xmlns:t='urn:test'><xsl:for-each select='//Amount'>"
