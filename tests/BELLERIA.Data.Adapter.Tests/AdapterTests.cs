@@ -56,6 +56,27 @@ namespace BELLERIA.Data.Adapter.Tests
         }
 
         [Fact]
+        public void ExportsTheValuesOfEachTextFileWithOneHelper()
+        {
+            string rpt = Write(Invoice);
+            Environment.SetEnvironmentVariable("TEMP", Path.GetDirectoryName(rpt));
+            string text = RPTAdapter.Export2TXTDefaultFormat(rpt, true);
+            string longer = text + ".longer.txt";
+            File.WriteAllText(longer, File.ReadAllText(text) + "\"Notes\"\r\n");
+            string other = text + ".other.txt";
+            File.WriteAllText(other, File.ReadAllText(text).Replace("Alpha", "Gamma"));
+
+            RPTExportHelper helper = new RPTExportHelper();
+            helper.ExportToXML(rpt, longer);
+            string xmlFile = helper.ExportToXML(rpt, other);
+
+            XNamespace ns = "urn:crystal-reports:schemas:report-detail";
+            XElement root;
+            using (Stream xml = File.OpenRead(xmlFile)) root = XElement.Load(xml);
+            Assert.Equal("Gamma", (string)root.Elements(ns + "Details").First().Element(ns + "Section").Element(ns + "Field").Element(ns + "Value"));
+        }
+
+        [Fact]
         public void ReadsTreeParametersAndDateTimeFormats()
         {
             Report tree = RPTAdapter.GetRPTTree(Write(Invoice));
@@ -73,6 +94,15 @@ namespace BELLERIA.Data.Adapter.Tests
         }
 
         [Fact]
+        public void KeepsTheAfternoonHourOfDateTimeAndTimeDefaults()
+        {
+            Report tree = RPTAdapter.GetRPTTree(Write("<Report><Parameter name=\"Stamp\" type=\"DateTime\"><Default>2024-03-15T13:05:09</Default></Parameter>"
+                + "<Parameter name=\"Cutoff\" type=\"Time\"><Default>2024-03-15T13:05:09</Default></Parameter></Report>"));
+
+            Assert.Equal(new object[] { "03/15/2024 13:05:09", "13:05:09" }, tree.ReportParameters.Select(p => p.DefaultValues.Single().Value));
+        }
+
+        [Fact]
         public void BuildsOdbcConnectionStringsForSqlServerAndHana()
         {
             string sql = ConnectionStringHelper.GetConnectionString(DBM_ServerTypes.MSSQL2016, "srv", "SBODEMO", "sa", "pw", false);
@@ -83,6 +113,7 @@ namespace BELLERIA.Data.Adapter.Tests
             Assert.Equal("Driver={SQL Server Native Client 10.0};Server=srv;Database=SBODEMO;Trusted_Connection=yes;", trusted);
             Assert.Equal("DRIVER={" + (Environment.Is64BitProcess ? "B1CRHPROXY" : "B1CRHPROXY32") + "};SERVERNODE=hana:30015;DATABASE=SBODEMO;UID=SYSTEM;PWD=pw;encrypt=true;", hana);
             Assert.Throws<Exception>(() => ConnectionStringHelper.GetConnectionString((int)DBM_ServerTypes.DB2, "srv", "db", "u", "p", false));
+            Assert.Equal("Driver={SQL Server Native Client 10.0};Server=srv;Database=SBODEMO;Uid=sa;Pwd={p;w}}};", ConnectionStringHelper.GetConnectionString(DBM_ServerTypes.MSSQL2016, "srv", "SBODEMO", "sa", "p;w}", false));
 
             ReportDocumentWrappper wrapper = RPTAdapter.GetReportWrapper(Write(Invoice));
             wrapper.SetDBConnectionInfo(0, "hana:30015", "SBODEMO", "SYSTEM", "pw", false);
