@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml;
+using BELLERIA.Data.Translation.Data;
 using Xunit;
 
 namespace BELLERIA.Runtime.Tests
@@ -119,6 +120,22 @@ namespace BELLERIA.Runtime.Tests
             output.Load(mapping.GetOutputTempFilePath());
             Assert.Equal(new[] { "context", "Amount", "Amount" }, output.DocumentElement.ChildNodes.Cast<XmlNode>().Select(x => x.LocalName));
             flow.Clean();
+        }
+
+        [Fact]
+        public void LoadFromTabSeperatedTXT_TakesAFileWithANewValidationMessage()
+        {
+            string xml = Path.Combine(Packages.Folder, "translation.xml");
+            File.WriteAllText(xml, "<root><item id='M' desc='Menu' itemType='Menu'><content langId='xxXX'>Invoices</content></item></root>");
+            TranslationControllerBase controller = new TranslationControllerBase();
+            controller.LoadFromXML(xml, false);
+            string txt = Path.Combine(Packages.Folder, "translation.txt");
+            controller.SaveToTabSeperatedTXT(txt);
+            string row = string.Join("\t", Languages.Names.Select((name, i) => i == (int)Languages.Code.deDE ? "Rechnungen" : i == (int)Languages.Code.xxXX ? "Invoices" : ""));
+            File.WriteAllLines(txt, new[] { File.ReadAllLines(txt, Encoding.Unicode)[0], "M\tMenu\t" + row, "V_1\tRule\t" + row }, Encoding.Unicode);
+
+            controller.LoadFromTabSeperatedTXT(txt);
+            Assert.Equal("Rechnungen", controller.Data.Items["M"].Values[Languages.Code.deDE]);
         }
 
         [Fact]
