@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Xml;
 using Ionic.Zip;
 using Xunit;
@@ -42,6 +43,24 @@ public class UpdateDaemonTests
         Assert.Equal(300, Send(daemon, "UninstallAddon", Path.Combine(clientDir, "setup.exe"), "", pid, "4096").Result);
         Assert.Equal(210, Send(daemon, "CheckResult", "999").Result);
         client.Kill();
+    }
+
+    [Fact]
+    public void UpgradeOfAClientThatHasExitedEndsAsFailed()
+    {
+        UpdateDaemon daemon = new UpdateDaemon(new AutoUpdateService());
+        Process client = AgentMachine.StartClient();
+        client.Kill();
+        client.WaitForExit();
+
+        AgentResponse started = Send(daemon, "UpgradeB1Client", AgentMachine.Root, client.Id.ToString(), "4096");
+        Assert.Equal(100, started.Result);
+        AgentResponse result = started;
+        for (int i = 0; i < 100 && (result = Send(daemon, "CheckResult", started.RequestID.ToString())).Result == 110; i++)
+        {
+            Thread.Sleep(100);
+        }
+        Assert.Equal(400, result.Result);
     }
 
     static AgentResponse Send(UpdateDaemon daemon, string name, params string[] arguments)
