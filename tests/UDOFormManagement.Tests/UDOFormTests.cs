@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml;
 using SAPbouiCOM;
@@ -51,6 +52,20 @@ namespace UDOFormManagement.Tests
             Assert.Equal(new[] { "#", "C_0_1", "C_0_2", "C_0_3" }, Attributes(form, "items/action/item[@uid='0_U_G']/specific/columns/action[@type='add']/column", "uid"));
             Assert.Equal("OK", form.SelectSingleNode("items/action/item[@uid='1']/specific/@caption").Value);
             Assert.Equal("0_U_E", form.SelectSingleNode("DataBrowser/@BrowseBy").Value);
+        }
+
+        [Fact]
+        public void FormBuildOfAUDOWithoutChildTablesPlacesTheButtons()
+        {
+            string schema = Regex.Replace(ClientFixture.RepairSchema, "<ChildTableMDs>.*</ChildTableMDs>", "", RegexOptions.Singleline);
+            string srf = m_Client.RaiseUDOFormBuild("REPAIR", 3, schema);
+
+            XmlDocument document = new XmlDocument();
+            document.LoadXml(srf);
+            XmlElement form = (XmlElement)document.SelectSingleNode("/Application/forms/action[@type='add']/form");
+            Assert.Equal("U_CardCode", form.SelectSingleNode("items/action[@type='add']/item[@uid='2_U_E']/specific/databind/@alias").Value);
+            Assert.Equal("OK", form.SelectSingleNode("items/action/item[@uid='1']/specific/@caption").Value);
+            Assert.Null(form.SelectSingleNode("items/action/item[@uid='0_U_G']"));
         }
 
         private static string[] Attributes(XmlElement form, string path, string attribute)
