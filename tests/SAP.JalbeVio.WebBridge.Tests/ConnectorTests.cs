@@ -41,6 +41,29 @@ namespace SAP.JalbeVio.WebBridge.Tests
         }
 
         [Fact]
+        public void ServiceLayerLoginWithoutASessionCookieGivesNoCookie()
+        {
+            using (var server = new LocalServer(x =>
+            {
+                switch (x.Path)
+                {
+                    case "/ssob1s/":
+                        return string.Format(Envelope, "<soap-env:Header><paos/></soap-env:Header><soap-env:Body><ns4:IDPList><ns4:IDPEntry Loc=\"" + x.Self + "/idp\"/></ns4:IDPList></soap-env:Body>");
+                    case "/idp":
+                        return string.Format(Envelope, "<soap-env:Header/><soap-env:Body><Response Destination=\"" + x.Self + "/acs\"/></soap-env:Body>");
+                    default:
+                        return string.Empty;
+                }
+            }))
+            {
+                var call = new Bridged("ServiceLayerConnector").Call("Login", server.Url, "hana:30015", "SBODEMO", "manager", 3, "sld-42");
+
+                Assert.True(call.Ok);
+                Assert.Equal(string.Empty, call.Text);
+            }
+        }
+
+        [Fact]
         public void AnalyticsLoginKeepsTheSessionForModelsSearchAndReports()
         {
             using (var server = new LocalServer(x =>
@@ -141,6 +164,12 @@ namespace SAP.JalbeVio.WebBridge.Tests
                 Assert.Equal("DASH1", deployed[0]);
                 Assert.Equal("<ok><props/></ok>", pac.Call("PackageProperties", server.Url + "/pac/props", "<props/>").Text);
             }
+        }
+
+        [Fact]
+        public void IntegrationServerLoginWithoutAnAddressFails()
+        {
+            Assert.Equal(-500, new Bridged("B1iConnector").Call("Login", "", "SBODEMO", "manager", "secret", 3, "", 30).Int);
         }
     }
 }
