@@ -1,3 +1,8 @@
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using SAP.B1.TaaSConnector;
 using TaaS;
 using Xunit;
@@ -44,6 +49,45 @@ namespace SAP.B1.TaaSConnector.Tests
                 client.GetRates(service.Url + "rates", next, out response, out error);
                 Assert.Equal("DOC_2_1", response.taxLines[0].id);
                 Assert.Equal(materialState.code, response.taxLines[0].taxValues[0].code);
+            }
+        }
+
+        [Fact]
+        public void GetRates_ReadsAChunkedReplyToItsEnd()
+        {
+            using (TaxService service = new TaxService(0))
+            using (HttpListener chunked = new HttpListener())
+            {
+                // The service's reply to a long invoice, passed on without a Content-Length.
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+                probe.Stop();
+                chunked.Prefixes.Add(url);
+                chunked.Start();
+                new Thread(() =>
+                {
+                    HttpListenerContext ctx = chunked.GetContext();
+                    WebClient web = new WebClient();
+                    web.Headers[HttpRequestHeader.Authorization] = ctx.Request.Headers["Authorization"];
+                    byte[] reply = Encoding.UTF8.GetBytes(web.UploadString(service.Url + "rates", new StreamReader(ctx.Request.InputStream).ReadToEnd()));
+                    ctx.Response.SendChunked = true;
+                    ctx.Response.OutputStream.Write(reply, 0, reply.Length);
+                    ctx.Response.Close();
+                }) { IsBackground = true }.Start();
+
+                Client client = new Client();
+                Assert.True(client.Login(service.Url + "oauth/token", TaxService.User, TaxService.Password));
+                TSRequest request = Invoice();
+                for (int i = 0; i < 10; i++)
+                {
+                    request.Items.Add(new TSRequestItem { itemCode = "A" + i, quantity = 1, unitPrice = 10, shippingCost = 0 });
+                }
+                client.GetRates(url, request, out TSResponse response, out TSResponseError error);
+
+                Assert.Null(error);
+                Assert.Equal(12, response.taxLines.Count);
+                Assert.Equal(300f, response.subTotal, 3);
             }
         }
 
