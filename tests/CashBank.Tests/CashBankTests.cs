@@ -152,6 +152,27 @@ namespace CashBank.Tests
         }
 
         [Fact]
+        public void APartnerRowWithAnExternalDocumentGetsNoCurrencyOfAnEarlierRow()
+        {
+            FormClass form = EnterStatement("BP_MIn 100.00 8000", "BP_MIn 50.00 8000");
+            Cell(form, "BP_FCurr", 1).String = "USD";
+            Cell(form, "BP_FRate", 1).String = "1.25";
+            Cell(form, "BP_FMIn", 1).String = "80.00";
+            form.Leave("BP_Matrix", "BP_FMIn", 1);
+            Cell(form, "BP_MGLAcc", 2).String = "";
+            Cell(form, "BP_MBPCode", 2).String = "C100";
+            form.Leave("BP_Matrix", "BP_MBPCode", 2);
+            Cell(form, "BP_MExDoc", 2).String = "INV7";
+
+            form.PressKey("BP_Matrix", 9, "BP_MPayDo", 1);
+            form.PressKey("BP_Matrix", 9, "BP_MPayDo", 2);
+
+            Assert.Equal("USD", StandIn.Scalar("SELECT \"DocCurr\" FROM OPDF WHERE \"DocEntry\" = 1"));
+            Assert.Equal("", StandIn.Scalar("SELECT IFNULL(\"DocCurr\", '') FROM OPDF WHERE \"DocEntry\" = 2"));
+            Assert.Equal("1090 50.000000", StandIn.Scalar("SELECT CONCAT_WS(' ', \"AcctCode\", \"GrossAmnt\") FROM PDF4 WHERE \"DocNum\" = 2"));
+        }
+
+        [Fact]
         public void ForeignAmountsAndRatesCompleteEachOther()
         {
             FormClass form = EnterStatement("BP_MOut 100.00 6000", "BP_MOut 0 6000", "BP_MIn 100.00 8000");
