@@ -521,12 +521,12 @@ namespace B1CrystalReportsBridge
                         bool reformatReport = IsReformatReportNeeded(rptDocument, printerSettings.DefaultPageSettings);
                         if (reformatReport)
                         {
-                            // Report margins are divided by 20 before they are copied to the
-                            // printer page settings. For example, 1440 becomes 72.
-                            printerSettings.DefaultPageSettings.Margins.Left = rptDocument.PrintOptions.PageMargins.leftMargin / 20;
-                            printerSettings.DefaultPageSettings.Margins.Top = rptDocument.PrintOptions.PageMargins.topMargin / 20;
-                            printerSettings.DefaultPageSettings.Margins.Right = rptDocument.PrintOptions.PageMargins.rightMargin / 20;
-                            printerSettings.DefaultPageSettings.Margins.Bottom = rptDocument.PrintOptions.PageMargins.bottomMargin / 20;
+                            // Report margins (twips) are divided by 14.4 into the printer page
+                            // settings' hundredths of an inch. For example, 1440 becomes 100.
+                            printerSettings.DefaultPageSettings.Margins.Left = (int)Math.Round(rptDocument.PrintOptions.PageMargins.leftMargin / 14.4);
+                            printerSettings.DefaultPageSettings.Margins.Top = (int)Math.Round(rptDocument.PrintOptions.PageMargins.topMargin / 14.4);
+                            printerSettings.DefaultPageSettings.Margins.Right = (int)Math.Round(rptDocument.PrintOptions.PageMargins.rightMargin / 14.4);
+                            printerSettings.DefaultPageSettings.Margins.Bottom = (int)Math.Round(rptDocument.PrintOptions.PageMargins.bottomMargin / 14.4);
                         }
                         Logger.LogInfo("Call ReportDocument's PrintToPrinter()");
                         rptDocument.PrintToPrinter(printerSettings, printerSettings.DefaultPageSettings, reformatReport);
@@ -1070,7 +1070,8 @@ namespace B1CrystalReportsBridge
                                 {
                                     if (pDef.EnableAllowMultipleValue)
                                     {
-                                        // more than one value
+                                        // more than one value; the current values are cleared first
+                                        ClearParamaterValuesInBuffer(i);
                                         Array.ForEach(pNode.Value, value => SetDiscreteParameterValue(i, value, true));
                                         ApplyParamaterValuesInBuffer(i);
                                         bSet = true;
