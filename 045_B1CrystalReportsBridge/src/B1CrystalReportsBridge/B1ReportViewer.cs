@@ -794,6 +794,11 @@ namespace B1CrystalReportsBridge
                     if (Utilities.IsSupportedDBDataBase(type))
                     {
                         CrystalDecisions.Shared.IConnectionInfo tableConn = tb.LogOnInfo.ConnectionInfo;
+                        // Only tables that belong to this source's connection are updated.
+                        if (!string.Equals(tableConn.ServerName, sOldSvrName) || !string.Equals(tableConn.DatabaseName, sOldDBName))
+                        {
+                            continue;
+                        }
                         // A clone is edited, so the table's own logon info is replaced only
                         // through ApplyLogOnInfo.
                         CrystalDecisions.Shared.TableLogOnInfo tbLogOnInfo = (CrystalDecisions.Shared.TableLogOnInfo)tb.LogOnInfo.Clone();
