@@ -42,6 +42,14 @@ namespace B1CrystalReportsBridge.Tests
             ExportText(perConnection, folder);
             applied = perConnection.GetConnectionInfo(0);
             Assert.Equal(new[] { "srv2", "DB2", "u2" }, new[] { applied.ServerName, applied.DatabaseName, applied.UserName });
+            ICRReport twoConnections = Open(folder, Reports.Invoice.Replace("<Select>", string.Format(Reports.Connection, "other", "OTHERDB")
+                + "<Table name=\"OCRD\" connection=\"1\"><Field name=\"CardCode\" type=\"String\"/><Row CardCode=\"C1\"/></Table><Select>"), out path);
+            twoConnections.SetDBConnection(0, "srv2", "DB2", "u2", "p2", false, false);
+            twoConnections.SetDBConnection(1, "srv3", "DB3", "u3", "p3", false, false);
+            twoConnections.SetParameterValue("DocKey@", 1);
+            ExportText(twoConnections, folder);
+            Assert.Equal("DB2", twoConnections.GetConnectionInfo(0).DatabaseName);
+            Assert.Equal("DB3", twoConnections.GetConnectionInfo(1).DatabaseName);
             Assert.Equal("@5", Assert.ThrowsAny<Exception>(() => ((ICRReport)new CRReport()).Load(Path.Combine(folder, "missing.rpt"))).Message);
         }
 
@@ -66,7 +74,7 @@ namespace B1CrystalReportsBridge.Tests
 
             report.SetParametersInBatch("<Params><Param Name=\"DocKey@\"><Value>1</Value></Param><Param Name=\"Cards\"><Value>Gamma</Value></Param></Params>");
             Assert.Contains("\"Alpha\"\t20240315", ExportText(report, folder));
-            Assert.Contains("\"Alpha, Beta, Gamma\"", ExportText(report, folder));
+            Assert.Contains("1.00\t\"Gamma\"\t", ExportText(report, folder));
 
             Exception wrongType = Assert.ThrowsAny<Exception>(() => report.SetDiscreteParameterValue(0, "abc"));
             Assert.Contains("not compatible", wrongType.Message);
