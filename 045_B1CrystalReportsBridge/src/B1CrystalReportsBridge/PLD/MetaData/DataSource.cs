@@ -97,9 +97,11 @@ namespace B1CrystalReportsBridge.PLD.MetaData
             // stripped.
             if (tableName.StartsWith(DefaultLinesTableName))
                 return DefaultLinesTableName;
-            // Drops the section code: "PLD_AB_ORDR" becomes "PLD_ORDR". With no "_" after index 4,
-            // index+1 is 0 and the whole name follows the prefix.
+            // Drops the section code: "PLD_AB_ORDR" becomes "PLD_ORDR". With no "_" after index 4
+            // there is no section code and the name is returned as it is.
             int index = tableName.IndexOf("_", 4);
+            if (index < 0)
+                return tableName;
             return (DefaultTablePrefix + tableName.Substring(index + 1));
         }
 
