@@ -163,7 +163,8 @@ namespace B1CrystalReportsBridge.PLD.Transform
             }
             // Width and height grow by 40 twips per drawn border; e.g. width 2000 with both side
             // lines gives 104.
-            item.Width = ((obj.Width + 40 * (item.LeftLine + item.RightLine)) / 20);
+            if (!(IsSectionItem(config) && sec != null))
+                item.Width = ((obj.Width + 40 * (item.LeftLine + item.RightLine)) / 20);
             item.Height = ((obj.Height + 40 * (item.TopLine + item.BottomLine)) / 20);
             if (obj.ObjectFormat.EnableCanGrow && item.Container != 4 && item.Container != 5)
             {
