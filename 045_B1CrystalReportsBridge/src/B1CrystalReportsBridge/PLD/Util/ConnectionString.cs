@@ -25,8 +25,8 @@ namespace B1CrystalReportsBridge.PLD.Util
             }
             set
             {
-                // Import adds to the existing map and never resets index, so only the first
-                // assignment on an instance is parsed; a second one stops at once.
+                // Import adds to the existing map and resets index, so every assignment on an
+                // instance is parsed from the start of the new line.
                 stringLine = value;
                 Import();
             }
@@ -155,6 +155,7 @@ namespace B1CrystalReportsBridge.PLD.Util
             {
                 // Scanning stops once index reaches length; length starts at -1 so nothing is read
                 // before a line is set.
+                index = 0;
                 length = stringLine.Length;
                 StringBuilder key = new StringBuilder();
                 while (!IsEof())
