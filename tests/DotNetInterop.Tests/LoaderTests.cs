@@ -40,6 +40,15 @@ namespace DotNetInterop.Tests
         }
 
         [Fact]
+        public void Loader_ReadsEveryValueOfAnIndentedArrayParameter()
+        {
+            XmlDocument doc = Call("System.String", "Join",
+                "\n  <Parameter dataType=\"string\">\n    <Value>,</Value>\n  </Parameter>\n  <Parameter dataType=\"string\" isArray=\"true\">\n    <Value>a</Value>\n    <Value>b</Value>\n    <Value>c</Value>\n  </Parameter>\n");
+
+            Assert.Equal("a,b,c", doc.SelectSingleNode("/dotnetcall/ReturnResult/Value").InnerText);
+        }
+
+        [Fact]
         public void Loader_ReportsExceptionOfMissingMethod()
         {
             XmlDocument doc = Call("System.Math", "NoSuchMethod", "<Parameter dataType=\"int\"><Value>1</Value></Parameter>");
