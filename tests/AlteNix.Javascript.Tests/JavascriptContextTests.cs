@@ -31,5 +31,18 @@ namespace AlteNix.Javascript.Tests
                 Assert.Equal(true, context.Run("step === 2"));
             }
         }
+
+        [Fact]
+        public void DisposingTwiceFreesTheContextOnce()
+        {
+            JavascriptContext context = new JavascriptContext();
+            context.SetParameter("counter", new Counter());
+            context.Dispose();
+            context.Dispose();
+            using (JavascriptContext next = new JavascriptContext())
+            {
+                Assert.Equal(3.0, next.Run("1 + 2"));
+            }
+        }
     }
 }
