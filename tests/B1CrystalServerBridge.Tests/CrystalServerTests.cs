@@ -50,6 +50,13 @@ namespace B1CrystalServerBridge.Tests
             Assert.True(cs.HasViewRight(replaced.ToString(), guest.ToString()));
             cs.AddRightToUser(replaced.ToString(), "1", 3);
             Assert.True(cs.HasViewRight(replaced.ToString(), cs.GetUserIDByName("Administrator").ToString()));
+            int denied = cs.AddFolder(0, "Private", "");
+            CrystalDecisions.Enterprise.InfoStore store = new CrystalDecisions.Enterprise.InfoStore(
+                new CrystalDecisions.Enterprise.SessionMgr().Logon("Administrator", "", server + ":6400", "Enterprise").GetService("InfoStore"));
+            CrystalDecisions.Enterprise.InfoObjects objs = store.Query("Select SI_NAME, SI_ID From CI_INFOOBJECTS Where SI_ID=" + denied);
+            objs[1].SecurityInfo.ObjectPrincipals.Add(guest).Rights.Add(3).Granted = false;
+            store.Commit(objs);
+            Assert.False(cs.HasViewRight(denied.ToString(), guest.ToString()));
 
             Assert.StartsWith(server + ":6400@", cs.GetLogonToken());
             cs.DeleteReport("Invoice", folder);
