@@ -30,6 +30,11 @@ namespace VALBETRO.Tests
                 Assert.Contains("\tError\t: Posting of INV-42 failed", text);
                 Assert.Contains("\tVerbose\t: now written", text);
                 Assert.DoesNotContain("dropped", text);
+
+                log.SetMaxLogFileSize(1);
+                log.Error("into the next file");
+                Trace.Flush();
+                Assert.Contains("\tError\t: into the next file", File.ReadAllText(file.Replace("_01.txt", "_02.txt")));
             }
             finally
             {
