@@ -248,10 +248,7 @@ namespace B1CustomControl
             // The editor's list is emptied and refilled from this column, so a reused editor
             // shows this column's items.
             m_hostedControl.Items.Clear();
-            if (m_hostedControl.Items.Count == 0)
-            {
-                LoadValidValues();
-            }
+            LoadValidValues();
 			// With no earlier choice the first item is preselected; otherwise the last chosen text
 			// is restored.
 			if (m_hostedControl.Items.Count > 0 && m_CachedDisplayString == "")
