@@ -99,10 +99,9 @@ namespace DrataZo.Designer.FileManager
                     }
                     else
                     {
-                        // With rebuild on, a well-formed file without a projects root returns
-                        // false here, while a parse failure below gets rebuilt. Both branches test
-                        // the same flag the opposite way.
-                        if (m_cleanupOnInitializeFailed)
+                        // With rebuild off, a well-formed file without a projects root returns
+                        // false here, the same as a parse failure below.
+                        if (m_cleanupOnInitializeFailed == false)
                         {
                             return false;
                         }
