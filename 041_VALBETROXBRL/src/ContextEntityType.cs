@@ -56,10 +56,10 @@ namespace VALBETRO.XBRL
                      new XElement(xbrliNs + "identifier",
                      new XAttribute("scheme", IdentifierScheme), Identifier
                      ));
-            // Only the segment's children are added, straight under entity, without a surrounding
+            // The segment's children are added under entity inside a surrounding
             // segment element.
             if (m_segment != null)
-                p_entity.Add(m_segment.Content);
+                p_entity.Add(new XElement(xbrliNs + "segment", m_segment.Content));
             return p_entity;
         }
     }
