@@ -31,8 +31,8 @@ namespace VALBETRO.XBRL
 
         /// <summary>
         /// Replaces all children with the given sequence and reparents each one. Assigning the
-        /// node's own collection returns early; otherwise Clear would empty the source before it is
-        /// copied. Null leaves no children.
+        /// node's own collection returns early; any other sequence is copied before Clear runs.
+        /// Null leaves no children.
         /// </summary>
         public IEnumerable<GeneralTreeNode<T>> ChildNodesForSet
         {
@@ -42,10 +42,11 @@ namespace VALBETRO.XBRL
                 {
                     return;
                 }
+                var items = value != null ? new List<GeneralTreeNode<T>>(value) : null;
                 m_collection.Clear();
-                if (value != null)
+                if (items != null)
                 {
-                    m_collection.AddRange(value);
+                    m_collection.AddRange(items);
                 }
             }
         }
