@@ -189,10 +189,11 @@ namespace VALBETRO.XBRL
 
             // The roots are the nodes with no parent, and unrelated nodes count as roots too. If
             // relations exist but every node has a parent, there is no root, which can only come
-            // from a cycle, so that is reported as a loop. With no relations, every node is
-            // returned as its own root.
+            // from a cycle, so that is reported as a loop; so is a cycle beside the roots, whose
+            // nodes no root's tree reaches. With no relations, every node is returned as its own root.
             List<GeneralTreeNode<TNode>> nodeCollectionInTree = keys.Values.Where(x => (x.Parent == null)).ToList();
-            if (p_relations.Count() > 0 && (nodeCollectionInTree.Count() <= 0 || nodeCollectionInTree.Where(x => HasLoop(x)).Count() > 0))
+            if (p_relations.Count() > 0 && (nodeCollectionInTree.Count() <= 0 || nodeCollectionInTree.Where(x => HasLoop(x)).Count() > 0
+                || nodeCollectionInTree.Sum(x => x.SelfAndDecendants().Count()) < keys.Count))
             {
                 throw XbrlException.FoundLoopInTree();
             }
