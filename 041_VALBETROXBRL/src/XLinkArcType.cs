@@ -96,7 +96,7 @@ namespace VALBETRO.XBRL {
             Show = XmlHelper.GetXbrlAttribute(p_xml, ConstValue.NM_W3_XLink, "show").Value;
             Actuate = XmlHelper.GetXbrlAttribute(p_xml, ConstValue.NM_W3_XLink, "actuate").Value;
             if(!string.IsNullOrWhiteSpace(XmlHelper.GetXbrlAttribute(p_xml, "order").Value)) {
-                Order = double.Parse(XmlHelper.GetXbrlAttribute(p_xml, "order").Value);
+                Order = double.Parse(XmlHelper.GetXbrlAttribute(p_xml, "order").Value, System.Globalization.CultureInfo.InvariantCulture);
             }
             if(!string.IsNullOrWhiteSpace(XmlHelper.GetXbrlAttribute(p_xml, "use").Value)) {
                 Use = (enumUse)Enum.Parse(typeof(enumUse),
