@@ -38,7 +38,11 @@ namespace VALBETRO.XBRL {
                 if (Role == "http://www.xbrl.org/2003/role/link") {
                     return GetStandardRoleRel();
                 }
-                return (Container as LinkbaseType).RoleRefList.First(x => x.RoleURI == Role);
+                LinkbaseType linkbase = Container as LinkbaseType;
+                if (linkbase == null) {
+                    return null;
+                }
+                return linkbase.RoleRefList.First(x => x.RoleURI == Role);
             }
         }
 
