@@ -161,7 +161,7 @@ namespace VALBETRO.XBRL
         }
 
         /// <summary>
-        /// Used by FromXml; an instance made this way has no manager, so LocalFileName needs
+        /// An instance made this way has no manager, so LocalFileName needs
         /// m_localFileName to be set first.
         /// </summary>
         private XbrlInstanceType() { }
@@ -182,7 +182,7 @@ namespace VALBETRO.XBRL
         {
             // The resource uri is set before any reference is parsed, because BaseUri falls back
             // to it.
-            XbrlInstanceType result = new XbrlInstanceType();
+            XbrlInstanceType result = new XbrlInstanceType(mgr);
             result.ResourceUri = p_uri;
             if (p_xml == null)
                 throw new XbrlException("Input xml is null");
