@@ -240,8 +240,10 @@ namespace VALBETRO.XBRL
                 //找到所有路径的根路径
                 var commonRoot = FileSystemHelper.FindCommonRoot(infolist);
                 // Taking the parent of the common root keeps the last shared folder name in the
-                // relative path; e.g. files under C:\a\b give paths starting "b\".
-                commonRoot = new DirectoryInfo(commonRoot).Parent.FullName;
+                // relative path; e.g. files under C:\a\b give paths starting "b\". Files in
+                // different top-level folders give "C:" (no separator), so the group's root k stands in.
+                var commonDir = new DirectoryInfo(commonRoot.Length < k.Length ? k : commonRoot);
+                commonRoot = (commonDir.Parent ?? commonDir).FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
                 //create the package
                 var rootForZip = FileSystemHelper.ConcatToPath(packageRoot, i.ToString());
                 FileSystemHelper.CleanAndCreatePath(rootForZip);
