@@ -292,8 +292,9 @@ namespace VALBETRO.XBRL
             }
             // Then get any other attributes
             var others = from p in xmlEle.DescendantsAndSelf(ConstValue.NM_XSD_Schema + "schema")
-                         from q in XmlHelper.GetNamespaces(p)
-                         where !String.IsNullOrEmpty(q.Name.NamespaceName)
+                         from q in p.Attributes()
+                         where !q.IsNamespaceDeclaration
+                         && !String.IsNullOrEmpty(q.Name.NamespaceName)
                          && q.Name.NamespaceName != "http://www.w3.org/2001/XMLSchema"
                          select q;
             foreach (var ele in others)
