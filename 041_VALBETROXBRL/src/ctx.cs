@@ -32,10 +32,10 @@ namespace VALBETRO.XBRL
             string p_scenarioValue = "";
             var seg = ct.Entity.Segment;
             if (seg != null)
-                p_seglValue = "Segment:" + string.Join(",", from x in seg.Content select XmlHelper.GetFullName(x.Name) + string.Join(" ", from a in x.Attributes() select a.Name + "=" + a.Value)) + ";";
+                p_seglValue = "Segment:" + string.Join(",", from x in seg.Content select XmlHelper.GetFullName(x.Name) + string.Join(" ", from a in x.Attributes() select a.Name + "=" + a.Value) + "=" + x.Value) + ";";
             if (ct.Scenario != null)
             {
-                p_scenarioValue += "Scenario:"+string.Join(",", from x in ct.Scenario.ScenarioContent select XmlHelper.GetFullName(x.Name) + string.Join(" ", from a in x.Attributes() select a.Name + "=" + a.Value))
+                p_scenarioValue += "Scenario:"+string.Join(",", from x in ct.Scenario.ScenarioContent select XmlHelper.GetFullName(x.Name) + string.Join(" ", from a in x.Attributes() select a.Name + "=" + a.Value) + "=" + x.Value)
                 + ";";
             }
             // The key is segment text followed by scenario text, so two contexts with identical
