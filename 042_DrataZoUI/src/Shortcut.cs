@@ -62,6 +62,8 @@ namespace DrataZo.UI
                 // Joins every validation message, one per line, into the exception text.
                 throw new InvalidShortcutDataException(String.Join(Environment.NewLine, dummy));
             }
+            m_keyCombination = Keys.None;
+            Key = key;
         }
 
         public Shortcut(IUICommand cmd, string category)
