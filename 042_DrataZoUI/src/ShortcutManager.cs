@@ -91,7 +91,11 @@ namespace DrataZo.UI
             if (template != null)
             {
                 //修改当前快捷键
-                template.Key = item.Key;
+                // The item is not kept, so it gives up its key before the template takes it.
+                Keys key = item.Key;
+                item.Key = Keys.None;
+                Shortcut holder = m_shortcuts.GetByKey(key);
+                template.Key = (holder != null && holder != template) ? Keys.None : key;
                 return;
             }
             //出现冲突的快捷键，设置为None
