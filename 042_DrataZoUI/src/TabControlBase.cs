@@ -205,7 +205,7 @@ namespace DrataZo.UI
                     {
                         foreach (TabHeader header in m_tabHeaders)
                         {
-                            if (header.Bounds.Right < this.Width + TabControlStyle.TabHeaderHiddenLimit &&
+                            if (header.Bounds.Right < this.Width - TabControlStyle.TabHeaderHiddenLimit &&
                                 header.Bounds.Contains(e.Location))
                             {
                                 if (header.CloseBox.Contains(e.Location))
@@ -257,14 +257,15 @@ namespace DrataZo.UI
                 m_tabHeaders.Add(header);
                 if (m_currentHeader != null)
                 {
-                    // With an existing selection that header is deselected and stays current, but
-                    // it now maps to the new panel, which is inserted at index 0.
+                    // With an existing selection that header is deselected; the first header then
+                    // becomes current and maps to the new panel, which is inserted at index 0.
                     m_currentHeader.DeSelect();
                 }
                 else
                 {
                     m_currentHeader = header;
                 }
+                m_currentHeader = m_tabHeaders[0];
                 // New panels go to the front, so index 0 is always the most recently added panel.
                 m_panels.Insert(0, child);
 
@@ -295,8 +296,12 @@ namespace DrataZo.UI
                     m_panels.Remove(child);
 
                     this.m_tabControl.Controls.Remove(child);
-                    // After a removal nothing is selected until SelectChild or SwitchHeader runs.
-                    m_currentHeader = null;
+                    // After a removal the first remaining header, if any, becomes current.
+                    m_currentHeader = m_tabHeaders.Count > 0 ? m_tabHeaders[0] : null;
+                    if (m_currentHeader != null)
+                    {
+                        m_currentHeader.Select();
+                    }
                     this.Invalidate();
                 }
             }
@@ -655,7 +660,7 @@ namespace DrataZo.UI
         {
             get
             {
-                // Throws when no header is current, for example right after RemoveChild.
+                // Throws when no header is current, for example after the last tab is removed.
                 return this.m_tabHeaderPanel.CurrentHeader.Content as Control;
             }
         }
