@@ -77,7 +77,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
         }
 
         /// <summary>
-        /// Index 5 means the text after the prefix starts with "_" (as in PLD__ITEMS), so no
+        /// Index 4 means the text after the prefix starts with "_" (as in PLD__ITEMS), so no
         /// section; e.g. "PLD_AB_ORDR" gives "AB".
         /// </summary>
         public static string GetSectionCode(string tableName)
@@ -85,7 +85,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
             if (!tableName.StartsWith(DefaultTablePrefix))
                 throw new Exception("Invalid Table Name.");
             int index = tableName.IndexOf("_", 4);
-            if (index < 0 || index == 5)
+            if (index < 0 || index == 4)
                 return null;
             else
                 return tableName.Substring(4, index - 4);
