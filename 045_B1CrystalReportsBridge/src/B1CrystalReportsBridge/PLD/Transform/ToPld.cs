@@ -402,8 +402,16 @@ namespace B1CrystalReportsBridge.PLD.Transform
         {
             ToPld toPld = new ToPld();
             ReportDocument doc = new ReportDocument();
-            doc.Load(rptFileName);
-            toPld.Convert(doc);
+            try
+            {
+                doc.Load(rptFileName);
+                toPld.Convert(doc);
+            }
+            finally
+            {
+                doc.Close();
+                doc.Dispose();
+            }
             // Set after conversion because SetReportCode touches only the items already collected.
             toPld.SetReportCode(docCode);
             return toPld.items;
