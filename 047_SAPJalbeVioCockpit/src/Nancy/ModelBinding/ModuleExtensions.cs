@@ -67,10 +67,10 @@ namespace Nancy.ModelBinding
             var context = module.GetContext();
             // A new GUID makes each binding's instance name unique.
             var instanceName = String.Concat("BindingModel - ", Guid.NewGuid().ToString());
-            // Chosen by suffix alone: a type ending in "json", such as "application/json" or
-            // "application/vnd.x+json", uses the JSON reader; anything else, including
-            // "application/json; charset=utf-8", goes to the XML reader.
-            var extractor = context.Request.Headers.ContentType.EndsWith("json") ? (IBindingSource)new JsonBodyDeserializer() : (IBindingSource)new XmlBodyDeserializer();
+            // Chosen by the media type's suffix, ignoring parameters such as charset: a type ending in
+            // "json", such as "application/json", "application/vnd.x+json" or
+            // "application/json; charset=utf-8", uses the JSON reader; anything else goes to the XML reader.
+            var extractor = context.Request.Headers.ContentType.Split(';')[0].Trim().EndsWith("json") ? (IBindingSource)new JsonBodyDeserializer() : (IBindingSource)new XmlBodyDeserializer();
             // The blacklist and configuration reach the body reader too, so excluded properties
             // are not filled from the body.
             var bodyObject = extractor.Bind<TModel>(context, instanceName, blacklist, configuration);
