@@ -113,14 +113,13 @@ namespace SAP.JalbeVio.Cockpit.Services
                     if (dataReader.Read())
                     {
                         dashboard = new XDashboard();
-                        // GetString throws on DBNull, so a row with an empty Note or name column
-                        // fails the whole read.
+                        // An empty Note or name column is read as null.
                         dashboard.PackageCode = dataReader.GetString(0);
-                        dashboard.PackageName = dataReader.GetString(1);
+                        dashboard.PackageName = dataReader.IsDBNull(1) ? null : dataReader.GetString(1);
                         dashboard.AbsEntry = dataReader.GetInt32(2);
                         dashboard.DashboardCode = dataReader.GetString(3);
-                        dashboard.DashboardName = dataReader.GetString(4);
-                        dashboard.Note = dataReader.GetString(5);
+                        dashboard.DashboardName = dataReader.IsDBNull(4) ? null : dataReader.GetString(4);
+                        dashboard.Note = dataReader.IsDBNull(5) ? null : dataReader.GetString(5);
                     }
                 }
             }
@@ -162,11 +161,11 @@ namespace SAP.JalbeVio.Cockpit.Services
                     {
                         XDashboard d = new XDashboard();
                         d.PackageCode = dataReader.GetString(0);
-                        d.PackageName = dataReader.GetString(1);
+                        d.PackageName = dataReader.IsDBNull(1) ? null : dataReader.GetString(1);
                         d.AbsEntry = dataReader.GetInt32(2);
                         d.DashboardCode = dataReader.GetString(3);
-                        d.DashboardName = dataReader.GetString(4);
-                        d.Note = dataReader.GetString(5);
+                        d.DashboardName = dataReader.IsDBNull(4) ? null : dataReader.GetString(4);
+                        d.Note = dataReader.IsDBNull(5) ? null : dataReader.GetString(5);
                         dashboards.Add(d);
                     }
                 }
@@ -218,8 +217,8 @@ namespace SAP.JalbeVio.Cockpit.Services
                 return IntegrationMode.B1A_ENABLED;
             }
 
-            // The map is not cleared between the two loads, so B1i rows are added on top of any
-            // IMCE rows.
+            // The map is cleared between the two loads, so B1i rows never mix with IMCE rows.
+            ServerInfoMap.Clear();
             LoadRegisteredSrvInfo(ServerType.b1isrv);
             if (ValidateSrvInfo(ServerInfoMap))
             {
@@ -263,8 +262,7 @@ namespace SAP.JalbeVio.Cockpit.Services
                 {
                     while (dataReader.Read())
                     {
-                        // Dictionary.Add throws on a duplicate ParamKey, including a key already
-                        // loaded for the other server type.
+                        // Dictionary.Add throws on a duplicate ParamKey.
                         ServerInfoMap.Add((string)dataReader[0], (string)dataReader[1]);
                     }
                 }
