@@ -497,7 +497,7 @@ namespace BELLERIA.Runtime.Formula
             fs.Parameters.Add(new FunctionParameter("pattern", XPathResultType.String));
             fs.Parameters.Add(new FunctionParameter("startat", XPathResultType.Number, true, false));
             functions.Add(fs);
-            fs = new FunctionSignature(FunctionNames.regexReplace, "regexReplace", XPathResultType.Boolean, FunctionType.EXTOBJ);
+            fs = new FunctionSignature(FunctionNames.regexReplace, "regexReplace", XPathResultType.String, FunctionType.EXTOBJ);
             fs.Parameters.Add(new FunctionParameter("input", XPathResultType.String));
             fs.Parameters.Add(new FunctionParameter("pattern", XPathResultType.String));
             fs.Parameters.Add(new FunctionParameter("replacement", XPathResultType.String));
