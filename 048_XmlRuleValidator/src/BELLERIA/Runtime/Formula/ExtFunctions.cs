@@ -1098,9 +1098,9 @@ namespace BELLERIA.Runtime.Formula
                 if (startat < 1)
                     throw new InvalidParameterException(new FunctionParameter("startat", XPathResultType.Number));
 
-                // The pattern is wrapped in ^ and $, so it must match the whole string rather than
-                // just a part of it.
-                Regex re = new Regex("^" + pattern + "$");
+                // The pattern is grouped and wrapped in \G and $, so it must match the whole string
+                // from startat rather than just a part of it.
+                Regex re = new Regex("\\G(?:" + pattern + ")$");
                 return re.IsMatch(input, startat - 1);
             }
             catch (InvalidParameterException)
