@@ -15,7 +15,7 @@ namespace XmlRuleValidator
         {
             if (obj is System.Xml.XPath.XPathNodeIterator)
             {
-                return System.Convert.ToSingle(ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator));
+                return System.Convert.ToSingle(ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator), System.Globalization.CultureInfo.InvariantCulture);
             }
             return System.Convert.ToSingle(obj);
         }
@@ -31,7 +31,7 @@ namespace XmlRuleValidator
         {
             if (obj is System.Xml.XPath.XPathNodeIterator)
             {
-                return System.Convert.ToDouble(ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator));
+                return System.Convert.ToDouble(ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator), System.Globalization.CultureInfo.InvariantCulture);
             }
             return System.Convert.ToDouble(obj);
         }
