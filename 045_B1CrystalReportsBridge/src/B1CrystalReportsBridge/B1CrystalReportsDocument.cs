@@ -1488,13 +1488,14 @@ namespace B1CrystalReportsBridge
                                 if (curConnCount == connIndex + 1)
                                 {
                                     connInfo = subRptDoc.DataSourceConnections[i];
-                                    // This break leaves only the inner loop. The outer loop keeps
-                                    // going, but curConnCount has already passed the target, so no
-                                    // later match can happen.
+                                    // This break leaves only the inner loop; the outer loop is
+                                    // left right after it, so source stays the matched one.
                                     break;
                                 }
                             }
                         }
+                        if (connInfo != null)
+                            break;
                     }
                 }
 
