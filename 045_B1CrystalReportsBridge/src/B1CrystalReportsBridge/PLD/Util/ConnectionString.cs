@@ -69,9 +69,8 @@ namespace B1CrystalReportsBridge.PLD.Util
                 val = map[key];
                 // Backslashes are doubled first so the escapes added below are not escaped again.
                 val = val.Replace("\\", "\\\\");
-                // A CRLF pair becomes \r,\n with a literal comma, so reading it back gives
-                // "\r,\n", not "\r\n". A lone \r or \n is written unescaped.
-                val = val.Replace("\r\n", "\\r,\\n");
+                // A CRLF pair becomes the escapes \r\n. A lone \r or \n is written unescaped.
+                val = val.Replace("\r\n", "\\r\\n");
                 val = val.Replace("\"", "\\\"");
 
                 sb.Append(key).Append("=").Append("\"").Append(val).Append("\";");
