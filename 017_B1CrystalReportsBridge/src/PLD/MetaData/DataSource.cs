@@ -69,7 +69,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
 
         /// <summary>
         /// Index 4 is the length of "PLD_". For example, "PLD_AB_OINV" gives "AB". No underscore
-        /// after the prefix, or a one-character code as in "PLD_S_X", returns null. A name without
+        /// after the prefix, or one right after it as in "PLD__ITEMS", returns null. A name without
         /// the prefix throws.
         /// </summary>
         public static string GetSectionCode(string tableName)
@@ -80,7 +80,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
             }
 
             int uplineIndex = tableName.IndexOf("_", 4);
-            if (uplineIndex < 0 || uplineIndex == 5)
+            if (uplineIndex < 0 || uplineIndex == 4)
             {
                 return null;
             }
