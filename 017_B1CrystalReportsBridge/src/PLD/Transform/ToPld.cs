@@ -409,8 +409,16 @@ namespace B1CrystalReportsBridge.PLD.Transform
         {
             ToPld toPld = new ToPld();
             ReportDocument rd = new ReportDocument();
-            rd.Load(rptFileName);
-            toPld.Convert(rd);
+            try
+            {
+                rd.Load(rptFileName);
+                toPld.Convert(rd);
+            }
+            finally
+            {
+                rd.Close();
+                rd.Dispose();
+            }
             // Runs after Convert so that every collected item gets the code.
             toPld.SetReportCode(docCode);
             return toPld.items;
