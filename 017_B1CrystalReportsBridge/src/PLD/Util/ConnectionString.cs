@@ -72,9 +72,8 @@ namespace B1CrystalReportsBridge.PLD.Util
                 // Backslashes are escaped first so that the backslashes added by the later
                 // replacements are not doubled.
                 val = val.Replace("\\", "\\\\");
-                // A CRLF pair becomes \r,\n; on reading back the comma is kept as text, so a value
-                // does not come back unchanged.
-                val = val.Replace("\r\n", "\\r,\\n");
+                // A CRLF pair becomes the escapes \r\n.
+                val = val.Replace("\r\n", "\\r\\n");
                 val = val.Replace("\"", "\\\"");
                 sb.Append(attrib).Append("=").Append("\"").Append(val).Append("\";");
             }
