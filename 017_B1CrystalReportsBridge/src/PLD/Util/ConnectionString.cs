@@ -25,8 +25,7 @@ namespace B1CrystalReportsBridge.PLD.Util
             }
             set
             {
-                // Import adds to the existing map, so a key that is already present makes Import
-                // fail and throw.
+                // Import starts from the beginning of the new text and replaces the existing map.
                 this.stringLine = value;
                 Import();
             }
@@ -152,6 +151,7 @@ namespace B1CrystalReportsBridge.PLD.Util
                 // Both index and length are set here, so every assignment to StringLine parses
                 // from the start of the new line.
                 this.index = 0;
+                this.map.Clear();
                 this.length = this.stringLine.Length;
                 StringBuilder sb = new StringBuilder();
                 while (!IsEof())

@@ -25,8 +25,7 @@ namespace B1CrystalReportsBridge.PLD.Util
             }
             set
             {
-                // Import adds to the existing map and resets index, so every assignment on an
-                // instance is parsed from the start of the new line.
+                // Import starts from the beginning of the new text and replaces the existing map.
                 stringLine = value;
                 Import();
             }
@@ -155,6 +154,7 @@ namespace B1CrystalReportsBridge.PLD.Util
                 // Scanning stops once index reaches length; length starts at -1 so nothing is read
                 // before a line is set.
                 index = 0;
+                map.Clear();
                 length = stringLine.Length;
                 StringBuilder key = new StringBuilder();
                 while (!IsEof())
