@@ -68,13 +68,13 @@ insert into OITM values ('A1', 'Apple'), ('B2', 'Bread'), ('C3', 'Cheese');";
             this.host = host;
         }
 
-        Tuple<int, string> Send(string method, string path, string json = null)
+        Tuple<int, string> Send(string method, string path, string json = null, string contentType = "application/json")
         {
             var request = WebRequest.CreateHttp(host.Url + path);
             request.Method = method;
             if (json != null)
             {
-                request.ContentType = "application/json";
+                request.ContentType = contentType;
                 using (var body = new StreamWriter(request.GetRequestStream())) body.Write(json);
             }
             HttpWebResponse response;
@@ -113,6 +113,15 @@ insert into OITM values ('A1', 'Apple'), ('B2', 'Bread'), ('C3', 'Cheese');";
             Assert.Equal(10, (int)tile["PageId"]);
             var saved = Api("pages")[0]["Tiles"].Single(t => (int)t["TileId"] == 31);
             Assert.Equal("Workbench", (string)saved["Type"]);
+        }
+
+        [Fact]
+        public void PutBindsAJsonBodyWhoseContentTypeNamesACharset()
+        {
+            var put = Send("PUT", "/sap/evbetix/cockpit/api/pages", "[{\"PageId\":10,\"Name\":\"Home\",\"UserId\":1,\"Tiles\":[{\"TileId\":21,\"WidgetEntry\":7,\"Type\":\"BOList\",\"Size\":\"2x1\",\"Index\":1}]}]", "application/json; charset=utf-8");
+
+            Assert.Equal(200, put.Item1);
+            Assert.Equal("2x1", (string)Api("pages")[0]["Tiles"].Single(t => (int)t["TileId"] == 21)["Size"]);
         }
 
         [Fact]
