@@ -17,7 +17,7 @@ namespace XmlRuleValidator
             {
                 return System.Convert.ToSingle(ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator), System.Globalization.CultureInfo.InvariantCulture);
             }
-            return System.Convert.ToSingle(obj);
+            return System.Convert.ToSingle(obj, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion
@@ -33,7 +33,7 @@ namespace XmlRuleValidator
             {
                 return System.Convert.ToDouble(ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator), System.Globalization.CultureInfo.InvariantCulture);
             }
-            return System.Convert.ToDouble(obj);
+            return System.Convert.ToDouble(obj, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion
