@@ -47,6 +47,24 @@ namespace XmlRuleValidator.Tests
             Assert.Equal("-5", messages[0].SelectSingleNode("Data/Line/Amount").InnerText);
         }
 
+        [Fact]
+        public void Validate_ReadsDecimalNodesUnderCommaCulture()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<Invoice><Line><Amount>1.5</Amount><Qty>1</Qty></Line></Invoice>");
+            XRuleValidator validator = Create("sap:less(sap:add(Amount, 0), 2)");
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.True(validator.Validate(doc));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         static XmlDocument Result(XRuleValidator validator)
         {
             XmlDocument result = new XmlDocument();
@@ -79,6 +97,13 @@ namespace XmlRuleValidator.Tests
             Assert.Equal("2024/03/05", ExtFunctions.formatDate("20240305", "yyyyMMdd", "yyyy/MM/dd"));
             Assert.Throws<InvalidParameterException>(() => ExtFunctions.formatDate("", "yyyyMMdd", "yyyy"));
             Assert.Throws<FunctionExecutionException>(() => ExtFunctions.formatDate("x", "yyyyMMdd", "yyyy"));
+        }
+
+        [Fact]
+        public void ExtFunctions_RegexMatchTakesWholeInputFromStartat()
+        {
+            Assert.True(ExtFunctions.regexMatch("x12", "[0-9]+", 2));
+            Assert.False(ExtFunctions.regexMatch("abd", "abc|d"));
         }
 
         [Fact]
