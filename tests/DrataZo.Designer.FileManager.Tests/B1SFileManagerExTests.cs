@@ -62,5 +62,25 @@ namespace DrataZo.Designer.FileManager.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void Initialize_RebuildsPackageWithoutProjectsRootOnlyWhenAsked()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "<solution><project name=\"Sales\" type=\"FormProject\" /></solution>");
+                Assert.False(new B1SFileManagerEx { B1sPackageName = file }.Initialize());
+
+                B1SFileManagerEx manager = new B1SFileManagerEx { B1sPackageName = file, RebuildOnInitializeFailed = true };
+                Assert.True(manager.Initialize());
+                Assert.True(manager.GetProjectList(out List<string> names, out _));
+                Assert.Empty(names);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
