@@ -124,9 +124,7 @@ namespace DrataZo.UI
                         {
                             foreach (TabHeader header in m_tabHeaders)
                             {
-                                // The mouse tests allow headers up to TabHeaderHiddenLimit past
-                                // the width, a wider limit than the one used for drawing.
-                                if (header.Bounds.Right < this.Width + TabControlStyle.TabHeaderHiddenLimit &&
+                                if (header.Bounds.Right < this.Width - TabControlStyle.TabHeaderHiddenLimit &&
                                     header.Bounds.Contains(e.Location))
                                 {
                                     // A press on a close box is passed to that box; the close
