@@ -199,5 +199,20 @@ namespace DrataZo.Shell.Tests
             Assert.True(TestModule.Loaded.UnLoaded);
             Assert.Null(AddInModuleManager.Instance.GetModule("Test"));
         }
+
+        [Fact]
+        public void Shortcuts_AKeyHeldByOneCommandIsNotGivenToAnother()
+        {
+            Keys held = Keys.Control | Keys.Shift | Keys.K, free = Keys.Control | Keys.Shift | Keys.L;
+            IUICommand first = new ShortcutCustomizeCommand(), second = new ShortcutCustomizeCommand();
+            ShortcutManager.Instance.Subscribe(held, first, "Test");
+            ShortcutManager.Instance.RegisterCommand(second, "Test");
+            ShortcutManager.Instance.Subscribe(held, second, "Test");
+            Assert.Single(ShortcutManager.Instance.SubscribedShortcuts, s => s.Key == held);
+            Assert.Same(first, ShortcutManager.Instance.GetCommandByKey(held));
+            // A registered command still takes a key that nobody holds.
+            ShortcutManager.Instance.Subscribe(free, second, "Test");
+            Assert.Same(second, ShortcutManager.Instance.GetCommandByKey(free));
+        }
     }
 }
