@@ -277,6 +277,50 @@ namespace DrataZo.Designer.UI.Tests
             });
         }
 
+        [Fact]
+        public void TheCanvasTabsShowTheNewestTabAndKeepOneSelectedAfterAClose()
+        {
+            m_fixture.Run(() =>
+            {
+                ShellMDIClientTabcontrol tabs = new ShellMDIClientTabcontrol { Size = new Size(800, 600) };
+                Panel first = new Panel(), second = new Panel(), third = new Panel();
+                tabs.AddChild(first);
+                tabs.AddChild(second);
+                tabs.SelectChild(first);
+                tabs.AddChild(third);
+                Assert.Same(third, tabs.SelectedTab);
+                tabs.RemoveChild(third);
+                Assert.Same(second, tabs.SelectedTab);
+            });
+        }
+
+        private class ClosingTabs : ShellMDIClientTabcontrol
+        {
+            internal Panel Closed;
+
+            protected override void OnTabPageClosed(Panel page)
+            {
+                Closed = page;
+            }
+        }
+
+        [Fact]
+        public void ReleasingTheMouseOverATabHeaderThatIsNotDrawnClosesNoTab()
+        {
+            m_fixture.Run(() =>
+            {
+                ClosingTabs tabs = new ClosingTabs { Size = new Size(400, 300) };
+                tabs.AddChild(new Panel());
+                tabs.AddChild(new Panel());
+                tabs.AddChild(new Panel());
+                // The third header ends at 361, past the header strip's drawing limit (399 - 60);
+                // the release is over where its close box would be.
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tabs.Controls[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 349, 12, 0) });
+                Assert.Null(tabs.Closed);
+            });
+        }
+
         /// <summary>
         /// The grid's drop-down as the user works it: picks the entry with the given text.
         /// </summary>
