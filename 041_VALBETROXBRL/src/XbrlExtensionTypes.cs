@@ -160,11 +160,6 @@ namespace VALBETRO.XBRL
             get { return m_directReferences; }
         }
 
-        /// <summary>
-        /// An instance made this way has no manager, so LocalFileName needs
-        /// m_localFileName to be set first.
-        /// </summary>
-        private XbrlInstanceType() { }
         List<ItemFactType> m_items = new List<ItemFactType>();
         List<TupleFactType> m_tuples = new List<TupleFactType>();
         Dictionary<string, ContextType> m_contexts = new Dictionary<string, ContextType>();

@@ -78,19 +78,6 @@ namespace DrataZo.UI
             return false;
         }
 
-        private bool IsKeyInUse(Keys key)
-        {
-            foreach (DataGridViewRow row in ShortcutGrid.Rows)
-            {
-                Shortcut other = row.DataBoundItem as Shortcut;
-                if (other != null && other.Key == key)
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
         /// <summary>
         /// Relies on KeyPreview so the form sees keys before the grid does; Enter closes the
         /// dialog.
@@ -115,7 +102,7 @@ namespace DrataZo.UI
                         //处理Delete键，取消快捷键
                         sc.Key = Keys.None;
                     }
-                    else if (sc.Key != e.KeyData && !IsKeyInUse(e.KeyData))
+                    else if (sc.Key != e.KeyData)
                     {
                         //e.KeyData按键数据中既包含了修饰键，也包含了真正按键            
                         sc.Key = e.KeyData;

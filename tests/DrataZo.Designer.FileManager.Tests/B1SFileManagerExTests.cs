@@ -43,33 +43,15 @@ namespace DrataZo.Designer.FileManager.Tests
             }
         }
 
-        [Fact]
-        public void Initialize_RebuildsUnreadablePackageOnlyWhenAsked()
+        [Theory]
+        [InlineData("<projects><project")]
+        [InlineData("<solution><project name=\"Sales\" type=\"FormProject\" /></solution>")]
+        public void Initialize_RebuildsUnreadablePackageOnlyWhenAsked(string content)
         {
             string file = Path.GetTempFileName();
             try
             {
-                File.WriteAllText(file, "<projects><project");
-                Assert.False(new B1SFileManagerEx { B1sPackageName = file }.Initialize());
-
-                B1SFileManagerEx manager = new B1SFileManagerEx { B1sPackageName = file, RebuildOnInitializeFailed = true };
-                Assert.True(manager.Initialize());
-                Assert.True(manager.GetProjectList(out List<string> names, out _));
-                Assert.Empty(names);
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-        }
-
-        [Fact]
-        public void Initialize_RebuildsPackageWithoutProjectsRootOnlyWhenAsked()
-        {
-            string file = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllText(file, "<solution><project name=\"Sales\" type=\"FormProject\" /></solution>");
+                File.WriteAllText(file, content);
                 Assert.False(new B1SFileManagerEx { B1sPackageName = file }.Initialize());
 
                 B1SFileManagerEx manager = new B1SFileManagerEx { B1sPackageName = file, RebuildOnInitializeFailed = true };

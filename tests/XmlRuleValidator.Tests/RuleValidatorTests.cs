@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.XPath;
@@ -53,15 +55,15 @@ namespace XmlRuleValidator.Tests
             XmlDocument doc = new XmlDocument();
             doc.LoadXml("<Invoice><Line><Amount>1.5</Amount><Qty>1</Qty></Line></Invoice>");
             XRuleValidator validator = Create("sap:less(sap:add(Amount, 0), 2)");
-            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             try
             {
                 Assert.True(validator.Validate(doc));
             }
             finally
             {
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
