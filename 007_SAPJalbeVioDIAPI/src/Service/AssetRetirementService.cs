@@ -30,14 +30,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The Command attribute here reads 203 while the call passes 0xcb, the same value
             // written in hex.
-            object obj2 = base.InvokeDiService<object>("AssetRetirementService", "Delete", 0xcb, new object[] { AssetDocumentParams });
+            base.InvokeDiService<object>("AssetRetirementService", "Delete", 0xcb, new object[] { AssetDocumentParams });
         }
 
         [Command(205)]
         public void Cancel(AssetDocumentParams AssetDocumentParams)
         {
             // Attribute 205 and the call's 0xcd are the same number written two ways.
-            object obj2 = base.InvokeDiService<object>("AssetRetirementService", "Cancel", 0xcd, new object[] { AssetDocumentParams });
+            base.InvokeDiService<object>("AssetRetirementService", "Cancel", 0xcd, new object[] { AssetDocumentParams });
         }
 
         [Command(206)]
@@ -56,7 +56,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(AssetDocument AssetDocument)
         {
-            object obj2 = base.InvokeDiService<object>("AssetRetirementService", "Update", 0xca, new object[] { AssetDocument });
+            base.InvokeDiService<object>("AssetRetirementService", "Update", 0xca, new object[] { AssetDocument });
         }
     }
 }

@@ -33,20 +33,20 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(AssetDocument AssetDocument)
         {
-            // Update returns nothing; the service result is read into a local that is never used.
-            object obj2 = base.InvokeDiService<object>("AssetTransferService", "Update", 0xca, new object[] { AssetDocument });
+            // Update returns nothing; the service result is dropped.
+            base.InvokeDiService<object>("AssetTransferService", "Update", 0xca, new object[] { AssetDocument });
         }
 
         [Command(0xcb)]
         public void Delete(AssetDocumentParams AssetDocumentParams)
         {
-            object obj2 = base.InvokeDiService<object>("AssetTransferService", "Delete", 0xcb, new object[] { AssetDocumentParams });
+            base.InvokeDiService<object>("AssetTransferService", "Delete", 0xcb, new object[] { AssetDocumentParams });
         }
 
         [Command(0xcd)]
         public void Cancel(AssetDocumentParams AssetDocumentParams)
         {
-            object obj2 = base.InvokeDiService<object>("AssetTransferService", "Cancel", 0xcd, new object[] { AssetDocumentParams });
+            base.InvokeDiService<object>("AssetTransferService", "Cancel", 0xcd, new object[] { AssetDocumentParams });
         }
 
         [Command(0xce)]

@@ -35,13 +35,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xcb)]
         public void Delete(AttributeGroupParams AttributeGroupParams)
         {
-            object obj2 = base.InvokeDiService<object>("AttributeGroupsService", "Delete", 0xcb, new object[] { AttributeGroupParams });
+            base.InvokeDiService<object>("AttributeGroupsService", "Delete", 0xcb, new object[] { AttributeGroupParams });
         }
 
         [Command(0xca)]
         public void Update(AttributeGroup AttributeGroup)
         {
-            object obj2 = base.InvokeDiService<object>("AttributeGroupsService", "Update", 0xca, new object[] { AttributeGroup });
+            base.InvokeDiService<object>("AttributeGroupsService", "Update", 0xca, new object[] { AttributeGroup });
         }
 
         [Command(0xce)]

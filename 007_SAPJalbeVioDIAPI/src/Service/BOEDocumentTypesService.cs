@@ -34,7 +34,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateBOEDocumentType(BOEDocumentType BOEDocumentType)
         {
-            object obj2 = base.InvokeDiService<object>("BOEDocumentTypesService", "UpdateBOEDocumentType", 0xca, new object[] { BOEDocumentType });
+            base.InvokeDiService<object>("BOEDocumentTypesService", "UpdateBOEDocumentType", 0xca, new object[] { BOEDocumentType });
         }
 
         [Command(0xce)]
@@ -47,7 +47,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xcb)]
         public void DeleteBOEDocumentType(BOEDocumentTypeParams BOEDocumentTypeParams)
         {
-            object obj2 = base.InvokeDiService<object>("BOEDocumentTypesService", "DeleteBOEDocumentType", 0xcb, new object[] { BOEDocumentTypeParams });
+            base.InvokeDiService<object>("BOEDocumentTypesService", "DeleteBOEDocumentType", 0xcb, new object[] { BOEDocumentTypeParams });
         }
     }
 }

@@ -27,13 +27,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateBOEInstruction(BOEInstruction BOEInstruction)
         {
-            object obj2 = base.InvokeDiService<object>("BOEInstructionsService", "UpdateBOEInstruction", 0xca, new object[] { BOEInstruction });
+            base.InvokeDiService<object>("BOEInstructionsService", "UpdateBOEInstruction", 0xca, new object[] { BOEInstruction });
         }
 
         [Command(0xcb)]
         public void DeleteBOEInstruction(BOEInstructionParams BOEInstructionParams)
         {
-            object obj2 = base.InvokeDiService<object>("BOEInstructionsService", "DeleteBOEInstruction", 0xcb, new object[] { BOEInstructionParams });
+            base.InvokeDiService<object>("BOEInstructionsService", "DeleteBOEInstruction", 0xcb, new object[] { BOEInstructionParams });
         }
 
         [Command(200)]

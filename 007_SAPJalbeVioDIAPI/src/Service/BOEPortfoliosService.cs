@@ -27,13 +27,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateBOEPortfolio(BOEPortfolio BOEPortfolio)
         {
-            object obj2 = base.InvokeDiService<object>("BOEPortfoliosService", "UpdateBOEPortfolio", 0xca, new object[] { BOEPortfolio });
+            base.InvokeDiService<object>("BOEPortfoliosService", "UpdateBOEPortfolio", 0xca, new object[] { BOEPortfolio });
         }
 
         [Command(0xcb)]
         public void DeleteBOEPortfolio(BOEPortfolioParams BOEPortfolioParams)
         {
-            object obj2 = base.InvokeDiService<object>("BOEPortfoliosService", "DeleteBOEPortfolio", 0xcb, new object[] { BOEPortfolioParams });
+            base.InvokeDiService<object>("BOEPortfoliosService", "DeleteBOEPortfolio", 0xcb, new object[] { BOEPortfolioParams });
         }
 
         [Command(200)]

@@ -23,7 +23,7 @@ namespace SAP.JalbeVio.DIAPI.Service
             // This command code is 200, the same code the other services use for their Get calls.
             // Here it creates the balance, so the code's meaning depends on the service name
             // passed beside it.
-            object obj2 = base.InvokeDiService<object>("BPOpeningBalanceService", "CreateOpenBalance", 200, new object[] { OpenningBalanceAccount, BPCodes });
+            base.InvokeDiService<object>("BPOpeningBalanceService", "CreateOpenBalance", 200, new object[] { OpenningBalanceAccount, BPCodes });
         }
     }
 
@@ -61,15 +61,15 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateBranch(Branch Branch)
         {
-            // The update and delete results are read into an object and dropped, because these
+            // The update and delete results are dropped, because these
             // methods return void. Any error can only come out of InvokeDiService itself.
-            object obj2 = base.InvokeDiService<object>("BranchesService", "UpdateBranch", 0xca, new object[] { Branch });
+            base.InvokeDiService<object>("BranchesService", "UpdateBranch", 0xca, new object[] { Branch });
         }
 
         [Command(0xcb)]
         public void DeleteBranch(BranchParams BranchParams)
         {
-            object obj2 = base.InvokeDiService<object>("BranchesService", "DeleteBranch", 0xcb, new object[] { BranchParams });
+            base.InvokeDiService<object>("BranchesService", "DeleteBranch", 0xcb, new object[] { BranchParams });
         }
     }
 
@@ -101,7 +101,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xcb)]
         public void Delete(BrazilBeverageIndexerParams BrazilBeverageIndexerParams)
         {
-            object obj2 = base.InvokeDiService<object>("BrazilBeverageIndexersService", "Delete", 0xcb, new object[] { BrazilBeverageIndexerParams });
+            base.InvokeDiService<object>("BrazilBeverageIndexersService", "Delete", 0xcb, new object[] { BrazilBeverageIndexerParams });
         }
     }
 
@@ -133,7 +133,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xcb)]
         public void Delete(BrazilFuelIndexerParams BrazilFuelIndexerParams)
         {
-            object obj2 = base.InvokeDiService<object>("BrazilFuelIndexersService", "Delete", 0xcb, new object[] { BrazilFuelIndexerParams });
+            base.InvokeDiService<object>("BrazilFuelIndexersService", "Delete", 0xcb, new object[] { BrazilFuelIndexerParams });
         }
     }
 
@@ -171,7 +171,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xcb)]
         public void Delete(BrazilMultiIndexerParams BrazilMultiIndexerParams)
         {
-            object obj2 = base.InvokeDiService<object>("BrazilMultiIndexersService", "Delete", 0xcb, new object[] { BrazilMultiIndexerParams });
+            base.InvokeDiService<object>("BrazilMultiIndexersService", "Delete", 0xcb, new object[] { BrazilMultiIndexerParams });
         }
     }
 
@@ -203,7 +203,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xcb)]
         public void Delete(BrazilNumericIndexerParams BrazilNumericIndexerParams)
         {
-            object obj2 = base.InvokeDiService<object>("BrazilNumericIndexersService", "Delete", 0xcb, new object[] { BrazilNumericIndexerParams });
+            base.InvokeDiService<object>("BrazilNumericIndexersService", "Delete", 0xcb, new object[] { BrazilNumericIndexerParams });
         }
     }
 
@@ -235,7 +235,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xcb)]
         public void Delete(BrazilStringIndexerParams BrazilStringIndexerParams)
         {
-            object obj2 = base.InvokeDiService<object>("BrazilStringIndexersService", "Delete", 0xcb, new object[] { BrazilStringIndexerParams });
+            base.InvokeDiService<object>("BrazilStringIndexersService", "Delete", 0xcb, new object[] { BrazilStringIndexerParams });
         }
     }
 
@@ -260,13 +260,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(Budget Budget)
         {
-            object obj2 = base.InvokeDiService<object>("BudgetsService", "Update", 0xca, new object[] { Budget });
+            base.InvokeDiService<object>("BudgetsService", "Update", 0xca, new object[] { Budget });
         }
 
         [Command(0xcb)]
         public void Remove(BudgetParams BudgetParams)
         {
-            object obj2 = base.InvokeDiService<object>("BudgetsService", "Remove", 0xcb, new object[] { BudgetParams });
+            base.InvokeDiService<object>("BudgetsService", "Remove", 0xcb, new object[] { BudgetParams });
         }
     }
 
@@ -294,7 +294,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateBusinessPartnerProperty(BusinessPartnerProperty BusinessPartnerProperty)
         {
-            object obj2 = base.InvokeDiService<object>("BusinessPartnerPropertiesService", "UpdateBusinessPartnerProperty", 0xca, new object[] { BusinessPartnerProperty });
+            base.InvokeDiService<object>("BusinessPartnerPropertiesService", "UpdateBusinessPartnerProperty", 0xca, new object[] { BusinessPartnerProperty });
         }
     }
 
@@ -307,7 +307,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The attribute gives 0x12c and this call passes 300 in decimal. They are the same
             // value, and they must stay equal if either one changes.
-            object obj2 = base.InvokeDiService<object>("BusinessPartnersService", "CreateOpenBalance", 300, new object[] { OpenningBalanceAccount, BPCodes });
+            base.InvokeDiService<object>("BusinessPartnersService", "CreateOpenBalance", 300, new object[] { OpenningBalanceAccount, BPCodes });
         }
 
         [Command(0xc9)]
@@ -327,19 +327,19 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xd4)]
         public void UpdateFromXML(BusinessPartner BusinessPartner)
         {
-            object obj2 = base.InvokeDiService<object>("BusinessPartnersService", "UpdateFromXML", 0xd4, new object[] { BusinessPartner });
+            base.InvokeDiService<object>("BusinessPartnersService", "UpdateFromXML", 0xd4, new object[] { BusinessPartner });
         }
 
         [Command(0xca)]
         public void Update(BusinessPartner BusinessPartner)
         {
-            object obj2 = base.InvokeDiService<object>("BusinessPartnersService", "Update", 0xca, new object[] { BusinessPartner });
+            base.InvokeDiService<object>("BusinessPartnersService", "Update", 0xca, new object[] { BusinessPartner });
         }
 
         [Command(0xcb)]
         public void Remove(BusinessPartnerParams BusinessPartnerParams)
         {
-            object obj2 = base.InvokeDiService<object>("BusinessPartnersService", "Remove", 0xcb, new object[] { BusinessPartnerParams });
+            base.InvokeDiService<object>("BusinessPartnersService", "Remove", 0xcb, new object[] { BusinessPartnerParams });
         }
     }
 
@@ -364,13 +364,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(BusinessPlace BusinessPlace)
         {
-            object obj2 = base.InvokeDiService<object>("BusinessPlacesService", "Update", 0xca, new object[] { BusinessPlace });
+            base.InvokeDiService<object>("BusinessPlacesService", "Update", 0xca, new object[] { BusinessPlace });
         }
 
         [Command(0xcb)]
         public void Remove(BusinessPlaceParams BusinessPlaceParams)
         {
-            object obj2 = base.InvokeDiService<object>("BusinessPlacesService", "Remove", 0xcb, new object[] { BusinessPlaceParams });
+            base.InvokeDiService<object>("BusinessPlacesService", "Remove", 0xcb, new object[] { BusinessPlaceParams });
         }
     }
 
@@ -402,19 +402,19 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(Campaign Campaign)
         {
-            object obj2 = base.InvokeDiService<object>("CampaignsService", "Update", 0xca, new object[] { Campaign });
+            base.InvokeDiService<object>("CampaignsService", "Update", 0xca, new object[] { Campaign });
         }
 
         [Command(0xcb)]
         public void Delete(CampaignParams CampaignParams)
         {
-            object obj2 = base.InvokeDiService<object>("CampaignsService", "Delete", 0xcb, new object[] { CampaignParams });
+            base.InvokeDiService<object>("CampaignsService", "Delete", 0xcb, new object[] { CampaignParams });
         }
 
         [Command(0xcd)]
         public void Cancel(CampaignParams CampaignParams)
         {
-            object obj2 = base.InvokeDiService<object>("CampaignsService", "Cancel", 0xcd, new object[] { CampaignParams });
+            base.InvokeDiService<object>("CampaignsService", "Cancel", 0xcd, new object[] { CampaignParams });
         }
     }
 
@@ -446,13 +446,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateCashDiscount(CashDiscount CashDiscount)
         {
-            object obj2 = base.InvokeDiService<object>("CashDiscountsService", "UpdateCashDiscount", 0xca, new object[] { CashDiscount });
+            base.InvokeDiService<object>("CashDiscountsService", "UpdateCashDiscount", 0xca, new object[] { CashDiscount });
         }
 
         [Command(0xcb)]
         public void DeleteCashDiscount(CashDiscountParams CashDiscountParams)
         {
-            object obj2 = base.InvokeDiService<object>("CashDiscountsService", "DeleteCashDiscount", 0xcb, new object[] { CashDiscountParams });
+            base.InvokeDiService<object>("CashDiscountsService", "DeleteCashDiscount", 0xcb, new object[] { CashDiscountParams });
         }
     }
 
@@ -508,13 +508,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateCertificateSeries(CertificateSeries CertificateSeries)
         {
-            object obj2 = base.InvokeDiService<object>("CertificateSeriesService", "UpdateCertificateSeries", 0xca, new object[] { CertificateSeries });
+            base.InvokeDiService<object>("CertificateSeriesService", "UpdateCertificateSeries", 0xca, new object[] { CertificateSeries });
         }
 
         [Command(0xcb)]
         public void DeleteCertificateSeries(CertificateSeriesParams CertificateSeriesParams)
         {
-            object obj2 = base.InvokeDiService<object>("CertificateSeriesService", "DeleteCertificateSeries", 0xcb, new object[] { CertificateSeriesParams });
+            base.InvokeDiService<object>("CertificateSeriesService", "DeleteCertificateSeries", 0xcb, new object[] { CertificateSeriesParams });
         }
     }
 

@@ -28,13 +28,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateBankChargesAllocationCode(BankChargesAllocationCode BankChargesAllocationCode)
         {
-            object obj2 = base.InvokeDiService<object>("BankChargesAllocationCodesService", "UpdateBankChargesAllocationCode", 0xca, new object[] { BankChargesAllocationCode });
+            base.InvokeDiService<object>("BankChargesAllocationCodesService", "UpdateBankChargesAllocationCode", 0xca, new object[] { BankChargesAllocationCode });
         }
 
         [Command(0xcb)]
         public void DeleteBankChargesAllocationCode(BankChargesAllocationCodeParams BankChargesAllocationCodeParams)
         {
-            object obj2 = base.InvokeDiService<object>("BankChargesAllocationCodesService", "DeleteBankChargesAllocationCode", 0xcb, new object[] { BankChargesAllocationCodeParams });
+            base.InvokeDiService<object>("BankChargesAllocationCodesService", "DeleteBankChargesAllocationCode", 0xcb, new object[] { BankChargesAllocationCodeParams });
         }
 
         [Command(200)]
@@ -59,7 +59,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void SetDefaultBankChargesAllocationCode(BankChargesAllocationCodeParams BankChargesAllocationCodeParams)
         {
             // The result is ignored; failure is left to whatever InvokeDiService does.
-            object obj2 = base.InvokeDiService<object>("BankChargesAllocationCodesService", "SetDefaultBankChargesAllocationCode", 0xcf, new object[] { BankChargesAllocationCodeParams });
+            base.InvokeDiService<object>("BankChargesAllocationCodesService", "SetDefaultBankChargesAllocationCode", 0xcf, new object[] { BankChargesAllocationCodeParams });
         }
     }
 }

@@ -32,13 +32,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateBankStatement(BankStatement BankStatement)
         {
-            object obj2 = base.InvokeDiService<object>("BankStatementsService", "UpdateBankStatement", 0xca, new object[] { BankStatement });
+            base.InvokeDiService<object>("BankStatementsService", "UpdateBankStatement", 0xca, new object[] { BankStatement });
         }
 
         [Command(0xcb)]
         public void DeleteBankStatement(BankStatementParams BankStatementParams)
         {
-            object obj2 = base.InvokeDiService<object>("BankStatementsService", "DeleteBankStatement", 0xcb, new object[] { BankStatementParams });
+            base.InvokeDiService<object>("BankStatementsService", "DeleteBankStatement", 0xcb, new object[] { BankStatementParams });
         }
 
         /// <summary>

@@ -33,13 +33,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(BarCode BarCode)
         {
-            object obj2 = base.InvokeDiService<object>("BarCodesService", "Update", 0xca, new object[] { BarCode });
+            base.InvokeDiService<object>("BarCodesService", "Update", 0xca, new object[] { BarCode });
         }
 
         [Command(0xcb)]
         public void Delete(BarCodeParams BarCodeParams)
         {
-            object obj2 = base.InvokeDiService<object>("BarCodesService", "Delete", 0xcb, new object[] { BarCodeParams });
+            base.InvokeDiService<object>("BarCodesService", "Delete", 0xcb, new object[] { BarCodeParams });
         }
 
         [Command(0xce)]

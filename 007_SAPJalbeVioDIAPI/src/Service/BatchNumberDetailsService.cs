@@ -20,7 +20,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(BatchNumberDetail BatchNumberDetail)
         {
-            object obj2 = base.InvokeDiService<object>("BatchNumberDetailsService", "Update", 0xca, new object[] { BatchNumberDetail });
+            base.InvokeDiService<object>("BatchNumberDetailsService", "Update", 0xca, new object[] { BatchNumberDetail });
         }
 
         [Command(200)]

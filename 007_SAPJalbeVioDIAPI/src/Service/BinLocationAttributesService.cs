@@ -33,13 +33,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(BinLocationAttribute BinLocationAttribute)
         {
-            object obj2 = base.InvokeDiService<object>("BinLocationAttributesService", "Update", 0xca, new object[] { BinLocationAttribute });
+            base.InvokeDiService<object>("BinLocationAttributesService", "Update", 0xca, new object[] { BinLocationAttribute });
         }
 
         [Command(0xcb)]
         public void Delete(BinLocationAttributeParams BinLocationAttributeParams)
         {
-            object obj2 = base.InvokeDiService<object>("BinLocationAttributesService", "Delete", 0xcb, new object[] { BinLocationAttributeParams });
+            base.InvokeDiService<object>("BinLocationAttributesService", "Delete", 0xcb, new object[] { BinLocationAttributeParams });
         }
 
         /// <summary>

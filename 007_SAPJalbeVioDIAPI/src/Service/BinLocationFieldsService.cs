@@ -26,7 +26,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(BinLocationField BinLocationField)
         {
-            object obj2 = base.InvokeDiService<object>("BinLocationFieldsService", "Update", 0xca, new object[] { BinLocationField });
+            base.InvokeDiService<object>("BinLocationFieldsService", "Update", 0xca, new object[] { BinLocationField });
         }
 
         [Command(0xce)]

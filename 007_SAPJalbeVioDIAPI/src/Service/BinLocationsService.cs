@@ -33,13 +33,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(BinLocation BinLocation)
         {
-            object obj2 = base.InvokeDiService<object>("BinLocationsService", "Update", 0xca, new object[] { BinLocation });
+            base.InvokeDiService<object>("BinLocationsService", "Update", 0xca, new object[] { BinLocation });
         }
 
         [Command(0xcb)]
         public void Delete(BinLocationParams BinLocationParams)
         {
-            object obj2 = base.InvokeDiService<object>("BinLocationsService", "Delete", 0xcb, new object[] { BinLocationParams });
+            base.InvokeDiService<object>("BinLocationsService", "Delete", 0xcb, new object[] { BinLocationParams });
         }
 
         [Command(0xce)]

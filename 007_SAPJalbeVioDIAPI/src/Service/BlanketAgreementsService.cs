@@ -32,7 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateBlanketAgreement(BlanketAgreement BlanketAgreement)
         {
-            object obj2 = base.InvokeDiService<object>("BlanketAgreementsService", "UpdateBlanketAgreement", 0xca, new object[] { BlanketAgreement });
+            base.InvokeDiService<object>("BlanketAgreementsService", "UpdateBlanketAgreement", 0xca, new object[] { BlanketAgreement });
         }
 
         [Command(0xce)]
@@ -47,7 +47,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xcd)]
         public void CancelBlanketAgreement(BlanketAgreementParams BlanketAgreementParams)
         {
-            object obj2 = base.InvokeDiService<object>("BlanketAgreementsService", "CancelBlanketAgreement", 0xcd, new object[] { BlanketAgreementParams });
+            base.InvokeDiService<object>("BlanketAgreementsService", "CancelBlanketAgreement", 0xcd, new object[] { BlanketAgreementParams });
         }
 
         /// <summary>
