@@ -36,8 +36,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 0xc9 is the add code in every service here. Each add returns a params object that
             // the matching get and delete methods take.
-            BranchParams params4 = base.InvokeDiService<BranchParams>("BranchesService", "AddBranch", 0xc9, new object[] { Branch });
-            return params4;
+            return base.InvokeDiService<BranchParams>("BranchesService", "AddBranch", 0xc9, new object[] { Branch });
         }
 
         [Command(200)]
@@ -45,8 +44,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 200 is the code every get-by-params call uses. The params object says which record
             // to fetch.
-            Branch branch = base.InvokeDiService<Branch>("BranchesService", "GetBranch", 200, new object[] { BranchParams });
-            return branch;
+            return base.InvokeDiService<Branch>("BranchesService", "GetBranch", 200, new object[] { BranchParams });
         }
 
         [Command(0xce)]
@@ -54,8 +52,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // List calls pass an empty argument array. An array with a null element in it would be
             // a different request.
-            BranchesParams params3 = base.InvokeDiService<BranchesParams>("BranchesService", "GetBranchList", 0xce, new object[0]);
-            return params3;
+            return base.InvokeDiService<BranchesParams>("BranchesService", "GetBranchList", 0xce, new object[0]);
         }
 
         [Command(0xca)]
@@ -80,22 +77,19 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public BrazilBeverageIndexerParams Add(BrazilBeverageIndexer BrazilBeverageIndexer)
         {
-            BrazilBeverageIndexerParams params4 = base.InvokeDiService<BrazilBeverageIndexerParams>("BrazilBeverageIndexersService", "Add", 0xc9, new object[] { BrazilBeverageIndexer });
-            return params4;
+            return base.InvokeDiService<BrazilBeverageIndexerParams>("BrazilBeverageIndexersService", "Add", 0xc9, new object[] { BrazilBeverageIndexer });
         }
 
         [Command(200)]
         public BrazilBeverageIndexer Get(BrazilBeverageIndexerParams BrazilBeverageIndexerParams)
         {
-            BrazilBeverageIndexer indexer = base.InvokeDiService<BrazilBeverageIndexer>("BrazilBeverageIndexersService", "Get", 200, new object[] { BrazilBeverageIndexerParams });
-            return indexer;
+            return base.InvokeDiService<BrazilBeverageIndexer>("BrazilBeverageIndexersService", "Get", 200, new object[] { BrazilBeverageIndexerParams });
         }
 
         [Command(0xce)]
         public BrazilBeverageIndexersParams GetList()
         {
-            BrazilBeverageIndexersParams params3 = base.InvokeDiService<BrazilBeverageIndexersParams>("BrazilBeverageIndexersService", "GetList", 0xce, new object[0]);
-            return params3;
+            return base.InvokeDiService<BrazilBeverageIndexersParams>("BrazilBeverageIndexersService", "GetList", 0xce, new object[0]);
         }
 
         [Command(0xcb)]
@@ -112,22 +106,19 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public BrazilFuelIndexerParams Add(BrazilFuelIndexer BrazilFuelIndexer)
         {
-            BrazilFuelIndexerParams params4 = base.InvokeDiService<BrazilFuelIndexerParams>("BrazilFuelIndexersService", "Add", 0xc9, new object[] { BrazilFuelIndexer });
-            return params4;
+            return base.InvokeDiService<BrazilFuelIndexerParams>("BrazilFuelIndexersService", "Add", 0xc9, new object[] { BrazilFuelIndexer });
         }
 
         [Command(200)]
         public BrazilFuelIndexer Get(BrazilFuelIndexerParams BrazilFuelIndexerParams)
         {
-            BrazilFuelIndexer indexer = base.InvokeDiService<BrazilFuelIndexer>("BrazilFuelIndexersService", "Get", 200, new object[] { BrazilFuelIndexerParams });
-            return indexer;
+            return base.InvokeDiService<BrazilFuelIndexer>("BrazilFuelIndexersService", "Get", 200, new object[] { BrazilFuelIndexerParams });
         }
 
         [Command(0xce)]
         public BrazilFuelIndexersParams GetList()
         {
-            BrazilFuelIndexersParams params3 = base.InvokeDiService<BrazilFuelIndexersParams>("BrazilFuelIndexersService", "GetList", 0xce, new object[0]);
-            return params3;
+            return base.InvokeDiService<BrazilFuelIndexersParams>("BrazilFuelIndexersService", "GetList", 0xce, new object[0]);
         }
 
         [Command(0xcb)]
@@ -144,8 +135,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public BrazilMultiIndexerParams Add(BrazilMultiIndexer BrazilMultiIndexer)
         {
-            BrazilMultiIndexerParams params4 = base.InvokeDiService<BrazilMultiIndexerParams>("BrazilMultiIndexersService", "Add", 0xc9, new object[] { BrazilMultiIndexer });
-            return params4;
+            return base.InvokeDiService<BrazilMultiIndexerParams>("BrazilMultiIndexersService", "Add", 0xc9, new object[] { BrazilMultiIndexer });
         }
 
         /// <summary>
@@ -157,15 +147,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 0xd2 occurs only on GetIndexerTypeList. Unlike the plain list calls, it takes a
             // params object.
-            BrazilMultiIndexersParams params4 = base.InvokeDiService<BrazilMultiIndexersParams>("BrazilMultiIndexersService", "GetIndexerTypeList", 0xd2, new object[] { BrazilMultiIndexerParams });
-            return params4;
+            return base.InvokeDiService<BrazilMultiIndexersParams>("BrazilMultiIndexersService", "GetIndexerTypeList", 0xd2, new object[] { BrazilMultiIndexerParams });
         }
 
         [Command(200)]
         public BrazilMultiIndexer Get(BrazilMultiIndexerParams BrazilMultiIndexerParams)
         {
-            BrazilMultiIndexer indexer = base.InvokeDiService<BrazilMultiIndexer>("BrazilMultiIndexersService", "Get", 200, new object[] { BrazilMultiIndexerParams });
-            return indexer;
+            return base.InvokeDiService<BrazilMultiIndexer>("BrazilMultiIndexersService", "Get", 200, new object[] { BrazilMultiIndexerParams });
         }
 
         [Command(0xcb)]
@@ -182,22 +170,19 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public BrazilNumericIndexerParams Add(BrazilNumericIndexer BrazilNumericIndexer)
         {
-            BrazilNumericIndexerParams params4 = base.InvokeDiService<BrazilNumericIndexerParams>("BrazilNumericIndexersService", "Add", 0xc9, new object[] { BrazilNumericIndexer });
-            return params4;
+            return base.InvokeDiService<BrazilNumericIndexerParams>("BrazilNumericIndexersService", "Add", 0xc9, new object[] { BrazilNumericIndexer });
         }
 
         [Command(0xd2)]
         public BrazilNumericIndexersParams GetIndexerTypeList(BrazilNumericIndexerParams BrazilNumericIndexerParams)
         {
-            BrazilNumericIndexersParams params4 = base.InvokeDiService<BrazilNumericIndexersParams>("BrazilNumericIndexersService", "GetIndexerTypeList", 0xd2, new object[] { BrazilNumericIndexerParams });
-            return params4;
+            return base.InvokeDiService<BrazilNumericIndexersParams>("BrazilNumericIndexersService", "GetIndexerTypeList", 0xd2, new object[] { BrazilNumericIndexerParams });
         }
 
         [Command(200)]
         public BrazilNumericIndexer Get(BrazilNumericIndexerParams BrazilNumericIndexerParams)
         {
-            BrazilNumericIndexer indexer = base.InvokeDiService<BrazilNumericIndexer>("BrazilNumericIndexersService", "Get", 200, new object[] { BrazilNumericIndexerParams });
-            return indexer;
+            return base.InvokeDiService<BrazilNumericIndexer>("BrazilNumericIndexersService", "Get", 200, new object[] { BrazilNumericIndexerParams });
         }
 
         [Command(0xcb)]
@@ -214,22 +199,19 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public BrazilStringIndexerParams Add(BrazilStringIndexer BrazilStringIndexer)
         {
-            BrazilStringIndexerParams params4 = base.InvokeDiService<BrazilStringIndexerParams>("BrazilStringIndexersService", "Add", 0xc9, new object[] { BrazilStringIndexer });
-            return params4;
+            return base.InvokeDiService<BrazilStringIndexerParams>("BrazilStringIndexersService", "Add", 0xc9, new object[] { BrazilStringIndexer });
         }
 
         [Command(0xd2)]
         public BrazilStringIndexersParams GetIndexerTypeList(BrazilStringIndexerParams BrazilStringIndexerParams)
         {
-            BrazilStringIndexersParams params4 = base.InvokeDiService<BrazilStringIndexersParams>("BrazilStringIndexersService", "GetIndexerTypeList", 0xd2, new object[] { BrazilStringIndexerParams });
-            return params4;
+            return base.InvokeDiService<BrazilStringIndexersParams>("BrazilStringIndexersService", "GetIndexerTypeList", 0xd2, new object[] { BrazilStringIndexerParams });
         }
 
         [Command(200)]
         public BrazilStringIndexer Get(BrazilStringIndexerParams BrazilStringIndexerParams)
         {
-            BrazilStringIndexer indexer = base.InvokeDiService<BrazilStringIndexer>("BrazilStringIndexersService", "Get", 200, new object[] { BrazilStringIndexerParams });
-            return indexer;
+            return base.InvokeDiService<BrazilStringIndexer>("BrazilStringIndexersService", "Get", 200, new object[] { BrazilStringIndexerParams });
         }
 
         [Command(0xcb)]
@@ -246,15 +228,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public BudgetParams Add(Budget Budget)
         {
-            BudgetParams params4 = base.InvokeDiService<BudgetParams>("BudgetsService", "Add", 0xc9, new object[] { Budget });
-            return params4;
+            return base.InvokeDiService<BudgetParams>("BudgetsService", "Add", 0xc9, new object[] { Budget });
         }
 
         [Command(200)]
         public Budget GetByParams(BudgetParams BudgetParams)
         {
-            Budget budget = base.InvokeDiService<Budget>("BudgetsService", "GetByParams", 200, new object[] { BudgetParams });
-            return budget;
+            return base.InvokeDiService<Budget>("BudgetsService", "GetByParams", 200, new object[] { BudgetParams });
         }
 
         [Command(0xca)]
@@ -280,15 +260,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public BusinessPartnerProperty GetBusinessPartnerProperty(BusinessPartnerPropertyParams BusinessPartnerPropertyParams)
         {
-            BusinessPartnerProperty property = base.InvokeDiService<BusinessPartnerProperty>("BusinessPartnerPropertiesService", "GetBusinessPartnerProperty", 200, new object[] { BusinessPartnerPropertyParams });
-            return property;
+            return base.InvokeDiService<BusinessPartnerProperty>("BusinessPartnerPropertiesService", "GetBusinessPartnerProperty", 200, new object[] { BusinessPartnerPropertyParams });
         }
 
         [Command(0xce)]
         public BusinessPartnerPropertiesParams GetBusinessPartnerPropertyList()
         {
-            BusinessPartnerPropertiesParams params3 = base.InvokeDiService<BusinessPartnerPropertiesParams>("BusinessPartnerPropertiesService", "GetBusinessPartnerPropertyList", 0xce, new object[0]);
-            return params3;
+            return base.InvokeDiService<BusinessPartnerPropertiesParams>("BusinessPartnerPropertiesService", "GetBusinessPartnerPropertyList", 0xce, new object[0]);
         }
 
         [Command(0xca)]
@@ -313,15 +291,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public BusinessPartnerParams Add(BusinessPartner BusinessPartner)
         {
-            BusinessPartnerParams params4 = base.InvokeDiService<BusinessPartnerParams>("BusinessPartnersService", "Add", 0xc9, new object[] { BusinessPartner });
-            return params4;
+            return base.InvokeDiService<BusinessPartnerParams>("BusinessPartnersService", "Add", 0xc9, new object[] { BusinessPartner });
         }
 
         [Command(200)]
         public BusinessPartner GetByParams(BusinessPartnerParams BusinessPartnerParams)
         {
-            BusinessPartner partner = base.InvokeDiService<BusinessPartner>("BusinessPartnersService", "GetByParams", 200, new object[] { BusinessPartnerParams });
-            return partner;
+            return base.InvokeDiService<BusinessPartner>("BusinessPartnersService", "GetByParams", 200, new object[] { BusinessPartnerParams });
         }
 
         [Command(0xd4)]
@@ -350,15 +326,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public BusinessPlace GetByParams(BusinessPlaceParams BusinessPlaceParams)
         {
-            BusinessPlace place = base.InvokeDiService<BusinessPlace>("BusinessPlacesService", "GetByParams", 200, new object[] { BusinessPlaceParams });
-            return place;
+            return base.InvokeDiService<BusinessPlace>("BusinessPlacesService", "GetByParams", 200, new object[] { BusinessPlaceParams });
         }
 
         [Command(0xc9)]
         public BusinessPlaceParams Add(BusinessPlace BusinessPlace)
         {
-            BusinessPlaceParams params4 = base.InvokeDiService<BusinessPlaceParams>("BusinessPlacesService", "Add", 0xc9, new object[] { BusinessPlace });
-            return params4;
+            return base.InvokeDiService<BusinessPlaceParams>("BusinessPlacesService", "Add", 0xc9, new object[] { BusinessPlace });
         }
 
         [Command(0xca)]
@@ -381,22 +355,19 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public CampaignParams Add(Campaign Campaign)
         {
-            CampaignParams params4 = base.InvokeDiService<CampaignParams>("CampaignsService", "Add", 0xc9, new object[] { Campaign });
-            return params4;
+            return base.InvokeDiService<CampaignParams>("CampaignsService", "Add", 0xc9, new object[] { Campaign });
         }
 
         [Command(200)]
         public Campaign Get(CampaignParams CampaignParams)
         {
-            Campaign campaign = base.InvokeDiService<Campaign>("CampaignsService", "Get", 200, new object[] { CampaignParams });
-            return campaign;
+            return base.InvokeDiService<Campaign>("CampaignsService", "Get", 200, new object[] { CampaignParams });
         }
 
         [Command(0xce)]
         public CampaignsParams GetList()
         {
-            CampaignsParams params3 = base.InvokeDiService<CampaignsParams>("CampaignsService", "GetList", 0xce, new object[0]);
-            return params3;
+            return base.InvokeDiService<CampaignsParams>("CampaignsService", "GetList", 0xce, new object[0]);
         }
 
         [Command(0xca)]
@@ -425,22 +396,19 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public CashDiscountParams AddCashDiscount(CashDiscount CashDiscount)
         {
-            CashDiscountParams params4 = base.InvokeDiService<CashDiscountParams>("CashDiscountsService", "AddCashDiscount", 0xc9, new object[] { CashDiscount });
-            return params4;
+            return base.InvokeDiService<CashDiscountParams>("CashDiscountsService", "AddCashDiscount", 0xc9, new object[] { CashDiscount });
         }
 
         [Command(200)]
         public CashDiscount GetCashDiscount(CashDiscountParams CashDiscountParams)
         {
-            CashDiscount discount = base.InvokeDiService<CashDiscount>("CashDiscountsService", "GetCashDiscount", 200, new object[] { CashDiscountParams });
-            return discount;
+            return base.InvokeDiService<CashDiscount>("CashDiscountsService", "GetCashDiscount", 200, new object[] { CashDiscountParams });
         }
 
         [Command(0xce)]
         public CashDiscountsParams GetCashDiscountList()
         {
-            CashDiscountsParams params3 = base.InvokeDiService<CashDiscountsParams>("CashDiscountsService", "GetCashDiscountList", 0xce, new object[0]);
-            return params3;
+            return base.InvokeDiService<CashDiscountsParams>("CashDiscountsService", "GetCashDiscountList", 0xce, new object[0]);
         }
 
         [Command(0xca)]
@@ -466,15 +434,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public CashFlowLineItem GetCashFlowLineItem(CashFlowLineItemParams CashFlowLineItemParams)
         {
-            CashFlowLineItem item = base.InvokeDiService<CashFlowLineItem>("CashFlowLineItemsService", "GetCashFlowLineItem", 200, new object[] { CashFlowLineItemParams });
-            return item;
+            return base.InvokeDiService<CashFlowLineItem>("CashFlowLineItemsService", "GetCashFlowLineItem", 200, new object[] { CashFlowLineItemParams });
         }
 
         [Command(0xce)]
         public CashFlowLineItemsParams GetCashFlowLineItemList()
         {
-            CashFlowLineItemsParams params3 = base.InvokeDiService<CashFlowLineItemsParams>("CashFlowLineItemsService", "GetCashFlowLineItemList", 0xce, new object[0]);
-            return params3;
+            return base.InvokeDiService<CashFlowLineItemsParams>("CashFlowLineItemsService", "GetCashFlowLineItemList", 0xce, new object[0]);
         }
     }
 
@@ -485,15 +451,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public CertificateSeriesParams AddCertificateSeries(CertificateSeries CertificateSeries)
         {
-            CertificateSeriesParams params4 = base.InvokeDiService<CertificateSeriesParams>("CertificateSeriesService", "AddCertificateSeries", 0xc9, new object[] { CertificateSeries });
-            return params4;
+            return base.InvokeDiService<CertificateSeriesParams>("CertificateSeriesService", "AddCertificateSeries", 0xc9, new object[] { CertificateSeries });
         }
 
         [Command(200)]
         public CertificateSeries GetCertificateSeries(CertificateSeriesParams CertificateSeriesParams)
         {
-            CertificateSeries series = base.InvokeDiService<CertificateSeries>("CertificateSeriesService", "GetCertificateSeries", 200, new object[] { CertificateSeriesParams });
-            return series;
+            return base.InvokeDiService<CertificateSeries>("CertificateSeriesService", "GetCertificateSeries", 200, new object[] { CertificateSeriesParams });
         }
 
         [Command(0xce)]
@@ -501,8 +465,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The list result type is CertificateSeriesParamsCollection, not a "...sParams" name
             // as in the other services. The generic argument must match what the service returns.
-            CertificateSeriesParamsCollection collection = base.InvokeDiService<CertificateSeriesParamsCollection>("CertificateSeriesService", "GetCertificateSeriesList", 0xce, new object[0]);
-            return collection;
+            return base.InvokeDiService<CertificateSeriesParamsCollection>("CertificateSeriesService", "GetCertificateSeriesList", 0xce, new object[0]);
         }
 
         [Command(0xca)]
@@ -525,15 +488,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xcf)]
         public ChangeLogsParams GetChangeLog(GetChangeLogParams GetChangeLogParams)
         {
-            ChangeLogsParams params4 = base.InvokeDiService<ChangeLogsParams>("ChangeLogsService", "GetChangeLog", 0xcf, new object[] { GetChangeLogParams });
-            return params4;
+            return base.InvokeDiService<ChangeLogsParams>("ChangeLogsService", "GetChangeLog", 0xcf, new object[] { GetChangeLogParams });
         }
 
         [Command(0xd0)]
         public ChangeLogDifferencesParams GetChangeLogDifferences(ShowDifferenceParams ShowDifferenceParams)
         {
-            ChangeLogDifferencesParams params4 = base.InvokeDiService<ChangeLogDifferencesParams>("ChangeLogsService", "GetChangeLogDifferences", 0xd0, new object[] { ShowDifferenceParams });
-            return params4;
+            return base.InvokeDiService<ChangeLogDifferencesParams>("ChangeLogsService", "GetChangeLogDifferences", 0xd0, new object[] { ShowDifferenceParams });
         }
     }
 
@@ -544,15 +505,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public CheckLine GetCheckLine(CheckLineParams CheckLineParams)
         {
-            CheckLine line = base.InvokeDiService<CheckLine>("CheckLinesService", "GetCheckLine", 200, new object[] { CheckLineParams });
-            return line;
+            return base.InvokeDiService<CheckLine>("CheckLinesService", "GetCheckLine", 200, new object[] { CheckLineParams });
         }
 
         [Command(0xce)]
         public CheckLinesParams GetValidCheckLineList()
         {
-            CheckLinesParams params3 = base.InvokeDiService<CheckLinesParams>("CheckLinesService", "GetValidCheckLineList", 0xce, new object[0]);
-            return params3;
+            return base.InvokeDiService<CheckLinesParams>("CheckLinesService", "GetValidCheckLineList", 0xce, new object[0]);
         }
     }
 }
