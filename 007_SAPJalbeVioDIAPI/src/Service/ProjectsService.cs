@@ -20,8 +20,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 		    // The command number passed here is the same value as the Command attribute above. If
 		    // one of them changes, the other must change too, or the attribute and the call will
 		    // name different commands.
-		    SAP.JalbeVio.DIAPI.DataObject.ProjectParams OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.ProjectParams>("ProjectsService", "AddProject", (int)DICommandsType.DICommadProjectAdd, Project);
-		    return (SAP.JalbeVio.DIAPI.DataObject.ProjectParams)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.ProjectParams>("ProjectsService", "AddProject", (int)DICommandsType.DICommadProjectAdd, Project);
 	    }
 	  
         ///<summary>                                 
@@ -53,8 +52,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.ProjectsParams GetProjectList()
 	    {
 		    // No payload is sent. The list comes back as a single ProjectsParams value.
-		    SAP.JalbeVio.DIAPI.DataObject.ProjectsParams OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.ProjectsParams>("ProjectsService", "GetProjectList", (int)DICommandsType.DICommadProjectList);
-		    return (SAP.JalbeVio.DIAPI.DataObject.ProjectsParams)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.ProjectsParams>("ProjectsService", "GetProjectList", (int)DICommandsType.DICommadProjectList);
 	    }
  
         ///<summary>                                 
@@ -65,8 +63,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The lookup key is a ProjectParams value, which is the same type that AddProject
 		    // returns.
-		    SAP.JalbeVio.DIAPI.DataObject.Project OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Project>("ProjectsService", "GetProject", (int)DICommandsType.DICommadProjectGet, ProjectParams);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Project)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Project>("ProjectsService", "GetProject", (int)DICommandsType.DICommadProjectGet, ProjectParams);
 	    }
  
         /// <summary>

@@ -18,8 +18,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The command number matches the Command attribute on this method, and the two must
 		    // stay in step. The document is located using the DocumentParams key.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseCreditNotesService", "GetByParams", (int)PurchaseCreditNotesType.DICommadCreditNoteGet, DocumentParams);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseCreditNotesService", "GetByParams", (int)PurchaseCreditNotesType.DICommadCreditNoteGet, DocumentParams);
 	    }
 	
 		
@@ -31,8 +30,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // Add sends a full Document and returns only its DocumentParams key. Keep that key for
 		    // later calls to GetByParams, Remove, Close, Cancel or Reopen.
-		    SAP.JalbeVio.DIAPI.DataObject.DocumentParams OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DocumentParams>("PurchaseCreditNotesService", "Add", (int)PurchaseCreditNotesType.DICommadCreditNoteAdd, Document);
-		    return (SAP.JalbeVio.DIAPI.DataObject.DocumentParams)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DocumentParams>("PurchaseCreditNotesService", "Add", (int)PurchaseCreditNotesType.DICommadCreditNoteAdd, Document);
 	    }
 	  
         ///<summary>                                 
@@ -102,8 +100,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document GetApprovalTemplates()
 	    {
 		    // No arguments are sent. The result is returned as a Document.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseCreditNotesService", "GetApprovalTemplates", (int)PurchaseCreditNotesType.DICommadCreditNoteGAT);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseCreditNotesService", "GetApprovalTemplates", (int)PurchaseCreditNotesType.DICommadCreditNoteGAT);
 	    }
 		
         ///<summary>                                 
@@ -125,8 +122,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document Preview( SAP.JalbeVio.DIAPI.DataObject.Document Document)
 	    {
 		    // Preview sends a full Document and returns the Document the server gives back.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseCreditNotesService", "Preview", (int)PurchaseCreditNotesType.DICommadCreditNotePreview, Document);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseCreditNotesService", "Preview", (int)PurchaseCreditNotesType.DICommadCreditNotePreview, Document);
 	    }
 	
 
@@ -147,8 +143,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document CreateCancellationDocument( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
 		    // The DocumentParams key is sent, and the server's result is returned as a Document.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseCreditNotesService", "CreateCancellationDocument", (int)PurchaseCreditNotesType.DICommadCreditNoteCreateCancellationDocument, DocumentParams);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseCreditNotesService", "CreateCancellationDocument", (int)PurchaseCreditNotesType.DICommadCreditNoteCreateCancellationDocument, DocumentParams);
 	    }
  
         /// <summary>

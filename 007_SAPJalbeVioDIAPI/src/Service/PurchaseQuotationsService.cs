@@ -19,8 +19,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The command number matches the Command attribute on this method, and the two must
 		    // stay in step. The document is located using the DocumentParams key.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseQuotationsService", "GetByParams", (int)PurchaseRequestsType.DICommadPurchaseQuotationGet, DocumentParams);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseQuotationsService", "GetByParams", (int)PurchaseRequestsType.DICommadPurchaseQuotationGet, DocumentParams);
 	    }
 	
 		
@@ -32,8 +31,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // Add sends a full Document and returns only its DocumentParams key, which later
 		    // key-based calls use.
-		    SAP.JalbeVio.DIAPI.DataObject.DocumentParams OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DocumentParams>("PurchaseQuotationsService", "Add", (int)PurchaseRequestsType.DICommadPurchaseQuotationAdd, Document);
-		    return (SAP.JalbeVio.DIAPI.DataObject.DocumentParams)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DocumentParams>("PurchaseQuotationsService", "Add", (int)PurchaseRequestsType.DICommadPurchaseQuotationAdd, Document);
 	    }
 	  
         ///<summary>                                 
@@ -103,8 +101,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document GetApprovalTemplates()
 	    {
 		    // No arguments are sent. The result is returned as a Document.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseQuotationsService", "GetApprovalTemplates", (int)PurchaseRequestsType.DICommadPurchaseQuotationGAT);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseQuotationsService", "GetApprovalTemplates", (int)PurchaseRequestsType.DICommadPurchaseQuotationGAT);
 	    }
 		
         ///<summary>                                 
@@ -126,8 +123,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document Preview( SAP.JalbeVio.DIAPI.DataObject.Document Document)
 	    {
 		    // Preview sends a full Document and returns the Document the server gives back.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseQuotationsService", "Preview", (int)PurchaseRequestsType.DICommadPurchaseQuotationPreview, Document);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseQuotationsService", "Preview", (int)PurchaseRequestsType.DICommadPurchaseQuotationPreview, Document);
 	    }
 	
 
@@ -148,8 +144,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document CreateCancellationDocument( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
 		    // The DocumentParams key is sent, and the server's result is returned as a Document.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseQuotationsService", "CreateCancellationDocument", (int)PurchaseRequestsType.DICommadPurchaseQuotationCreateCancellationDocument, DocumentParams);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseQuotationsService", "CreateCancellationDocument", (int)PurchaseRequestsType.DICommadPurchaseQuotationCreateCancellationDocument, DocumentParams);
 	    }
  
         /// <summary>

@@ -19,8 +19,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The command number comes from PurchaseRequestType and matches the Command attribute
 		    // on this method, so the two must stay in step.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseRequestService", "GetByParams", (int)PurchaseRequestType.DICommadPurchaseRequestGet, DocumentParams);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseRequestService", "GetByParams", (int)PurchaseRequestType.DICommadPurchaseRequestGet, DocumentParams);
 	    }
 	
 		
@@ -32,8 +31,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // Add sends a full Document and returns only its DocumentParams key, which later
 		    // key-based calls use.
-		    SAP.JalbeVio.DIAPI.DataObject.DocumentParams OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DocumentParams>("PurchaseRequestService", "Add", (int)PurchaseRequestType.DICommadPurchaseRequestAdd, Document);
-		    return (SAP.JalbeVio.DIAPI.DataObject.DocumentParams)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DocumentParams>("PurchaseRequestService", "Add", (int)PurchaseRequestType.DICommadPurchaseRequestAdd, Document);
 	    }
 	  
         ///<summary>                                 
@@ -103,8 +101,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document GetApprovalTemplates()
 	    {
 		    // No arguments are sent. The result is returned as a Document.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseRequestService", "GetApprovalTemplates", (int)PurchaseRequestType.DICommadPurchaseRequestGAT);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseRequestService", "GetApprovalTemplates", (int)PurchaseRequestType.DICommadPurchaseRequestGAT);
 	    }
 		
         ///<summary>                                 
@@ -126,8 +123,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document Preview( SAP.JalbeVio.DIAPI.DataObject.Document Document)
 	    {
 		    // Preview sends a full Document and returns the Document the server gives back.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseRequestService", "Preview", (int)PurchaseRequestType.DICommadPurchaseRequestPreview, Document);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseRequestService", "Preview", (int)PurchaseRequestType.DICommadPurchaseRequestPreview, Document);
 	    }
 	
 
@@ -148,8 +144,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document CreateCancellationDocument( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
 		    // The DocumentParams key is sent, and the server's result is returned as a Document.
-		    SAP.JalbeVio.DIAPI.DataObject.Document OBJ_RET = InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseRequestService", "CreateCancellationDocument", (int)PurchaseRequestType.DICommadPurchaseRequestCreateCancellationDocument, DocumentParams);
-		    return (SAP.JalbeVio.DIAPI.DataObject.Document)OBJ_RET;
+		    return InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("PurchaseRequestService", "CreateCancellationDocument", (int)PurchaseRequestType.DICommadPurchaseRequestCreateCancellationDocument, DocumentParams);
 	    }
  
         /// <summary>
