@@ -57,7 +57,7 @@ using System.ServiceModel;
         {
             // Update returns nothing. The invocation result is read only to fix the generic type
             // and is then discarded.
-            Object result = InvokeDiService<Object>("AccountSegmentationsService", "Update", 202, new Object[] {AccountSegmentation});
+            InvokeDiService<Object>("AccountSegmentationsService", "Update", 202, new Object[] {AccountSegmentation});
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ using System.ServiceModel;
         {
             // Remove takes only the params object, so the caller needs just the key and not a
             // loaded segmentation.
-            Object result = InvokeDiService<Object>("AccountSegmentationsService", "Remove", 203, new Object[] {AccountSegmentationParams});
+            InvokeDiService<Object>("AccountSegmentationsService", "Remove", 203, new Object[] {AccountSegmentationParams});
         }
    }
 }

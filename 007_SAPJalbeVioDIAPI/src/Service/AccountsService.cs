@@ -28,7 +28,7 @@ using System.ServiceModel;
         {
             // Both arguments go in one array, in this order; swapping them would send them to the
             // wrong remote parameters.
-            Object result = InvokeDiService<Object>("AccountsService", "CreateOpenBalance", 200, new Object[] {OpenningBalanceAccount,GLAccounts});
+            InvokeDiService<Object>("AccountsService", "CreateOpenBalance", 200, new Object[] {OpenningBalanceAccount,GLAccounts});
         }
    }
 }

@@ -41,7 +41,7 @@ using System.ServiceModel;
         public void UpdateAccrualType(AccrualType AccrualType)
         {
             // Void call; whatever the invocation returns is ignored.
-            Object result = InvokeDiService<Object>("AccrualTypesService", "UpdateAccrualType", 202, new Object[] {AccrualType});
+            InvokeDiService<Object>("AccrualTypesService", "UpdateAccrualType", 202, new Object[] {AccrualType});
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ using System.ServiceModel;
         public void DeleteAccrualType(AccrualTypeParams AccrualTypeParams)
         {
             // Delete sends only the key params, not the full accrual type.
-            Object result = InvokeDiService<Object>("AccrualTypesService", "DeleteAccrualType", 203, new Object[] {AccrualTypeParams});
+            InvokeDiService<Object>("AccrualTypesService", "DeleteAccrualType", 203, new Object[] {AccrualTypeParams});
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ using System.ServiceModel;
         {
             // Updates the whole activity with 202. Use 209 to change only one occurrence of a
             // series.
-            Object result = InvokeDiService<Object>("ActivitiesService", "UpdateActivity", 202, new Object[] {Activity});
+            InvokeDiService<Object>("ActivitiesService", "UpdateActivity", 202, new Object[] {Activity});
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ using System.ServiceModel;
         public void DeleteActivity(ActivityParams ActivityParams)
         {
             // Deletes by key with 203. For a single occurrence of a series, 210 is used instead.
-            Object result = InvokeDiService<Object>("ActivitiesService", "DeleteActivity", 203, new Object[] {ActivityParams});
+            InvokeDiService<Object>("ActivitiesService", "DeleteActivity", 203, new Object[] {ActivityParams});
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ using System.ServiceModel;
         public void DeleteSingleInstanceFromSeries(ActivityInstanceParams ActivityInstanceParams)
         {
             // Removes one instance of a series with 210, by instance params.
-            Object result = InvokeDiService<Object>("ActivitiesService", "DeleteSingleInstanceFromSeries", 210, new Object[] {ActivityInstanceParams});
+            InvokeDiService<Object>("ActivitiesService", "DeleteSingleInstanceFromSeries", 210, new Object[] {ActivityInstanceParams});
         }
 
         /// <summary>

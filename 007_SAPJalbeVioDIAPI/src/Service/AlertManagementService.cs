@@ -39,7 +39,7 @@ using System.ServiceModel;
         public void UpdateAlertManagement(AlertManagement AlertManagement)
         {
             // Update is 102 and the result is discarded.
-            Object result = InvokeDiService<Object>("AlertManagementService", "UpdateAlertManagement", 102, new Object[] {AlertManagement});
+            InvokeDiService<Object>("AlertManagementService", "UpdateAlertManagement", 102, new Object[] {AlertManagement});
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ using System.ServiceModel;
     	[Command(202)]
         public void UpdateItem(OriginalItem OriginalItem)
         {
-            Object result = InvokeDiService<Object>("AlternativeItemsService", "UpdateItem", 202, new Object[] {OriginalItem});
+            InvokeDiService<Object>("AlternativeItemsService", "UpdateItem", 202, new Object[] {OriginalItem});
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ using System.ServiceModel;
     	[Command(203)]
         public void DeleteItem(OriginalItemParams OriginalItemParams)
         {
-            Object result = InvokeDiService<Object>("AlternativeItemsService", "DeleteItem", 203, new Object[] {OriginalItemParams});
+            InvokeDiService<Object>("AlternativeItemsService", "DeleteItem", 203, new Object[] {OriginalItemParams});
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ using System.ServiceModel;
         public void UpdateRequest(ApprovalRequest ApprovalRequest)
         {
             // Only update is offered, with 202; requests are not created through this class.
-            Object result = InvokeDiService<Object>("ApprovalRequestsService", "UpdateRequest", 202, new Object[] {ApprovalRequest});
+            InvokeDiService<Object>("ApprovalRequestsService", "UpdateRequest", 202, new Object[] {ApprovalRequest});
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ using System.ServiceModel;
         public void UpdateApprovalStage(ApprovalStage ApprovalStage)
         {
             // Update is 3 and the result is discarded.
-            Object result = InvokeDiService<Object>("ApprovalStagesService", "UpdateApprovalStage", 3, new Object[] {ApprovalStage});
+            InvokeDiService<Object>("ApprovalStagesService", "UpdateApprovalStage", 3, new Object[] {ApprovalStage});
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ using System.ServiceModel;
         public void RemoveApprovalStage(ApprovalStageParams ApprovalStageParams)
         {
             // Remove is 2, by key params.
-            Object result = InvokeDiService<Object>("ApprovalStagesService", "RemoveApprovalStage", 2, new Object[] {ApprovalStageParams});
+            InvokeDiService<Object>("ApprovalStagesService", "RemoveApprovalStage", 2, new Object[] {ApprovalStageParams});
         }
 
         /// <summary>

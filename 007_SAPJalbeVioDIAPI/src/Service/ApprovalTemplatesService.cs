@@ -52,7 +52,7 @@ using System.ServiceModel;
         public void UpdateApprovalTemplate(ApprovalTemplate ApprovalTemplate)
         {
             // Update is 4, which is the list command in stages.
-            Object result = InvokeDiService<Object>("ApprovalTemplatesService", "UpdateApprovalTemplate", 4, new Object[] {ApprovalTemplate});
+            InvokeDiService<Object>("ApprovalTemplatesService", "UpdateApprovalTemplate", 4, new Object[] {ApprovalTemplate});
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ using System.ServiceModel;
         public void RemoveApprovalTemplate(ApprovalTemplateParams ApprovalTemplateParams)
         {
             // Remove is 5.
-            Object result = InvokeDiService<Object>("ApprovalTemplatesService", "RemoveApprovalTemplate", 5, new Object[] {ApprovalTemplateParams});
+            InvokeDiService<Object>("ApprovalTemplatesService", "RemoveApprovalTemplate", 5, new Object[] {ApprovalTemplateParams});
         }
 
         /// <summary>

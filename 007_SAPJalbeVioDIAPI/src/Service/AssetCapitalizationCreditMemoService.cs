@@ -56,7 +56,7 @@ using System.ServiceModel;
         public void Update(AssetDocument AssetDocument)
         {
             // Void update; the result is discarded.
-            Object result = InvokeDiService<Object>("AssetCapitalizationCreditMemoService", "Update", 202, new Object[] {AssetDocument});
+            InvokeDiService<Object>("AssetCapitalizationCreditMemoService", "Update", 202, new Object[] {AssetDocument});
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ using System.ServiceModel;
         public void Delete(AssetDocumentParams AssetDocumentParams)
         {
             // Delete is 203 and Cancel is 205; they are separate remote operations.
-            Object result = InvokeDiService<Object>("AssetCapitalizationCreditMemoService", "Delete", 203, new Object[] {AssetDocumentParams});
+            InvokeDiService<Object>("AssetCapitalizationCreditMemoService", "Delete", 203, new Object[] {AssetDocumentParams});
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ using System.ServiceModel;
         public void Cancel(AssetDocumentParams AssetDocumentParams)
         {
             // Cancel uses 205, a number not used by the non-document services here.
-            Object result = InvokeDiService<Object>("AssetCapitalizationCreditMemoService", "Cancel", 205, new Object[] {AssetDocumentParams});
+            InvokeDiService<Object>("AssetCapitalizationCreditMemoService", "Cancel", 205, new Object[] {AssetDocumentParams});
         }
 
         /// <summary>

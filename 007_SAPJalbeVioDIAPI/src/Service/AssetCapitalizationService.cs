@@ -54,7 +54,7 @@ using System.ServiceModel;
         public void Update(AssetDocument AssetDocument)
         {
             // Void update; nothing is returned to the caller.
-            Object result = InvokeDiService<Object>("AssetCapitalizationService", "Update", 202, new Object[] {AssetDocument});
+            InvokeDiService<Object>("AssetCapitalizationService", "Update", 202, new Object[] {AssetDocument});
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ using System.ServiceModel;
         public void Delete(AssetDocumentParams AssetDocumentParams)
         {
             // Delete with 203 by key only.
-            Object result = InvokeDiService<Object>("AssetCapitalizationService", "Delete", 203, new Object[] {AssetDocumentParams});
+            InvokeDiService<Object>("AssetCapitalizationService", "Delete", 203, new Object[] {AssetDocumentParams});
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ using System.ServiceModel;
         public void Cancel(AssetDocumentParams AssetDocumentParams)
         {
             // Cancel with 205, distinct from Delete.
-            Object result = InvokeDiService<Object>("AssetCapitalizationService", "Cancel", 205, new Object[] {AssetDocumentParams});
+            InvokeDiService<Object>("AssetCapitalizationService", "Cancel", 205, new Object[] {AssetDocumentParams});
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ using System.ServiceModel;
         {
             // Delete with 203. Per the class note, a class linked to an asset group can only be
             // removed once that link is gone; the check is not made here.
-            Object result = InvokeDiService<Object>("AssetClassesService", "Delete", 203, new Object[] {AssetClassParams});
+            InvokeDiService<Object>("AssetClassesService", "Delete", 203, new Object[] {AssetClassParams});
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ using System.ServiceModel;
         {
             // Update is declared after Delete but keeps 202; the method order does not matter,
             // only the number does.
-            Object result = InvokeDiService<Object>("AssetClassesService", "Update", 202, new Object[] {AssetClass});
+            InvokeDiService<Object>("AssetClassesService", "Update", 202, new Object[] {AssetClass});
         }
 
         /// <summary>

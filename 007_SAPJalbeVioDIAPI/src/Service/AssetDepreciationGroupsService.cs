@@ -53,7 +53,7 @@ using System.ServiceModel;
         {
             // Delete with 203. A group tied to an asset group cannot be deleted, per the class
             // note; nothing here checks it.
-            Object result = InvokeDiService<Object>("AssetDepreciationGroupsService", "Delete", 203, new Object[] {AssetDepreciationGroupParams});
+            InvokeDiService<Object>("AssetDepreciationGroupsService", "Delete", 203, new Object[] {AssetDepreciationGroupParams});
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ using System.ServiceModel;
         public void Update(AssetDepreciationGroup AssetDepreciationGroup)
         {
             // Update with 202; the result is ignored.
-            Object result = InvokeDiService<Object>("AssetDepreciationGroupsService", "Update", 202, new Object[] {AssetDepreciationGroup});
+            InvokeDiService<Object>("AssetDepreciationGroupsService", "Update", 202, new Object[] {AssetDepreciationGroup});
         }
 
         /// <summary>

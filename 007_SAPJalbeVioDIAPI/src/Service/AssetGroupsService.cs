@@ -52,7 +52,7 @@ using System.ServiceModel;
         public void Delete(AssetGroupParams AssetGroupParams)
         {
             // Delete with 203 by key.
-            Object result = InvokeDiService<Object>("AssetGroupsService", "Delete", 203, new Object[] {AssetGroupParams});
+            InvokeDiService<Object>("AssetGroupsService", "Delete", 203, new Object[] {AssetGroupParams});
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ using System.ServiceModel;
         public void Update(AssetGroup AssetGroup)
         {
             // Update with 202 and a void result.
-            Object result = InvokeDiService<Object>("AssetGroupsService", "Update", 202, new Object[] {AssetGroup});
+            InvokeDiService<Object>("AssetGroupsService", "Update", 202, new Object[] {AssetGroup});
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ using System.ServiceModel;
         public void Update(AssetDocument AssetDocument)
         {
             // Update with 202; the result is discarded.
-            Object result = InvokeDiService<Object>("AssetManualDepreciationService", "Update", 202, new Object[] {AssetDocument});
+            InvokeDiService<Object>("AssetManualDepreciationService", "Update", 202, new Object[] {AssetDocument});
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ using System.ServiceModel;
         public void Delete(AssetDocumentParams AssetDocumentParams)
         {
             // Delete with 203, separate from Cancel.
-            Object result = InvokeDiService<Object>("AssetManualDepreciationService", "Delete", 203, new Object[] {AssetDocumentParams});
+            InvokeDiService<Object>("AssetManualDepreciationService", "Delete", 203, new Object[] {AssetDocumentParams});
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ using System.ServiceModel;
         public void Cancel(AssetDocumentParams AssetDocumentParams)
         {
             // Cancel with 205 by key params.
-            Object result = InvokeDiService<Object>("AssetManualDepreciationService", "Cancel", 205, new Object[] {AssetDocumentParams});
+            InvokeDiService<Object>("AssetManualDepreciationService", "Cancel", 205, new Object[] {AssetDocumentParams});
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace SAP.JalbeVio.DIAPI.Service
             // The call is typed as object and its result is dropped, because the operation is
             // exposed as void. Failures can only reach the caller as exceptions from
             // InvokeDiService.
-            object ret = this.InvokeDiService<object>("CostCenterTypesService", "UpdateCostCenterType", 202, new object[]{CostCenterType});
+            this.InvokeDiService<object>("CostCenterTypesService", "UpdateCostCenterType", 202, new object[]{CostCenterType});
             return;
         } 
         
@@ -65,7 +65,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Delete takes the params object, not the full entity. Only the identifying values
             // need to be filled in.
-            object ret = this.InvokeDiService<object>("CostCenterTypesService", "DeleteCostCenterType", 203, new object[]{CostCenterTypeParams});
+            this.InvokeDiService<object>("CostCenterTypesService", "DeleteCostCenterType", 203, new object[]{CostCenterTypeParams});
             return;
         } 
         

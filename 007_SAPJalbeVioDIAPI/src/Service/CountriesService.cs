@@ -48,7 +48,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The result is typed as object and ignored, so only an exception reports a failed
             // update.
-            object ret = this.InvokeDiService<object>("CountriesService", "UpdateCountry", 202, new object[]{Country});
+            this.InvokeDiService<object>("CountriesService", "UpdateCountry", 202, new object[]{Country});
             return;
         } 
         
@@ -63,7 +63,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Only the identifying fields of CountryParams take part in the delete. The whole
             // Country is not needed.
-            object ret = this.InvokeDiService<object>("CountriesService", "DeleteCountry", 203, new object[]{CountryParams});
+            this.InvokeDiService<object>("CountriesService", "DeleteCountry", 203, new object[]{CountryParams});
             return;
         } 
         

@@ -63,7 +63,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The whole Document is sent, and the void result means only an exception from
             // InvokeDiService reports a failure.
-            object ret = this.InvokeDiService<object>("CreditNotesService", "Update", 202, new object[]{Document});
+            this.InvokeDiService<object>("CreditNotesService", "Update", 202, new object[]{Document});
             return;
         } 
         
@@ -78,7 +78,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Remove, Close and Cancel each take only DocumentParams. They differ by operation
             // name and command number (203, 204 and 205), not by their arguments.
-            object ret = this.InvokeDiService<object>("CreditNotesService", "Remove", 203, new object[]{DocumentParams});
+            this.InvokeDiService<object>("CreditNotesService", "Remove", 203, new object[]{DocumentParams});
             return;
         } 
         
@@ -92,7 +92,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Close(SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
         {
             // Close uses command 204. No other operation in this service uses that number.
-            object ret = this.InvokeDiService<object>("CreditNotesService", "Close", 204, new object[]{DocumentParams});
+            this.InvokeDiService<object>("CreditNotesService", "Close", 204, new object[]{DocumentParams});
             return;
         } 
         
@@ -107,7 +107,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Cancel uses command 205. In this file it is distinct from CreateCancellationDocument
             // (213), which returns a Document instead of acting in place.
-            object ret = this.InvokeDiService<object>("CreditNotesService", "Cancel", 205, new object[]{DocumentParams});
+            this.InvokeDiService<object>("CreditNotesService", "Cancel", 205, new object[]{DocumentParams});
             return;
         } 
         
@@ -122,7 +122,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Command 207 is Reopen here. DepositsService uses 207 for CancelCheckRow, so a
             // command number has meaning only together with the service name.
-            object ret = this.InvokeDiService<object>("CreditNotesService", "Reopen", 207, new object[]{DocumentParams});
+            this.InvokeDiService<object>("CreditNotesService", "Reopen", 207, new object[]{DocumentParams});
             return;
         } 
         
@@ -135,7 +135,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void SaveDraftToDocument()
         {
             // No arguments are sent. Which draft is saved is not chosen by anything in this call.
-            object ret = this.InvokeDiService<object>("CreditNotesService", "SaveDraftToDocument", 210, new object[]{});
+            this.InvokeDiService<object>("CreditNotesService", "SaveDraftToDocument", 210, new object[]{});
             return;
         } 
         
@@ -164,7 +164,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Command 212 sends a Document like Update (202) does. The two are separate remote
             // operations and must not be merged.
-            object ret = this.InvokeDiService<object>("CreditNotesService", "UpdateFromXML", 212, new object[]{Document});
+            this.InvokeDiService<object>("CreditNotesService", "UpdateFromXML", 212, new object[]{Document});
             return;
         } 
         
@@ -194,7 +194,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Parameterless and void. Nothing is passed or returned, so any outcome is visible
             // only through exceptions.
-            object ret = this.InvokeDiService<object>("CreditNotesService", "HandleApprovalRequest", 214, new object[]{});
+            this.InvokeDiService<object>("CreditNotesService", "HandleApprovalRequest", 214, new object[]{});
             return;
         } 
         

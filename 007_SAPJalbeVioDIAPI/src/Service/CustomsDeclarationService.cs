@@ -48,7 +48,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The result is typed as object and discarded, because the update exposes no return
             // value.
-            object ret = this.InvokeDiService<object>("CustomsDeclarationService", "UpdateCustomsDeclaration", 202, new object[]{CustomsDeclaration});
+            this.InvokeDiService<object>("CustomsDeclarationService", "UpdateCustomsDeclaration", 202, new object[]{CustomsDeclaration});
             return;
         } 
         
@@ -62,7 +62,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void DeleteCustomsDeclaration(SAP.JalbeVio.DIAPI.DataObject.CustomsDeclarationParams CustomsDeclarationParams)
         {
             // Only the params object is sent. The full declaration is not required to delete it.
-            object ret = this.InvokeDiService<object>("CustomsDeclarationService", "DeleteCustomsDeclaration", 203, new object[]{CustomsDeclarationParams});
+            this.InvokeDiService<object>("CustomsDeclarationService", "DeleteCustomsDeclaration", 203, new object[]{CustomsDeclarationParams});
             return;
         } 
         

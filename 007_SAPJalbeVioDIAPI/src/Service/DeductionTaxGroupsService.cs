@@ -61,7 +61,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Void update. The invocation result is discarded, so errors surface only as
             // exceptions.
-            object ret = this.InvokeDiService<object>("DeductionTaxGroupsService", "Update", 202, new object[]{DeductionTaxGroup});
+            this.InvokeDiService<object>("DeductionTaxGroupsService", "Update", 202, new object[]{DeductionTaxGroup});
             return;
         } 
         

@@ -46,7 +46,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateDeductionTaxSubGroup(SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroup DeductionTaxSubGroup)
         {
             // The whole sub-group is sent. The typed-as-object result is ignored.
-            object ret = this.InvokeDiService<object>("DeductionTaxSubGroupsService", "UpdateDeductionTaxSubGroup", 202, new object[]{DeductionTaxSubGroup});
+            this.InvokeDiService<object>("DeductionTaxSubGroupsService", "UpdateDeductionTaxSubGroup", 202, new object[]{DeductionTaxSubGroup});
             return;
         } 
         

@@ -64,7 +64,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Sends the full Document and ignores the result, so only an exception from
             // InvokeDiService reports a failed update.
-            object ret = this.InvokeDiService<object>("DeliveryNotesService", "Update", 202, new object[]{Document});
+            this.InvokeDiService<object>("DeliveryNotesService", "Update", 202, new object[]{Document});
             return;
         } 
         
@@ -78,7 +78,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Remove(SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
         {
             // Command 203. Only the identifying params are sent.
-            object ret = this.InvokeDiService<object>("DeliveryNotesService", "Remove", 203, new object[]{DocumentParams});
+            this.InvokeDiService<object>("DeliveryNotesService", "Remove", 203, new object[]{DocumentParams});
             return;
         } 
         
@@ -93,7 +93,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Command 204. It uses the same argument shape as Remove, so the operation name is
             // what separates them.
-            object ret = this.InvokeDiService<object>("DeliveryNotesService", "Close", 204, new object[]{DocumentParams});
+            this.InvokeDiService<object>("DeliveryNotesService", "Close", 204, new object[]{DocumentParams});
             return;
         } 
         
@@ -108,7 +108,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Command 205 acts in place and returns nothing. CreateCancellationDocument (213)
             // returns a Document instead.
-            object ret = this.InvokeDiService<object>("DeliveryNotesService", "Cancel", 205, new object[]{DocumentParams});
+            this.InvokeDiService<object>("DeliveryNotesService", "Cancel", 205, new object[]{DocumentParams});
             return;
         } 
         
@@ -122,7 +122,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Reopen(SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
         {
             // Command 207 is Reopen in this service.
-            object ret = this.InvokeDiService<object>("DeliveryNotesService", "Reopen", 207, new object[]{DocumentParams});
+            this.InvokeDiService<object>("DeliveryNotesService", "Reopen", 207, new object[]{DocumentParams});
             return;
         } 
         
@@ -135,7 +135,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void SaveDraftToDocument()
         {
             // No arguments are passed, so nothing in this call selects a particular draft.
-            object ret = this.InvokeDiService<object>("DeliveryNotesService", "SaveDraftToDocument", 210, new object[]{});
+            this.InvokeDiService<object>("DeliveryNotesService", "SaveDraftToDocument", 210, new object[]{});
             return;
         } 
         
@@ -162,7 +162,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateFromXML(SAP.JalbeVio.DIAPI.DataObject.Document Document)
         {
             // A separate operation from Update even though it takes the same Document argument.
-            object ret = this.InvokeDiService<object>("DeliveryNotesService", "UpdateFromXML", 212, new object[]{Document});
+            this.InvokeDiService<object>("DeliveryNotesService", "UpdateFromXML", 212, new object[]{Document});
             return;
         } 
         
@@ -189,7 +189,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
         {
             // Void and parameterless. The outcome is visible only through exceptions.
-            object ret = this.InvokeDiService<object>("DeliveryNotesService", "HandleApprovalRequest", 214, new object[]{});
+            this.InvokeDiService<object>("DeliveryNotesService", "HandleApprovalRequest", 214, new object[]{});
             return;
         } 
         

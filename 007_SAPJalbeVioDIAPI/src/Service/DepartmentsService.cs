@@ -45,7 +45,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateDepartment(SAP.JalbeVio.DIAPI.DataObject.Department Department)
         {
             // The result is discarded, because the update is exposed as void.
-            object ret = this.InvokeDiService<object>("DepartmentsService", "UpdateDepartment", 202, new object[]{Department});
+            this.InvokeDiService<object>("DepartmentsService", "UpdateDepartment", 202, new object[]{Department});
             return;
         } 
         
@@ -59,7 +59,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void DeleteDepartment(SAP.JalbeVio.DIAPI.DataObject.DepartmentParams DepartmentParams)
         {
             // Only the identifying params are needed to delete a department.
-            object ret = this.InvokeDiService<object>("DepartmentsService", "DeleteDepartment", 203, new object[]{DepartmentParams});
+            this.InvokeDiService<object>("DepartmentsService", "DeleteDepartment", 203, new object[]{DepartmentParams});
             return;
         } 
         

@@ -60,7 +60,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateDeposit(SAP.JalbeVio.DIAPI.DataObject.Deposit Deposit)
         {
             // Sends the whole deposit. The result is typed as object and ignored.
-            object ret = this.InvokeDiService<object>("DepositsService", "UpdateDeposit", 202, new object[]{Deposit});
+            this.InvokeDiService<object>("DepositsService", "UpdateDeposit", 202, new object[]{Deposit});
             return;
         } 
         
@@ -75,7 +75,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Command 205 cancels the whole deposit identified by the params. Compare
             // CancelCheckRow, which takes its own params type.
-            object ret = this.InvokeDiService<object>("DepositsService", "CancelDeposit", 205, new object[]{DepositParams});
+            this.InvokeDiService<object>("DepositsService", "CancelDeposit", 205, new object[]{DepositParams});
             return;
         } 
         
@@ -103,7 +103,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Command 207 here is CancelCheckRow. Document services use 207 for Reopen, so the
             // number alone does not identify an operation.
-            object ret = this.InvokeDiService<object>("DepositsService", "CancelCheckRow", 207, new object[]{CancelCheckRowParams});
+            this.InvokeDiService<object>("DepositsService", "CancelCheckRow", 207, new object[]{CancelCheckRowParams});
             return;
         } 
         

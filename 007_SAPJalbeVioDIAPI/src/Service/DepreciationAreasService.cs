@@ -62,7 +62,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Delete is declared before Update, but the command numbers (203 and 202) decide the
             // operation, not the order of the methods.
-            object ret = this.InvokeDiService<object>("DepreciationAreasService", "Delete", 203, new object[]{DepreciationAreaParams});
+            this.InvokeDiService<object>("DepreciationAreasService", "Delete", 203, new object[]{DepreciationAreaParams});
             return;
         } 
         
@@ -76,7 +76,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(SAP.JalbeVio.DIAPI.DataObject.DepreciationArea DepreciationArea)
         {
             // Void update. The result is discarded.
-            object ret = this.InvokeDiService<object>("DepreciationAreasService", "Update", 202, new object[]{DepreciationArea});
+            this.InvokeDiService<object>("DepreciationAreasService", "Update", 202, new object[]{DepreciationArea});
             return;
         } 
         

@@ -60,7 +60,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePool DepreciationTypePool)
         {
             // The whole pool is sent. Failures surface only as exceptions.
-            object ret = this.InvokeDiService<object>("DepreciationTypePoolsService", "Update", 202, new object[]{DepreciationTypePool});
+            this.InvokeDiService<object>("DepreciationTypePoolsService", "Update", 202, new object[]{DepreciationTypePool});
             return;
         } 
         
@@ -74,7 +74,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Delete(SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePoolParams DepreciationTypePoolParams)
         {
             // Only the identifying params are sent to delete a pool.
-            object ret = this.InvokeDiService<object>("DepreciationTypePoolsService", "Delete", 203, new object[]{DepreciationTypePoolParams});
+            this.InvokeDiService<object>("DepreciationTypePoolsService", "Delete", 203, new object[]{DepreciationTypePoolParams});
             return;
         } 
         

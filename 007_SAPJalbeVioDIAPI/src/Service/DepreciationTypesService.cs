@@ -60,7 +60,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(SAP.JalbeVio.DIAPI.DataObject.DepreciationType DepreciationType)
         {
             // The result is typed as object and discarded.
-            object ret = this.InvokeDiService<object>("DepreciationTypesService", "Update", 202, new object[]{DepreciationType});
+            this.InvokeDiService<object>("DepreciationTypesService", "Update", 202, new object[]{DepreciationType});
             return;
         } 
         
@@ -74,7 +74,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Delete(SAP.JalbeVio.DIAPI.DataObject.DepreciationTypeParams DepreciationTypeParams)
         {
             // Only the identifying params are sent.
-            object ret = this.InvokeDiService<object>("DepreciationTypesService", "Delete", 203, new object[]{DepreciationTypeParams});
+            this.InvokeDiService<object>("DepreciationTypesService", "Delete", 203, new object[]{DepreciationTypeParams});
             return;
         } 
         

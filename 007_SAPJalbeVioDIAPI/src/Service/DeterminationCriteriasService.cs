@@ -47,7 +47,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(SAP.JalbeVio.DIAPI.DataObject.DeterminationCriteria DeterminationCriteria)
         {
             // Update is the only write operation here. Its result is ignored.
-            object ret = this.InvokeDiService<object>("DeterminationCriteriasService", "Update", 202, new object[]{DeterminationCriteria});
+            this.InvokeDiService<object>("DeterminationCriteriasService", "Update", 202, new object[]{DeterminationCriteria});
             return;
         } 
         

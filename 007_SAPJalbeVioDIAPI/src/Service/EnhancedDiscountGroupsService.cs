@@ -36,14 +36,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(202)]
         public void Update(EnhancedDiscountGroup EnhancedDiscountGroup)
         {
-            object ret = InvokeDiService<object>("EnhancedDiscountGroupsService", "Update", 202, EnhancedDiscountGroup);
+            InvokeDiService<object>("EnhancedDiscountGroupsService", "Update", 202, EnhancedDiscountGroup);
             return;
         }
 
         [Command(203)]
         public void Delete(EnhancedDiscountGroupParams EnhancedDiscountGroupParams)
         {
-            object ret = InvokeDiService<object>("EnhancedDiscountGroupsService", "Delete", 203, EnhancedDiscountGroupParams);
+            InvokeDiService<object>("EnhancedDiscountGroupsService", "Delete", 203, EnhancedDiscountGroupParams);
             return;
         }
 

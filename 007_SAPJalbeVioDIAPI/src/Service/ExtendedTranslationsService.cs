@@ -30,7 +30,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The reply object is ignored, so failures can only surface through the invocation
             // itself.
-            object ret = InvokeDiService<object>("ExtendedTranslationsService", "UpdateExtendedTranslation", 202, ExtendedTranslation);
+            InvokeDiService<object>("ExtendedTranslationsService", "UpdateExtendedTranslation", 202, ExtendedTranslation);
             return;
         }
 
@@ -38,7 +38,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void DeleteExtendedTranslation(ExtendedTranslationParams ExtendedTranslationParams)
         {
             // Deletion is by key params, not by passing the full translation.
-            object ret = InvokeDiService<object>("ExtendedTranslationsService", "DeleteExtendedTranslation", 203, ExtendedTranslationParams);
+            InvokeDiService<object>("ExtendedTranslationsService", "DeleteExtendedTranslation", 203, ExtendedTranslationParams);
             return;
         }
 

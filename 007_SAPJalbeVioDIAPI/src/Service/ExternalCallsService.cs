@@ -26,7 +26,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(202)]
         public void UpdateCall(ExternalCall ExternalCall)
         {
-            object ret = InvokeDiService<object>("ExternalCallsService", "UpdateCall", 202, ExternalCall);
+            InvokeDiService<object>("ExternalCallsService", "UpdateCall", 202, ExternalCall);
             return;
         }
 

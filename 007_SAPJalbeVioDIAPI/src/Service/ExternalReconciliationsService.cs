@@ -20,7 +20,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Reconcile(ExternalReconciliation ExternalReconciliation)
         {
             // Reconcile uses command 210 rather than 201, and returns nothing.
-            object ret = InvokeDiService<object>("ExternalReconciliationsService", "Reconcile", 210, ExternalReconciliation);
+            InvokeDiService<object>("ExternalReconciliationsService", "Reconcile", 210, ExternalReconciliation);
             return;
         }
 
@@ -37,7 +37,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(212)]
         public void CancelReconciliation(ExternalReconciliationParams ExternalReconciliationParams)
         {
-            object ret = InvokeDiService<object>("ExternalReconciliationsService", "CancelReconciliation", 212, ExternalReconciliationParams);
+            InvokeDiService<object>("ExternalReconciliationsService", "CancelReconciliation", 212, ExternalReconciliationParams);
             return;
         }
 

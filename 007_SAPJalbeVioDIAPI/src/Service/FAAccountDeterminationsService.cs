@@ -37,14 +37,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(203)]
         public void Delete(FAAccountDeterminationParams FAAccountDeterminationParams)
         {
-            object ret = InvokeDiService<object>("FAAccountDeterminationsService", "Delete", 203, FAAccountDeterminationParams);
+            InvokeDiService<object>("FAAccountDeterminationsService", "Delete", 203, FAAccountDeterminationParams);
             return;
         }
 
         [Command(202)]
         public void Update(FAAccountDetermination FAAccountDetermination)
         {
-            object ret = InvokeDiService<object>("FAAccountDeterminationsService", "Update", 202, FAAccountDetermination);
+            InvokeDiService<object>("FAAccountDeterminationsService", "Update", 202, FAAccountDetermination);
             return;
         }
 

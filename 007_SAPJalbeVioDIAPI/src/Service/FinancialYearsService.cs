@@ -26,7 +26,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(202)]
         public void UpdateFinancialYear(FinancialYear FinancialYear)
         {
-            object ret = InvokeDiService<object>("FinancialYearsService", "UpdateFinancialYear", 202, FinancialYear);
+            InvokeDiService<object>("FinancialYearsService", "UpdateFinancialYear", 202, FinancialYear);
             return;
         }
 
@@ -36,7 +36,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(203)]
         public void DeleteFinancialYear(FinancialYearParams FinancialYearParams)
         {
-            object ret = InvokeDiService<object>("FinancialYearsService", "DeleteFinancialYear", 203, FinancialYearParams);
+            InvokeDiService<object>("FinancialYearsService", "DeleteFinancialYear", 203, FinancialYearParams);
             return;
         }
 

@@ -37,7 +37,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(213)]
         public void UpdateAssetEndBalance(FixedAssetValuesParams FixedAssetValuesParams, FixedAssetEndBalance FixedAssetEndBalance)
         {
-            object ret = InvokeDiService<object>("FixedAssetItemsService", "UpdateAssetEndBalance", 213, FixedAssetValuesParams, FixedAssetEndBalance);
+            InvokeDiService<object>("FixedAssetItemsService", "UpdateAssetEndBalance", 213, FixedAssetValuesParams, FixedAssetEndBalance);
             return;
         }
     }

@@ -27,7 +27,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Params come before the preferences object, matching the call order the remote side
             // expects.
-            object ret = InvokeDiService<object>("FormPreferencesService", "UpdateColumnsPreferences", 201, ColumnsPreferencesParams, ColumnsPreferences);
+            InvokeDiService<object>("FormPreferencesService", "UpdateColumnsPreferences", 201, ColumnsPreferencesParams, ColumnsPreferences);
             return;
         }
     }

@@ -33,14 +33,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(202)]
         public void Update(GLAccountAdvancedRule GLAccountAdvancedRule)
         {
-            object ret = InvokeDiService<object>("GLAccountAdvancedRulesService", "Update", 202, GLAccountAdvancedRule);
+            InvokeDiService<object>("GLAccountAdvancedRulesService", "Update", 202, GLAccountAdvancedRule);
             return;
         }
 
         [Command(203)]
         public void Delete(GLAccountAdvancedRuleParams GLAccountAdvancedRuleParams)
         {
-            object ret = InvokeDiService<object>("GLAccountAdvancedRulesService", "Delete", 203, GLAccountAdvancedRuleParams);
+            InvokeDiService<object>("GLAccountAdvancedRulesService", "Delete", 203, GLAccountAdvancedRuleParams);
             return;
         }
 

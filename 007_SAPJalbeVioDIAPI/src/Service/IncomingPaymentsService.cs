@@ -33,21 +33,21 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(202)]
         public void Update(Payment Payment)
         {
-            object ret = InvokeDiService<object>("IncomingPaymentsService", "Update", 202, Payment);
+            InvokeDiService<object>("IncomingPaymentsService", "Update", 202, Payment);
             return;
         }
 
         [Command(203)]
         public void Remove(PaymentParams PaymentParams)
         {
-            object ret = InvokeDiService<object>("IncomingPaymentsService", "Remove", 203, PaymentParams);
+            InvokeDiService<object>("IncomingPaymentsService", "Remove", 203, PaymentParams);
             return;
         }
 
         [Command(205)]
         public void Cancel(PaymentParams PaymentParams)
         {
-            object ret = InvokeDiService<object>("IncomingPaymentsService", "Cancel", 205, PaymentParams);
+            InvokeDiService<object>("IncomingPaymentsService", "Cancel", 205, PaymentParams);
             return;
         }
 
@@ -57,7 +57,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(210)]
         public void SaveDraftToDocument()
         {
-            object ret = InvokeDiService<object>("IncomingPaymentsService", "SaveDraftToDocument", 210);
+            InvokeDiService<object>("IncomingPaymentsService", "SaveDraftToDocument", 210);
             return;
         }
 

@@ -25,7 +25,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(202)]
         public void Update(IntegrationPackageConfigure IntegrationPackageConfigure)
         {
-            object ret = InvokeDiService<object>("IntegrationPackagesConfigureService", "Update", 202, IntegrationPackageConfigure);
+            InvokeDiService<object>("IntegrationPackagesConfigureService", "Update", 202, IntegrationPackageConfigure);
             return;
         }
 

@@ -28,14 +28,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Delete(IntrastatConfigurationParams IntrastatConfigurationParams)
         {
             // Delete is declared before Update but keeps command 203.
-            object ret = InvokeDiService<object>("IntrastatConfigurationService", "Delete", 203, IntrastatConfigurationParams);
+            InvokeDiService<object>("IntrastatConfigurationService", "Delete", 203, IntrastatConfigurationParams);
             return;
         }
 
         [Command(202)]
         public void Update(IntrastatConfiguration IntrastatConfiguration)
         {
-            object ret = InvokeDiService<object>("IntrastatConfigurationService", "Update", 202, IntrastatConfiguration);
+            InvokeDiService<object>("IntrastatConfigurationService", "Update", 202, IntrastatConfiguration);
             return;
         }
 

@@ -33,7 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(202)]
         public void Update(InventoryCounting InventoryCounting)
         {
-            object ret = InvokeDiService<object>("InventoryCountingsService", "Update", 202, InventoryCounting);
+            InvokeDiService<object>("InventoryCountingsService", "Update", 202, InventoryCounting);
             return;
         }
 
@@ -41,7 +41,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Close(InventoryCountingParams InventoryCountingParams)
         {
             // Close takes only the key params, not the counting document.
-            object ret = InvokeDiService<object>("InventoryCountingsService", "Close", 204, InventoryCountingParams);
+            InvokeDiService<object>("InventoryCountingsService", "Close", 204, InventoryCountingParams);
             return;
         }
 

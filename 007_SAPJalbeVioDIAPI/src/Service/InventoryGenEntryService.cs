@@ -34,7 +34,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(202)]
         public void Update(Document Document)
         {
-            object ret = InvokeDiService<object>("InventoryGenEntryService", "Update", 202, Document);
+            InvokeDiService<object>("InventoryGenEntryService", "Update", 202, Document);
             return;
         }
 
@@ -43,28 +43,28 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Remove (203), Close (204), Cancel (205) and Reopen (207) are distinct remote
             // commands, not interchangeable.
-            object ret = InvokeDiService<object>("InventoryGenEntryService", "Remove", 203, DocumentParams);
+            InvokeDiService<object>("InventoryGenEntryService", "Remove", 203, DocumentParams);
             return;
         }
 
         [Command(204)]
         public void Close(DocumentParams DocumentParams)
         {
-            object ret = InvokeDiService<object>("InventoryGenEntryService", "Close", 204, DocumentParams);
+            InvokeDiService<object>("InventoryGenEntryService", "Close", 204, DocumentParams);
             return;
         }
 
         [Command(205)]
         public void Cancel(DocumentParams DocumentParams)
         {
-            object ret = InvokeDiService<object>("InventoryGenEntryService", "Cancel", 205, DocumentParams);
+            InvokeDiService<object>("InventoryGenEntryService", "Cancel", 205, DocumentParams);
             return;
         }
 
         [Command(207)]
         public void Reopen(DocumentParams DocumentParams)
         {
-            object ret = InvokeDiService<object>("InventoryGenEntryService", "Reopen", 207, DocumentParams);
+            InvokeDiService<object>("InventoryGenEntryService", "Reopen", 207, DocumentParams);
             return;
         }
 
@@ -72,7 +72,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void SaveDraftToDocument()
         {
             // Neither this call nor HandleApprovalRequest passes any argument.
-            object ret = InvokeDiService<object>("InventoryGenEntryService", "SaveDraftToDocument", 210);
+            InvokeDiService<object>("InventoryGenEntryService", "SaveDraftToDocument", 210);
             return;
         }
 
@@ -87,7 +87,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateFromXML(Document Document)
         {
             // Uses command 212, separate from the plain Update command 202.
-            object ret = InvokeDiService<object>("InventoryGenEntryService", "UpdateFromXML", 212, Document);
+            InvokeDiService<object>("InventoryGenEntryService", "UpdateFromXML", 212, Document);
             return;
         }
 
@@ -102,7 +102,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(214)]
         public void HandleApprovalRequest()
         {
-            object ret = InvokeDiService<object>("InventoryGenEntryService", "HandleApprovalRequest", 214);
+            InvokeDiService<object>("InventoryGenEntryService", "HandleApprovalRequest", 214);
             return;
         }
 

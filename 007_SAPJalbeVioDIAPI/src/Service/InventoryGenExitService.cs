@@ -40,31 +40,31 @@ namespace SAP.JalbeVio.DIAPI.Service
 		{
 		// The result is discarded; the call is made only for its effect, and any failure must
 		// surface from the invoker.
-		object result = InvokeDiService<object>("InventoryGenExitService", "Update", 202, new object[] { Document });
+		InvokeDiService<object>("InventoryGenExitService", "Update", 202, new object[] { Document });
 		}
 
 		[Command(203)]
 		public void Remove(DocumentParams DocumentParams)
 		{
-		object result = InvokeDiService<object>("InventoryGenExitService", "Remove", 203, new object[] { DocumentParams });
+		InvokeDiService<object>("InventoryGenExitService", "Remove", 203, new object[] { DocumentParams });
 		}
 
 		[Command(204)]
 		public void Close(DocumentParams DocumentParams)
 		{
-		object result = InvokeDiService<object>("InventoryGenExitService", "Close", 204, new object[] { DocumentParams });
+		InvokeDiService<object>("InventoryGenExitService", "Close", 204, new object[] { DocumentParams });
 		}
 
 		[Command(205)]
 		public void Cancel(DocumentParams DocumentParams)
 		{
-		object result = InvokeDiService<object>("InventoryGenExitService", "Cancel", 205, new object[] { DocumentParams });
+		InvokeDiService<object>("InventoryGenExitService", "Cancel", 205, new object[] { DocumentParams });
 		}
 
 		[Command(207)]
 		public void Reopen(DocumentParams DocumentParams)
 		{
-		object result = InvokeDiService<object>("InventoryGenExitService", "Reopen", 207, new object[] { DocumentParams });
+		InvokeDiService<object>("InventoryGenExitService", "Reopen", 207, new object[] { DocumentParams });
 		}
 
 		/// <summary>
@@ -74,7 +74,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(210)]
 		public void SaveDraftToDocument()
 		{
-		object result = InvokeDiService<object>("InventoryGenExitService", "SaveDraftToDocument", 210, new object[] {  });
+		InvokeDiService<object>("InventoryGenExitService", "SaveDraftToDocument", 210, new object[] {  });
 		}
 
 		[Command(211)]
@@ -87,7 +87,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(212)]
 		public void UpdateFromXML(Document Document)
 		{
-		object result = InvokeDiService<object>("InventoryGenExitService", "UpdateFromXML", 212, new object[] { Document });
+		InvokeDiService<object>("InventoryGenExitService", "UpdateFromXML", 212, new object[] { Document });
 		}
 
 		/// <summary>
@@ -104,7 +104,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(214)]
 		public void HandleApprovalRequest()
 		{
-		object result = InvokeDiService<object>("InventoryGenExitService", "HandleApprovalRequest", 214, new object[] {  });
+		InvokeDiService<object>("InventoryGenExitService", "HandleApprovalRequest", 214, new object[] {  });
 		}
 
 		/// <summary>

@@ -33,7 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(InventoryPosting InventoryPosting)
 		{
-		object result = InvokeDiService<object>("InventoryPostingsService", "Update", 202, new object[] { InventoryPosting });
+		InvokeDiService<object>("InventoryPostingsService", "Update", 202, new object[] { InventoryPosting });
 		}
 
 		[Command(206)]
@@ -50,7 +50,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(210)]
 		public void SetCopyOption(InventoryPostingCopyOption InventoryPostingCopyOption)
 		{
-		object result = InvokeDiService<object>("InventoryPostingsService", "SetCopyOption", 210, new object[] { InventoryPostingCopyOption });
+		InvokeDiService<object>("InventoryPostingsService", "SetCopyOption", 210, new object[] { InventoryPostingCopyOption });
 		}
 	}
 }

@@ -32,7 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(StockTransfer StockTransfer)
 		{
-		object result = InvokeDiService<object>("InventoryTransferRequestsService", "Update", 202, new object[] { StockTransfer });
+		InvokeDiService<object>("InventoryTransferRequestsService", "Update", 202, new object[] { StockTransfer });
 		}
 
 		/// <summary>
@@ -42,19 +42,19 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(205)]
 		public void Cancel(StockTransferParams StockTransferParams)
 		{
-		object result = InvokeDiService<object>("InventoryTransferRequestsService", "Cancel", 205, new object[] { StockTransferParams });
+		InvokeDiService<object>("InventoryTransferRequestsService", "Cancel", 205, new object[] { StockTransferParams });
 		}
 
 		[Command(203)]
 		public void Remove(StockTransferParams StockTransferParams)
 		{
-		object result = InvokeDiService<object>("InventoryTransferRequestsService", "Remove", 203, new object[] { StockTransferParams });
+		InvokeDiService<object>("InventoryTransferRequestsService", "Remove", 203, new object[] { StockTransferParams });
 		}
 
 		[Command(204)]
 		public void Close(StockTransferParams StockTransferParams)
 		{
-		object result = InvokeDiService<object>("InventoryTransferRequestsService", "Close", 204, new object[] { StockTransferParams });
+		InvokeDiService<object>("InventoryTransferRequestsService", "Close", 204, new object[] { StockTransferParams });
 		}
 
 		/// <summary>
@@ -71,13 +71,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(210)]
 		public void SaveDraftToDocument()
 		{
-		object result = InvokeDiService<object>("InventoryTransferRequestsService", "SaveDraftToDocument", 210, new object[] {  });
+		InvokeDiService<object>("InventoryTransferRequestsService", "SaveDraftToDocument", 210, new object[] {  });
 		}
 
 		[Command(214)]
 		public void HandleApprovalRequest()
 		{
-		object result = InvokeDiService<object>("InventoryTransferRequestsService", "HandleApprovalRequest", 214, new object[] {  });
+		InvokeDiService<object>("InventoryTransferRequestsService", "HandleApprovalRequest", 214, new object[] {  });
 		}
 	}
 }

@@ -33,31 +33,31 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(Document Document)
 		{
-		object result = InvokeDiService<object>("InvoicesService", "Update", 202, new object[] { Document });
+		InvokeDiService<object>("InvoicesService", "Update", 202, new object[] { Document });
 		}
 
 		[Command(203)]
 		public void Remove(DocumentParams DocumentParams)
 		{
-		object result = InvokeDiService<object>("InvoicesService", "Remove", 203, new object[] { DocumentParams });
+		InvokeDiService<object>("InvoicesService", "Remove", 203, new object[] { DocumentParams });
 		}
 
 		[Command(204)]
 		public void Close(DocumentParams DocumentParams)
 		{
-		object result = InvokeDiService<object>("InvoicesService", "Close", 204, new object[] { DocumentParams });
+		InvokeDiService<object>("InvoicesService", "Close", 204, new object[] { DocumentParams });
 		}
 
 		[Command(205)]
 		public void Cancel(DocumentParams DocumentParams)
 		{
-		object result = InvokeDiService<object>("InvoicesService", "Cancel", 205, new object[] { DocumentParams });
+		InvokeDiService<object>("InvoicesService", "Cancel", 205, new object[] { DocumentParams });
 		}
 
 		[Command(207)]
 		public void Reopen(DocumentParams DocumentParams)
 		{
-		object result = InvokeDiService<object>("InvoicesService", "Reopen", 207, new object[] { DocumentParams });
+		InvokeDiService<object>("InvoicesService", "Reopen", 207, new object[] { DocumentParams });
 		}
 
 		/// <summary>
@@ -66,7 +66,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(210)]
 		public void SaveDraftToDocument()
 		{
-		object result = InvokeDiService<object>("InvoicesService", "SaveDraftToDocument", 210, new object[] {  });
+		InvokeDiService<object>("InvoicesService", "SaveDraftToDocument", 210, new object[] {  });
 		}
 
 		[Command(211)]
@@ -79,7 +79,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(212)]
 		public void UpdateFromXML(Document Document)
 		{
-		object result = InvokeDiService<object>("InvoicesService", "UpdateFromXML", 212, new object[] { Document });
+		InvokeDiService<object>("InvoicesService", "UpdateFromXML", 212, new object[] { Document });
 		}
 
 		/// <summary>
@@ -96,7 +96,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(214)]
 		public void HandleApprovalRequest()
 		{
-		object result = InvokeDiService<object>("InvoicesService", "HandleApprovalRequest", 214, new object[] {  });
+		InvokeDiService<object>("InvoicesService", "HandleApprovalRequest", 214, new object[] {  });
 		}
 
 		/// <summary>

@@ -21,7 +21,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(ItemGroups ItemGroups)
 		{
-		object result = InvokeDiService<object>("ItemGroupsService", "Update", 202, new object[] { ItemGroups });
+		InvokeDiService<object>("ItemGroupsService", "Update", 202, new object[] { ItemGroups });
 		}
 
 		/// <summary>
@@ -31,7 +31,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(203)]
 		public void Delete(ItemGroupParams ItemGroupParams)
 		{
-		object result = InvokeDiService<object>("ItemGroupsService", "Delete", 203, new object[] { ItemGroupParams });
+		InvokeDiService<object>("ItemGroupsService", "Delete", 203, new object[] { ItemGroupParams });
 		}
 
 		[Command(200)]

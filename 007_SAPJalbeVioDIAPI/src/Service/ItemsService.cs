@@ -32,19 +32,19 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(Item Item)
 		{
-		object result = InvokeDiService<object>("ItemsService", "Update", 202, new object[] { Item });
+		InvokeDiService<object>("ItemsService", "Update", 202, new object[] { Item });
 		}
 
 		[Command(203)]
 		public void Remove(ItemParams ItemParams)
 		{
-		object result = InvokeDiService<object>("ItemsService", "Remove", 203, new object[] { ItemParams });
+		InvokeDiService<object>("ItemsService", "Remove", 203, new object[] { ItemParams });
 		}
 
 		[Command(205)]
 		public void Cancel(ItemParams ItemParams)
 		{
-		object result = InvokeDiService<object>("ItemsService", "Cancel", 205, new object[] { ItemParams });
+		InvokeDiService<object>("ItemsService", "Cancel", 205, new object[] { ItemParams });
 		}
 	}
 }

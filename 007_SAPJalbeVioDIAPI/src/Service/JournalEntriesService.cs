@@ -28,7 +28,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(JournalEntry JournalEntry)
 		{
-		object result = InvokeDiService<object>("JournalEntriesService", "Update", 202, new object[] { JournalEntry });
+		InvokeDiService<object>("JournalEntriesService", "Update", 202, new object[] { JournalEntry });
 		}
 
 		/// <summary>
@@ -38,7 +38,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(205)]
 		public void Cancel(JournalEntryParams JournalEntryParams)
 		{
-		object result = InvokeDiService<object>("JournalEntriesService", "Cancel", 205, new object[] { JournalEntryParams });
+		InvokeDiService<object>("JournalEntriesService", "Cancel", 205, new object[] { JournalEntryParams });
 		}
 	}
 }

@@ -22,13 +22,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(JournalEntryDocumentType JournalEntryDocumentType)
 		{
-		object result = InvokeDiService<object>("JournalEntryDocumentTypeService", "Update", 202, new object[] { JournalEntryDocumentType });
+		InvokeDiService<object>("JournalEntryDocumentTypeService", "Update", 202, new object[] { JournalEntryDocumentType });
 		}
 
 		[Command(203)]
 		public void Delete(JournalEntryDocumentTypeParams JournalEntryDocumentTypeParams)
 		{
-		object result = InvokeDiService<object>("JournalEntryDocumentTypeService", "Delete", 203, new object[] { JournalEntryDocumentTypeParams });
+		InvokeDiService<object>("JournalEntryDocumentTypeService", "Delete", 203, new object[] { JournalEntryDocumentTypeParams });
 		}
 
 		[Command(200)]

@@ -14,7 +14,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public void Add(JournalVoucher JournalVoucher)
 		{
-		object result = InvokeDiService<object>("JournalVouchersService", "Add", 201, new object[] { JournalVoucher });
+		InvokeDiService<object>("JournalVouchersService", "Add", 201, new object[] { JournalVoucher });
 		}
 
 		/// <summary>
@@ -23,13 +23,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(300)]
 		public void LoadFromXML(JournalVoucher JournalVoucher)
 		{
-		object result = InvokeDiService<object>("JournalVouchersService", "LoadFromXML", 300, new object[] { JournalVoucher });
+		InvokeDiService<object>("JournalVouchersService", "LoadFromXML", 300, new object[] { JournalVoucher });
 		}
 
 		[Command(301)]
 		public void SaveToXMLHierarchy(JournalVoucher JournalVoucher)
 		{
-		object result = InvokeDiService<object>("JournalVouchersService", "SaveToXMLHierarchy", 301, new object[] { JournalVoucher });
+		InvokeDiService<object>("JournalVouchersService", "SaveToXMLHierarchy", 301, new object[] { JournalVoucher });
 		}
 	}
 }

@@ -21,13 +21,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(KPI KPI)
 		{
-		object result = InvokeDiService<object>("KPIsService", "Update", 202, new object[] { KPI });
+		InvokeDiService<object>("KPIsService", "Update", 202, new object[] { KPI });
 		}
 
 		[Command(203)]
 		public void Delete(KPIParams KPIParams)
 		{
-		object result = InvokeDiService<object>("KPIsService", "Delete", 203, new object[] { KPIParams });
+		InvokeDiService<object>("KPIsService", "Delete", 203, new object[] { KPIParams });
 		}
 
 		[Command(200)]

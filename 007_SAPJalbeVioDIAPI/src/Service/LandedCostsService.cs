@@ -22,7 +22,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void UpdateLandedCost(LandedCost LandedCost)
 		{
-		object result = InvokeDiService<object>("LandedCostsService", "UpdateLandedCost", 202, new object[] { LandedCost });
+		InvokeDiService<object>("LandedCostsService", "UpdateLandedCost", 202, new object[] { LandedCost });
 		}
 
 		[Command(200)]
@@ -46,7 +46,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(204)]
 		public void CloseLandedCost(LandedCostParams LandedCostParams)
 		{
-		object result = InvokeDiService<object>("LandedCostsService", "CloseLandedCost", 204, new object[] { LandedCostParams });
+		InvokeDiService<object>("LandedCostsService", "CloseLandedCost", 204, new object[] { LandedCostParams });
 		}
 
 		/// <summary>
@@ -55,7 +55,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(205)]
 		public void CancelLandedCost(LandedCostParams LandedCostParams)
 		{
-		object result = InvokeDiService<object>("LandedCostsService", "CancelLandedCost", 205, new object[] { LandedCostParams });
+		InvokeDiService<object>("LandedCostsService", "CancelLandedCost", 205, new object[] { LandedCostParams });
 		}
 	}
 }

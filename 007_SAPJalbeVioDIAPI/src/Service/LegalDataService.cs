@@ -21,7 +21,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(LegalData LegalData)
 		{
-		object result = InvokeDiService<object>("LegalDataService", "Update", 202, new object[] { LegalData });
+		InvokeDiService<object>("LegalDataService", "Update", 202, new object[] { LegalData });
 		}
 
 		[Command(200)]

@@ -22,13 +22,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void UpdateMaterialGroup(MaterialGroup MaterialGroup)
 		{
-		object result = InvokeDiService<object>("MaterialGroupsService", "UpdateMaterialGroup", 202, new object[] { MaterialGroup });
+		InvokeDiService<object>("MaterialGroupsService", "UpdateMaterialGroup", 202, new object[] { MaterialGroup });
 		}
 
 		[Command(203)]
 		public void DeleteMaterialGroup(MaterialGroupParams MaterialGroupParams)
 		{
-		object result = InvokeDiService<object>("MaterialGroupsService", "DeleteMaterialGroup", 203, new object[] { MaterialGroupParams });
+		InvokeDiService<object>("MaterialGroupsService", "DeleteMaterialGroup", 203, new object[] { MaterialGroupParams });
 		}
 
 		[Command(200)]

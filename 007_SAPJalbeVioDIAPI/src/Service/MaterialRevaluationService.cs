@@ -28,7 +28,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(MaterialRevaluation MaterialRevaluation)
 		{
-		object result = InvokeDiService<object>("MaterialRevaluationService", "Update", 202, new object[] { MaterialRevaluation });
+		InvokeDiService<object>("MaterialRevaluationService", "Update", 202, new object[] { MaterialRevaluation });
 		}
 
 		/// <summary>
@@ -38,19 +38,19 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(205)]
 		public void Cancel(MaterialRevaluationParams MaterialRevaluationParams)
 		{
-		object result = InvokeDiService<object>("MaterialRevaluationService", "Cancel", 205, new object[] { MaterialRevaluationParams });
+		InvokeDiService<object>("MaterialRevaluationService", "Cancel", 205, new object[] { MaterialRevaluationParams });
 		}
 
 		[Command(204)]
 		public void Close(MaterialRevaluationParams MaterialRevaluationParams)
 		{
-		object result = InvokeDiService<object>("MaterialRevaluationService", "Close", 204, new object[] { MaterialRevaluationParams });
+		InvokeDiService<object>("MaterialRevaluationService", "Close", 204, new object[] { MaterialRevaluationParams });
 		}
 
 		[Command(203)]
 		public void Remove(MaterialRevaluationParams MaterialRevaluationParams)
 		{
-		object result = InvokeDiService<object>("MaterialRevaluationService", "Remove", 203, new object[] { MaterialRevaluationParams });
+		InvokeDiService<object>("MaterialRevaluationService", "Remove", 203, new object[] { MaterialRevaluationParams });
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The server's result is requested as object and then dropped. Any failure can only
 		    // reach the caller through whatever InvokeDiService raises.
-		    object OBJ_RET = InvokeDiService<object>("ProjectsService", "UpdateProject", (int)DICommandsType.DICommadProjectUpdate, Project);
+		    InvokeDiService<object>("ProjectsService", "UpdateProject", (int)DICommandsType.DICommadProjectUpdate, Project);
 	    }
       
         ///<summary>                                 
@@ -42,7 +42,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The project to delete is identified only by the ProjectParams value sent here, not
 		    // by a full Project.
-		    object OBJ_RET = InvokeDiService<object>("ProjectsService", "DeleteProject", (int)DICommandsType.DICommadProjectDelete, ProjectParams);
+		    InvokeDiService<object>("ProjectsService", "DeleteProject", (int)DICommandsType.DICommadProjectDelete, ProjectParams);
 	    }
    
         ///<summary>                                 

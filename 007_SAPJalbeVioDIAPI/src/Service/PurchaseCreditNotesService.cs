@@ -40,7 +40,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void Update( SAP.JalbeVio.DIAPI.DataObject.Document Document)
 	    {
 		    // Update sends the whole Document. The server's result is discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseCreditNotesService", "Update", (int)PurchaseCreditNotesType.DICommadCreditNoteUpdate, Document);
+		    InvokeDiService<object>("PurchaseCreditNotesService", "Update", (int)PurchaseCreditNotesType.DICommadCreditNoteUpdate, Document);
 	    }
       
         ///<summary>                                 
@@ -51,7 +51,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // Remove, Close, Cancel and Reopen take only the DocumentParams key. Each one discards
 		    // the server's result.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseCreditNotesService", "Remove", (int)PurchaseCreditNotesType.DICommadCreditNoteDelete, DocumentParams);
+		    InvokeDiService<object>("PurchaseCreditNotesService", "Remove", (int)PurchaseCreditNotesType.DICommadCreditNoteDelete, DocumentParams);
 	    }
    
         ///<summary>                                 
@@ -60,7 +60,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseCreditNotesType.DICommadCreditNoteClose)]
         public void Close( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseCreditNotesService", "Close", (int)PurchaseCreditNotesType.DICommadCreditNoteClose, DocumentParams);
+		    InvokeDiService<object>("PurchaseCreditNotesService", "Close", (int)PurchaseCreditNotesType.DICommadCreditNoteClose, DocumentParams);
 	    }
       
         ///<summary>                                 
@@ -69,7 +69,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseCreditNotesType.DICommadCreditNoteCancel)]
         public void Cancel( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseCreditNotesService", "Cancel", (int)PurchaseCreditNotesType.DICommadCreditNoteCancel, DocumentParams);
+		    InvokeDiService<object>("PurchaseCreditNotesService", "Cancel", (int)PurchaseCreditNotesType.DICommadCreditNoteCancel, DocumentParams);
 	    }
      
         ///<summary>                                 
@@ -78,7 +78,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseCreditNotesType.DICommadCreditNoteReopen)]
         public void Reopen( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseCreditNotesService", "Reopen", (int)PurchaseCreditNotesType.DICommadCreditNoteReopen, DocumentParams);
+		    InvokeDiService<object>("PurchaseCreditNotesService", "Reopen", (int)PurchaseCreditNotesType.DICommadCreditNoteReopen, DocumentParams);
 	    }
        
         ///<summary>                                 
@@ -89,7 +89,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // No document or key is sent with this call. Only the service name, the operation name
 		    // and the command number go to the server.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseCreditNotesService", "SaveDraftToDocument", (int)PurchaseCreditNotesType.DICommadCreditNoteSDTD);
+		    InvokeDiService<object>("PurchaseCreditNotesService", "SaveDraftToDocument", (int)PurchaseCreditNotesType.DICommadCreditNoteSDTD);
 	    }
 	
  
@@ -111,7 +111,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The Document is sent under the UpdateFromXML operation name. The result is
 		    // discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseCreditNotesService", "UpdateFromXML", (int)PurchaseCreditNotesType.DICommadCreditNoteUFX, Document);
+		    InvokeDiService<object>("PurchaseCreditNotesService", "UpdateFromXML", (int)PurchaseCreditNotesType.DICommadCreditNoteUFX, Document);
 	    }
 	
 		
@@ -133,7 +133,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
 	    {
 		    // Only the service name, the operation name and the command number are sent.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseCreditNotesService", "HandleApprovalRequest", (int)PurchaseCreditNotesType.DICommadCreditNoteHandleApproval);
+		    InvokeDiService<object>("PurchaseCreditNotesService", "HandleApprovalRequest", (int)PurchaseCreditNotesType.DICommadCreditNoteHandleApproval);
 	    }
       
         ///<summary>                                 

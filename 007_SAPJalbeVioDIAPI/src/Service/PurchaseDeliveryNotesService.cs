@@ -40,7 +40,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void Update( SAP.JalbeVio.DIAPI.DataObject.Document Document)
 	    {
 		    // Update sends the whole Document. The server's result is discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDeliveryNotesService", "Update", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteUpdate, Document);
+		    InvokeDiService<object>("PurchaseDeliveryNotesService", "Update", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteUpdate, Document);
 	    }
       
         ///<summary>                                 
@@ -51,7 +51,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // Remove, Close, Cancel and Reopen take only the DocumentParams key. Each one discards
 		    // the server's result.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDeliveryNotesService", "Remove", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteDelete, DocumentParams);
+		    InvokeDiService<object>("PurchaseDeliveryNotesService", "Remove", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteDelete, DocumentParams);
 	    }
    
         ///<summary>                                 
@@ -60,7 +60,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseDeliveryNotesType.DICommadDeliveryNoteClose)]
         public void Close( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDeliveryNotesService", "Close", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteClose, DocumentParams);
+		    InvokeDiService<object>("PurchaseDeliveryNotesService", "Close", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteClose, DocumentParams);
 	    }
       
         ///<summary>                                 
@@ -69,7 +69,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseDeliveryNotesType.DICommadDeliveryNoteCancel)]
         public void Cancel( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDeliveryNotesService", "Cancel", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteCancel, DocumentParams);
+		    InvokeDiService<object>("PurchaseDeliveryNotesService", "Cancel", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteCancel, DocumentParams);
 	    }
      
         ///<summary>                                 
@@ -78,7 +78,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseDeliveryNotesType.DICommadDeliveryNoteReopen)]
         public void Reopen( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDeliveryNotesService", "Reopen", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteReopen, DocumentParams);
+		    InvokeDiService<object>("PurchaseDeliveryNotesService", "Reopen", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteReopen, DocumentParams);
 	    }
        
         ///<summary>                                 
@@ -89,7 +89,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // No document or key is sent with this call. Only the names and the command number go
 		    // to the server.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDeliveryNotesService", "SaveDraftToDocument", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteSDTD);
+		    InvokeDiService<object>("PurchaseDeliveryNotesService", "SaveDraftToDocument", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteSDTD);
 	    }
 	
  
@@ -111,7 +111,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The Document is sent under the UpdateFromXML operation name. The result is
 		    // discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDeliveryNotesService", "UpdateFromXML", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteUFX, Document);
+		    InvokeDiService<object>("PurchaseDeliveryNotesService", "UpdateFromXML", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteUFX, Document);
 	    }
 	
 		
@@ -133,7 +133,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
 	    {
 		    // Only the service name, the operation name and the command number are sent.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDeliveryNotesService", "HandleApprovalRequest", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteHandleApproval);
+		    InvokeDiService<object>("PurchaseDeliveryNotesService", "HandleApprovalRequest", (int)PurchaseDeliveryNotesType.DICommadDeliveryNoteHandleApproval);
 	    }
       
         ///<summary>                                 

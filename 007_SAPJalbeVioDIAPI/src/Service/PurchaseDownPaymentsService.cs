@@ -40,7 +40,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void Update( SAP.JalbeVio.DIAPI.DataObject.Document Document)
 	    {
 		    // Update sends the whole Document. The server's result is discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDownPaymentsService", "Update", (int)PurchaseDownPaymentsType.DICommadDownPaymentUpdate, Document);
+		    InvokeDiService<object>("PurchaseDownPaymentsService", "Update", (int)PurchaseDownPaymentsType.DICommadDownPaymentUpdate, Document);
 	    }
       
         ///<summary>                                 
@@ -51,7 +51,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // Remove, Close, Cancel and Reopen take only the DocumentParams key. Each one discards
 		    // the server's result.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDownPaymentsService", "Remove", (int)PurchaseDownPaymentsType.DICommadDownPaymentDelete, DocumentParams);
+		    InvokeDiService<object>("PurchaseDownPaymentsService", "Remove", (int)PurchaseDownPaymentsType.DICommadDownPaymentDelete, DocumentParams);
 	    }
    
         ///<summary>                                 
@@ -60,7 +60,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseDownPaymentsType.DICommadDownPaymentClose)]
         public void Close( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDownPaymentsService", "Close", (int)PurchaseDownPaymentsType.DICommadDownPaymentClose, DocumentParams);
+		    InvokeDiService<object>("PurchaseDownPaymentsService", "Close", (int)PurchaseDownPaymentsType.DICommadDownPaymentClose, DocumentParams);
 	    }
       
         ///<summary>                                 
@@ -69,7 +69,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseDownPaymentsType.DICommadDownPaymentCancel)]
         public void Cancel( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDownPaymentsService", "Cancel", (int)PurchaseDownPaymentsType.DICommadDownPaymentCancel, DocumentParams);
+		    InvokeDiService<object>("PurchaseDownPaymentsService", "Cancel", (int)PurchaseDownPaymentsType.DICommadDownPaymentCancel, DocumentParams);
 	    }
      
         ///<summary>                                 
@@ -78,7 +78,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseDownPaymentsType.DICommadDownPaymentReopen)]
         public void Reopen( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDownPaymentsService", "Reopen", (int)PurchaseDownPaymentsType.DICommadDownPaymentReopen, DocumentParams);
+		    InvokeDiService<object>("PurchaseDownPaymentsService", "Reopen", (int)PurchaseDownPaymentsType.DICommadDownPaymentReopen, DocumentParams);
 	    }
        
         ///<summary>                                 
@@ -89,7 +89,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // No document or key is sent with this call. Only the names and the command number go
 		    // to the server.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDownPaymentsService", "SaveDraftToDocument", (int)PurchaseDownPaymentsType.DICommadDownPaymentSDTD);
+		    InvokeDiService<object>("PurchaseDownPaymentsService", "SaveDraftToDocument", (int)PurchaseDownPaymentsType.DICommadDownPaymentSDTD);
 	    }
 	
  
@@ -111,7 +111,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The Document is sent under the UpdateFromXML operation name. The result is
 		    // discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDownPaymentsService", "UpdateFromXML", (int)PurchaseDownPaymentsType.DICommadDownPaymentUFX, Document);
+		    InvokeDiService<object>("PurchaseDownPaymentsService", "UpdateFromXML", (int)PurchaseDownPaymentsType.DICommadDownPaymentUFX, Document);
 	    }
 	
 		
@@ -133,7 +133,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
 	    {
 		    // Only the service name, the operation name and the command number are sent.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseDownPaymentsService", "HandleApprovalRequest", (int)PurchaseDownPaymentsType.DICommadDownPaymentHandleApproval);
+		    InvokeDiService<object>("PurchaseDownPaymentsService", "HandleApprovalRequest", (int)PurchaseDownPaymentsType.DICommadDownPaymentHandleApproval);
 	    }
       
         ///<summary>                                 

@@ -40,7 +40,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void Update( SAP.JalbeVio.DIAPI.DataObject.Document Document)
 	    {
 		    // Update sends the whole Document. The server's result is discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseInvoicesService", "Update", (int)PurchaseInvoicesType.DICommadInvoiceUpdate, Document);
+		    InvokeDiService<object>("PurchaseInvoicesService", "Update", (int)PurchaseInvoicesType.DICommadInvoiceUpdate, Document);
 	    }
       
         ///<summary>                                 
@@ -51,7 +51,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // Remove, Close, Cancel and Reopen take only the DocumentParams key. Each one discards
 		    // the server's result.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseInvoicesService", "Remove", (int)PurchaseInvoicesType.DICommadInvoiceDelete, DocumentParams);
+		    InvokeDiService<object>("PurchaseInvoicesService", "Remove", (int)PurchaseInvoicesType.DICommadInvoiceDelete, DocumentParams);
 	    }
    
         ///<summary>                                 
@@ -60,7 +60,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseInvoicesType.DICommadInvoiceClose)]
         public void Close( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseInvoicesService", "Close", (int)PurchaseInvoicesType.DICommadInvoiceClose, DocumentParams);
+		    InvokeDiService<object>("PurchaseInvoicesService", "Close", (int)PurchaseInvoicesType.DICommadInvoiceClose, DocumentParams);
 	    }
       
         ///<summary>                                 
@@ -69,7 +69,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseInvoicesType.DICommadInvoiceCancel)]
         public void Cancel( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseInvoicesService", "Cancel", (int)PurchaseInvoicesType.DICommadInvoiceCancel, DocumentParams);
+		    InvokeDiService<object>("PurchaseInvoicesService", "Cancel", (int)PurchaseInvoicesType.DICommadInvoiceCancel, DocumentParams);
 	    }
      
         ///<summary>                                 
@@ -78,7 +78,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseInvoicesType.DICommadInvoiceReopen)]
         public void Reopen( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseInvoicesService", "Reopen", (int)PurchaseInvoicesType.DICommadInvoiceReopen, DocumentParams);
+		    InvokeDiService<object>("PurchaseInvoicesService", "Reopen", (int)PurchaseInvoicesType.DICommadInvoiceReopen, DocumentParams);
 	    }
        
         ///<summary>                                 
@@ -89,7 +89,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // No document or key is sent with this call. Only the names and the command number go
 		    // to the server.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseInvoicesService", "SaveDraftToDocument", (int)PurchaseInvoicesType.DICommadInvoiceSDTD);
+		    InvokeDiService<object>("PurchaseInvoicesService", "SaveDraftToDocument", (int)PurchaseInvoicesType.DICommadInvoiceSDTD);
 	    }
 	
  
@@ -111,7 +111,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The Document is sent under the UpdateFromXML operation name. The result is
 		    // discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseInvoicesService", "UpdateFromXML", (int)PurchaseInvoicesType.DICommadInvoiceUFX, Document);
+		    InvokeDiService<object>("PurchaseInvoicesService", "UpdateFromXML", (int)PurchaseInvoicesType.DICommadInvoiceUFX, Document);
 	    }
 	
 		
@@ -133,7 +133,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
 	    {
 		    // Only the service name, the operation name and the command number are sent.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseInvoicesService", "HandleApprovalRequest", (int)PurchaseInvoicesType.DICommadInvoiceHandleApproval);
+		    InvokeDiService<object>("PurchaseInvoicesService", "HandleApprovalRequest", (int)PurchaseInvoicesType.DICommadInvoiceHandleApproval);
 	    }
       
         ///<summary>                                 

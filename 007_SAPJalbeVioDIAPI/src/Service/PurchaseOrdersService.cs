@@ -40,7 +40,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void Update( SAP.JalbeVio.DIAPI.DataObject.Document Document)
 	    {
 		    // Update sends the whole Document. The server's result is discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseOrdersService", "Update", (int)PurchaseOrdersClassType.DICommadPurchaseOrderUpdate, Document);
+		    InvokeDiService<object>("PurchaseOrdersService", "Update", (int)PurchaseOrdersClassType.DICommadPurchaseOrderUpdate, Document);
 	    }
       
         ///<summary>                                 
@@ -51,7 +51,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // Remove, Close, Cancel and Reopen take only the DocumentParams key. Each one discards
 		    // the server's result.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseOrdersService", "Remove", (int)PurchaseOrdersClassType.DICommadPurchaseOrderDelete, DocumentParams);
+		    InvokeDiService<object>("PurchaseOrdersService", "Remove", (int)PurchaseOrdersClassType.DICommadPurchaseOrderDelete, DocumentParams);
 	    }
    
         ///<summary>                                 
@@ -60,7 +60,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseOrdersClassType.DICommadPurchaseOrderClose)]
         public void Close( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseOrdersService", "Close", (int)PurchaseOrdersClassType.DICommadPurchaseOrderClose, DocumentParams);
+		    InvokeDiService<object>("PurchaseOrdersService", "Close", (int)PurchaseOrdersClassType.DICommadPurchaseOrderClose, DocumentParams);
 	    }
       
         ///<summary>                                 
@@ -69,7 +69,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseOrdersClassType.DICommadPurchaseOrderCancel)]
         public void Cancel( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseOrdersService", "Cancel", (int)PurchaseOrdersClassType.DICommadPurchaseOrderCancel, DocumentParams);
+		    InvokeDiService<object>("PurchaseOrdersService", "Cancel", (int)PurchaseOrdersClassType.DICommadPurchaseOrderCancel, DocumentParams);
 	    }
      
         ///<summary>                                 
@@ -78,7 +78,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseOrdersClassType.DICommadPurchaseOrderReopen)]
         public void Reopen( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseOrdersService", "Reopen", (int)PurchaseOrdersClassType.DICommadPurchaseOrderReopen, DocumentParams);
+		    InvokeDiService<object>("PurchaseOrdersService", "Reopen", (int)PurchaseOrdersClassType.DICommadPurchaseOrderReopen, DocumentParams);
 	    }
        
         ///<summary>                                 
@@ -89,7 +89,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // No document or key is sent with this call. Only the names and the command number go
 		    // to the server.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseOrdersService", "SaveDraftToDocument", (int)PurchaseOrdersClassType.DICommadPurchaseOrderSDTD);
+		    InvokeDiService<object>("PurchaseOrdersService", "SaveDraftToDocument", (int)PurchaseOrdersClassType.DICommadPurchaseOrderSDTD);
 	    }
 	
  
@@ -111,7 +111,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The Document is sent under the UpdateFromXML operation name. The result is
 		    // discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseOrdersService", "UpdateFromXML", (int)PurchaseOrdersClassType.DICommadPurchaseOrderUFX, Document);
+		    InvokeDiService<object>("PurchaseOrdersService", "UpdateFromXML", (int)PurchaseOrdersClassType.DICommadPurchaseOrderUFX, Document);
 	    }
 	
 		
@@ -133,7 +133,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
 	    {
 		    // Only the service name, the operation name and the command number are sent.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseOrdersService", "HandleApprovalRequest", (int)PurchaseOrdersClassType.DICommadPurchaseOrderHandleApproval);
+		    InvokeDiService<object>("PurchaseOrdersService", "HandleApprovalRequest", (int)PurchaseOrdersClassType.DICommadPurchaseOrderHandleApproval);
 	    }
       
         ///<summary>                                 

@@ -41,7 +41,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void Update( SAP.JalbeVio.DIAPI.DataObject.Document Document)
 	    {
 		    // Update sends the whole Document. The server's result is discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseQuotationsService", "Update", (int)PurchaseRequestsType.DICommadPurchaseQuotationUpdate, Document);
+		    InvokeDiService<object>("PurchaseQuotationsService", "Update", (int)PurchaseRequestsType.DICommadPurchaseQuotationUpdate, Document);
 	    }
       
         ///<summary>                                 
@@ -52,7 +52,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // Remove, Close, Cancel and Reopen take only the DocumentParams key. Each one discards
 		    // the server's result.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseQuotationsService", "Remove", (int)PurchaseRequestsType.DICommadPurchaseQuotationDelete, DocumentParams);
+		    InvokeDiService<object>("PurchaseQuotationsService", "Remove", (int)PurchaseRequestsType.DICommadPurchaseQuotationDelete, DocumentParams);
 	    }
    
         ///<summary>                                 
@@ -61,7 +61,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseRequestsType.DICommadPurchaseQuotationClose)]
         public void Close( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseQuotationsService", "Close", (int)PurchaseRequestsType.DICommadPurchaseQuotationClose, DocumentParams);
+		    InvokeDiService<object>("PurchaseQuotationsService", "Close", (int)PurchaseRequestsType.DICommadPurchaseQuotationClose, DocumentParams);
 	    }
       
         ///<summary>                                 
@@ -70,7 +70,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseRequestsType.DICommadPurchaseQuotationCancel)]
         public void Cancel( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseQuotationsService", "Cancel", (int)PurchaseRequestsType.DICommadPurchaseQuotationCancel, DocumentParams);
+		    InvokeDiService<object>("PurchaseQuotationsService", "Cancel", (int)PurchaseRequestsType.DICommadPurchaseQuotationCancel, DocumentParams);
 	    }
      
         ///<summary>                                 
@@ -79,7 +79,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseRequestsType.DICommadPurchaseQuotationReopen)]
         public void Reopen( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseQuotationsService", "Reopen", (int)PurchaseRequestsType.DICommadPurchaseQuotationReopen, DocumentParams);
+		    InvokeDiService<object>("PurchaseQuotationsService", "Reopen", (int)PurchaseRequestsType.DICommadPurchaseQuotationReopen, DocumentParams);
 	    }
        
         ///<summary>                                 
@@ -90,7 +90,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // No document or key is sent with this call. Only the names and the command number go
 		    // to the server.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseQuotationsService", "SaveDraftToDocument", (int)PurchaseRequestsType.DICommadPurchaseQuotationSDTD);
+		    InvokeDiService<object>("PurchaseQuotationsService", "SaveDraftToDocument", (int)PurchaseRequestsType.DICommadPurchaseQuotationSDTD);
 	    }
 	
  
@@ -112,7 +112,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The Document is sent under the UpdateFromXML operation name. The result is
 		    // discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseQuotationsService", "UpdateFromXML", (int)PurchaseRequestsType.DICommadPurchaseQuotationUFX, Document);
+		    InvokeDiService<object>("PurchaseQuotationsService", "UpdateFromXML", (int)PurchaseRequestsType.DICommadPurchaseQuotationUFX, Document);
 	    }
 	
 		
@@ -134,7 +134,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
 	    {
 		    // Only the service name, the operation name and the command number are sent.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseQuotationsService", "HandleApprovalRequest", (int)PurchaseRequestsType.DICommadPurchaseQuotationHandleApproval);
+		    InvokeDiService<object>("PurchaseQuotationsService", "HandleApprovalRequest", (int)PurchaseRequestsType.DICommadPurchaseQuotationHandleApproval);
 	    }
       
         ///<summary>                                 

@@ -41,7 +41,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void Update( SAP.JalbeVio.DIAPI.DataObject.Document Document)
 	    {
 		    // Update sends the whole Document. The server's result is discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseRequestService", "Update", (int)PurchaseRequestType.DICommadPurchaseRequestUpdate, Document);
+		    InvokeDiService<object>("PurchaseRequestService", "Update", (int)PurchaseRequestType.DICommadPurchaseRequestUpdate, Document);
 	    }
       
         ///<summary>                                 
@@ -52,7 +52,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // Remove, Close, Cancel and Reopen take only the DocumentParams key. Each one discards
 		    // the server's result.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseRequestService", "Remove", (int)PurchaseRequestType.DICommadPurchaseRequestDelete, DocumentParams);
+		    InvokeDiService<object>("PurchaseRequestService", "Remove", (int)PurchaseRequestType.DICommadPurchaseRequestDelete, DocumentParams);
 	    }
    
         ///<summary>                                 
@@ -61,7 +61,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseRequestType.DICommadPurchaseRequestClose)]
         public void Close( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseRequestService", "Close", (int)PurchaseRequestType.DICommadPurchaseRequestClose, DocumentParams);
+		    InvokeDiService<object>("PurchaseRequestService", "Close", (int)PurchaseRequestType.DICommadPurchaseRequestClose, DocumentParams);
 	    }
       
         ///<summary>                                 
@@ -70,7 +70,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseRequestType.DICommadPurchaseRequestCancel)]
         public void Cancel( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseRequestService", "Cancel", (int)PurchaseRequestType.DICommadPurchaseRequestCancel, DocumentParams);
+		    InvokeDiService<object>("PurchaseRequestService", "Cancel", (int)PurchaseRequestType.DICommadPurchaseRequestCancel, DocumentParams);
 	    }
      
         ///<summary>                                 
@@ -79,7 +79,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         [Command((int)PurchaseRequestType.DICommadPurchaseRequestReopen)]
         public void Reopen( SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
 	    {
-		    object OBJ_RET = InvokeDiService<object>("PurchaseRequestService", "Reopen", (int)PurchaseRequestType.DICommadPurchaseRequestReopen, DocumentParams);
+		    InvokeDiService<object>("PurchaseRequestService", "Reopen", (int)PurchaseRequestType.DICommadPurchaseRequestReopen, DocumentParams);
 	    }
        
         ///<summary>                                 
@@ -90,7 +90,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // No document or key is sent with this call. Only the names and the command number go
 		    // to the server.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseRequestService", "SaveDraftToDocument", (int)PurchaseRequestType.DICommadPurchaseRequestSDTD);
+		    InvokeDiService<object>("PurchaseRequestService", "SaveDraftToDocument", (int)PurchaseRequestType.DICommadPurchaseRequestSDTD);
 	    }
 	
  
@@ -112,7 +112,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
 	    {
 		    // The Document is sent under the UpdateFromXML operation name. The result is
 		    // discarded.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseRequestService", "UpdateFromXML", (int)PurchaseRequestType.DICommadPurchaseRequestUFX, Document);
+		    InvokeDiService<object>("PurchaseRequestService", "UpdateFromXML", (int)PurchaseRequestType.DICommadPurchaseRequestUFX, Document);
 	    }
 	
 		
@@ -134,7 +134,7 @@ namespace  SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
 	    {
 		    // Only the service name, the operation name and the command number are sent.
-		    object OBJ_RET = InvokeDiService<object>("PurchaseRequestService", "HandleApprovalRequest", (int)PurchaseRequestType.DICommadPurchaseRequestHandleApproval);
+		    InvokeDiService<object>("PurchaseRequestService", "HandleApprovalRequest", (int)PurchaseRequestType.DICommadPurchaseRequestHandleApproval);
 	    }
       
         ///<summary>                                 
