@@ -29,8 +29,7 @@ using System.ServiceModel;
             // The command number passed here must stay equal to the Command attribute above (200).
             // The service and operation names are passed as literal strings, so renaming this
             // method does not change what is invoked.
-            AccountSegmentation result = InvokeDiService<AccountSegmentation>("AccountSegmentationsService", "GetByParams", 200, new Object[] {AccountSegmentationParams});
-            return result;
+            return InvokeDiService<AccountSegmentation>("AccountSegmentationsService", "GetByParams", 200, new Object[] {AccountSegmentationParams});
         }
 
         /// <summary>
@@ -43,8 +42,7 @@ using System.ServiceModel;
         {
             // Add is sent as 201 and returns the params (key) object of the new segmentation, not
             // the full object; call GetByParams with it to read the stored record back.
-            AccountSegmentationParams result = InvokeDiService<AccountSegmentationParams>("AccountSegmentationsService", "Add", 201, new Object[] {AccountSegmentation});
-            return result;
+            return InvokeDiService<AccountSegmentationParams>("AccountSegmentationsService", "Add", 201, new Object[] {AccountSegmentation});
         }
 
         /// <summary>

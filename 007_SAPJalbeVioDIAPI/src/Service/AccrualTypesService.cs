@@ -28,8 +28,7 @@ using System.ServiceModel;
         {
             // Add, update, delete and get use 201, 202, 203 and 200, the same numbering the other
             // 200-range services use.
-            AccrualTypeParams result = InvokeDiService<AccrualTypeParams>("AccrualTypesService", "AddAccrualType", 201, new Object[] {AccrualType});
-            return result;
+            return InvokeDiService<AccrualTypeParams>("AccrualTypesService", "AddAccrualType", 201, new Object[] {AccrualType});
         }
 
         /// <summary>
@@ -66,8 +65,7 @@ using System.ServiceModel;
         {
             // Read by key, with command 200. The returned object is the form UpdateAccrualType
             // expects back.
-            AccrualType result = InvokeDiService<AccrualType>("AccrualTypesService", "GetAccrualType", 200, new Object[] {AccrualTypeParams});
-            return result;
+            return InvokeDiService<AccrualType>("AccrualTypesService", "GetAccrualType", 200, new Object[] {AccrualTypeParams});
         }
 
         /// <summary>
@@ -79,8 +77,7 @@ using System.ServiceModel;
         {
             // No arguments, so an empty array is sent rather than null. 206 is the list command in
             // the 200-range scheme.
-            AccrualTypesParams result = InvokeDiService<AccrualTypesParams>("AccrualTypesService", "GetAccrualTypeList", 206, new Object[0]);
-            return result;
+            return InvokeDiService<AccrualTypesParams>("AccrualTypesService", "GetAccrualTypeList", 206, new Object[0]);
         }
    }
 }

@@ -27,8 +27,7 @@ using System.ServiceModel;
         {
             // Returns the key params of the created activity, which GetActivity and DeleteActivity
             // accept.
-            ActivityParams result = InvokeDiService<ActivityParams>("ActivitiesService", "AddActivity", 201, new Object[] {Activity});
-            return result;
+            return InvokeDiService<ActivityParams>("ActivitiesService", "AddActivity", 201, new Object[] {Activity});
         }
 
         /// <summary>
@@ -66,8 +65,7 @@ using System.ServiceModel;
         {
             // Fetches by ActivityParams. Series occurrences are read through 208 with a different
             // params type.
-            Activity result = InvokeDiService<Activity>("ActivitiesService", "GetActivity", 200, new Object[] {ActivityParams});
-            return result;
+            return InvokeDiService<Activity>("ActivitiesService", "GetActivity", 200, new Object[] {ActivityParams});
         }
 
         /// <summary>
@@ -78,8 +76,7 @@ using System.ServiceModel;
         public ActivitiesParams GetActivityList()
         {
             // Parameterless list call; sends an empty argument array.
-            ActivitiesParams result = InvokeDiService<ActivitiesParams>("ActivitiesService", "GetActivityList", 206, new Object[0]);
-            return result;
+            return InvokeDiService<ActivitiesParams>("ActivitiesService", "GetActivityList", 206, new Object[0]);
         }
 
         /// <summary>
@@ -92,8 +89,7 @@ using System.ServiceModel;
         {
             // Takes ActivityInstanceParams, not ActivityParams, so it reads one instance of a
             // series with command 208.
-            Activity result = InvokeDiService<Activity>("ActivitiesService", "GetSingleInstanceFromSeries", 208, new Object[] {ActivityInstanceParams});
-            return result;
+            return InvokeDiService<Activity>("ActivitiesService", "GetSingleInstanceFromSeries", 208, new Object[] {ActivityInstanceParams});
         }
 
         /// <summary>
@@ -106,8 +102,7 @@ using System.ServiceModel;
         {
             // Unlike UpdateActivity, this update returns ActivityParams, because it sends command
             // 209.
-            ActivityParams result = InvokeDiService<ActivityParams>("ActivitiesService", "UpdateSingleInstanceInSeries", 209, new Object[] {Activity});
-            return result;
+            return InvokeDiService<ActivityParams>("ActivitiesService", "UpdateSingleInstanceInSeries", 209, new Object[] {Activity});
         }
 
         /// <summary>
@@ -132,8 +127,7 @@ using System.ServiceModel;
         {
             // Command 211. The count and filter are carried inside ActivityInstancesListParams;
             // nothing is added here.
-            ActivityInstancesParams result = InvokeDiService<ActivityInstancesParams>("ActivitiesService", "GetTopNActivityInstances", 211, new Object[] {ActivityInstancesListParams});
-            return result;
+            return InvokeDiService<ActivityInstancesParams>("ActivitiesService", "GetTopNActivityInstances", 211, new Object[] {ActivityInstancesListParams});
         }
    }
 }

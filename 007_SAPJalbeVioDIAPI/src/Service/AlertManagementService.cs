@@ -26,8 +26,7 @@ using System.ServiceModel;
         {
             // Get is 101 here, not 200 as in most other services; keep the attribute and this
             // literal in step.
-            AlertManagement result = InvokeDiService<AlertManagement>("AlertManagementService", "GetAlertManagement", 101, new Object[] {AlertManagementParams});
-            return result;
+            return InvokeDiService<AlertManagement>("AlertManagementService", "GetAlertManagement", 101, new Object[] {AlertManagementParams});
         }
 
         /// <summary>
@@ -51,8 +50,7 @@ using System.ServiceModel;
         public AlertManagementParams AddAlertManagement(AlertManagement AlertManagement)
         {
             // Add is 103 and returns the key params of the new alert.
-            AlertManagementParams result = InvokeDiService<AlertManagementParams>("AlertManagementService", "AddAlertManagement", 103, new Object[] {AlertManagement});
-            return result;
+            return InvokeDiService<AlertManagementParams>("AlertManagementService", "AddAlertManagement", 103, new Object[] {AlertManagement});
         }
 
         /// <summary>
@@ -65,8 +63,7 @@ using System.ServiceModel;
         {
             // The list call takes a params argument, unlike the parameterless list calls
             // elsewhere, and returns a collection type under command 104.
-            AlertManagementParamsCollection result = InvokeDiService<AlertManagementParamsCollection>("AlertManagementService", "GetAlertManagementList", 104, new Object[] {AlertManagementParams});
-            return result;
+            return InvokeDiService<AlertManagementParamsCollection>("AlertManagementService", "GetAlertManagementList", 104, new Object[] {AlertManagementParams});
         }
    }
 }

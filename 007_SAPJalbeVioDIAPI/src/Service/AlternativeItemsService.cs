@@ -21,8 +21,7 @@ using System.ServiceModel;
     	[Command(201)]
         public OriginalItemParams AddItem(OriginalItem OriginalItem)
         {
-            OriginalItemParams result = InvokeDiService<OriginalItemParams>("AlternativeItemsService", "AddItem", 201, new Object[] {OriginalItem});
-            return result;
+            return InvokeDiService<OriginalItemParams>("AlternativeItemsService", "AddItem", 201, new Object[] {OriginalItem});
         }
 
         /// <summary>
@@ -55,8 +54,7 @@ using System.ServiceModel;
     	[Command(200)]
         public OriginalItem GetItem(OriginalItemParams OriginalItemParams)
         {
-            OriginalItem result = InvokeDiService<OriginalItem>("AlternativeItemsService", "GetItem", 200, new Object[] {OriginalItemParams});
-            return result;
+            return InvokeDiService<OriginalItem>("AlternativeItemsService", "GetItem", 200, new Object[] {OriginalItemParams});
         }
    }
 }

@@ -38,8 +38,7 @@ using System.ServiceModel;
         public ApprovalRequest GetApprovalRequest(ApprovalRequestParams ApprovalRequestParams)
         {
             // Single request by key, with 200.
-            ApprovalRequest result = InvokeDiService<ApprovalRequest>("ApprovalRequestsService", "GetApprovalRequest", 200, new Object[] {ApprovalRequestParams});
-            return result;
+            return InvokeDiService<ApprovalRequest>("ApprovalRequestsService", "GetApprovalRequest", 200, new Object[] {ApprovalRequestParams});
         }
 
         /// <summary>
@@ -51,8 +50,7 @@ using System.ServiceModel;
         {
             // 206 lists requests. 207 and 210 below return the same type but are separate
             // commands.
-            ApprovalRequestsParams result = InvokeDiService<ApprovalRequestsParams>("ApprovalRequestsService", "GetApprovalRequestList", 206, new Object[0]);
-            return result;
+            return InvokeDiService<ApprovalRequestsParams>("ApprovalRequestsService", "GetApprovalRequestList", 206, new Object[0]);
         }
 
         /// <summary>
@@ -63,8 +61,7 @@ using System.ServiceModel;
         public ApprovalRequestsParams GetOpenApprovalRequestList()
         {
             // Open requests only, with command 207; the filtering is done remotely, not here.
-            ApprovalRequestsParams result = InvokeDiService<ApprovalRequestsParams>("ApprovalRequestsService", "GetOpenApprovalRequestList", 207, new Object[0]);
-            return result;
+            return InvokeDiService<ApprovalRequestsParams>("ApprovalRequestsService", "GetOpenApprovalRequestList", 207, new Object[0]);
         }
 
         /// <summary>
@@ -75,8 +72,7 @@ using System.ServiceModel;
         public ApprovalRequestsParams GetAllApprovalRequestsList()
         {
             // Command 210, distinct from 206; both return ApprovalRequestsParams.
-            ApprovalRequestsParams result = InvokeDiService<ApprovalRequestsParams>("ApprovalRequestsService", "GetAllApprovalRequestsList", 210, new Object[0]);
-            return result;
+            return InvokeDiService<ApprovalRequestsParams>("ApprovalRequestsService", "GetAllApprovalRequestsList", 210, new Object[0]);
         }
    }
 }

@@ -27,8 +27,7 @@ using System.ServiceModel;
         public ApprovalStageParams AddApprovalStage(ApprovalStage ApprovalStage)
         {
             // Add is command 1.
-            ApprovalStageParams result = InvokeDiService<ApprovalStageParams>("ApprovalStagesService", "AddApprovalStage", 1, new Object[] {ApprovalStage});
-            return result;
+            return InvokeDiService<ApprovalStageParams>("ApprovalStagesService", "AddApprovalStage", 1, new Object[] {ApprovalStage});
         }
 
         /// <summary>
@@ -41,8 +40,7 @@ using System.ServiceModel;
         {
             // Get is 5 here, while in ApprovalTemplatesService 5 means Remove; do not copy numbers
             // between the two classes.
-            ApprovalStage result = InvokeDiService<ApprovalStage>("ApprovalStagesService", "GetApprovalStage", 5, new Object[] {ApprovalStageParams});
-            return result;
+            return InvokeDiService<ApprovalStage>("ApprovalStagesService", "GetApprovalStage", 5, new Object[] {ApprovalStageParams});
         }
 
         /// <summary>
@@ -77,8 +75,7 @@ using System.ServiceModel;
         public ApprovalStagesParams GetApprovalStageList()
         {
             // List is 4, with no arguments and an empty array.
-            ApprovalStagesParams result = InvokeDiService<ApprovalStagesParams>("ApprovalStagesService", "GetApprovalStageList", 4, new Object[0]);
-            return result;
+            return InvokeDiService<ApprovalStagesParams>("ApprovalStagesService", "GetApprovalStageList", 4, new Object[0]);
         }
    }
 }

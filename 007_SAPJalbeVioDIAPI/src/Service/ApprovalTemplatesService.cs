@@ -26,8 +26,7 @@ using System.ServiceModel;
         public ApprovalTemplateParams AddApprovalTemplate(ApprovalTemplate ApprovalTemplate)
         {
             // Add is 1, as in stages.
-            ApprovalTemplateParams result = InvokeDiService<ApprovalTemplateParams>("ApprovalTemplatesService", "AddApprovalTemplate", 1, new Object[] {ApprovalTemplate});
-            return result;
+            return InvokeDiService<ApprovalTemplateParams>("ApprovalTemplatesService", "AddApprovalTemplate", 1, new Object[] {ApprovalTemplate});
         }
 
         /// <summary>
@@ -39,8 +38,7 @@ using System.ServiceModel;
         public ApprovalTemplate GetApprovalTemplate(ApprovalTemplateParams ApprovalTemplateParams)
         {
             // Get is 3 here, while 3 is Update in ApprovalStagesService.
-            ApprovalTemplate result = InvokeDiService<ApprovalTemplate>("ApprovalTemplatesService", "GetApprovalTemplate", 3, new Object[] {ApprovalTemplateParams});
-            return result;
+            return InvokeDiService<ApprovalTemplate>("ApprovalTemplatesService", "GetApprovalTemplate", 3, new Object[] {ApprovalTemplateParams});
         }
 
         /// <summary>
@@ -75,8 +73,7 @@ using System.ServiceModel;
         public ApprovalTemplatesParams GetApprovalTemplateList()
         {
             // List is 6, with no arguments.
-            ApprovalTemplatesParams result = InvokeDiService<ApprovalTemplatesParams>("ApprovalTemplatesService", "GetApprovalTemplateList", 6, new Object[0]);
-            return result;
+            return InvokeDiService<ApprovalTemplatesParams>("ApprovalTemplatesService", "GetApprovalTemplateList", 6, new Object[0]);
         }
    }
 }

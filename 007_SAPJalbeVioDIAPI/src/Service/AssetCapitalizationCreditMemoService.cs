@@ -30,8 +30,7 @@ using System.ServiceModel;
         {
             // Same AssetDocument types and command numbers as AssetCapitalizationService; only the
             // service name string and code decide which document kind is read.
-            AssetDocument result = InvokeDiService<AssetDocument>("AssetCapitalizationCreditMemoService", "Get", 200, new Object[] {AssetDocumentParams});
-            return result;
+            return InvokeDiService<AssetDocument>("AssetCapitalizationCreditMemoService", "Get", 200, new Object[] {AssetDocumentParams});
         }
 
         /// <summary>
@@ -43,8 +42,7 @@ using System.ServiceModel;
         public AssetDocumentParams Add(AssetDocument AssetDocument)
         {
             // Returns the key of the new credit memo document.
-            AssetDocumentParams result = InvokeDiService<AssetDocumentParams>("AssetCapitalizationCreditMemoService", "Add", 201, new Object[] {AssetDocument});
-            return result;
+            return InvokeDiService<AssetDocumentParams>("AssetCapitalizationCreditMemoService", "Add", 201, new Object[] {AssetDocument});
         }
 
         /// <summary>
@@ -92,8 +90,7 @@ using System.ServiceModel;
         {
             // Parameterless list, returning the collection type shared by the asset document
             // services.
-            AssetDocumentParamsCollection result = InvokeDiService<AssetDocumentParamsCollection>("AssetCapitalizationCreditMemoService", "GetList", 206, new Object[0]);
-            return result;
+            return InvokeDiService<AssetDocumentParamsCollection>("AssetCapitalizationCreditMemoService", "GetList", 206, new Object[0]);
         }
    }
 }

@@ -28,8 +28,7 @@ using System.ServiceModel;
             // The service name string here must stay AssetCapitalizationService. Copying it from a
             // sibling class would route the call to another document kind without any compile
             // error.
-            AssetDocument result = InvokeDiService<AssetDocument>("AssetCapitalizationService", "Get", 200, new Object[] {AssetDocumentParams});
-            return result;
+            return InvokeDiService<AssetDocument>("AssetCapitalizationService", "Get", 200, new Object[] {AssetDocumentParams});
         }
 
         /// <summary>
@@ -41,8 +40,7 @@ using System.ServiceModel;
         public AssetDocumentParams Add(AssetDocument AssetDocument)
         {
             // Returns the key params of the added capitalization.
-            AssetDocumentParams result = InvokeDiService<AssetDocumentParams>("AssetCapitalizationService", "Add", 201, new Object[] {AssetDocument});
-            return result;
+            return InvokeDiService<AssetDocumentParams>("AssetCapitalizationService", "Add", 201, new Object[] {AssetDocument});
         }
 
         /// <summary>
@@ -89,8 +87,7 @@ using System.ServiceModel;
         public AssetDocumentParamsCollection GetList()
         {
             // Lists capitalization documents with an empty argument array.
-            AssetDocumentParamsCollection result = InvokeDiService<AssetDocumentParamsCollection>("AssetCapitalizationService", "GetList", 206, new Object[0]);
-            return result;
+            return InvokeDiService<AssetDocumentParamsCollection>("AssetCapitalizationService", "GetList", 206, new Object[0]);
         }
    }
 }

@@ -27,8 +27,7 @@ using System.ServiceModel;
         public AssetClass Get(AssetClassParams AssetClassParams)
         {
             // Get by class key with 200.
-            AssetClass result = InvokeDiService<AssetClass>("AssetClassesService", "Get", 200, new Object[] {AssetClassParams});
-            return result;
+            return InvokeDiService<AssetClass>("AssetClassesService", "Get", 200, new Object[] {AssetClassParams});
         }
 
         /// <summary>
@@ -40,8 +39,7 @@ using System.ServiceModel;
         public AssetClassParams Add(AssetClass AssetClass)
         {
             // Add returns the key of the new class.
-            AssetClassParams result = InvokeDiService<AssetClassParams>("AssetClassesService", "Add", 201, new Object[] {AssetClass});
-            return result;
+            return InvokeDiService<AssetClassParams>("AssetClassesService", "Add", 201, new Object[] {AssetClass});
         }
 
         /// <summary>
@@ -78,8 +76,7 @@ using System.ServiceModel;
         public AssetClassParamsCollection GetList()
         {
             // List with 206 and no arguments.
-            AssetClassParamsCollection result = InvokeDiService<AssetClassParamsCollection>("AssetClassesService", "GetList", 206, new Object[0]);
-            return result;
+            return InvokeDiService<AssetClassParamsCollection>("AssetClassesService", "GetList", 206, new Object[0]);
         }
    }
 }

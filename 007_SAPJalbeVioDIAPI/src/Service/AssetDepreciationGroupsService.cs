@@ -26,8 +26,7 @@ using System.ServiceModel;
         public AssetDepreciationGroup Get(AssetDepreciationGroupParams AssetDepreciationGroupParams)
         {
             // Get by group key with 200.
-            AssetDepreciationGroup result = InvokeDiService<AssetDepreciationGroup>("AssetDepreciationGroupsService", "Get", 200, new Object[] {AssetDepreciationGroupParams});
-            return result;
+            return InvokeDiService<AssetDepreciationGroup>("AssetDepreciationGroupsService", "Get", 200, new Object[] {AssetDepreciationGroupParams});
         }
 
         /// <summary>
@@ -39,8 +38,7 @@ using System.ServiceModel;
         public AssetDepreciationGroupParams Add(AssetDepreciationGroup AssetDepreciationGroup)
         {
             // Returns the key params of the new depreciation group.
-            AssetDepreciationGroupParams result = InvokeDiService<AssetDepreciationGroupParams>("AssetDepreciationGroupsService", "Add", 201, new Object[] {AssetDepreciationGroup});
-            return result;
+            return InvokeDiService<AssetDepreciationGroupParams>("AssetDepreciationGroupsService", "Add", 201, new Object[] {AssetDepreciationGroup});
         }
 
         /// <summary>
@@ -76,8 +74,7 @@ using System.ServiceModel;
         public AssetDepreciationGroupParamsCollection GetList()
         {
             // List with 206; sends an empty argument array.
-            AssetDepreciationGroupParamsCollection result = InvokeDiService<AssetDepreciationGroupParamsCollection>("AssetDepreciationGroupsService", "GetList", 206, new Object[0]);
-            return result;
+            return InvokeDiService<AssetDepreciationGroupParamsCollection>("AssetDepreciationGroupsService", "GetList", 206, new Object[0]);
         }
    }
 }

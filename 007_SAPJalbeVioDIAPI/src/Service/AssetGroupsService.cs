@@ -26,8 +26,7 @@ using System.ServiceModel;
         public AssetGroup Get(AssetGroupParams AssetGroupParams)
         {
             // Get by asset group key with 200.
-            AssetGroup result = InvokeDiService<AssetGroup>("AssetGroupsService", "Get", 200, new Object[] {AssetGroupParams});
-            return result;
+            return InvokeDiService<AssetGroup>("AssetGroupsService", "Get", 200, new Object[] {AssetGroupParams});
         }
 
         /// <summary>
@@ -39,8 +38,7 @@ using System.ServiceModel;
         public AssetGroupParams Add(AssetGroup AssetGroup)
         {
             // Add returns AssetGroupParams for later Get, Update or Delete.
-            AssetGroupParams result = InvokeDiService<AssetGroupParams>("AssetGroupsService", "Add", 201, new Object[] {AssetGroup});
-            return result;
+            return InvokeDiService<AssetGroupParams>("AssetGroupsService", "Add", 201, new Object[] {AssetGroup});
         }
 
         /// <summary>
@@ -75,8 +73,7 @@ using System.ServiceModel;
         public AssetGroupParamsCollection GetList()
         {
             // List with 206 and no arguments.
-            AssetGroupParamsCollection result = InvokeDiService<AssetGroupParamsCollection>("AssetGroupsService", "GetList", 206, new Object[0]);
-            return result;
+            return InvokeDiService<AssetGroupParamsCollection>("AssetGroupsService", "GetList", 206, new Object[0]);
         }
    }
 }

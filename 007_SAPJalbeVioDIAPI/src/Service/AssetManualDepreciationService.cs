@@ -27,8 +27,7 @@ using System.ServiceModel;
         public AssetDocument Get(AssetDocumentParams AssetDocumentParams)
         {
             // Get a manual depreciation document by key with 200.
-            AssetDocument result = InvokeDiService<AssetDocument>("AssetManualDepreciationService", "Get", 200, new Object[] {AssetDocumentParams});
-            return result;
+            return InvokeDiService<AssetDocument>("AssetManualDepreciationService", "Get", 200, new Object[] {AssetDocumentParams});
         }
 
         /// <summary>
@@ -40,8 +39,7 @@ using System.ServiceModel;
         public AssetDocumentParams Add(AssetDocument AssetDocument)
         {
             // Add returns the key of the new document; the lines are sent inside AssetDocument.
-            AssetDocumentParams result = InvokeDiService<AssetDocumentParams>("AssetManualDepreciationService", "Add", 201, new Object[] {AssetDocument});
-            return result;
+            return InvokeDiService<AssetDocumentParams>("AssetManualDepreciationService", "Add", 201, new Object[] {AssetDocument});
         }
 
         /// <summary>
@@ -88,8 +86,7 @@ using System.ServiceModel;
         public AssetDocumentParamsCollection GetList()
         {
             // List with 206 and an empty argument array.
-            AssetDocumentParamsCollection result = InvokeDiService<AssetDocumentParamsCollection>("AssetManualDepreciationService", "GetList", 206, new Object[0]);
-            return result;
+            return InvokeDiService<AssetDocumentParamsCollection>("AssetManualDepreciationService", "GetList", 206, new Object[0]);
         }
    }
 }

@@ -34,8 +34,7 @@ namespace SAP.JalbeVio.DIAPI.Service
             // The service name, operation name and command number must match the remote contract
             // and the Command attribute above. If the number and the attribute drift apart, the
             // call and its metadata refer to different operations.
-            SAP.JalbeVio.DIAPI.DataObject.CostCenterTypeParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CostCenterTypeParams>("CostCenterTypesService", "AddCostCenterType", 201, new object[]{CostCenterType});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CostCenterTypeParams>("CostCenterTypesService", "AddCostCenterType", 201, new object[]{CostCenterType});
         } 
         
         /// <summary>
@@ -80,8 +79,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Command 200 is the read operation throughout this file. It is looked up by the same
             // params type that Add returns.
-            SAP.JalbeVio.DIAPI.DataObject.CostCenterType ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CostCenterType>("CostCenterTypesService", "GetCostCenterType", 200, new object[]{CostCenterTypeParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CostCenterType>("CostCenterTypesService", "GetCostCenterType", 200, new object[]{CostCenterTypeParams});
         } 
         
         /// <summary>
@@ -94,8 +92,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The argument array is empty, not null, so the invocation always gets an array of
             // length zero for this parameterless operation.
-            SAP.JalbeVio.DIAPI.DataObject.CostCenterTypesParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CostCenterTypesParams>("CostCenterTypesService", "GetCostCenterTypeList", 206, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CostCenterTypesParams>("CostCenterTypesService", "GetCostCenterTypeList", 206, new object[]{});
         } 
         
     }

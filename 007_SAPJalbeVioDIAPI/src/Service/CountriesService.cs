@@ -33,8 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The returned CountryParams is the key that the Delete and Get operations below
             // expect. Keep it if the new country will be read or removed later.
-            SAP.JalbeVio.DIAPI.DataObject.CountryParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CountryParams>("CountriesService", "AddCountry", 201, new object[]{Country});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CountryParams>("CountriesService", "AddCountry", 201, new object[]{Country});
         } 
         
         /// <summary>
@@ -77,8 +76,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Command 206 is the list operation here. The empty argument array must stay empty,
             // because the remote operation takes no arguments.
-            SAP.JalbeVio.DIAPI.DataObject.CountriesParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CountriesParams>("CountriesService", "GetCountryList", 206, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CountriesParams>("CountriesService", "GetCountryList", 206, new object[]{});
         } 
         
         /// <summary>
@@ -92,8 +90,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Get is declared after the list call but still uses command 200. Declaration order
             // does not matter; only the number, the names and the argument order do.
-            SAP.JalbeVio.DIAPI.DataObject.Country ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Country>("CountriesService", "GetCountry", 200, new object[]{CountryParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Country>("CountriesService", "GetCountry", 200, new object[]{CountryParams});
         } 
         
     }

@@ -32,8 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The params object selects one credit line. The returned CreditLine comes straight
             // from the invocation with no further checks.
-            SAP.JalbeVio.DIAPI.DataObject.CreditLine ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CreditLine>("CreditLinesService", "GetCreditLine", 200, new object[]{CreditLineParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CreditLine>("CreditLinesService", "GetCreditLine", 200, new object[]{CreditLineParams});
         } 
         
         /// <summary>
@@ -46,8 +45,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The operation name says "Valid". Whatever filtering it implies happens at the remote
             // end, because nothing is filtered here.
-            SAP.JalbeVio.DIAPI.DataObject.CreditLinesParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CreditLinesParams>("CreditLinesService", "GetValidCreditLineList", 206, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CreditLinesParams>("CreditLinesService", "GetValidCreditLineList", 206, new object[]{});
         } 
         
     }

@@ -33,8 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Reads one credit note by its DocumentParams. The result is the shared Document type,
             // not a credit-note-specific one.
-            SAP.JalbeVio.DIAPI.DataObject.Document ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("CreditNotesService", "GetByParams", 200, new object[]{DocumentParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("CreditNotesService", "GetByParams", 200, new object[]{DocumentParams});
         } 
         
         /// <summary>
@@ -48,8 +47,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Returns the DocumentParams of the stored document. Remove, Close, Cancel, Reopen and
             // CreateCancellationDocument all take this same type.
-            SAP.JalbeVio.DIAPI.DataObject.DocumentParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DocumentParams>("CreditNotesService", "Add", 201, new object[]{Document});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DocumentParams>("CreditNotesService", "Add", 201, new object[]{Document});
         } 
         
         /// <summary>
@@ -149,8 +147,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Takes no arguments but returns a Document, so the templates come back inside a
             // Document object.
-            SAP.JalbeVio.DIAPI.DataObject.Document ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("CreditNotesService", "GetApprovalTemplates", 211, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("CreditNotesService", "GetApprovalTemplates", 211, new object[]{});
         } 
         
         /// <summary>
@@ -180,8 +177,7 @@ namespace SAP.JalbeVio.DIAPI.Service
             // Command 208 returns a Document built from the one passed in.
             // DashboardPackagesService uses 208 for an import, so the number is not shared in
             // meaning across services.
-            SAP.JalbeVio.DIAPI.DataObject.Document ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("CreditNotesService", "Preview", 208, new object[]{Document});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("CreditNotesService", "Preview", 208, new object[]{Document});
         } 
         
         /// <summary>
@@ -209,8 +205,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Returns a Document rather than performing the cancellation. Compare Cancel, which
             // returns nothing.
-            SAP.JalbeVio.DIAPI.DataObject.Document ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("CreditNotesService", "CreateCancellationDocument", 213, new object[]{DocumentParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("CreditNotesService", "CreateCancellationDocument", 213, new object[]{DocumentParams});
         } 
         
     }

@@ -33,8 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The returned CustomsDeclarationParams is the key taken by the Delete and Get
             // operations below.
-            SAP.JalbeVio.DIAPI.DataObject.CustomsDeclarationParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CustomsDeclarationParams>("CustomsDeclarationService", "AddCustomsDeclaration", 201, new object[]{CustomsDeclaration});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CustomsDeclarationParams>("CustomsDeclarationService", "AddCustomsDeclaration", 201, new object[]{CustomsDeclaration});
         } 
         
         /// <summary>
@@ -77,8 +76,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Command 200 reads one declaration. The key comes from the same params type that Add
             // returns.
-            SAP.JalbeVio.DIAPI.DataObject.CustomsDeclaration ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CustomsDeclaration>("CustomsDeclarationService", "GetCustomsDeclaration", 200, new object[]{CustomsDeclarationParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.CustomsDeclaration>("CustomsDeclarationService", "GetCustomsDeclaration", 200, new object[]{CustomsDeclarationParams});
         } 
         
     }

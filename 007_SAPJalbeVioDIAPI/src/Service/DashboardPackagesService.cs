@@ -33,8 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Import uses command 208 and takes a dedicated import-params type. It returns the
             // DashboardPackageParams that identifies the imported package.
-            SAP.JalbeVio.DIAPI.DataObject.DashboardPackageParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DashboardPackageParams>("DashboardPackagesService", "ImportDashboardPackage", 208, new object[]{DashboardPackageImportParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DashboardPackageParams>("DashboardPackagesService", "ImportDashboardPackage", 208, new object[]{DashboardPackageImportParams});
         } 
         
     }

@@ -32,8 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The name GetByParams matches the remote operation name and must be kept exactly as
             // written.
-            SAP.JalbeVio.DIAPI.DataObject.DeductionTaxGroup ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeductionTaxGroup>("DeductionTaxGroupsService", "GetByParams", 200, new object[]{DeductionTaxGroupParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeductionTaxGroup>("DeductionTaxGroupsService", "GetByParams", 200, new object[]{DeductionTaxGroupParams});
         } 
         
         /// <summary>
@@ -46,8 +45,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DeductionTaxGroupParams Add(SAP.JalbeVio.DIAPI.DataObject.DeductionTaxGroup DeductionTaxGroup)
         {
             // The returned params object is the lookup key that GetByParams accepts.
-            SAP.JalbeVio.DIAPI.DataObject.DeductionTaxGroupParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeductionTaxGroupParams>("DeductionTaxGroupsService", "Add", 201, new object[]{DeductionTaxGroup});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeductionTaxGroupParams>("DeductionTaxGroupsService", "Add", 201, new object[]{DeductionTaxGroup});
         } 
         
         /// <summary>

@@ -32,8 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroupParams AddDeductionTaxSubGroup(SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroup DeductionTaxSubGroup)
         {
             // Returns the DeductionTaxSubGroupParams needed by GetDeductionTaxSubGroup.
-            SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroupParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroupParams>("DeductionTaxSubGroupsService", "AddDeductionTaxSubGroup", 201, new object[]{DeductionTaxSubGroup});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroupParams>("DeductionTaxSubGroupsService", "AddDeductionTaxSubGroup", 201, new object[]{DeductionTaxSubGroup});
         } 
         
         /// <summary>
@@ -60,8 +59,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroup GetDeductionTaxSubGroup(SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroupParams DeductionTaxSubGroupParams)
         {
             // Reads one sub-group by its params object using command 200.
-            SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroup ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroup>("DeductionTaxSubGroupsService", "GetDeductionTaxSubGroup", 200, new object[]{DeductionTaxSubGroupParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroup>("DeductionTaxSubGroupsService", "GetDeductionTaxSubGroup", 200, new object[]{DeductionTaxSubGroupParams});
         } 
         
         /// <summary>
@@ -74,8 +72,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The list comes back as the plural DeductionTaxSubGroupsParams type, not as a
             // collection of entities.
-            SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroupsParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroupsParams>("DeductionTaxSubGroupsService", "GetDeductionTaxSubGroupList", 206, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeductionTaxSubGroupsParams>("DeductionTaxSubGroupsService", "GetDeductionTaxSubGroupList", 206, new object[]{});
         } 
         
     }

@@ -34,8 +34,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The service name string selects delivery notes. Copying code from the credit-note
             // service without changing it would target the wrong documents.
-            SAP.JalbeVio.DIAPI.DataObject.Document ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("DeliveryNotesService", "GetByParams", 200, new object[]{DocumentParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("DeliveryNotesService", "GetByParams", 200, new object[]{DocumentParams});
         } 
         
         /// <summary>
@@ -49,8 +48,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Returns the DocumentParams that the Remove, Close, Cancel and Reopen operations
             // below take.
-            SAP.JalbeVio.DIAPI.DataObject.DocumentParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DocumentParams>("DeliveryNotesService", "Add", 201, new object[]{Document});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DocumentParams>("DeliveryNotesService", "Add", 201, new object[]{Document});
         } 
         
         /// <summary>
@@ -148,8 +146,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document GetApprovalTemplates()
         {
             // Parameterless, and the result is returned as a Document.
-            SAP.JalbeVio.DIAPI.DataObject.Document ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("DeliveryNotesService", "GetApprovalTemplates", 211, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("DeliveryNotesService", "GetApprovalTemplates", 211, new object[]{});
         } 
         
         /// <summary>
@@ -176,8 +173,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document Preview(SAP.JalbeVio.DIAPI.DataObject.Document Document)
         {
             // Returns the Document produced from the input through command 208.
-            SAP.JalbeVio.DIAPI.DataObject.Document ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("DeliveryNotesService", "Preview", 208, new object[]{Document});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("DeliveryNotesService", "Preview", 208, new object[]{Document});
         } 
         
         /// <summary>
@@ -203,8 +199,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Document CreateCancellationDocument(SAP.JalbeVio.DIAPI.DataObject.DocumentParams DocumentParams)
         {
             // Produces and returns a Document for the given params. It does not call Cancel.
-            SAP.JalbeVio.DIAPI.DataObject.Document ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("DeliveryNotesService", "CreateCancellationDocument", 213, new object[]{DocumentParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Document>("DeliveryNotesService", "CreateCancellationDocument", 213, new object[]{DocumentParams});
         } 
         
     }

@@ -31,8 +31,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepartmentParams AddDepartment(SAP.JalbeVio.DIAPI.DataObject.Department Department)
         {
             // The returned DepartmentParams is the key for the Delete and Get operations below.
-            SAP.JalbeVio.DIAPI.DataObject.DepartmentParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepartmentParams>("DepartmentsService", "AddDepartment", 201, new object[]{Department});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepartmentParams>("DepartmentsService", "AddDepartment", 201, new object[]{Department});
         } 
         
         /// <summary>
@@ -73,8 +72,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Department GetDepartment(SAP.JalbeVio.DIAPI.DataObject.DepartmentParams DepartmentParams)
         {
             // Command 200 reads one department by the key that Add returns.
-            SAP.JalbeVio.DIAPI.DataObject.Department ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Department>("DepartmentsService", "GetDepartment", 200, new object[]{DepartmentParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Department>("DepartmentsService", "GetDepartment", 200, new object[]{DepartmentParams});
         } 
         
         /// <summary>
@@ -86,8 +84,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepartmentsParams GetDepartmentList()
         {
             // The empty argument array matches the parameterless remote list operation.
-            SAP.JalbeVio.DIAPI.DataObject.DepartmentsParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepartmentsParams>("DepartmentsService", "GetDepartmentList", 206, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepartmentsParams>("DepartmentsService", "GetDepartmentList", 206, new object[]{});
         } 
         
     }

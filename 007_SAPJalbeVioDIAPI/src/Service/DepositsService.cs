@@ -32,8 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.Deposit GetDeposit(SAP.JalbeVio.DIAPI.DataObject.DepositParams DepositParams)
         {
             // Reads one deposit by its params object using command 200.
-            SAP.JalbeVio.DIAPI.DataObject.Deposit ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Deposit>("DepositsService", "GetDeposit", 200, new object[]{DepositParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.Deposit>("DepositsService", "GetDeposit", 200, new object[]{DepositParams});
         } 
         
         /// <summary>
@@ -46,8 +45,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepositParams AddDeposit(SAP.JalbeVio.DIAPI.DataObject.Deposit Deposit)
         {
             // Returns the DepositParams that GetDeposit and CancelDeposit accept.
-            SAP.JalbeVio.DIAPI.DataObject.DepositParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepositParams>("DepositsService", "AddDeposit", 201, new object[]{Deposit});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepositParams>("DepositsService", "AddDeposit", 201, new object[]{Deposit});
         } 
         
         /// <summary>
@@ -88,8 +86,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepositsParams GetDepositList()
         {
             // Returns the plural DepositsParams list type.
-            SAP.JalbeVio.DIAPI.DataObject.DepositsParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepositsParams>("DepositsService", "GetDepositList", 206, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepositsParams>("DepositsService", "GetDepositList", 206, new object[]{});
         } 
         
         /// <summary>

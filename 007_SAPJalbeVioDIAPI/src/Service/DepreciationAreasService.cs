@@ -33,8 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The remote operation name is "Get", not "GetDepreciationArea". It must match
             // exactly.
-            SAP.JalbeVio.DIAPI.DataObject.DepreciationArea ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationArea>("DepreciationAreasService", "Get", 200, new object[]{DepreciationAreaParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationArea>("DepreciationAreasService", "Get", 200, new object[]{DepreciationAreaParams});
         } 
         
         /// <summary>
@@ -47,8 +46,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepreciationAreaParams Add(SAP.JalbeVio.DIAPI.DataObject.DepreciationArea DepreciationArea)
         {
             // Returns the params key that Get and Delete take.
-            SAP.JalbeVio.DIAPI.DataObject.DepreciationAreaParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationAreaParams>("DepreciationAreasService", "Add", 201, new object[]{DepreciationArea});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationAreaParams>("DepreciationAreasService", "Add", 201, new object[]{DepreciationArea});
         } 
         
         /// <summary>
@@ -90,8 +88,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Returns a ParamsCollection type rather than a plural Params type, unlike the
             // older-style services in this set.
-            SAP.JalbeVio.DIAPI.DataObject.DepreciationAreaParamsCollection ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationAreaParamsCollection>("DepreciationAreasService", "GetList", 206, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationAreaParamsCollection>("DepreciationAreasService", "GetList", 206, new object[]{});
         } 
         
     }

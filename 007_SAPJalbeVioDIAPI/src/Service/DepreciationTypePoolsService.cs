@@ -32,8 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePool Get(SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePoolParams DepreciationTypePoolParams)
         {
             // The short remote name "Get" is resolved together with the service name string.
-            SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePool ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePool>("DepreciationTypePoolsService", "Get", 200, new object[]{DepreciationTypePoolParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePool>("DepreciationTypePoolsService", "Get", 200, new object[]{DepreciationTypePoolParams});
         } 
         
         /// <summary>
@@ -46,8 +45,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePoolParams Add(SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePool DepreciationTypePool)
         {
             // Returns the DepreciationTypePoolParams used by Get and Delete.
-            SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePoolParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePoolParams>("DepreciationTypePoolsService", "Add", 201, new object[]{DepreciationTypePool});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePoolParams>("DepreciationTypePoolsService", "Add", 201, new object[]{DepreciationTypePool});
         } 
         
         /// <summary>
@@ -87,8 +85,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePoolParamsCollection GetList()
         {
             // The list comes back as DepreciationTypePoolParamsCollection.
-            SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePoolParamsCollection ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePoolParamsCollection>("DepreciationTypePoolsService", "GetList", 206, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationTypePoolParamsCollection>("DepreciationTypePoolsService", "GetList", 206, new object[]{});
         } 
         
     }

@@ -32,8 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepreciationType Get(SAP.JalbeVio.DIAPI.DataObject.DepreciationTypeParams DepreciationTypeParams)
         {
             // Reads one depreciation type using command 200 and its params key.
-            SAP.JalbeVio.DIAPI.DataObject.DepreciationType ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationType>("DepreciationTypesService", "Get", 200, new object[]{DepreciationTypeParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationType>("DepreciationTypesService", "Get", 200, new object[]{DepreciationTypeParams});
         } 
         
         /// <summary>
@@ -46,8 +45,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepreciationTypeParams Add(SAP.JalbeVio.DIAPI.DataObject.DepreciationType DepreciationType)
         {
             // Returns the params key that Get and Delete take.
-            SAP.JalbeVio.DIAPI.DataObject.DepreciationTypeParams ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationTypeParams>("DepreciationTypesService", "Add", 201, new object[]{DepreciationType});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationTypeParams>("DepreciationTypesService", "Add", 201, new object[]{DepreciationType});
         } 
         
         /// <summary>
@@ -87,8 +85,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DepreciationTypeParamsCollection GetList()
         {
             // The returned collection holds params objects, not full DepreciationType entities.
-            SAP.JalbeVio.DIAPI.DataObject.DepreciationTypeParamsCollection ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationTypeParamsCollection>("DepreciationTypesService", "GetList", 206, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DepreciationTypeParamsCollection>("DepreciationTypesService", "GetList", 206, new object[]{});
         } 
         
     }

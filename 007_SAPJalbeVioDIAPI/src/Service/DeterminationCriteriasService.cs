@@ -33,8 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Reads one entry by its params object. This service has no Add or Delete, so entries
             // can only be read, updated or listed here.
-            SAP.JalbeVio.DIAPI.DataObject.DeterminationCriteria ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeterminationCriteria>("DeterminationCriteriasService", "Get", 200, new object[]{DeterminationCriteriaParams});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeterminationCriteria>("DeterminationCriteriasService", "Get", 200, new object[]{DeterminationCriteriaParams});
         } 
         
         /// <summary>
@@ -60,8 +59,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public SAP.JalbeVio.DIAPI.DataObject.DeterminationCriteriaParamsCollection GetList()
         {
             // The list returns params objects, which are the keys that Get accepts.
-            SAP.JalbeVio.DIAPI.DataObject.DeterminationCriteriaParamsCollection ret = this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeterminationCriteriaParamsCollection>("DeterminationCriteriasService", "GetList", 206, new object[]{});
-            return ret;
+            return this.InvokeDiService<SAP.JalbeVio.DIAPI.DataObject.DeterminationCriteriaParamsCollection>("DeterminationCriteriasService", "GetList", 206, new object[]{});
         } 
         
     }

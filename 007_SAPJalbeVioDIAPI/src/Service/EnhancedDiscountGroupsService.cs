@@ -21,16 +21,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Command 200 retrieves one group by the key held in the params; the service name
             // string and number must match the remote side.
-            EnhancedDiscountGroup ret = InvokeDiService<EnhancedDiscountGroup>("EnhancedDiscountGroupsService", "Get", 200, EnhancedDiscountGroupParams);
-            return ret;
+            return InvokeDiService<EnhancedDiscountGroup>("EnhancedDiscountGroupsService", "Get", 200, EnhancedDiscountGroupParams);
         }
 
         [Command(201)]
         public EnhancedDiscountGroupParams Add(EnhancedDiscountGroup EnhancedDiscountGroup)
         {
             // Add answers with the key params of the new group, not the group itself.
-            EnhancedDiscountGroupParams ret = InvokeDiService<EnhancedDiscountGroupParams>("EnhancedDiscountGroupsService", "Add", 201, EnhancedDiscountGroup);
-            return ret;
+            return InvokeDiService<EnhancedDiscountGroupParams>("EnhancedDiscountGroupsService", "Add", 201, EnhancedDiscountGroup);
         }
 
         [Command(202)]
@@ -51,8 +49,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public EnhancedDiscountGroupCollectionParams GetList()
         {
             // GetList sends no argument, only the command number 206.
-            EnhancedDiscountGroupCollectionParams ret = InvokeDiService<EnhancedDiscountGroupCollectionParams>("EnhancedDiscountGroupsService", "GetList", 206);
-            return ret;
+            return InvokeDiService<EnhancedDiscountGroupCollectionParams>("EnhancedDiscountGroupsService", "GetList", 206);
         }
     }
 }

@@ -21,8 +21,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Adding returns the key params that identify the stored translation for later get,
             // update or delete calls.
-            ExtendedTranslationParams ret = InvokeDiService<ExtendedTranslationParams>("ExtendedTranslationsService", "AddExtendedTranslation", 201, ExtendedTranslation);
-            return ret;
+            return InvokeDiService<ExtendedTranslationParams>("ExtendedTranslationsService", "AddExtendedTranslation", 201, ExtendedTranslation);
         }
 
         [Command(202)]
@@ -45,8 +44,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public ExtendedTranslation GetExtendedTranslation(ExtendedTranslationParams ExtendedTranslationParams)
         {
-            ExtendedTranslation ret = InvokeDiService<ExtendedTranslation>("ExtendedTranslationsService", "GetExtendedTranslation", 200, ExtendedTranslationParams);
-            return ret;
+            return InvokeDiService<ExtendedTranslation>("ExtendedTranslationsService", "GetExtendedTranslation", 200, ExtendedTranslationParams);
         }
 
         [Command(206)]
@@ -54,8 +52,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The list type ExtendedTranslationsParams differs from the single-item
             // ExtendedTranslationParams by one letter; keep them distinct.
-            ExtendedTranslationsParams ret = InvokeDiService<ExtendedTranslationsParams>("ExtendedTranslationsService", "GetExtendedTranslationList", 206);
-            return ret;
+            return InvokeDiService<ExtendedTranslationsParams>("ExtendedTranslationsService", "GetExtendedTranslationList", 206);
         }
     }
 }

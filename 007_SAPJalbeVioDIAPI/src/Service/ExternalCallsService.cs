@@ -19,8 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public ExternalCallParams SendCall(ExternalCall ExternalCall)
         {
             // Sending uses command 201, the same number other services use for adding.
-            ExternalCallParams ret = InvokeDiService<ExternalCallParams>("ExternalCallsService", "SendCall", 201, ExternalCall);
-            return ret;
+            return InvokeDiService<ExternalCallParams>("ExternalCallsService", "SendCall", 201, ExternalCall);
         }
 
         [Command(202)]
@@ -36,8 +35,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public ExternalCall GetCall(ExternalCallParams ExternalCallParams)
         {
-            ExternalCall ret = InvokeDiService<ExternalCall>("ExternalCallsService", "GetCall", 200, ExternalCallParams);
-            return ret;
+            return InvokeDiService<ExternalCall>("ExternalCallsService", "GetCall", 200, ExternalCallParams);
         }
     }
 }

@@ -27,8 +27,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public ExternalReconciliation GetReconciliation(ExternalReconciliationParams ExternalReconciliationParams)
         {
-            ExternalReconciliation ret = InvokeDiService<ExternalReconciliation>("ExternalReconciliationsService", "GetReconciliation", 200, ExternalReconciliationParams);
-            return ret;
+            return InvokeDiService<ExternalReconciliation>("ExternalReconciliationsService", "GetReconciliation", 200, ExternalReconciliationParams);
         }
 
         /// <summary>
@@ -48,8 +47,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(213)]
         public ExternalReconciliationsParamsCollection GetReconciliationList(ExternalReconciliationFilterParams ExternalReconciliationFilterParams)
         {
-            ExternalReconciliationsParamsCollection ret = InvokeDiService<ExternalReconciliationsParamsCollection>("ExternalReconciliationsService", "GetReconciliationList", 213, ExternalReconciliationFilterParams);
-            return ret;
+            return InvokeDiService<ExternalReconciliationsParamsCollection>("ExternalReconciliationsService", "GetReconciliationList", 213, ExternalReconciliationFilterParams);
         }
     }
 }

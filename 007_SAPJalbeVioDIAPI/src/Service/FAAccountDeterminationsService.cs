@@ -19,16 +19,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public FAAccountDetermination Get(FAAccountDeterminationParams FAAccountDeterminationParams)
         {
-            FAAccountDetermination ret = InvokeDiService<FAAccountDetermination>("FAAccountDeterminationsService", "Get", 200, FAAccountDeterminationParams);
-            return ret;
+            return InvokeDiService<FAAccountDetermination>("FAAccountDeterminationsService", "Get", 200, FAAccountDeterminationParams);
         }
 
         [Command(201)]
         public FAAccountDeterminationParams Add(FAAccountDetermination FAAccountDetermination)
         {
             // The returned params are the handle for later Get, Update and Delete calls.
-            FAAccountDeterminationParams ret = InvokeDiService<FAAccountDeterminationParams>("FAAccountDeterminationsService", "Add", 201, FAAccountDetermination);
-            return ret;
+            return InvokeDiService<FAAccountDeterminationParams>("FAAccountDeterminationsService", "Add", 201, FAAccountDetermination);
         }
 
         /// <summary>
@@ -52,8 +50,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public FAAccountDeterminationParamsCollection GetList()
         {
             // Returns key params only; fetch full records with Get one at a time.
-            FAAccountDeterminationParamsCollection ret = InvokeDiService<FAAccountDeterminationParamsCollection>("FAAccountDeterminationsService", "GetList", 206);
-            return ret;
+            return InvokeDiService<FAAccountDeterminationParamsCollection>("FAAccountDeterminationsService", "GetList", 206);
         }
     }
 }

@@ -19,8 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public FinancialYearParams AddFinancialYear(FinancialYear FinancialYear)
         {
             // Add returns key params for the created year.
-            FinancialYearParams ret = InvokeDiService<FinancialYearParams>("FinancialYearsService", "AddFinancialYear", 201, FinancialYear);
-            return ret;
+            return InvokeDiService<FinancialYearParams>("FinancialYearsService", "AddFinancialYear", 201, FinancialYear);
         }
 
         [Command(202)]
@@ -43,8 +42,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public FinancialYear GetFinancialYear(FinancialYearParams FinancialYearParams)
         {
-            FinancialYear ret = InvokeDiService<FinancialYear>("FinancialYearsService", "GetFinancialYear", 200, FinancialYearParams);
-            return ret;
+            return InvokeDiService<FinancialYear>("FinancialYearsService", "GetFinancialYear", 200, FinancialYearParams);
         }
 
         [Command(206)]
@@ -52,8 +50,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The list type is FinancialYearsParams, plural, separate from the single-key
             // FinancialYearParams.
-            FinancialYearsParams ret = InvokeDiService<FinancialYearsParams>("FinancialYearsService", "GetFinancialYearList", 206);
-            return ret;
+            return InvokeDiService<FinancialYearsParams>("FinancialYearsService", "GetFinancialYearList", 206);
         }
     }
 }

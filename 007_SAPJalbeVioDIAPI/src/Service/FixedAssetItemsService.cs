@@ -19,15 +19,13 @@ namespace SAP.JalbeVio.DIAPI.Service
         public FixedAssetValuesParamsCollection GetAssetValuesList(FixedAssetValuesParams FixedAssetValuesParams)
         {
             // The same params type selects both the values list and the end balance.
-            FixedAssetValuesParamsCollection ret = InvokeDiService<FixedAssetValuesParamsCollection>("FixedAssetItemsService", "GetAssetValuesList", 211, FixedAssetValuesParams);
-            return ret;
+            return InvokeDiService<FixedAssetValuesParamsCollection>("FixedAssetItemsService", "GetAssetValuesList", 211, FixedAssetValuesParams);
         }
 
         [Command(212)]
         public FixedAssetEndBalance GetAssetEndBalance(FixedAssetValuesParams FixedAssetValuesParams)
         {
-            FixedAssetEndBalance ret = InvokeDiService<FixedAssetEndBalance>("FixedAssetItemsService", "GetAssetEndBalance", 212, FixedAssetValuesParams);
-            return ret;
+            return InvokeDiService<FixedAssetEndBalance>("FixedAssetItemsService", "GetAssetEndBalance", 212, FixedAssetValuesParams);
         }
 
         /// <summary>

@@ -18,8 +18,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public ColumnsPreferences GetColumnsPreferences(ColumnsPreferencesParams ColumnsPreferencesParams)
         {
-            ColumnsPreferences ret = InvokeDiService<ColumnsPreferences>("FormPreferencesService", "GetColumnsPreferences", 200, ColumnsPreferencesParams);
-            return ret;
+            return InvokeDiService<ColumnsPreferences>("FormPreferencesService", "GetColumnsPreferences", 200, ColumnsPreferencesParams);
         }
 
         [Command(201)]

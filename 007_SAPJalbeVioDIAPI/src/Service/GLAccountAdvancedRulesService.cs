@@ -18,16 +18,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public GLAccountAdvancedRule Get(GLAccountAdvancedRuleParams GLAccountAdvancedRuleParams)
         {
-            GLAccountAdvancedRule ret = InvokeDiService<GLAccountAdvancedRule>("GLAccountAdvancedRulesService", "Get", 200, GLAccountAdvancedRuleParams);
-            return ret;
+            return InvokeDiService<GLAccountAdvancedRule>("GLAccountAdvancedRulesService", "Get", 200, GLAccountAdvancedRuleParams);
         }
 
         [Command(201)]
         public GLAccountAdvancedRuleParams Add(GLAccountAdvancedRule GLAccountAdvancedRule)
         {
             // Returns the key params identifying the new rule.
-            GLAccountAdvancedRuleParams ret = InvokeDiService<GLAccountAdvancedRuleParams>("GLAccountAdvancedRulesService", "Add", 201, GLAccountAdvancedRule);
-            return ret;
+            return InvokeDiService<GLAccountAdvancedRuleParams>("GLAccountAdvancedRulesService", "Add", 201, GLAccountAdvancedRule);
         }
 
         [Command(202)]
@@ -48,8 +46,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public GLAccountAdvancedRuleParamsCollection GetList()
         {
             // GetList takes no filter and returns every rule's key params.
-            GLAccountAdvancedRuleParamsCollection ret = InvokeDiService<GLAccountAdvancedRuleParamsCollection>("GLAccountAdvancedRulesService", "GetList", 206);
-            return ret;
+            return InvokeDiService<GLAccountAdvancedRuleParamsCollection>("GLAccountAdvancedRulesService", "GetList", 206);
         }
     }
 }

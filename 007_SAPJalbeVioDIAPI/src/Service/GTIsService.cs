@@ -19,8 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public GTIParamsCollection Import(GTIParams GTIParams)
         {
             // One import request can produce a collection of result params.
-            GTIParamsCollection ret = InvokeDiService<GTIParamsCollection>("GTIsService", "Import", 207, GTIParams);
-            return ret;
+            return InvokeDiService<GTIParamsCollection>("GTIsService", "Import", 207, GTIParams);
         }
     }
 }

@@ -28,8 +28,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>General data key</returns>
     [Command(0)]
     public GeneralDataParams Add(GeneralData data) {
-      GeneralDataParams variantParams = InvokeDiService<GeneralDataParams>(service, "Add", 0, new object[] { data });
-      return variantParams;
+      return InvokeDiService<GeneralDataParams>(service, "Add", 0, new object[] { data });
     }
 
     /// <summary>
@@ -76,8 +75,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>General data object</returns>
     [Command(0)]
     public GeneralData GetByParams(GeneralDataParams param) {
-      GeneralData variant = base.InvokeDiService<GeneralData>(service, "GetByParams", 0, new object[] { param });
-      return variant;
+      return base.InvokeDiService<GeneralData>(service, "GetByParams", 0, new object[] { param });
     }
 
     /// <summary>
@@ -86,8 +84,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>General data keys</returns>
     [Command(0)]
     public GeneralCollectionParams GetList() {
-      GeneralCollectionParams variants = base.InvokeDiService<GeneralCollectionParams>(service, "GetList", 0, new object[0]);
-      return variants;
+      return base.InvokeDiService<GeneralCollectionParams>(service, "GetList", 0, new object[0]);
     }
 
     /// <summary>

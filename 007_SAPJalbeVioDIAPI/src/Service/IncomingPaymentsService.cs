@@ -18,16 +18,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(201)]
         public PaymentParams Add(Payment Payment)
         {
-            PaymentParams ret = InvokeDiService<PaymentParams>("IncomingPaymentsService", "Add", 201, Payment);
-            return ret;
+            return InvokeDiService<PaymentParams>("IncomingPaymentsService", "Add", 201, Payment);
         }
 
         [Command(200)]
         public Payment GetByParams(PaymentParams PaymentParams)
         {
             // Retrieval is named GetByParams here but still uses command 200.
-            Payment ret = InvokeDiService<Payment>("IncomingPaymentsService", "GetByParams", 200, PaymentParams);
-            return ret;
+            return InvokeDiService<Payment>("IncomingPaymentsService", "GetByParams", 200, PaymentParams);
         }
 
         [Command(202)]
@@ -65,8 +63,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public Payment GetApprovalTemplates()
         {
             // Takes no argument and returns a Payment object.
-            Payment ret = InvokeDiService<Payment>("IncomingPaymentsService", "GetApprovalTemplates", 211);
-            return ret;
+            return InvokeDiService<Payment>("IncomingPaymentsService", "GetApprovalTemplates", 211);
         }
     }
 }

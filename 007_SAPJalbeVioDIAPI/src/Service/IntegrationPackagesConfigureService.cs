@@ -18,8 +18,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public IntegrationPackageConfigure Get(IntegrationPackageParams IntegrationPackageParams)
         {
-            IntegrationPackageConfigure ret = InvokeDiService<IntegrationPackageConfigure>("IntegrationPackagesConfigureService", "Get", 200, IntegrationPackageParams);
-            return ret;
+            return InvokeDiService<IntegrationPackageConfigure>("IntegrationPackagesConfigureService", "Get", 200, IntegrationPackageParams);
         }
 
         [Command(202)]
@@ -33,8 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public IntegrationPackagesParams GetList()
         {
             // The list returns IntegrationPackagesParams, not the configure objects themselves.
-            IntegrationPackagesParams ret = InvokeDiService<IntegrationPackagesParams>("IntegrationPackagesConfigureService", "GetList", 206);
-            return ret;
+            return InvokeDiService<IntegrationPackagesParams>("IntegrationPackagesConfigureService", "GetList", 206);
         }
     }
 }

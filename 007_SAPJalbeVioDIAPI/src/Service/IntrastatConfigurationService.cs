@@ -20,8 +20,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public IntrastatConfigurationParams Add(IntrastatConfiguration IntrastatConfiguration)
         {
             // Add returns key params for the stored configuration.
-            IntrastatConfigurationParams ret = InvokeDiService<IntrastatConfigurationParams>("IntrastatConfigurationService", "Add", 201, IntrastatConfiguration);
-            return ret;
+            return InvokeDiService<IntrastatConfigurationParams>("IntrastatConfigurationService", "Add", 201, IntrastatConfiguration);
         }
 
         [Command(203)]
@@ -42,16 +41,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public IntrastatConfiguration Get(IntrastatConfigurationParams IntrastatConfigurationParams)
         {
-            IntrastatConfiguration ret = InvokeDiService<IntrastatConfiguration>("IntrastatConfigurationService", "Get", 200, IntrastatConfigurationParams);
-            return ret;
+            return InvokeDiService<IntrastatConfiguration>("IntrastatConfigurationService", "Get", 200, IntrastatConfigurationParams);
         }
 
         [Command(210)]
         public IntrastatConfigurationCollectionParams GetList()
         {
             // Changing 210 to 206 to match other services would call a different remote command.
-            IntrastatConfigurationCollectionParams ret = InvokeDiService<IntrastatConfigurationCollectionParams>("IntrastatConfigurationService", "GetList", 210);
-            return ret;
+            return InvokeDiService<IntrastatConfigurationCollectionParams>("IntrastatConfigurationService", "GetList", 210);
         }
     }
 }

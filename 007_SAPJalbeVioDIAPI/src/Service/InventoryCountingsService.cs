@@ -18,16 +18,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public InventoryCounting Get(InventoryCountingParams InventoryCountingParams)
         {
-            InventoryCounting ret = InvokeDiService<InventoryCounting>("InventoryCountingsService", "Get", 200, InventoryCountingParams);
-            return ret;
+            return InvokeDiService<InventoryCounting>("InventoryCountingsService", "Get", 200, InventoryCountingParams);
         }
 
         [Command(201)]
         public InventoryCountingParams Add(InventoryCounting InventoryCounting)
         {
             // The returned params serve later Get, Update and Close calls.
-            InventoryCountingParams ret = InvokeDiService<InventoryCountingParams>("InventoryCountingsService", "Add", 201, InventoryCounting);
-            return ret;
+            return InvokeDiService<InventoryCountingParams>("InventoryCountingsService", "Add", 201, InventoryCounting);
         }
 
         [Command(202)]
@@ -49,8 +47,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public InventoryCountingParamsCollection GetList()
         {
             // Returns key params for all countings.
-            InventoryCountingParamsCollection ret = InvokeDiService<InventoryCountingParamsCollection>("InventoryCountingsService", "GetList", 206);
-            return ret;
+            return InvokeDiService<InventoryCountingParamsCollection>("InventoryCountingsService", "GetList", 206);
         }
     }
 }

@@ -19,16 +19,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public Document GetByParams(DocumentParams DocumentParams)
         {
-            Document ret = InvokeDiService<Document>("InventoryGenEntryService", "GetByParams", 200, DocumentParams);
-            return ret;
+            return InvokeDiService<Document>("InventoryGenEntryService", "GetByParams", 200, DocumentParams);
         }
 
         [Command(201)]
         public DocumentParams Add(Document Document)
         {
             // Add returns the params needed for later Get, Close, Cancel and Reopen calls.
-            DocumentParams ret = InvokeDiService<DocumentParams>("InventoryGenEntryService", "Add", 201, Document);
-            return ret;
+            return InvokeDiService<DocumentParams>("InventoryGenEntryService", "Add", 201, Document);
         }
 
         [Command(202)]
@@ -79,8 +77,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(211)]
         public Document GetApprovalTemplates()
         {
-            Document ret = InvokeDiService<Document>("InventoryGenEntryService", "GetApprovalTemplates", 211);
-            return ret;
+            return InvokeDiService<Document>("InventoryGenEntryService", "GetApprovalTemplates", 211);
         }
 
         [Command(212)]
@@ -95,8 +92,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public Document Preview(Document Document)
         {
             // Preview returns a Document from the one sent.
-            Document ret = InvokeDiService<Document>("InventoryGenEntryService", "Preview", 208, Document);
-            return ret;
+            return InvokeDiService<Document>("InventoryGenEntryService", "Preview", 208, Document);
         }
 
         [Command(214)]
@@ -110,8 +106,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public Document CreateCancellationDocument(DocumentParams DocumentParams)
         {
             // Returns a Document built from the given params.
-            Document ret = InvokeDiService<Document>("InventoryGenEntryService", "CreateCancellationDocument", 213, DocumentParams);
-            return ret;
+            return InvokeDiService<Document>("InventoryGenEntryService", "CreateCancellationDocument", 213, DocumentParams);
         }
     }
 }

@@ -24,15 +24,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public Document GetByParams(DocumentParams DocumentParams)
 		{
-		Document InventoryGenExit = InvokeDiService<Document>("InventoryGenExitService", "GetByParams", 200, new object[] { DocumentParams });
-		return InventoryGenExit;
+		return InvokeDiService<Document>("InventoryGenExitService", "GetByParams", 200, new object[] { DocumentParams });
 		}
 
 		[Command(201)]
 		public DocumentParams Add(Document Document)
 		{
-		DocumentParams InventoryGenExitParams = InvokeDiService<DocumentParams>("InventoryGenExitService", "Add", 201, new object[] { Document });
-		return InventoryGenExitParams;
+		return InvokeDiService<DocumentParams>("InventoryGenExitService", "Add", 201, new object[] { Document });
 		}
 
 		[Command(202)]
@@ -80,8 +78,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(211)]
 		public Document GetApprovalTemplates()
 		{
-		Document Document = InvokeDiService<Document>("InventoryGenExitService", "GetApprovalTemplates", 211, new object[] {  });
-		return Document;
+		return InvokeDiService<Document>("InventoryGenExitService", "GetApprovalTemplates", 211, new object[] {  });
 		}
 
 		[Command(212)]
@@ -97,8 +94,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(208)]
 		public Document Preview(Document Document)
 		{
-		Document InventoryGenExit = InvokeDiService<Document>("InventoryGenExitService", "Preview", 208, new object[] { Document });
-		return InventoryGenExit;
+		return InvokeDiService<Document>("InventoryGenExitService", "Preview", 208, new object[] { Document });
 		}
 
 		[Command(214)]
@@ -114,8 +110,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(213)]
 		public Document CreateCancellationDocument(DocumentParams DocumentParams)
 		{
-		Document Document = InvokeDiService<Document>("InventoryGenExitService", "CreateCancellationDocument", 213, new object[] { DocumentParams });
-		return Document;
+		return InvokeDiService<Document>("InventoryGenExitService", "CreateCancellationDocument", 213, new object[] { DocumentParams });
 		}
 	}
 }

@@ -19,15 +19,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public InventoryPosting Get(InventoryPostingParams InventoryPostingParams)
 		{
-		InventoryPosting InventoryPosting = InvokeDiService<InventoryPosting>("InventoryPostingsService", "Get", 200, new object[] { InventoryPostingParams });
-		return InventoryPosting;
+		return InvokeDiService<InventoryPosting>("InventoryPostingsService", "Get", 200, new object[] { InventoryPostingParams });
 		}
 
 		[Command(201)]
 		public InventoryPostingParams Add(InventoryPosting InventoryPosting)
 		{
-		InventoryPostingParams InventoryPostingParams = InvokeDiService<InventoryPostingParams>("InventoryPostingsService", "Add", 201, new object[] { InventoryPosting });
-		return InventoryPostingParams;
+		return InvokeDiService<InventoryPostingParams>("InventoryPostingsService", "Add", 201, new object[] { InventoryPosting });
 		}
 
 		[Command(202)]
@@ -39,8 +37,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(206)]
 		public InventoryPostingParamsCollection GetList()
 		{
-		InventoryPostingParamsCollection InventoryPostingParamsCollection = InvokeDiService<InventoryPostingParamsCollection>("InventoryPostingsService", "GetList", 206, new object[] {  });
-		return InventoryPostingParamsCollection;
+		return InvokeDiService<InventoryPostingParamsCollection>("InventoryPostingsService", "GetList", 206, new object[] {  });
 		}
 
 		/// <summary>

@@ -18,15 +18,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public StockTransfer GetByParams(StockTransferParams StockTransferParams)
 		{
-		StockTransfer InventoryTransferRequest = InvokeDiService<StockTransfer>("InventoryTransferRequestsService", "GetByParams", 200, new object[] { StockTransferParams });
-		return InventoryTransferRequest;
+		return InvokeDiService<StockTransfer>("InventoryTransferRequestsService", "GetByParams", 200, new object[] { StockTransferParams });
 		}
 
 		[Command(201)]
 		public StockTransferParams Add(StockTransfer StockTransfer)
 		{
-		StockTransferParams InventoryTransferRequestParams = InvokeDiService<StockTransferParams>("InventoryTransferRequestsService", "Add", 201, new object[] { StockTransfer });
-		return InventoryTransferRequestParams;
+		return InvokeDiService<StockTransferParams>("InventoryTransferRequestsService", "Add", 201, new object[] { StockTransfer });
 		}
 
 		[Command(202)]
@@ -64,8 +62,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(211)]
 		public StockTransfer GetApprovalTemplates()
 		{
-		StockTransfer Document = InvokeDiService<StockTransfer>("InventoryTransferRequestsService", "GetApprovalTemplates", 211, new object[] {  });
-		return Document;
+		return InvokeDiService<StockTransfer>("InventoryTransferRequestsService", "GetApprovalTemplates", 211, new object[] {  });
 		}
 
 		[Command(210)]

@@ -15,15 +15,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public Document GetByParams(DocumentParams DocumentParams)
 		{
-		Document Invoice = InvokeDiService<Document>("InvoicesService", "GetByParams", 200, new object[] { DocumentParams });
-		return Invoice;
+		return InvokeDiService<Document>("InvoicesService", "GetByParams", 200, new object[] { DocumentParams });
 		}
 
 		[Command(201)]
 		public DocumentParams Add(Document Document)
 		{
-		DocumentParams InvoiceParams = InvokeDiService<DocumentParams>("InvoicesService", "Add", 201, new object[] { Document });
-		return InvoiceParams;
+		return InvokeDiService<DocumentParams>("InvoicesService", "Add", 201, new object[] { Document });
 		}
 
 		/// <summary>
@@ -72,8 +70,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(211)]
 		public Document GetApprovalTemplates()
 		{
-		Document Document = InvokeDiService<Document>("InvoicesService", "GetApprovalTemplates", 211, new object[] {  });
-		return Document;
+		return InvokeDiService<Document>("InvoicesService", "GetApprovalTemplates", 211, new object[] {  });
 		}
 
 		[Command(212)]
@@ -89,8 +86,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(208)]
 		public Document Preview(Document Document)
 		{
-		Document Invoice = InvokeDiService<Document>("InvoicesService", "Preview", 208, new object[] { Document });
-		return Invoice;
+		return InvokeDiService<Document>("InvoicesService", "Preview", 208, new object[] { Document });
 		}
 
 		[Command(214)]
@@ -106,8 +102,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(213)]
 		public Document CreateCancellationDocument(DocumentParams DocumentParams)
 		{
-		Document Document = InvokeDiService<Document>("InvoicesService", "CreateCancellationDocument", 213, new object[] { DocumentParams });
-		return Document;
+		return InvokeDiService<Document>("InvoicesService", "CreateCancellationDocument", 213, new object[] { DocumentParams });
 		}
 	}
 }

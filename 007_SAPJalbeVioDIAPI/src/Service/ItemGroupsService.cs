@@ -14,8 +14,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public ItemGroupParams Add(ItemGroups ItemGroups)
 		{
-		ItemGroupParams ItemGroupParams = InvokeDiService<ItemGroupParams>("ItemGroupsService", "Add", 201, new object[] { ItemGroups });
-		return ItemGroupParams;
+		return InvokeDiService<ItemGroupParams>("ItemGroupsService", "Add", 201, new object[] { ItemGroups });
 		}
 
 		[Command(202)]
@@ -37,8 +36,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public ItemGroups Get(ItemGroupParams ItemGroupParams)
 		{
-		ItemGroups ItemGroupsItem = InvokeDiService<ItemGroups>("ItemGroupsService", "Get", 200, new object[] { ItemGroupParams });
-		return ItemGroupsItem;
+		return InvokeDiService<ItemGroups>("ItemGroupsService", "Get", 200, new object[] { ItemGroupParams });
 		}
 	}
 }

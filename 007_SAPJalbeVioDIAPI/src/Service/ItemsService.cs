@@ -15,8 +15,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public ItemParams Add(Item Item)
 		{
-		ItemParams ItemParams = InvokeDiService<ItemParams>("ItemsService", "Add", 201, new object[] { Item });
-		return ItemParams;
+		return InvokeDiService<ItemParams>("ItemsService", "Add", 201, new object[] { Item });
 		}
 
 		/// <summary>
@@ -25,8 +24,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public Item GetByParams(ItemParams ItemParams)
 		{
-		Item Item = InvokeDiService<Item>("ItemsService", "GetByParams", 200, new object[] { ItemParams });
-		return Item;
+		return InvokeDiService<Item>("ItemsService", "GetByParams", 200, new object[] { ItemParams });
 		}
 
 		[Command(202)]

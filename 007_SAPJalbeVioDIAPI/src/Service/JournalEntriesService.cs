@@ -14,15 +14,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public JournalEntryParams Add(JournalEntry JournalEntry)
 		{
-		JournalEntryParams JournalEntryParams = InvokeDiService<JournalEntryParams>("JournalEntriesService", "Add", 201, new object[] { JournalEntry });
-		return JournalEntryParams;
+		return InvokeDiService<JournalEntryParams>("JournalEntriesService", "Add", 201, new object[] { JournalEntry });
 		}
 
 		[Command(200)]
 		public JournalEntry GetByParams(JournalEntryParams JournalEntryParams)
 		{
-		JournalEntry JournalEntry = InvokeDiService<JournalEntry>("JournalEntriesService", "GetByParams", 200, new object[] { JournalEntryParams });
-		return JournalEntry;
+		return InvokeDiService<JournalEntry>("JournalEntriesService", "GetByParams", 200, new object[] { JournalEntryParams });
 		}
 
 		[Command(202)]

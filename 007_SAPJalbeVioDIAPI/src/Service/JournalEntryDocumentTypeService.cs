@@ -15,8 +15,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public JournalEntryDocumentTypeParams Add(JournalEntryDocumentType JournalEntryDocumentType)
 		{
-		JournalEntryDocumentTypeParams JournalEntryDocumentTypeParams = InvokeDiService<JournalEntryDocumentTypeParams>("JournalEntryDocumentTypeService", "Add", 201, new object[] { JournalEntryDocumentType });
-		return JournalEntryDocumentTypeParams;
+		return InvokeDiService<JournalEntryDocumentTypeParams>("JournalEntryDocumentTypeService", "Add", 201, new object[] { JournalEntryDocumentType });
 		}
 
 		[Command(202)]
@@ -34,8 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public JournalEntryDocumentType Get(JournalEntryDocumentTypeParams JournalEntryDocumentTypeParams)
 		{
-		JournalEntryDocumentType JournalEntryDocumentTypeItem = InvokeDiService<JournalEntryDocumentType>("JournalEntryDocumentTypeService", "Get", 200, new object[] { JournalEntryDocumentTypeParams });
-		return JournalEntryDocumentTypeItem;
+		return InvokeDiService<JournalEntryDocumentType>("JournalEntryDocumentTypeService", "Get", 200, new object[] { JournalEntryDocumentTypeParams });
 		}
 
 		/// <summary>
@@ -45,8 +43,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(206)]
 		public JournalEntryDocumentTypeParamsCollection GetList()
 		{
-		JournalEntryDocumentTypeParamsCollection GetListResult = InvokeDiService<JournalEntryDocumentTypeParamsCollection>("JournalEntryDocumentTypeService", "GetList", 206, new object[] {  });
-		return GetListResult;
+		return InvokeDiService<JournalEntryDocumentTypeParamsCollection>("JournalEntryDocumentTypeService", "GetList", 206, new object[] {  });
 		}
 	}
 }

@@ -14,8 +14,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public KPIParams Add(KPI KPI)
 		{
-		KPIParams KPIParams = InvokeDiService<KPIParams>("KPIsService", "Add", 201, new object[] { KPI });
-		return KPIParams;
+		return InvokeDiService<KPIParams>("KPIsService", "Add", 201, new object[] { KPI });
 		}
 
 		[Command(202)]
@@ -33,8 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public KPI Get(KPIParams KPIParams)
 		{
-		KPI KPIResult = InvokeDiService<KPI>("KPIsService", "Get", 200, new object[] { KPIParams });
-		return KPIResult;
+		return InvokeDiService<KPI>("KPIsService", "Get", 200, new object[] { KPIParams });
 		}
 
 		/// <summary>
@@ -43,8 +41,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(206)]
 		public KPIsParams GetList()
 		{
-		KPIsParams KPIsParamsResult = InvokeDiService<KPIsParams>("KPIsService", "GetList", 206, new object[] {  });
-		return KPIsParamsResult;
+		return InvokeDiService<KPIsParams>("KPIsService", "GetList", 206, new object[] {  });
 		}
 	}
 }

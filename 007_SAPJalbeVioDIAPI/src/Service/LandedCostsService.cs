@@ -15,8 +15,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public LandedCostParams AddLandedCost(LandedCost LandedCost)
 		{
-		LandedCostParams AddLandedCostResult = InvokeDiService<LandedCostParams>("LandedCostsService", "AddLandedCost", 201, new object[] { LandedCost });
-		return AddLandedCostResult;
+		return InvokeDiService<LandedCostParams>("LandedCostsService", "AddLandedCost", 201, new object[] { LandedCost });
 		}
 
 		[Command(202)]
@@ -28,8 +27,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public LandedCost GetLandedCost(LandedCostParams LandedCostParams)
 		{
-		LandedCost GetLandedCostResult = InvokeDiService<LandedCost>("LandedCostsService", "GetLandedCost", 200, new object[] { LandedCostParams });
-		return GetLandedCostResult;
+		return InvokeDiService<LandedCost>("LandedCostsService", "GetLandedCost", 200, new object[] { LandedCostParams });
 		}
 
 		/// <summary>
@@ -39,8 +37,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(206)]
 		public LandedCostsParams GetLandedCostList()
 		{
-		LandedCostsParams GetLandedCostListResult = InvokeDiService<LandedCostsParams>("LandedCostsService", "GetLandedCostList", 206, new object[] {  });
-		return GetLandedCostListResult;
+		return InvokeDiService<LandedCostsParams>("LandedCostsService", "GetLandedCostList", 206, new object[] {  });
 		}
 
 		[Command(204)]

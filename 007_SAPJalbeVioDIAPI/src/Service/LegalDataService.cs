@@ -14,8 +14,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public LegalDataParams Add(LegalData LegalData)
 		{
-		LegalDataParams LegalDataParams = InvokeDiService<LegalDataParams>("LegalDataService", "Add", 201, new object[] { LegalData });
-		return LegalDataParams;
+		return InvokeDiService<LegalDataParams>("LegalDataService", "Add", 201, new object[] { LegalData });
 		}
 
 		[Command(202)]
@@ -27,8 +26,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public LegalData Get(LegalDataParams LegalDataParams)
 		{
-		LegalData LegalData = InvokeDiService<LegalData>("LegalDataService", "Get", 200, new object[] { LegalDataParams });
-		return LegalData;
+		return InvokeDiService<LegalData>("LegalDataService", "Get", 200, new object[] { LegalDataParams });
 		}
 	}
 }

@@ -15,8 +15,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public MaterialGroupParams AddMaterialGroup(MaterialGroup MaterialGroup)
 		{
-		MaterialGroupParams AddMaterialGroupResult = InvokeDiService<MaterialGroupParams>("MaterialGroupsService", "AddMaterialGroup", 201, new object[] { MaterialGroup });
-		return AddMaterialGroupResult;
+		return InvokeDiService<MaterialGroupParams>("MaterialGroupsService", "AddMaterialGroup", 201, new object[] { MaterialGroup });
 		}
 
 		[Command(202)]
@@ -34,8 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public MaterialGroup GetMaterialGroup(MaterialGroupParams MaterialGroupParams)
 		{
-		MaterialGroup GetMaterialGroupResult = InvokeDiService<MaterialGroup>("MaterialGroupsService", "GetMaterialGroup", 200, new object[] { MaterialGroupParams });
-		return GetMaterialGroupResult;
+		return InvokeDiService<MaterialGroup>("MaterialGroupsService", "GetMaterialGroup", 200, new object[] { MaterialGroupParams });
 		}
 
 		/// <summary>
@@ -44,8 +42,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(206)]
 		public MaterialGroupsParams GetMaterialGroupList()
 		{
-		MaterialGroupsParams GetMaterialGroupListResult = InvokeDiService<MaterialGroupsParams>("MaterialGroupsService", "GetMaterialGroupList", 206, new object[] {  });
-		return GetMaterialGroupListResult;
+		return InvokeDiService<MaterialGroupsParams>("MaterialGroupsService", "GetMaterialGroupList", 206, new object[] {  });
 		}
 	}
 }

@@ -14,8 +14,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public MaterialRevaluationFIFO GetMaterialRevaluationFIFO(MaterialRevaluationFIFOParams MaterialRevaluationFIFOParams)
 		{
-		MaterialRevaluationFIFO GetMaterialRevaluationFIFOResult = InvokeDiService<MaterialRevaluationFIFO>("MaterialRevaluationFIFOService", "GetMaterialRevaluationFIFO", 200, new object[] { MaterialRevaluationFIFOParams });
-		return GetMaterialRevaluationFIFOResult;
+		return InvokeDiService<MaterialRevaluationFIFO>("MaterialRevaluationFIFOService", "GetMaterialRevaluationFIFO", 200, new object[] { MaterialRevaluationFIFOParams });
 		}
 	}
 }

@@ -20,22 +20,20 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public MaterialRevaluationSNBParams Add(MaterialRevaluationSNBParam MaterialRevaluationSNBParam) {
-            MaterialRevaluationSNBParams _retVal = InvokeDiService<MaterialRevaluationSNBParams>(
+            return InvokeDiService<MaterialRevaluationSNBParams>(
                         "MaterialRevaluationSNBService", 
                         "Add", 
                         201, 
                         MaterialRevaluationSNBParam);
-            return _retVal;
         }
         
         [Command(206)]
         public MaterialRevaluationSNBParamsCollection GetList(MaterialRevaluationSNBParam MaterialRevaluationSNBParam) {
-            MaterialRevaluationSNBParamsCollection _retVal = InvokeDiService<MaterialRevaluationSNBParamsCollection>(
+            return InvokeDiService<MaterialRevaluationSNBParamsCollection>(
                         "MaterialRevaluationSNBService", 
                         "GetList", 
                         206, 
                         MaterialRevaluationSNBParam);
-            return _retVal;
         }
     }
 }

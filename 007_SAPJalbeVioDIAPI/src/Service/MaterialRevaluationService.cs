@@ -14,15 +14,13 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public MaterialRevaluationParams Add(MaterialRevaluation MaterialRevaluation)
 		{
-		MaterialRevaluationParams MaterialRevaluationParams = InvokeDiService<MaterialRevaluationParams>("MaterialRevaluationService", "Add", 201, new object[] { MaterialRevaluation });
-		return MaterialRevaluationParams;
+		return InvokeDiService<MaterialRevaluationParams>("MaterialRevaluationService", "Add", 201, new object[] { MaterialRevaluation });
 		}
 
 		[Command(200)]
 		public MaterialRevaluation GetByParams(MaterialRevaluationParams MaterialRevaluationParams)
 		{
-		MaterialRevaluation MaterialRevaluation = InvokeDiService<MaterialRevaluation>("MaterialRevaluationService", "GetByParams", 200, new object[] { MaterialRevaluationParams });
-		return MaterialRevaluation;
+		return InvokeDiService<MaterialRevaluation>("MaterialRevaluationService", "GetByParams", 200, new object[] { MaterialRevaluationParams });
 		}
 
 		[Command(202)]

@@ -16,29 +16,26 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(101)]
         public MessageHeaders GetInbox() {
-            MessageHeaders _retVal = InvokeDiService<MessageHeaders>(
+            return InvokeDiService<MessageHeaders>(
                             "MessagesService", 
                             "GetInbox", 
                             101);
-            return _retVal;
         }
         
         [Command(102)]
         public MessageHeaders GetOutbox() {
-            MessageHeaders _retVal = InvokeDiService<MessageHeaders>(
+            return InvokeDiService<MessageHeaders>(
                             "MessagesService", 
                             "GetOutbox", 
                             102);
-            return _retVal;
         }
         
         [Command(103)]
         public MessageHeaders GetSentMessages() {
-            MessageHeaders _retVal = InvokeDiService<MessageHeaders>(
+            return InvokeDiService<MessageHeaders>(
                             "MessagesService", 
                             "GetSentMessages", 
                             103);
-            return _retVal;
         }
         
         /// <summary>
@@ -47,12 +44,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(104)]
         public Message GetMessage(MessageHeader MessageHeader) {
-            Message _retVal = InvokeDiService<Message>(
+            return InvokeDiService<Message>(
                         "MessagesService", 
                         "GetMessage", 
                         104, 
                         MessageHeader);
-            return _retVal;
         }
         
         /// <summary>
@@ -60,12 +56,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(105)]
         public MessageHeader SendMessage(Message Message) {
-            MessageHeader _retVal = InvokeDiService<MessageHeader>(
+            return InvokeDiService<MessageHeader>(
                         "MessagesService", 
                         "SendMessage", 
                         105, 
                         Message);
-            return _retVal;
         }
     }
 }

@@ -16,12 +16,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public NCMCodeSetupParams AddNCMCodeSetup(NCMCodeSetup NCMCodeSetup) {
-            NCMCodeSetupParams _retVal = InvokeDiService<NCMCodeSetupParams>(
+            return InvokeDiService<NCMCodeSetupParams>(
                         "NCMCodesSetupService", 
                         "AddNCMCodeSetup", 
                         201, 
                         NCMCodeSetup);
-            return _retVal;
         }
         
         /// <summary>
@@ -47,12 +46,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         
         [Command(200)]
         public NCMCodeSetup GetNCMCodeSetup(NCMCodeSetupParams NCMCodeSetupParams) {
-            NCMCodeSetup _retVal = InvokeDiService<NCMCodeSetup>(
+            return InvokeDiService<NCMCodeSetup>(
                         "NCMCodesSetupService", 
                         "GetNCMCodeSetup", 
                         200, 
                         NCMCodeSetupParams);
-            return _retVal;
         }
         
         /// <summary>
@@ -61,11 +59,10 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(206)]
         public NCMCodeSetupParamsCollection GetNCMCodeSetupList() {
-            NCMCodeSetupParamsCollection _retVal = InvokeDiService<NCMCodeSetupParamsCollection>(
+            return InvokeDiService<NCMCodeSetupParamsCollection>(
                             "NCMCodesSetupService", 
                             "GetNCMCodeSetupList", 
                             206);
-            return _retVal;
         }
     }
 }

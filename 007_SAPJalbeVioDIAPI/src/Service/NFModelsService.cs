@@ -16,12 +16,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public NFModelParams Add(NFModel NFModel) {
-            NFModelParams _retVal = InvokeDiService<NFModelParams>(
+            return InvokeDiService<NFModelParams>(
                         "NFModelsService", 
                         "Add", 
                         201, 
                         NFModel);
-            return _retVal;
         }
         
         /// <summary>
@@ -47,12 +46,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         
         [Command(200)]
         public NFModel Get(NFModelParams NFModelParams) {
-            NFModel _retVal = InvokeDiService<NFModel>(
+            return InvokeDiService<NFModel>(
                         "NFModelsService", 
                         "Get", 
                         200, 
                         NFModelParams);
-            return _retVal;
         }
         
         /// <summary>
@@ -60,11 +58,10 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(206)]
         public NFModelsParams GetList() {
-            NFModelsParams _retVal = InvokeDiService<NFModelsParams>(
+            return InvokeDiService<NFModelsParams>(
                             "NFModelsService", 
                             "GetList", 
                             206);
-            return _retVal;
         }
     }
 }

@@ -17,12 +17,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public NatureOfAssesseeParams AddNatureOfAssessee(NatureOfAssessee NatureOfAssessee) {
-            NatureOfAssesseeParams _retVal = InvokeDiService<NatureOfAssesseeParams>(
+            return InvokeDiService<NatureOfAssesseeParams>(
                         "NatureOfAssesseesService", 
                         "AddNatureOfAssessee", 
                         201, 
                         NatureOfAssessee);
-            return _retVal;
         }
         
         /// <summary>
@@ -51,12 +50,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         
         [Command(200)]
         public NatureOfAssessee GetNatureOfAssessee(NatureOfAssesseeParams NatureOfAssesseeParams) {
-            NatureOfAssessee _retVal = InvokeDiService<NatureOfAssessee>(
+            return InvokeDiService<NatureOfAssessee>(
                         "NatureOfAssesseesService", 
                         "GetNatureOfAssessee", 
                         200, 
                         NatureOfAssesseeParams);
-            return _retVal;
         }
         
         /// <summary>
@@ -65,11 +63,10 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(206)]
         public NatureOfAssesseesParams GetNatureOfAssesseeList() {
-            NatureOfAssesseesParams _retVal = InvokeDiService<NatureOfAssesseesParams>(
+            return InvokeDiService<NatureOfAssesseesParams>(
                             "NatureOfAssesseesService", 
                             "GetNatureOfAssesseeList", 
                             206);
-            return _retVal;
         }
     }
 }

@@ -16,12 +16,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public OccurenceCodeParams Add(OccurenceCode OccurenceCode) {
-            OccurenceCodeParams _retVal = InvokeDiService<OccurenceCodeParams>(
+            return InvokeDiService<OccurenceCodeParams>(
                         "OccurrenceCodesService", 
                         "Add", 
                         201, 
                         OccurenceCode);
-            return _retVal;
         }
         
         /// <summary>
@@ -47,12 +46,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         
         [Command(200)]
         public OccurenceCode Get(OccurenceCodeParams OccurenceCodeParams) {
-            OccurenceCode _retVal = InvokeDiService<OccurenceCode>(
+            return InvokeDiService<OccurenceCode>(
                         "OccurrenceCodesService", 
                         "Get", 
                         200, 
                         OccurenceCodeParams);
-            return _retVal;
         }
         
         /// <summary>
@@ -60,11 +58,10 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(206)]
         public OccurenceCodeParamsCollection GetList() {
-            OccurenceCodeParamsCollection _retVal = InvokeDiService<OccurenceCodeParamsCollection>(
+            return InvokeDiService<OccurenceCodeParamsCollection>(
                             "OccurrenceCodesService", 
                             "GetList", 
                             206);
-            return _retVal;
         }
     }
 }

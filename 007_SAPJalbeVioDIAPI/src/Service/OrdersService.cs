@@ -17,12 +17,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(200)]
         public Document GetByParams(DocumentParams DocumentParams) {
-            Document _retVal = InvokeDiService<Document>(
+            return InvokeDiService<Document>(
                         "OrdersService", 
                         "GetByParams", 
                         200, 
                         DocumentParams);
-            return _retVal;
         }
         
         /// <summary>
@@ -31,12 +30,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public DocumentParams Add(Document Document) {
-            DocumentParams _retVal = InvokeDiService<DocumentParams>(
+            return InvokeDiService<DocumentParams>(
                         "OrdersService", 
                         "Add", 
                         201, 
                         Document);
-            return _retVal;
         }
         
         [Command(202)]
@@ -107,11 +105,10 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(211)]
         public Document GetApprovalTemplates() {
-            Document _retVal = InvokeDiService<Document>(
+            return InvokeDiService<Document>(
                             "OrdersService", 
                             "GetApprovalTemplates", 
                             211);
-            return _retVal;
         }
         
         /// <summary>
@@ -132,12 +129,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(208)]
         public Document Preview(Document Document) {
-            Document _retVal = InvokeDiService<Document>(
+            return InvokeDiService<Document>(
                         "OrdersService", 
                         "Preview", 
                         208, 
                         Document);
-            return _retVal;
         }
         
         /// <summary>
@@ -157,12 +153,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(213)]
         public Document CreateCancellationDocument(DocumentParams DocumentParams) {
-            Document _retVal = InvokeDiService<Document>(
+            return InvokeDiService<Document>(
                         "OrdersService", 
                         "CreateCancellationDocument", 
                         213, 
                         DocumentParams);
-            return _retVal;
         }
     }
 }

@@ -16,12 +16,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public PartnersSetupParams Add(PartnersSetup PartnersSetup) {
-            PartnersSetupParams _retVal = InvokeDiService<PartnersSetupParams>(
+            return InvokeDiService<PartnersSetupParams>(
                         "PartnersSetupsService", 
                         "Add", 
                         201, 
                         PartnersSetup);
-            return _retVal;
         }
         
         /// <summary>
@@ -47,12 +46,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         
         [Command(200)]
         public PartnersSetup Get(PartnersSetupParams PartnersSetupParams) {
-            PartnersSetup _retVal = InvokeDiService<PartnersSetup>(
+            return InvokeDiService<PartnersSetup>(
                         "PartnersSetupsService", 
                         "Get", 
                         200, 
                         PartnersSetupParams);
-            return _retVal;
         }
         
         /// <summary>
@@ -61,11 +59,10 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(206)]
         public PartnersSetupsParams GetList() {
-            PartnersSetupsParams _retVal = InvokeDiService<PartnersSetupsParams>(
+            return InvokeDiService<PartnersSetupsParams>(
                             "PartnersSetupsService", 
                             "GetList", 
                             206);
-            return _retVal;
         }
     }
 }

@@ -16,12 +16,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public PaymentBlockParams AddPaymentBlock(PaymentBlock PaymentBlock) {
-            PaymentBlockParams _retVal = InvokeDiService<PaymentBlockParams>(
+            return InvokeDiService<PaymentBlockParams>(
                         "PaymentBlocksService", 
                         "AddPaymentBlock", 
                         201, 
                         PaymentBlock);
-            return _retVal;
         }
         
         /// <summary>
@@ -50,12 +49,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         
         [Command(200)]
         public PaymentBlock GetPaymentBlock(PaymentBlockParams PaymentBlockParams) {
-            PaymentBlock _retVal = InvokeDiService<PaymentBlock>(
+            return InvokeDiService<PaymentBlock>(
                         "PaymentBlocksService", 
                         "GetPaymentBlock", 
                         200, 
                         PaymentBlockParams);
-            return _retVal;
         }
         
         /// <summary>
@@ -64,11 +62,10 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(206)]
         public PaymentBlocksParams GetPaymentBlockList() {
-            PaymentBlocksParams _retVal = InvokeDiService<PaymentBlocksParams>(
+            return InvokeDiService<PaymentBlocksParams>(
                             "PaymentBlocksService", 
                             "GetPaymentBlockList", 
                             206);
-            return _retVal;
         }
     }
 }

@@ -16,12 +16,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public PaymentParams Add(Payment Payment) {
-            PaymentParams _retVal = InvokeDiService<PaymentParams>(
+            return InvokeDiService<PaymentParams>(
                         "PaymentDraftsService", 
                         "Add", 
                         201, 
                         Payment);
-            return _retVal;
         }
         
         /// <summary>
@@ -29,12 +28,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(200)]
         public Payment GetByParams(PaymentParams PaymentParams) {
-            Payment _retVal = InvokeDiService<Payment>(
+            return InvokeDiService<Payment>(
                         "PaymentDraftsService", 
                         "GetByParams", 
                         200, 
                         PaymentParams);
-            return _retVal;
         }
         
         [Command(202)]
@@ -83,11 +81,10 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(211)]
         public Payment GetApprovalTemplates() {
-            Payment _retVal = InvokeDiService<Payment>(
+            return InvokeDiService<Payment>(
                             "PaymentDraftsService", 
                             "GetApprovalTemplates", 
                             211);
-            return _retVal;
         }
     }
 }

@@ -15,12 +15,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(200)]
         public PickList GetByParams(PickListParams PickListParams) {
-            PickList _retVal = InvokeDiService<PickList>(
+            return InvokeDiService<PickList>(
                         "PickListsService", 
                         "GetByParams", 
                         200, 
                         PickListParams);
-            return _retVal;
         }
         
         /// <summary>
@@ -28,12 +27,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public PickListParams Add(PickList PickList) {
-            PickListParams _retVal = InvokeDiService<PickListParams>(
+            return InvokeDiService<PickListParams>(
                         "PickListsService", 
                         "Add", 
                         201, 
                         PickList);
-            return _retVal;
         }
         
         [Command(202)]

@@ -16,12 +16,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public PredefinedTextParams AddPredefinedText(PredefinedText PredefinedText) {
-            PredefinedTextParams _retVal = InvokeDiService<PredefinedTextParams>(
+            return InvokeDiService<PredefinedTextParams>(
                         "PredefinedTextsService", 
                         "AddPredefinedText", 
                         201, 
                         PredefinedText);
-            return _retVal;
         }
         
         /// <summary>
@@ -50,12 +49,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         
         [Command(200)]
         public PredefinedText GetPredefinedText(PredefinedTextParams PredefinedTextParams) {
-            PredefinedText _retVal = InvokeDiService<PredefinedText>(
+            return InvokeDiService<PredefinedText>(
                         "PredefinedTextsService", 
                         "GetPredefinedText", 
                         200, 
                         PredefinedTextParams);
-            return _retVal;
         }
         
         /// <summary>
@@ -64,11 +62,10 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(206)]
         public PredefinedTextsParams GetPredefinedTextList() {
-            PredefinedTextsParams _retVal = InvokeDiService<PredefinedTextsParams>(
+            return InvokeDiService<PredefinedTextsParams>(
                             "PredefinedTextsService", 
                             "GetPredefinedTextList", 
                             206);
-            return _retVal;
         }
     }
 }

@@ -16,12 +16,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public ProductTreeParams Add(ProductTree ProductTree) {
-            ProductTreeParams _retVal = InvokeDiService<ProductTreeParams>(
+            return InvokeDiService<ProductTreeParams>(
                         "ProductTreesService", 
                         "Add", 
                         201, 
                         ProductTree);
-            return _retVal;
         }
         
         [Command(202)]
@@ -38,12 +37,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(200)]
         public ProductTree GetByParams(ProductTreeParams ProductTreeParams) {
-            ProductTree _retVal = InvokeDiService<ProductTree>(
+            return InvokeDiService<ProductTree>(
                         "ProductTreesService", 
                         "GetByParams", 
                         200, 
                         ProductTreeParams);
-            return _retVal;
         }
         
         /// <summary>

@@ -16,12 +16,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public ProductionOrderParams Add(ProductionOrder ProductionOrder) {
-            ProductionOrderParams _retVal = InvokeDiService<ProductionOrderParams>(
+            return InvokeDiService<ProductionOrderParams>(
                         "ProductionOrdersService", 
                         "Add", 
                         201, 
                         ProductionOrder);
-            return _retVal;
         }
         
         /// <summary>
@@ -29,12 +28,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(200)]
         public ProductionOrder GetByParams(ProductionOrderParams ProductionOrderParams) {
-            ProductionOrder _retVal = InvokeDiService<ProductionOrder>(
+            return InvokeDiService<ProductionOrder>(
                         "ProductionOrdersService", 
                         "GetByParams", 
                         200, 
                         ProductionOrderParams);
-            return _retVal;
         }
         
         [Command(202)]

@@ -16,12 +16,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(201)]
         public ProfitCenterParams AddProfitCenter(ProfitCenter ProfitCenter) {
-            ProfitCenterParams _retVal = InvokeDiService<ProfitCenterParams>(
+            return InvokeDiService<ProfitCenterParams>(
                         "ProfitCentersService", 
                         "AddProfitCenter", 
                         201, 
                         ProfitCenter);
-            return _retVal;
         }
         
         /// <summary>
@@ -50,12 +49,11 @@ namespace SAP.JalbeVio.DIAPI.Service {
         
         [Command(200)]
         public ProfitCenter GetProfitCenter(ProfitCenterParams ProfitCenterParams) {
-            ProfitCenter _retVal = InvokeDiService<ProfitCenter>(
+            return InvokeDiService<ProfitCenter>(
                         "ProfitCentersService", 
                         "GetProfitCenter", 
                         200, 
                         ProfitCenterParams);
-            return _retVal;
         }
         
         /// <summary>
@@ -64,11 +62,10 @@ namespace SAP.JalbeVio.DIAPI.Service {
         /// </summary>
         [Command(206)]
         public ProfitCentersParams GetProfitCenterList() {
-            ProfitCentersParams _retVal = InvokeDiService<ProfitCentersParams>(
+            return InvokeDiService<ProfitCentersParams>(
                             "ProfitCentersService", 
                             "GetProfitCenterList", 
                             206);
-            return _retVal;
         }
     }
 }

@@ -28,16 +28,14 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(200)]
 		public Document GetByParams(DocumentParams DocumentParams)
 		{
-			Document result = InvokeDiService<Document>("PurchaseReturnsService", "GetByParams", 200, new Object[] {DocumentParams});
-			return result;
+			return InvokeDiService<Document>("PurchaseReturnsService", "GetByParams", 200, new Object[] {DocumentParams});
 		}
 		
 		
 		[SAP.JalbeVio.DIAPI.Attributes.Command(201)]
 		public DocumentParams Add(Document Document)
 		{
-			DocumentParams result = InvokeDiService<DocumentParams>("PurchaseReturnsService", "Add", 201, new Object[] {Document});
-			return result;
+			return InvokeDiService<DocumentParams>("PurchaseReturnsService", "Add", 201, new Object[] {Document});
 		}
 		
 		
@@ -90,8 +88,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(211)]
 		public Document GetApprovalTemplates()
 		{
-			Document result = InvokeDiService<Document>("PurchaseReturnsService", "GetApprovalTemplates", 211, new Object[] {});
-			return result;
+			return InvokeDiService<Document>("PurchaseReturnsService", "GetApprovalTemplates", 211, new Object[] {});
 		}
 		
 		
@@ -105,8 +102,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(208)]
 		public Document Preview(Document Document)
 		{
-			Document result = InvokeDiService<Document>("PurchaseReturnsService", "Preview", 208, new Object[] {Document});
-			return result;
+			return InvokeDiService<Document>("PurchaseReturnsService", "Preview", 208, new Object[] {Document});
 		}
 		
 		
@@ -122,8 +118,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		{
 			// Takes the parameters of an existing document and returns a full Document, not a
 			// parameter set.
-			Document result = InvokeDiService<Document>("PurchaseReturnsService", "CreateCancellationDocument", 213, new Object[] {DocumentParams});
-			return result;
+			return InvokeDiService<Document>("PurchaseReturnsService", "CreateCancellationDocument", 213, new Object[] {DocumentParams});
 		}
 	}
 }

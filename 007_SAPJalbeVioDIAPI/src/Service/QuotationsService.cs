@@ -27,16 +27,14 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(200)]
 		public Document GetByParams(DocumentParams DocumentParams)
 		{
-			Document result = InvokeDiService<Document>("QuotationsService", "GetByParams", 200, new Object[] {DocumentParams});
-			return result;
+			return InvokeDiService<Document>("QuotationsService", "GetByParams", 200, new Object[] {DocumentParams});
 		}
 		
 		
 		[SAP.JalbeVio.DIAPI.Attributes.Command(201)]
 		public DocumentParams Add(Document Document)
 		{
-			DocumentParams result = InvokeDiService<DocumentParams>("QuotationsService", "Add", 201, new Object[] {Document});
-			return result;
+			return InvokeDiService<DocumentParams>("QuotationsService", "Add", 201, new Object[] {Document});
 		}
 		
 		
@@ -86,8 +84,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(211)]
 		public Document GetApprovalTemplates()
 		{
-			Document result = InvokeDiService<Document>("QuotationsService", "GetApprovalTemplates", 211, new Object[] {});
-			return result;
+			return InvokeDiService<Document>("QuotationsService", "GetApprovalTemplates", 211, new Object[] {});
 		}
 		
 		
@@ -105,8 +102,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(208)]
 		public Document Preview(Document Document)
 		{
-			Document result = InvokeDiService<Document>("QuotationsService", "Preview", 208, new Object[] {Document});
-			return result;
+			return InvokeDiService<Document>("QuotationsService", "Preview", 208, new Object[] {Document});
 		}
 		
 		
@@ -122,8 +118,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		{
 			// Returns the Document produced by the call rather than modifying the one described by
 			// the argument.
-			Document result = InvokeDiService<Document>("QuotationsService", "CreateCancellationDocument", 213, new Object[] {DocumentParams});
-			return result;
+			return InvokeDiService<Document>("QuotationsService", "CreateCancellationDocument", 213, new Object[] {DocumentParams});
 		}
 	}
 }

@@ -23,8 +23,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		public TaxReportFilter GetTaxReportFilter(TaxReportFilterParams TaxReportFilterParams)
 		{
 			// Called with a single params key; the result is a full TaxReportFilter.
-			TaxReportFilter result = InvokeDiService<TaxReportFilter>("ReportFilterService", "GetTaxReportFilter", 101, new Object[] {TaxReportFilterParams});
-			return result;
+			return InvokeDiService<TaxReportFilter>("ReportFilterService", "GetTaxReportFilter", 101, new Object[] {TaxReportFilterParams});
 		}
 		
 		
@@ -40,8 +39,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		{
 			// Add returns the params key of the new filter, which can then be passed to Get or
 			// Delete.
-			TaxReportFilterParams result = InvokeDiService<TaxReportFilterParams>("ReportFilterService", "AddTaxReportFilter", 103, new Object[] {TaxReportFilter});
-			return result;
+			return InvokeDiService<TaxReportFilterParams>("ReportFilterService", "AddTaxReportFilter", 103, new Object[] {TaxReportFilter});
 		}
 		
 		
@@ -50,8 +48,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		{
 			// The list call takes a single-filter params object and returns the plural
 			// TaxReportFiltersParams type. The two type names differ by one letter.
-			TaxReportFiltersParams result = InvokeDiService<TaxReportFiltersParams>("ReportFilterService", "GetTaxReportFilterList", 104, new Object[] {TaxReportFilterParams});
-			return result;
+			return InvokeDiService<TaxReportFiltersParams>("ReportFilterService", "GetTaxReportFilterList", 104, new Object[] {TaxReportFilterParams});
 		}
 		
 		

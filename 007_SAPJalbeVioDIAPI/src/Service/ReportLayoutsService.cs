@@ -32,16 +32,14 @@ namespace SAP.JalbeVio.DIAPI.Service
 		{
 			// Keyed by ReportParams, which identifies a report rather than a layout; compare
 			// GetReportLayout, which takes ReportLayoutParams.
-			DefaultReportParams result = InvokeDiService<DefaultReportParams>("ReportLayoutsService", "GetDefaultReport", 102, new Object[] {ReportParams});
-			return result;
+			return InvokeDiService<DefaultReportParams>("ReportLayoutsService", "GetDefaultReport", 102, new Object[] {ReportParams});
 		}
 		
 		
 		[SAP.JalbeVio.DIAPI.Attributes.Command(103)]
 		public ReportLayoutParams AddReportLayout(ReportLayout ReportLayout)
 		{
-			ReportLayoutParams result = InvokeDiService<ReportLayoutParams>("ReportLayoutsService", "AddReportLayout", 103, new Object[] {ReportLayout});
-			return result;
+			return InvokeDiService<ReportLayoutParams>("ReportLayoutsService", "AddReportLayout", 103, new Object[] {ReportLayout});
 		}
 		
 		
@@ -57,24 +55,21 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(105)]
 		public ReportLayout GetReportLayout(ReportLayoutParams ReportLayoutParams)
 		{
-			ReportLayout result = InvokeDiService<ReportLayout>("ReportLayoutsService", "GetReportLayout", 105, new Object[] {ReportLayoutParams});
-			return result;
+			return InvokeDiService<ReportLayout>("ReportLayoutsService", "GetReportLayout", 105, new Object[] {ReportLayoutParams});
 		}
 		
 		
 		[SAP.JalbeVio.DIAPI.Attributes.Command(106)]
 		public ReportLayout GetDefaultReportLayout(ReportParams ReportParams)
 		{
-			ReportLayout result = InvokeDiService<ReportLayout>("ReportLayoutsService", "GetDefaultReportLayout", 106, new Object[] {ReportParams});
-			return result;
+			return InvokeDiService<ReportLayout>("ReportLayoutsService", "GetDefaultReportLayout", 106, new Object[] {ReportParams});
 		}
 		
 		
 		[SAP.JalbeVio.DIAPI.Attributes.Command(107)]
 		public ReportLayoutsParams GetReportLayoutList(ReportParams ReportParams)
 		{
-			ReportLayoutsParams result = InvokeDiService<ReportLayoutsParams>("ReportLayoutsService", "GetReportLayoutList", 107, new Object[] {ReportParams});
-			return result;
+			return InvokeDiService<ReportLayoutsParams>("ReportLayoutsService", "GetReportLayoutList", 107, new Object[] {ReportParams});
 		}
 		
 		
@@ -90,8 +85,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		{
 			// Same argument and result types as AddReportLayout but a different command code (111
 			// versus 103).
-			ReportLayoutParams result = InvokeDiService<ReportLayoutParams>("ReportLayoutsService", "AddReportLayoutToMenu", 111, new Object[] {ReportLayout});
-			return result;
+			return InvokeDiService<ReportLayoutParams>("ReportLayoutsService", "AddReportLayoutToMenu", 111, new Object[] {ReportLayout});
 		}
 		
 		

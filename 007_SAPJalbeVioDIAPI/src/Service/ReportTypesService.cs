@@ -21,16 +21,14 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(200)]
 		public ReportType GetReportType(ReportTypeParams ReportTypeParams)
 		{
-			ReportType result = InvokeDiService<ReportType>("ReportTypesService", "GetReportType", 200, new Object[] {ReportTypeParams});
-			return result;
+			return InvokeDiService<ReportType>("ReportTypesService", "GetReportType", 200, new Object[] {ReportTypeParams});
 		}
 		
 		
 		[SAP.JalbeVio.DIAPI.Attributes.Command(201)]
 		public ReportTypeParams AddReportType(ReportType ReportType)
 		{
-			ReportTypeParams result = InvokeDiService<ReportTypeParams>("ReportTypesService", "AddReportType", 201, new Object[] {ReportType});
-			return result;
+			return InvokeDiService<ReportTypeParams>("ReportTypesService", "AddReportType", 201, new Object[] {ReportType});
 		}
 		
 		
@@ -55,8 +53,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		{
 			// Takes no arguments, so an empty array is sent; the result is the plural
 			// ReportTypesParams type.
-			ReportTypesParams result = InvokeDiService<ReportTypesParams>("ReportTypesService", "GetReportTypeList", 206, new Object[] {});
-			return result;
+			return InvokeDiService<ReportTypesParams>("ReportTypesService", "GetReportTypeList", 206, new Object[] {});
 		}
 	}
 }

@@ -22,8 +22,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(201)]
 		public RetornoCodeParams Add(RetornoCode RetornoCode)
 		{
-			RetornoCodeParams result = InvokeDiService<RetornoCodeParams>("RetornoCodesService", "Add", 201, new Object[] {RetornoCode});
-			return result;
+			return InvokeDiService<RetornoCodeParams>("RetornoCodesService", "Add", 201, new Object[] {RetornoCode});
 		}
 		
 		
@@ -47,8 +46,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(200)]
 		public RetornoCode Get(RetornoCodeParams RetornoCodeParams)
 		{
-			RetornoCode result = InvokeDiService<RetornoCode>("RetornoCodesService", "Get", 200, new Object[] {RetornoCodeParams});
-			return result;
+			return InvokeDiService<RetornoCode>("RetornoCodesService", "Get", 200, new Object[] {RetornoCodeParams});
 		}
 		
 		
@@ -57,8 +55,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		{
 			// Takes no arguments; the result is a collection of params keys, not full RetornoCode
 			// objects.
-			RetornoCodeParamsCollection result = InvokeDiService<RetornoCodeParamsCollection>("RetornoCodesService", "GetList", 206, new Object[] {});
-			return result;
+			return InvokeDiService<RetornoCodeParamsCollection>("RetornoCodesService", "GetList", 206, new Object[] {});
 		}
 	}
 }

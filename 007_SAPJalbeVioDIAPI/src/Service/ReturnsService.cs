@@ -22,8 +22,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(200)]
 		public Document GetByParams(DocumentParams DocumentParams)
 		{
-			Document result = InvokeDiService<Document>("ReturnsService", "GetByParams", 200, new Object[] {DocumentParams});
-			return result;
+			return InvokeDiService<Document>("ReturnsService", "GetByParams", 200, new Object[] {DocumentParams});
 		}
 		
 		
@@ -31,8 +30,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		public DocumentParams Add(Document Document)
 		{
 			// Returns the key of the created document; the Document passed in is not returned.
-			DocumentParams result = InvokeDiService<DocumentParams>("ReturnsService", "Add", 201, new Object[] {Document});
-			return result;
+			return InvokeDiService<DocumentParams>("ReturnsService", "Add", 201, new Object[] {Document});
 		}
 		
 		
@@ -82,8 +80,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(211)]
 		public Document GetApprovalTemplates()
 		{
-			Document result = InvokeDiService<Document>("ReturnsService", "GetApprovalTemplates", 211, new Object[] {});
-			return result;
+			return InvokeDiService<Document>("ReturnsService", "GetApprovalTemplates", 211, new Object[] {});
 		}
 		
 		
@@ -101,8 +98,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(208)]
 		public Document Preview(Document Document)
 		{
-			Document result = InvokeDiService<Document>("ReturnsService", "Preview", 208, new Object[] {Document});
-			return result;
+			return InvokeDiService<Document>("ReturnsService", "Preview", 208, new Object[] {Document});
 		}
 		
 		
@@ -117,8 +113,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(213)]
 		public Document CreateCancellationDocument(DocumentParams DocumentParams)
 		{
-			Document result = InvokeDiService<Document>("ReturnsService", "CreateCancellationDocument", 213, new Object[] {DocumentParams});
-			return result;
+			return InvokeDiService<Document>("ReturnsService", "CreateCancellationDocument", 213, new Object[] {DocumentParams});
 		}
 	}
 }

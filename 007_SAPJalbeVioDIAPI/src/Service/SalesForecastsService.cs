@@ -22,8 +22,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		public SalesForecastParams Add(SalesForecast SalesForecast)
 		{
 			// Add returns the params key used by Remove and GetByParams.
-			SalesForecastParams result = InvokeDiService<SalesForecastParams>("SalesForecastsService", "Add", 201, new Object[] {SalesForecast});
-			return result;
+			return InvokeDiService<SalesForecastParams>("SalesForecastsService", "Add", 201, new Object[] {SalesForecast});
 		}
 		
 		
@@ -45,8 +44,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		public SalesForecast GetByParams(SalesForecastParams SalesForecastParams)
 		{
 			// Code 200 is declared last here; the attribute and the literal argument must match.
-			SalesForecast result = InvokeDiService<SalesForecast>("SalesForecastsService", "GetByParams", 200, new Object[] {SalesForecastParams});
-			return result;
+			return InvokeDiService<SalesForecast>("SalesForecastsService", "GetByParams", 200, new Object[] {SalesForecastParams});
 		}
 	}
 }

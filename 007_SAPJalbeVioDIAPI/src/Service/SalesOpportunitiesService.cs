@@ -23,8 +23,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		public SalesOpportunitiesParams Add(SalesOpportunities SalesOpportunities)
 		{
 			// Returns the key of the created opportunity.
-			SalesOpportunitiesParams result = InvokeDiService<SalesOpportunitiesParams>("SalesOpportunitiesService", "Add", 201, new Object[] {SalesOpportunities});
-			return result;
+			return InvokeDiService<SalesOpportunitiesParams>("SalesOpportunitiesService", "Add", 201, new Object[] {SalesOpportunities});
 		}
 		
 		
@@ -45,8 +44,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(200)]
 		public SalesOpportunities GetByParams(SalesOpportunitiesParams SalesOpportunitiesParams)
 		{
-			SalesOpportunities result = InvokeDiService<SalesOpportunities>("SalesOpportunitiesService", "GetByParams", 200, new Object[] {SalesOpportunitiesParams});
-			return result;
+			return InvokeDiService<SalesOpportunities>("SalesOpportunitiesService", "GetByParams", 200, new Object[] {SalesOpportunitiesParams});
 		}
 		
 		

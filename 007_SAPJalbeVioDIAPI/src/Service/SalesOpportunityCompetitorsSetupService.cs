@@ -23,8 +23,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		public SalesOpportunityCompetitorSetupParams AddSalesOpportunityCompetitorSetup(SalesOpportunityCompetitorSetup SalesOpportunityCompetitorSetup)
 		{
 			// Returns the params key of the new setup entry for later Get, Update or Delete calls.
-			SalesOpportunityCompetitorSetupParams result = InvokeDiService<SalesOpportunityCompetitorSetupParams>("SalesOpportunityCompetitorsSetupService", "AddSalesOpportunityCompetitorSetup", 201, new Object[] {SalesOpportunityCompetitorSetup});
-			return result;
+			return InvokeDiService<SalesOpportunityCompetitorSetupParams>("SalesOpportunityCompetitorsSetupService", "AddSalesOpportunityCompetitorSetup", 201, new Object[] {SalesOpportunityCompetitorSetup});
 		}
 		
 		
@@ -46,8 +45,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[SAP.JalbeVio.DIAPI.Attributes.Command(200)]
 		public SalesOpportunityCompetitorSetup GetSalesOpportunityCompetitorSetup(SalesOpportunityCompetitorSetupParams SalesOpportunityCompetitorSetupParams)
 		{
-			SalesOpportunityCompetitorSetup result = InvokeDiService<SalesOpportunityCompetitorSetup>("SalesOpportunityCompetitorsSetupService", "GetSalesOpportunityCompetitorSetup", 200, new Object[] {SalesOpportunityCompetitorSetupParams});
-			return result;
+			return InvokeDiService<SalesOpportunityCompetitorSetup>("SalesOpportunityCompetitorsSetupService", "GetSalesOpportunityCompetitorSetup", 200, new Object[] {SalesOpportunityCompetitorSetupParams});
 		}
 		
 		
@@ -56,8 +54,7 @@ namespace SAP.JalbeVio.DIAPI.Service
 		{
 			// Takes no arguments, so an empty array is sent; the result holds params keys only,
 			// and each full entry needs a separate Get call.
-			SalesOpportunityCompetitorSetupParamsCollection result = InvokeDiService<SalesOpportunityCompetitorSetupParamsCollection>("SalesOpportunityCompetitorsSetupService", "GetSalesOpportunityCompetitorSetupList", 206, new Object[] {});
-			return result;
+			return InvokeDiService<SalesOpportunityCompetitorSetupParamsCollection>("SalesOpportunityCompetitorsSetupService", "GetSalesOpportunityCompetitorSetupList", 206, new Object[] {});
 		}
 	}
 }

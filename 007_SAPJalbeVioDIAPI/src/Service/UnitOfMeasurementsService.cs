@@ -18,8 +18,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     public UnitOfMeasurement Get(UnitOfMeasurementParams UnitOfMeasurementParams) {
       // The service name, method name and command number passed here must match the [Command]
       // attribute above; a mismatch calls a different remote operation.
-      UnitOfMeasurement UnitOfMeasurement = InvokeDiService<UnitOfMeasurement>("UnitOfMeasurementsService", "Get", 200, new object[] { UnitOfMeasurementParams });
-      return UnitOfMeasurement;
+      return InvokeDiService<UnitOfMeasurement>("UnitOfMeasurementsService", "Get", 200, new object[] { UnitOfMeasurementParams });
     }
 
     /// <summary>
@@ -31,8 +30,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     public UnitOfMeasurementParams Add(UnitOfMeasurement UnitOfMeasurement) {
       // Returns only the key of the new unit, not the full object; call Get with it to read back
       // stored values.
-      UnitOfMeasurementParams UnitOfMeasurementParams = InvokeDiService<UnitOfMeasurementParams>("UnitOfMeasurementsService", "Add", 201, new object[] { UnitOfMeasurement });
-      return UnitOfMeasurementParams;
+      return InvokeDiService<UnitOfMeasurementParams>("UnitOfMeasurementsService", "Add", 201, new object[] { UnitOfMeasurement });
     }
 
     /// <summary>
@@ -62,8 +60,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     [Command(206)]
     public UnitOfMeasurementParamsCollection GetList() {
       // Takes no arguments and returns key params, not full unit objects.
-      UnitOfMeasurementParamsCollection UnitOfMeasurementParamsCollection = InvokeDiService<UnitOfMeasurementParamsCollection>("UnitOfMeasurementsService", "GetList", 206, new object[0]);
-      return UnitOfMeasurementParamsCollection;
+      return InvokeDiService<UnitOfMeasurementParamsCollection>("UnitOfMeasurementsService", "GetList", 206, new object[0]);
     }
   }
 }

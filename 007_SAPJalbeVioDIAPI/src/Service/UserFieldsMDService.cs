@@ -17,8 +17,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     public UserFieldMDParamsCollection Add(UserFieldMD UserFieldMD) {            
       // Add returns a params collection here rather than a single params object as other services
       // do.
-      UserFieldMDParamsCollection UserFieldMDParamsCollection = InvokeDiService<UserFieldMDParamsCollection>("UserFieldsMDService", "Add", 201, new object[] { UserFieldMD });
-      return UserFieldMDParamsCollection;
+      return InvokeDiService<UserFieldMDParamsCollection>("UserFieldsMDService", "Add", 201, new object[] { UserFieldMD });
     }
 
     /// <summary>
@@ -48,8 +47,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     [Command(200)]
     public UserFieldMD GetByParams(UserFieldMDParams UserFieldMDParams) {
       // Command 200 is the read operation in this service as in the others.
-      UserFieldMD UserFieldMD = InvokeDiService<UserFieldMD>("UserFieldsMDService", "GetByParams", 200, new object[] { UserFieldMDParams });
-      return UserFieldMD;
+      return InvokeDiService<UserFieldMD>("UserFieldsMDService", "GetByParams", 200, new object[] { UserFieldMDParams });
     }
   }
 

@@ -15,8 +15,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     [Command(5)]
     public UserMenuItems GetCurrentUserMenu() {
       // Acts on the menu of the user of the current session, so no params are sent.
-      UserMenuItems UserMenuItems = InvokeDiService<UserMenuItems>("UserMenuService", "GetCurrentUserMenu", 5, new object[0]);
-      return UserMenuItems;
+      return InvokeDiService<UserMenuItems>("UserMenuService", "GetCurrentUserMenu", 5, new object[0]);
     }
 
     /// <summary>
@@ -35,8 +34,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>A data object of the user menu items</returns>
     [Command(7)]
     public UserMenuItems GetUserMenu(UserMenuParams UserMenuParams) {
-      UserMenuItems UserMenuItems = InvokeDiService<UserMenuItems>("UserMenuService", "GetUserMenu", 7, new object[] { UserMenuParams });
-      return UserMenuItems;
+      return InvokeDiService<UserMenuItems>("UserMenuService", "GetUserMenu", 7, new object[] { UserMenuParams });
     }
 
     /// <summary>

@@ -15,8 +15,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>A data object of the User Params</returns>
     [Command(201)]
     public UserParams Add(User User) {
-      UserParams UserParams = InvokeDiService<UserParams>("UsersService", "Add", 201, new object[] { User });
-      return UserParams;
+      return InvokeDiService<UserParams>("UsersService", "Add", 201, new object[] { User });
     }
 
     /// <summary>
@@ -45,8 +44,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>A data object of the User</returns>
     [Command(200)]
     public User GetByParams(UserParams UserParams) {
-      User User = InvokeDiService<User>("UsersService", "GetByParams", 200, new object[] { UserParams });
-      return User;
+      return InvokeDiService<User>("UsersService", "GetByParams", 200, new object[] { UserParams });
     }
 
     /// <summary>

@@ -15,8 +15,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>A data object of the VendorPayments Params</returns>
     [Command(201)]
     public PaymentParams Add(Payment Payment) {
-      PaymentParams PaymentParams = InvokeDiService<PaymentParams>("VendorPaymentsService", "Add", 201, new object[] { Payment });
-      return PaymentParams;
+      return InvokeDiService<PaymentParams>("VendorPaymentsService", "Add", 201, new object[] { Payment });
     }
 
     /// <summary>
@@ -26,8 +25,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>A data object of the VendorPayments</returns>
     [Command(200)]
     public Payment GetByParams(PaymentParams PaymentParams) {
-      Payment Payment = InvokeDiService<Payment>("VendorPaymentsService", "GetByParams", 200, new object[] { PaymentParams });
-      return Payment;
+      return InvokeDiService<Payment>("VendorPaymentsService", "GetByParams", 200, new object[] { PaymentParams });
     }
 
     /// <summary>
@@ -75,8 +73,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     public Payment GetApprovalTemplates() {
       // Sends no key; the returned Payment is an otherwise empty document carrying the approval
       // templates.
-      Payment Payment = InvokeDiService<Payment>("VendorPaymentsService", "GetApprovalTemplates", 211, new object[0]);
-      return Payment;
+      return InvokeDiService<Payment>("VendorPaymentsService", "GetApprovalTemplates", 211, new object[0]);
     }
   }
 

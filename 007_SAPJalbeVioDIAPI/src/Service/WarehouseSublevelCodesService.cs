@@ -15,8 +15,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>WarehouseSublevelCode table object</returns>
     [Command(200)]
     public WarehouseSublevelCode Get(WarehouseSublevelCodeParams WarehouseSublevelCodeParams) {
-      WarehouseSublevelCode WarehouseSublevelCode = InvokeDiService<WarehouseSublevelCode>("WarehouseSublevelCodesService", "Get", 200, new object[] { WarehouseSublevelCodeParams });
-      return WarehouseSublevelCode;
+      return InvokeDiService<WarehouseSublevelCode>("WarehouseSublevelCodesService", "Get", 200, new object[] { WarehouseSublevelCodeParams });
     }
 
     /// <summary>
@@ -26,8 +25,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>new WarehouseSublevelCode object key param</returns>
     [Command(201)]
     public WarehouseSublevelCodeParams Add(WarehouseSublevelCode WarehouseSublevelCode) {
-      WarehouseSublevelCodeParams WarehouseSublevelCodeParams = InvokeDiService<WarehouseSublevelCodeParams>("WarehouseSublevelCodesService", "Add", 201, new object[] { WarehouseSublevelCode });
-      return WarehouseSublevelCodeParams;
+      return InvokeDiService<WarehouseSublevelCodeParams>("WarehouseSublevelCodesService", "Add", 201, new object[] { WarehouseSublevelCode });
     }
 
     /// <summary>
@@ -56,8 +54,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     [Command(206)]
     public WarehouseSublevelCodeCollectionParams GetList() {
       // The result type name puts Collection before Params, unlike the unit of measure list.
-      WarehouseSublevelCodeCollectionParams WarehouseSublevelCodeCollectionParams = InvokeDiService<WarehouseSublevelCodeCollectionParams>("WarehouseSublevelCodesService", "GetList", 206, new object[0]);
-      return WarehouseSublevelCodeCollectionParams;
+      return InvokeDiService<WarehouseSublevelCodeCollectionParams>("WarehouseSublevelCodesService", "GetList", 206, new object[0]);
     }
   }
 }

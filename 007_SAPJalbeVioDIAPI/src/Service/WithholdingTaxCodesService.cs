@@ -15,8 +15,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>WithholdingTaxCode object</returns>
     [Command(200)]
     public WithholdingTaxCode GetByParams(WithholdingTaxCodeParams WithholdingTaxCodeParams) {
-      WithholdingTaxCode WithholdingTaxCode = InvokeDiService<WithholdingTaxCode>("WithholdingTaxCodesService", "GetByParams", 200, new object[] { WithholdingTaxCodeParams });
-      return WithholdingTaxCode;
+      return InvokeDiService<WithholdingTaxCode>("WithholdingTaxCodesService", "GetByParams", 200, new object[] { WithholdingTaxCodeParams });
     }
 
     /// <summary>
@@ -27,8 +26,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     [Command(201)]
     public WithholdingTaxCodeParams Add(WithholdingTaxCode WithholdingTaxCode) {
       // Returns the key of the added code; read it back with GetByParams for full data.
-      WithholdingTaxCodeParams WithholdingTaxCodeParams = InvokeDiService<WithholdingTaxCodeParams>("WithholdingTaxCodesService", "Add", 201, new object[] { WithholdingTaxCode });
-      return WithholdingTaxCodeParams;
+      return InvokeDiService<WithholdingTaxCodeParams>("WithholdingTaxCodesService", "Add", 201, new object[] { WithholdingTaxCode });
     }
 
     /// <summary>

@@ -15,8 +15,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     /// <returns>A data object of the payment method</returns>
     [Command(200)]
     public WizardPaymentMethod GetByParams(WizardPaymentMethodParams WizardPaymentMethodParams) {
-      WizardPaymentMethod WizardPaymentMethod = InvokeDiService<WizardPaymentMethod>("WizardPaymentMethodsService", "GetByParams", 200, new object[] { WizardPaymentMethodParams });
-      return WizardPaymentMethod;
+      return InvokeDiService<WizardPaymentMethod>("WizardPaymentMethodsService", "GetByParams", 200, new object[] { WizardPaymentMethodParams });
     }
 
     /// <summary>
@@ -27,8 +26,7 @@ namespace SAP.JalbeVio.DIAPI.Service {
     [Command(201)]
     public WizardPaymentMethodParams Add(WizardPaymentMethod WizardPaymentMethod) {
       // Returns the key params of the added payment method.
-      WizardPaymentMethodParams WizardPaymentMethodParams = InvokeDiService<WizardPaymentMethodParams>("WizardPaymentMethodsService", "Add", 201, new object[] { WizardPaymentMethod });
-      return WizardPaymentMethodParams;
+      return InvokeDiService<WizardPaymentMethodParams>("WizardPaymentMethodsService", "Add", 201, new object[] { WizardPaymentMethod });
     }
 
     /// <summary>
