@@ -19,8 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The name string passed here must match the remote method name, not just this C#
             // method name.
-            DataObject.DNFCodeSetupParams returnValue = (DataObject.DNFCodeSetupParams)InvokeDiService<DataObject.DNFCodeSetupParams>("DNFCodeSetupService", "AddDNFCodeSetup", 201, DNFCodeSetup);
-            return returnValue;
+            return InvokeDiService<DataObject.DNFCodeSetupParams>("DNFCodeSetupService", "AddDNFCodeSetup", 201, DNFCodeSetup);
         }
         /// <summary>
         /// Send a request for updating a  DNFCodeSetup
@@ -30,7 +29,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateDNFCodeSetup(DataObject.DNFCodeSetup DNFCodeSetup)
         {
             // Any result of the update call is discarded.
-            object returnValue = (object)InvokeDiService<object>("DNFCodeSetupService", "UpdateDNFCodeSetup", 202, DNFCodeSetup);
+            InvokeDiService<object>("DNFCodeSetupService", "UpdateDNFCodeSetup", 202, DNFCodeSetup);
         }
         /// <summary>
         /// Send a request for deleting a  DNFCodeSetup
@@ -40,7 +39,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void DeleteDNFCodeSetup(DataObject.DNFCodeSetupParams DNFCodeSetupParams)
         {
             // Deletion is keyed by the params object only.
-            object returnValue = (object)InvokeDiService<object>("DNFCodeSetupService", "DeleteDNFCodeSetup", 203, DNFCodeSetupParams);
+            InvokeDiService<object>("DNFCodeSetupService", "DeleteDNFCodeSetup", 203, DNFCodeSetupParams);
         }
         /// <summary>
         /// Send a request for getting a DNFCodeSetup
@@ -51,8 +50,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.DNFCodeSetup GetDNFCodeSetup(DataObject.DNFCodeSetupParams DNFCodeSetupParams)
         {
             // The returned object is cast to the requested generic type.
-            DataObject.DNFCodeSetup returnValue = (DataObject.DNFCodeSetup)InvokeDiService<DataObject.DNFCodeSetup>("DNFCodeSetupService", "GetDNFCodeSetup", 200, DNFCodeSetupParams);
-            return returnValue;
+            return InvokeDiService<DataObject.DNFCodeSetup>("DNFCodeSetupService", "GetDNFCodeSetup", 200, DNFCodeSetupParams);
         }
         /// <summary>
         /// Send a request for getting list of DNFCodeSetup
@@ -62,8 +60,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.DNFCodeSetupParamsCollection GetDNFCodeSetupList()
         {
             // List requests send no argument; the result is a params collection.
-            DataObject.DNFCodeSetupParamsCollection returnValue = (DataObject.DNFCodeSetupParamsCollection)InvokeDiService<DataObject.DNFCodeSetupParamsCollection>("DNFCodeSetupService", "GetDNFCodeSetupList", 206);
-            return returnValue;
+            return InvokeDiService<DataObject.DNFCodeSetupParamsCollection>("DNFCodeSetupService", "GetDNFCodeSetupList", 206);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.

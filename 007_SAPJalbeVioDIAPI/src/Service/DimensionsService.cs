@@ -19,7 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateDimension(DataObject.Dimension Dimension)
         {
             // The result is discarded; update returns nothing useful to the caller.
-            object returnValue = (object)InvokeDiService<object>("DimensionsService", "UpdateDimension", 202, Dimension);
+            InvokeDiService<object>("DimensionsService", "UpdateDimension", 202, Dimension);
         }
         /// <summary>
         /// Gets a Dimension by Dimension ID
@@ -31,8 +31,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The cast matches the generic argument, so the method returns whatever
             // InvokeDiService yields for this type.
-            DataObject.Dimension returnValue = (DataObject.Dimension)InvokeDiService<DataObject.Dimension>("DimensionsService", "GetDimension", 200, DimensionParams);
-            return returnValue;
+            return InvokeDiService<DataObject.Dimension>("DimensionsService", "GetDimension", 200, DimensionParams);
         }
         /// <summary>
         /// Gets a list of all dimensions.
@@ -43,8 +42,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // List requests carry no argument; only the service, method name and code 206 are
             // sent.
-            DataObject.DimensionsParams returnValue = (DataObject.DimensionsParams)InvokeDiService<DataObject.DimensionsParams>("DimensionsService", "GetDimensionList", 206);
-            return returnValue;
+            return InvokeDiService<DataObject.DimensionsParams>("DimensionsService", "GetDimensionList", 206);
         }
         /// <summary>
         /// Service code for this proxy; it is public and not readonly, so any code can reassign it

@@ -20,8 +20,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Add returns the params object that identifies the new rule, which Get and Delete
             // then take as input.
-            DataObject.DistributionRuleParams returnValue = (DataObject.DistributionRuleParams)InvokeDiService<DataObject.DistributionRuleParams>("DistributionRulesService", "AddDistributionRule", 201, DistributionRule);
-            return returnValue;
+            return InvokeDiService<DataObject.DistributionRuleParams>("DistributionRulesService", "AddDistributionRule", 201, DistributionRule);
         }
         /// <summary>
         /// Updates a distribution rule.
@@ -31,7 +30,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateDistributionRule(DataObject.DistributionRule DistributionRule)
         {
             // The returned value is ignored; callers get no result from an update.
-            object returnValue = (object)InvokeDiService<object>("DistributionRulesService", "UpdateDistributionRule", 202, DistributionRule);
+            InvokeDiService<object>("DistributionRulesService", "UpdateDistributionRule", 202, DistributionRule);
         }
         /// <summary>
         /// Removes a distribution Rule
@@ -41,7 +40,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void DeleteDistributionRule(DataObject.DistributionRuleParams DistributionRuleParams)
         {
             // Delete takes the params object, not the full rule.
-            object returnValue = (object)InvokeDiService<object>("DistributionRulesService", "DeleteDistributionRule", 203, DistributionRuleParams);
+            InvokeDiService<object>("DistributionRulesService", "DeleteDistributionRule", 203, DistributionRuleParams);
         }
         /// <summary>
         /// Gets a a distribution rule by rule ID.
@@ -52,8 +51,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.DistributionRule GetDistributionRule(DataObject.DistributionRuleParams DistributionRuleParams)
         {
             // The string names passed here must match the method names the remote service expects.
-            DataObject.DistributionRule returnValue = (DataObject.DistributionRule)InvokeDiService<DataObject.DistributionRule>("DistributionRulesService", "GetDistributionRule", 200, DistributionRuleParams);
-            return returnValue;
+            return InvokeDiService<DataObject.DistributionRule>("DistributionRulesService", "GetDistributionRule", 200, DistributionRuleParams);
         }
         /// <summary>
         /// Gets a a list of distribution rules.
@@ -64,8 +62,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The list call passes no argument and returns a params collection type rather than
             // full rules.
-            DataObject.DistributionRulesParams returnValue = (DataObject.DistributionRulesParams)InvokeDiService<DataObject.DistributionRulesParams>("DistributionRulesService", "GetDistributionRuleList", 206);
-            return returnValue;
+            return InvokeDiService<DataObject.DistributionRulesParams>("DistributionRulesService", "GetDistributionRuleList", 206);
         }
         /// <summary>
         /// Static and mutable, so a change here affects every instance of this proxy.

@@ -20,8 +20,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.Document GetByParams(DataObject.DocumentParams DocumentParams)
         {
             // Lookup by the document params object; the result is a full Document.
-            DataObject.Document returnValue = (DataObject.Document)InvokeDiService<DataObject.Document>("DownPaymentsService", "GetByParams", 200, DocumentParams);
-            return returnValue;
+            return InvokeDiService<DataObject.Document>("DownPaymentsService", "GetByParams", 200, DocumentParams);
         }
         /// <summary>
         /// Adds a Down Payment.
@@ -33,8 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The returned params identify the new document for later Get, Close, Cancel or Reopen
             // calls.
-            DataObject.DocumentParams returnValue = (DataObject.DocumentParams)InvokeDiService<DataObject.DocumentParams>("DownPaymentsService", "Add", 201, Document);
-            return returnValue;
+            return InvokeDiService<DataObject.DocumentParams>("DownPaymentsService", "Add", 201, Document);
         }
         /// <summary>
         /// Updates a Down Payment.
@@ -44,7 +42,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(DataObject.Document Document)
         {
             // Update sends the whole document; any returned value is ignored.
-            object returnValue = (object)InvokeDiService<object>("DownPaymentsService", "Update", 202, Document);
+            InvokeDiService<object>("DownPaymentsService", "Update", 202, Document);
         }
         /// <summary>
         /// Removes a Down Payment
@@ -54,7 +52,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Remove(DataObject.DocumentParams DocumentParams)
         {
             // Remove is keyed by params only.
-            object returnValue = (object)InvokeDiService<object>("DownPaymentsService", "Remove", 203, DocumentParams);
+            InvokeDiService<object>("DownPaymentsService", "Remove", 203, DocumentParams);
         }
         /// <summary>
         /// Closes a Down Payment
@@ -64,7 +62,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Close(DataObject.DocumentParams DocumentParams)
         {
             // Close uses code 204, which sits between the update and list codes.
-            object returnValue = (object)InvokeDiService<object>("DownPaymentsService", "Close", 204, DocumentParams);
+            InvokeDiService<object>("DownPaymentsService", "Close", 204, DocumentParams);
         }
         /// <summary>
         /// Cancels a Down Payment 
@@ -74,7 +72,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Cancel(DataObject.DocumentParams DocumentParams)
         {
             // Cancel uses code 205; CreateCancellationDocument is a separate call with code 213.
-            object returnValue = (object)InvokeDiService<object>("DownPaymentsService", "Cancel", 205, DocumentParams);
+            InvokeDiService<object>("DownPaymentsService", "Cancel", 205, DocumentParams);
         }
         /// <summary>
         /// Reopens a document
@@ -84,7 +82,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Reopen(DataObject.DocumentParams DocumentParams)
         {
             // Reopen uses code 207.
-            object returnValue = (object)InvokeDiService<object>("DownPaymentsService", "Reopen", 207, DocumentParams);
+            InvokeDiService<object>("DownPaymentsService", "Reopen", 207, DocumentParams);
         }
         /// <summary>
         /// Inserts new or updates an existing draft document with the same ID as the new document's ID.
@@ -94,7 +92,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // No document or params are passed with this request, only the service, method name
             // and code.
-            object returnValue = (object)InvokeDiService<object>("DownPaymentsService", "SaveDraftToDocument", 210);
+            InvokeDiService<object>("DownPaymentsService", "SaveDraftToDocument", 210);
         }
         /// <summary>
         /// Gets the approval templates.
@@ -104,8 +102,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.Document GetApprovalTemplates()
         {
             // No input is sent; the result is typed as a Document.
-            DataObject.Document returnValue = (DataObject.Document)InvokeDiService<DataObject.Document>("DownPaymentsService", "GetApprovalTemplates", 211);
-            return returnValue;
+            return InvokeDiService<DataObject.Document>("DownPaymentsService", "GetApprovalTemplates", 211);
         }
         /// <summary>
         /// Updates a Down Payment from XML.
@@ -116,7 +113,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Same Document argument as Update but sent under code 212 and a different method
             // name.
-            object returnValue = (object)InvokeDiService<object>("DownPaymentsService", "UpdateFromXML", 212, Document);
+            InvokeDiService<object>("DownPaymentsService", "UpdateFromXML", 212, Document);
         }
         /// <summary>
         /// Previews a Down Payment.
@@ -127,8 +124,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.Document Preview(DataObject.Document Document)
         {
             // Preview is listed with code 208, out of numeric order with the methods around it.
-            DataObject.Document returnValue = (DataObject.Document)InvokeDiService<DataObject.Document>("DownPaymentsService", "Preview", 208, Document);
-            return returnValue;
+            return InvokeDiService<DataObject.Document>("DownPaymentsService", "Preview", 208, Document);
         }
         /// <summary>
         /// Handles the approval request.
@@ -137,7 +133,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
         {
             // No arguments are passed and nothing is returned to the caller.
-            object returnValue = (object)InvokeDiService<object>("DownPaymentsService", "HandleApprovalRequest", 214);
+            InvokeDiService<object>("DownPaymentsService", "HandleApprovalRequest", 214);
         }
         /// <summary>
         /// Creates a cancellation document for a Down Payment.
@@ -148,8 +144,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.Document CreateCancellationDocument(DataObject.DocumentParams DocumentParams)
         {
             // Unlike Cancel, this returns a Document built from the given params.
-            DataObject.Document returnValue = (DataObject.Document)InvokeDiService<DataObject.Document>("DownPaymentsService", "CreateCancellationDocument", 213, DocumentParams);
-            return returnValue;
+            return InvokeDiService<DataObject.Document>("DownPaymentsService", "CreateCancellationDocument", 213, DocumentParams);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.

@@ -19,8 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.Document GetByParams(DataObject.DocumentParams DocumentParams)
         {
             // Lookup by params returns a full Document.
-            DataObject.Document returnValue = (DataObject.Document)InvokeDiService<DataObject.Document>("DraftsService", "GetByParams", 200, DocumentParams);
-            return returnValue;
+            return InvokeDiService<DataObject.Document>("DraftsService", "GetByParams", 200, DocumentParams);
         }
         /// <summary>
         /// Adds a Draft
@@ -31,8 +30,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.DocumentParams Add(DataObject.Document Document)
         {
             // The returned params identify the new draft.
-            DataObject.DocumentParams returnValue = (DataObject.DocumentParams)InvokeDiService<DataObject.DocumentParams>("DraftsService", "Add", 201, Document);
-            return returnValue;
+            return InvokeDiService<DataObject.DocumentParams>("DraftsService", "Add", 201, Document);
         }
         /// <summary>
         /// Updates a Draft
@@ -42,7 +40,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(DataObject.Document Document)
         {
             // The result of the update is ignored.
-            object returnValue = (object)InvokeDiService<object>("DraftsService", "Update", 202, Document);
+            InvokeDiService<object>("DraftsService", "Update", 202, Document);
         }
         /// <summary>
         /// Removes a Draft
@@ -52,7 +50,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Remove(DataObject.DocumentParams DocumentParams)
         {
             // Remove is keyed by params only.
-            object returnValue = (object)InvokeDiService<object>("DraftsService", "Remove", 203, DocumentParams);
+            InvokeDiService<object>("DraftsService", "Remove", 203, DocumentParams);
         }
         /// <summary>
         /// Closes a Draft
@@ -62,7 +60,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Close(DataObject.DocumentParams DocumentParams)
         {
             // Close uses code 204.
-            object returnValue = (object)InvokeDiService<object>("DraftsService", "Close", 204, DocumentParams);
+            InvokeDiService<object>("DraftsService", "Close", 204, DocumentParams);
         }
         /// <summary>
         /// Cancels a Draft
@@ -72,7 +70,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Cancel(DataObject.DocumentParams DocumentParams)
         {
             // Cancel uses code 205.
-            object returnValue = (object)InvokeDiService<object>("DraftsService", "Cancel", 205, DocumentParams);
+            InvokeDiService<object>("DraftsService", "Cancel", 205, DocumentParams);
         }
         /// <summary>
         /// Reopens a document
@@ -82,7 +80,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Reopen(DataObject.DocumentParams DocumentParams)
         {
             // Reopen uses code 207.
-            object returnValue = (object)InvokeDiService<object>("DraftsService", "Reopen", 207, DocumentParams);
+            InvokeDiService<object>("DraftsService", "Reopen", 207, DocumentParams);
         }
         /// <summary>
         /// Inserts new or updates an existing draft document with the same ID as the new document's ID.
@@ -91,7 +89,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void SaveDraftToDocument()
         {
             // The request carries no document, only the service, method name and code 210.
-            object returnValue = (object)InvokeDiService<object>("DraftsService", "SaveDraftToDocument", 210);
+            InvokeDiService<object>("DraftsService", "SaveDraftToDocument", 210);
         }
         /// <summary>
         /// Gets the approval templates.
@@ -101,8 +99,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.Document GetApprovalTemplates()
         {
             // No input is sent; the result is typed as a Document.
-            DataObject.Document returnValue = (DataObject.Document)InvokeDiService<DataObject.Document>("DraftsService", "GetApprovalTemplates", 211);
-            return returnValue;
+            return InvokeDiService<DataObject.Document>("DraftsService", "GetApprovalTemplates", 211);
         }
         /// <summary>
         /// Updates a Draft from XML.
@@ -112,7 +109,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateFromXML(DataObject.Document Document)
         {
             // Sent under code 212 with a full Document.
-            object returnValue = (object)InvokeDiService<object>("DraftsService", "UpdateFromXML", 212, Document);
+            InvokeDiService<object>("DraftsService", "UpdateFromXML", 212, Document);
         }
         /// <summary>
         /// Previews a Draft.
@@ -123,8 +120,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.Document Preview(DataObject.Document Document)
         {
             // Preview uses code 208 and returns a Document.
-            DataObject.Document returnValue = (DataObject.Document)InvokeDiService<DataObject.Document>("DraftsService", "Preview", 208, Document);
-            return returnValue;
+            return InvokeDiService<DataObject.Document>("DraftsService", "Preview", 208, Document);
         }
         /// <summary>
         ///  Handles the approval request.
@@ -133,7 +129,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
         {
             // No arguments are sent and nothing is returned.
-            object returnValue = (object)InvokeDiService<object>("DraftsService", "HandleApprovalRequest", 214);
+            InvokeDiService<object>("DraftsService", "HandleApprovalRequest", 214);
         }
         /// <summary>
         /// Creates a cancellation document for a Draft.
@@ -144,8 +140,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.Document CreateCancellationDocument(DataObject.DocumentParams DocumentParams)
         {
             // Returns a Document for the given params under code 213.
-            DataObject.Document returnValue = (DataObject.Document)InvokeDiService<DataObject.Document>("DraftsService", "CreateCancellationDocument", 213, DocumentParams);
-            return returnValue;
+            return InvokeDiService<DataObject.Document>("DraftsService", "CreateCancellationDocument", 213, DocumentParams);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.

@@ -18,8 +18,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.DunningTermParams AddDunningTerm(DataObject.DunningTerm DunningTerm)
         {
             // The returned params key the new term for later get and delete calls.
-            DataObject.DunningTermParams returnValue = (DataObject.DunningTermParams)InvokeDiService<DataObject.DunningTermParams>("DunningTermsService", "AddDunningTerm", 201, DunningTerm);
-            return returnValue;
+            return InvokeDiService<DataObject.DunningTermParams>("DunningTermsService", "AddDunningTerm", 201, DunningTerm);
         }
         /// <summary>
         /// Updates a dunning term
@@ -29,7 +28,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateDunningTerm(DataObject.DunningTerm DunningTerm)
         {
             // The update result is discarded.
-            object returnValue = (object)InvokeDiService<object>("DunningTermsService", "UpdateDunningTerm", 202, DunningTerm);
+            InvokeDiService<object>("DunningTermsService", "UpdateDunningTerm", 202, DunningTerm);
         }
         /// <summary>
         /// Deletes a dunning term
@@ -39,7 +38,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void DeleteDunningTerm(DataObject.DunningTermParams DunningTermParams)
         {
             // Delete takes only the params key.
-            object returnValue = (object)InvokeDiService<object>("DunningTermsService", "DeleteDunningTerm", 203, DunningTermParams);
+            InvokeDiService<object>("DunningTermsService", "DeleteDunningTerm", 203, DunningTermParams);
         }
         /// <summary>
         /// Gets dunning term information
@@ -50,8 +49,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.DunningTerm GetDunningTerm(DataObject.DunningTermParams DunningTermParams)
         {
             // The name string here must match the remote method name.
-            DataObject.DunningTerm returnValue = (DataObject.DunningTerm)InvokeDiService<DataObject.DunningTerm>("DunningTermsService", "GetDunningTerm", 200, DunningTermParams);
-            return returnValue;
+            return InvokeDiService<DataObject.DunningTerm>("DunningTermsService", "GetDunningTerm", 200, DunningTermParams);
         }
         /// <summary>
         /// Retrieves the list of dunning terms
@@ -61,8 +59,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.DunningTermsParams GetDunningTermList()
         {
             // The list call sends no argument and returns a params collection.
-            DataObject.DunningTermsParams returnValue = (DataObject.DunningTermsParams)InvokeDiService<DataObject.DunningTermsParams>("DunningTermsService", "GetDunningTermList", 206);
-            return returnValue;
+            return InvokeDiService<DataObject.DunningTermsParams>("DunningTermsService", "GetDunningTermList", 206);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.

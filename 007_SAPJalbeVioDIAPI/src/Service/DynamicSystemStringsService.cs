@@ -19,8 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.DynamicSystemString GetByParams(DataObject.DynamicSystemStringParams DynamicSystemStringParams)
         {
             // Lookup by params; the result is cast to the requested type.
-            DataObject.DynamicSystemString returnValue = (DataObject.DynamicSystemString)InvokeDiService<DataObject.DynamicSystemString>("DynamicSystemStringsService", "GetByParams", 200, DynamicSystemStringParams);
-            return returnValue;
+            return InvokeDiService<DataObject.DynamicSystemString>("DynamicSystemStringsService", "GetByParams", 200, DynamicSystemStringParams);
         }
         /// <summary>
         /// updates a dynamic system string
@@ -30,7 +29,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(DataObject.DynamicSystemString DynamicSystemString)
         {
             // The update result is discarded.
-            object returnValue = (object)InvokeDiService<object>("DynamicSystemStringsService", "Update", 202, DynamicSystemString);
+            InvokeDiService<object>("DynamicSystemStringsService", "Update", 202, DynamicSystemString);
         }
         /// <summary>
         /// Removes a dynamic system string
@@ -40,7 +39,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Remove(DataObject.DynamicSystemStringParams DynamicSystemStringParams)
         {
             // Remove is keyed by params only.
-            object returnValue = (object)InvokeDiService<object>("DynamicSystemStringsService", "Remove", 203, DynamicSystemStringParams);
+            InvokeDiService<object>("DynamicSystemStringsService", "Remove", 203, DynamicSystemStringParams);
         }
         /// <summary>
         /// Adds a dynamic system string.
@@ -52,8 +51,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Add is declared last but still uses code 201; the order in this class has no effect
             // on the codes.
-            DataObject.DynamicSystemStringParams returnValue = (DataObject.DynamicSystemStringParams)InvokeDiService<DataObject.DynamicSystemStringParams>("DynamicSystemStringsService", "Add", 201, DynamicSystemString);
-            return returnValue;
+            return InvokeDiService<DataObject.DynamicSystemStringParams>("DynamicSystemStringsService", "Add", 201, DynamicSystemString);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.

@@ -18,8 +18,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.ElectronicFileFormat GetElectronicFileFormat(DataObject.ElectronicFileFormatParams ElectronicFileFormatParams)
         {
             // The params carry the key described in the summary, and the result is a full format.
-            DataObject.ElectronicFileFormat returnValue = (DataObject.ElectronicFileFormat)InvokeDiService<DataObject.ElectronicFileFormat>("ElectronicFileFormatsService", "GetElectronicFileFormat", 200, ElectronicFileFormatParams);
-            return returnValue;
+            return InvokeDiService<DataObject.ElectronicFileFormat>("ElectronicFileFormatsService", "GetElectronicFileFormat", 200, ElectronicFileFormatParams);
         }
         /// <summary>
         /// Adds a new electronic file format.
@@ -31,8 +30,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Add takes an ImportFileParam instead of an ElectronicFileFormat, unlike the add
             // methods of the other proxies.
-            DataObject.ElectronicFileFormatParams returnValue = (DataObject.ElectronicFileFormatParams)InvokeDiService<DataObject.ElectronicFileFormatParams>("ElectronicFileFormatsService", "AddElectronicFileFormat", 201, ImportFileParam);
-            return returnValue;
+            return InvokeDiService<DataObject.ElectronicFileFormatParams>("ElectronicFileFormatsService", "AddElectronicFileFormat", 201, ImportFileParam);
         }
         /// <summary>
         /// Deletes an existing electronic file format.
@@ -42,7 +40,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void DeleteElectronicFileFormat(DataObject.ElectronicFileFormatParams ElectronicFileFormatParams)
         {
             // Delete takes only the params key; the result is discarded.
-            object returnValue = (object)InvokeDiService<object>("ElectronicFileFormatsService", "DeleteElectronicFileFormat", 203, ElectronicFileFormatParams);
+            InvokeDiService<object>("ElectronicFileFormatsService", "DeleteElectronicFileFormat", 203, ElectronicFileFormatParams);
         }
         /// <summary>
         /// Gets list of all electronic file format.
@@ -52,8 +50,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.ElectronicFileFormatsParams GetElectronicFileFormatList()
         {
             // The list call sends no argument and returns a params type.
-            DataObject.ElectronicFileFormatsParams returnValue = (DataObject.ElectronicFileFormatsParams)InvokeDiService<DataObject.ElectronicFileFormatsParams>("ElectronicFileFormatsService", "GetElectronicFileFormatList", 206);
-            return returnValue;
+            return InvokeDiService<DataObject.ElectronicFileFormatsParams>("ElectronicFileFormatsService", "GetElectronicFileFormatList", 206);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.

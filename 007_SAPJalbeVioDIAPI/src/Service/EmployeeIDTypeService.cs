@@ -19,8 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeIDTypeParams Add(DataObject.EmployeeIDType EmployeeIDType)
         {
             // The service string names the remote method Add, which must match the remote side.
-            DataObject.EmployeeIDTypeParams returnValue = (DataObject.EmployeeIDTypeParams)InvokeDiService<DataObject.EmployeeIDTypeParams>("EmployeeIDTypeService", "Add", 201, EmployeeIDType);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeIDTypeParams>("EmployeeIDTypeService", "Add", 201, EmployeeIDType);
         }
         /// <summary>
         /// Updates an EmployeeIDType
@@ -30,7 +29,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(DataObject.EmployeeIDType EmployeeIDType)
         {
             // The update result is discarded.
-            object returnValue = (object)InvokeDiService<object>("EmployeeIDTypeService", "Update", 202, EmployeeIDType);
+            InvokeDiService<object>("EmployeeIDTypeService", "Update", 202, EmployeeIDType);
         }
         /// <summary>
         /// Deletes an Employee ID type
@@ -40,7 +39,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Delete(DataObject.EmployeeIDTypeParams EmployeeIDTypeParams)
         {
             // Delete takes only the params key.
-            object returnValue = (object)InvokeDiService<object>("EmployeeIDTypeService", "Delete", 203, EmployeeIDTypeParams);
+            InvokeDiService<object>("EmployeeIDTypeService", "Delete", 203, EmployeeIDTypeParams);
         }
         /// <summary>
         /// Gets an Employee ID type by Type ID
@@ -51,8 +50,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeIDType Get(DataObject.EmployeeIDTypeParams EmployeeIDTypeParams)
         {
             // Lookup by params returns the full type.
-            DataObject.EmployeeIDType returnValue = (DataObject.EmployeeIDType)InvokeDiService<DataObject.EmployeeIDType>("EmployeeIDTypeService", "Get", 200, EmployeeIDTypeParams);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeIDType>("EmployeeIDTypeService", "Get", 200, EmployeeIDTypeParams);
         }
         /// <summary>
         /// Gets a list of all Employee ID types.
@@ -62,8 +60,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeIDTypeParamsCollection GetList()
         {
             // The list call sends no argument and returns a params collection.
-            DataObject.EmployeeIDTypeParamsCollection returnValue = (DataObject.EmployeeIDTypeParamsCollection)InvokeDiService<DataObject.EmployeeIDTypeParamsCollection>("EmployeeIDTypeService", "GetList", 206);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeIDTypeParamsCollection>("EmployeeIDTypeService", "GetList", 206);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.

@@ -18,8 +18,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeePosition Get(DataObject.EmployeePositionParams EmployeePositionParams)
         {
             // Lookup by params returns the full position.
-            DataObject.EmployeePosition returnValue = (DataObject.EmployeePosition)InvokeDiService<DataObject.EmployeePosition>("EmployeePositionService", "Get", 200, EmployeePositionParams);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeePosition>("EmployeePositionService", "Get", 200, EmployeePositionParams);
         }
         /// <summary>
         /// Adds a new Position data.
@@ -30,8 +29,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeePositionParams Add(DataObject.EmployeePosition EmployeePosition)
         {
             // The returned params key the new position for later calls.
-            DataObject.EmployeePositionParams returnValue = (DataObject.EmployeePositionParams)InvokeDiService<DataObject.EmployeePositionParams>("EmployeePositionService", "Add", 201, EmployeePosition);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeePositionParams>("EmployeePositionService", "Add", 201, EmployeePosition);
         }
         /// <summary>
         /// Updates Position data.
@@ -41,7 +39,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(DataObject.EmployeePosition EmployeePosition)
         {
             // The update result is discarded.
-            object returnValue = (object)InvokeDiService<object>("EmployeePositionService", "Update", 202, EmployeePosition);
+            InvokeDiService<object>("EmployeePositionService", "Update", 202, EmployeePosition);
         }
         /// <summary>
         /// Deletes a Position
@@ -51,7 +49,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Delete(DataObject.EmployeePositionParams EmployeePositionParams)
         {
             // Delete takes only the params key.
-            object returnValue = (object)InvokeDiService<object>("EmployeePositionService", "Delete", 203, EmployeePositionParams);
+            InvokeDiService<object>("EmployeePositionService", "Delete", 203, EmployeePositionParams);
         }
         /// <summary>
         /// Returns a list of all Positions defined in DB.
@@ -61,8 +59,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeePositionParamsCollection GetList()
         {
             // The list call sends no argument and returns a params collection.
-            DataObject.EmployeePositionParamsCollection returnValue = (DataObject.EmployeePositionParamsCollection)InvokeDiService<DataObject.EmployeePositionParamsCollection>("EmployeePositionService", "GetList", 206);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeePositionParamsCollection>("EmployeePositionService", "GetList", 206);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.

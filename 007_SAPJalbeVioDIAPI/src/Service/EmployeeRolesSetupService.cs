@@ -19,8 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeRoleSetupParams AddEmployeeRoleSetup(DataObject.EmployeeRoleSetup EmployeeRoleSetup)
         {
             // The returned params key the new setup for later calls.
-            DataObject.EmployeeRoleSetupParams returnValue = (DataObject.EmployeeRoleSetupParams)InvokeDiService<DataObject.EmployeeRoleSetupParams>("EmployeeRolesSetupService", "AddEmployeeRoleSetup", 201, EmployeeRoleSetup);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeRoleSetupParams>("EmployeeRolesSetupService", "AddEmployeeRoleSetup", 201, EmployeeRoleSetup);
         }
         /// <summary>
         /// Updates an Employee Role Setup
@@ -30,7 +29,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateEmployeeRoleSetup(DataObject.EmployeeRoleSetup EmployeeRoleSetup)
         {
             // The update result is discarded.
-            object returnValue = (object)InvokeDiService<object>("EmployeeRolesSetupService", "UpdateEmployeeRoleSetup", 202, EmployeeRoleSetup);
+            InvokeDiService<object>("EmployeeRolesSetupService", "UpdateEmployeeRoleSetup", 202, EmployeeRoleSetup);
         }
         /// <summary>
         /// Deletes an Employee Role Setup
@@ -40,7 +39,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void DeleteEmployeeRoleSetup(DataObject.EmployeeRoleSetupParams EmployeeRoleSetupParams)
         {
             // Delete takes only the params key.
-            object returnValue = (object)InvokeDiService<object>("EmployeeRolesSetupService", "DeleteEmployeeRoleSetup", 203, EmployeeRoleSetupParams);
+            InvokeDiService<object>("EmployeeRolesSetupService", "DeleteEmployeeRoleSetup", 203, EmployeeRoleSetupParams);
         }
         /// <summary>
         /// Gets an Employee Role Setup by ID
@@ -51,8 +50,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeRoleSetup GetEmployeeRoleSetup(DataObject.EmployeeRoleSetupParams EmployeeRoleSetupParams)
         {
             // Lookup by params returns the full setup.
-            DataObject.EmployeeRoleSetup returnValue = (DataObject.EmployeeRoleSetup)InvokeDiService<DataObject.EmployeeRoleSetup>("EmployeeRolesSetupService", "GetEmployeeRoleSetup", 200, EmployeeRoleSetupParams);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeRoleSetup>("EmployeeRolesSetupService", "GetEmployeeRoleSetup", 200, EmployeeRoleSetupParams);
         }
         /// <summary>
         /// Returns a list of all Employee Roles Setups.
@@ -62,8 +60,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeRoleSetupParamsCollection GetEmployeeRoleSetupList()
         {
             // The list call sends no argument and returns a params collection.
-            DataObject.EmployeeRoleSetupParamsCollection returnValue = (DataObject.EmployeeRoleSetupParamsCollection)InvokeDiService<DataObject.EmployeeRoleSetupParamsCollection>("EmployeeRolesSetupService", "GetEmployeeRoleSetupList", 206);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeRoleSetupParamsCollection>("EmployeeRolesSetupService", "GetEmployeeRoleSetupList", 206);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.

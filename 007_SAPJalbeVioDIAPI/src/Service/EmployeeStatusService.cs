@@ -19,8 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeStatus Get(DataObject.EmployeeStatusParams EmployeeStatusParams)
         {
             // Lookup by params returns the full status.
-            DataObject.EmployeeStatus returnValue = (DataObject.EmployeeStatus)InvokeDiService<DataObject.EmployeeStatus>("EmployeeStatusService", "Get", 200, EmployeeStatusParams);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeStatus>("EmployeeStatusService", "Get", 200, EmployeeStatusParams);
         }
         /// <summary>
         /// Adds a new employee status.
@@ -31,8 +30,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeStatusParams Add(DataObject.EmployeeStatus EmployeeStatus)
         {
             // The returned params key the new status for later calls.
-            DataObject.EmployeeStatusParams returnValue = (DataObject.EmployeeStatusParams)InvokeDiService<DataObject.EmployeeStatusParams>("EmployeeStatusService", "Add", 201, EmployeeStatus);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeStatusParams>("EmployeeStatusService", "Add", 201, EmployeeStatus);
         }
         /// <summary>
         /// Updates an employee status.
@@ -42,7 +40,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(DataObject.EmployeeStatus EmployeeStatus)
         {
             // The update result is discarded.
-            object returnValue = (object)InvokeDiService<object>("EmployeeStatusService", "Update", 202, EmployeeStatus);
+            InvokeDiService<object>("EmployeeStatusService", "Update", 202, EmployeeStatus);
         }
         /// <summary>
         /// Deletes an employee status.
@@ -52,7 +50,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Delete(DataObject.EmployeeStatusParams EmployeeStatusParams)
         {
             // Delete takes only the params key.
-            object returnValue = (object)InvokeDiService<object>("EmployeeStatusService", "Delete", 203, EmployeeStatusParams);
+            InvokeDiService<object>("EmployeeStatusService", "Delete", 203, EmployeeStatusParams);
         }
         /// <summary>
         /// Returns a list of all the defined employee statuses.
@@ -62,8 +60,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeStatusParamsCollection GetList()
         {
             // The list call sends no argument and returns a params collection.
-            DataObject.EmployeeStatusParamsCollection returnValue = (DataObject.EmployeeStatusParamsCollection)InvokeDiService<DataObject.EmployeeStatusParamsCollection>("EmployeeStatusService", "GetList", 206);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeStatusParamsCollection>("EmployeeStatusService", "GetList", 206);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.

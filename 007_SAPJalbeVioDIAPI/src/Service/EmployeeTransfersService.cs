@@ -18,8 +18,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeTransfer GetEmployeeTransfer(DataObject.EmployeeTransferParams EmployeeTransferParams)
         {
             // Lookup by params returns the full transfer.
-            DataObject.EmployeeTransfer returnValue = (DataObject.EmployeeTransfer)InvokeDiService<DataObject.EmployeeTransfer>("EmployeeTransfersService", "GetEmployeeTransfer", 200, EmployeeTransferParams);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeTransfer>("EmployeeTransfersService", "GetEmployeeTransfer", 200, EmployeeTransferParams);
         }
         /// <summary>
         /// Adds an employee transfer
@@ -30,8 +29,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public DataObject.EmployeeTransferParams AddEmployeeTransfer(DataObject.EmployeeTransfer EmployeeTransfer)
         {
             // The returned params key the new transfer for later calls.
-            DataObject.EmployeeTransferParams returnValue = (DataObject.EmployeeTransferParams)InvokeDiService<DataObject.EmployeeTransferParams>("EmployeeTransfersService", "AddEmployeeTransfer", 201, EmployeeTransfer);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeTransferParams>("EmployeeTransfersService", "AddEmployeeTransfer", 201, EmployeeTransfer);
         }
         /// <summary>
         /// Updates an employee transfer.
@@ -41,7 +39,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void UpdateEmployeeTransfer(DataObject.EmployeeTransfer EmployeeTransfer)
         {
             // The update result is discarded.
-            object returnValue = (object)InvokeDiService<object>("EmployeeTransfersService", "UpdateEmployeeTransfer", 202, EmployeeTransfer);
+            InvokeDiService<object>("EmployeeTransfersService", "UpdateEmployeeTransfer", 202, EmployeeTransfer);
         }
         /// <summary>
         /// Deletes an employee transfer
@@ -51,7 +49,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void DeleteEmployeeTransfer(DataObject.EmployeeTransferParams EmployeeTransferParams)
         {
             // Delete takes only the params key.
-            object returnValue = (object)InvokeDiService<object>("EmployeeTransfersService", "DeleteEmployeeTransfer", 203, EmployeeTransferParams);
+            InvokeDiService<object>("EmployeeTransfersService", "DeleteEmployeeTransfer", 203, EmployeeTransferParams);
         }
         /// <summary>
         /// Returns a list of all Employee Transfers in DB.
@@ -62,8 +60,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // The list call sends no argument and returns a plural params type rather than a
             // collection class.
-            DataObject.EmployeeTransfersParams returnValue = (DataObject.EmployeeTransfersParams)InvokeDiService<DataObject.EmployeeTransfersParams>("EmployeeTransfersService", "GetEmployeeTransferList", 206);
-            return returnValue;
+            return InvokeDiService<DataObject.EmployeeTransfersParams>("EmployeeTransfersService", "GetEmployeeTransferList", 206);
         }
         /// <summary>
         /// Service code for this proxy; public, static and writable.
