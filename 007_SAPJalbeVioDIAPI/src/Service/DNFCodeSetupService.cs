@@ -49,7 +49,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public DataObject.DNFCodeSetup GetDNFCodeSetup(DataObject.DNFCodeSetupParams DNFCodeSetupParams)
         {
-            // The returned object is cast to the requested generic type.
+            // The returned object is of the requested generic type.
             return InvokeDiService<DataObject.DNFCodeSetup>("DNFCodeSetupService", "GetDNFCodeSetup", 200, DNFCodeSetupParams);
         }
         /// <summary>

@@ -29,7 +29,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public DataObject.Dimension GetDimension(DataObject.DimensionParams DimensionParams)
         {
-            // The cast matches the generic argument, so the method returns whatever
+            // The return type matches the generic argument, so the method returns whatever
             // InvokeDiService yields for this type.
             return InvokeDiService<DataObject.Dimension>("DimensionsService", "GetDimension", 200, DimensionParams);
         }

@@ -18,7 +18,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(200)]
         public DataObject.DynamicSystemString GetByParams(DataObject.DynamicSystemStringParams DynamicSystemStringParams)
         {
-            // Lookup by params; the result is cast to the requested type.
+            // Lookup by params; the result is of the requested type.
             return InvokeDiService<DataObject.DynamicSystemString>("DynamicSystemStringsService", "GetByParams", 200, DynamicSystemStringParams);
         }
         /// <summary>

@@ -15,30 +15,26 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public ServiceCallStatusParams AddServiceCallStatus(ServiceCallStatus ServiceCallStatus)
 		{
-            ServiceCallStatusParams RetVal;
             // Sends the record under command 201 and returns the params the DI layer hands back,
             // so callers can read or delete the new status without a separate list call.
-            RetVal = (ServiceCallStatusParams)this.InvokeDiService<ServiceCallStatusParams>("ServiceCallStatusService","AddServiceCallStatus", 201, ServiceCallStatus );
-            return RetVal;
+            return this.InvokeDiService<ServiceCallStatusParams>("ServiceCallStatusService","AddServiceCallStatus", 201, ServiceCallStatus );
 		}
 		
 		[Command(202)]
 		public void UpdateServiceCallStatus(ServiceCallStatus ServiceCallStatus)
 		{
-            object localObject;
             // The reply is discarded; any failure must surface from InvokeDiService itself, since
             // nothing here checks a result.
-            localObject = (object)this.InvokeDiService<object>("ServiceCallStatusService","UpdateServiceCallStatus", 202, ServiceCallStatus );
+            this.InvokeDiService<object>("ServiceCallStatusService","UpdateServiceCallStatus", 202, ServiceCallStatus );
 		}
 		
 		/// <param name="ServiceCallStatusParams">Defines the id of ServiceCallStatus</param>
 		[Command(203)]
 		public void DeleteServiceCallStatus(ServiceCallStatusParams ServiceCallStatusParams)
 		{
-            object localObject;
             // Only the params travel to the DI layer, so they must identify an existing status for
             // the delete to apply.
-            localObject = (object)this.InvokeDiService<object>("ServiceCallStatusService","DeleteServiceCallStatus", 203, ServiceCallStatusParams );
+            this.InvokeDiService<object>("ServiceCallStatusService","DeleteServiceCallStatus", 203, ServiceCallStatusParams );
 		}
 		
 		/// <param name="ServiceCallStatusParams">Defines the id of ServiceCallStatus</param>
@@ -46,22 +42,18 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public ServiceCallStatus GetServiceCallStatus(ServiceCallStatusParams ServiceCallStatusParams)
 		{
-            ServiceCallStatus RetVal;
             // The service name and method name strings must match the DI layer's names exactly,
             // alongside command 200.
-            RetVal = (ServiceCallStatus)this.InvokeDiService<ServiceCallStatus>("ServiceCallStatusService","GetServiceCallStatus", 200, ServiceCallStatusParams );
-            return RetVal;
+            return this.InvokeDiService<ServiceCallStatus>("ServiceCallStatusService","GetServiceCallStatus", 200, ServiceCallStatusParams );
 		}
 		
         /// <returns>Service call status list</returns>
 		[Command(206)]
 		public ServiceCallStatusParamsCollection GetServiceCallStatusList()
 		{
-            ServiceCallStatusParamsCollection RetVal;
             // Command 206 takes no argument and returns every status as params, not as full
             // records.
-            RetVal = (ServiceCallStatusParamsCollection)this.InvokeDiService<ServiceCallStatusParamsCollection>("ServiceCallStatusService","GetServiceCallStatusList", 206 );
-            return RetVal;
+            return this.InvokeDiService<ServiceCallStatusParamsCollection>("ServiceCallStatusService","GetServiceCallStatusList", 206 );
 		}
 	}
 }

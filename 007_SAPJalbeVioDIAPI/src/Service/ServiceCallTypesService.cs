@@ -15,28 +15,24 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public ServiceCallTypeParams AddServiceCallType(ServiceCallType ServiceCallType)
 		{
-            ServiceCallTypeParams RetVal;
             // The service name string is the plural "ServiceCallTypesService", matching the class
             // rather than the singular type name.
-            RetVal = (ServiceCallTypeParams)this.InvokeDiService<ServiceCallTypeParams>("ServiceCallTypesService","AddServiceCallType", 201, ServiceCallType );
-            return RetVal;
+            return this.InvokeDiService<ServiceCallTypeParams>("ServiceCallTypesService","AddServiceCallType", 201, ServiceCallType );
 		}
 		
 		[Command(202)]
 		public void UpdateServiceCallType(ServiceCallType ServiceCallType)
 		{
-            object localObject;
             // The reply is discarded; errors only reach the caller if InvokeDiService raises them.
-            localObject = (object)this.InvokeDiService<object>("ServiceCallTypesService","UpdateServiceCallType", 202, ServiceCallType );
+            this.InvokeDiService<object>("ServiceCallTypesService","UpdateServiceCallType", 202, ServiceCallType );
 		}
 		
 		/// <param name="ServiceCallTypeParams">Defines the id of ServiceCallType</param>
 		[Command(203)]
 		public void DeleteServiceCallType(ServiceCallTypeParams ServiceCallTypeParams)
 		{
-            object localObject;
             // The params alone identify the type to delete; no record body is sent.
-            localObject = (object)this.InvokeDiService<object>("ServiceCallTypesService","DeleteServiceCallType", 203, ServiceCallTypeParams );
+            this.InvokeDiService<object>("ServiceCallTypesService","DeleteServiceCallType", 203, ServiceCallTypeParams );
 		}
 		
 		/// <param name="ServiceCallTypeParams">Defines the id of ServiceCallType</param>
@@ -44,21 +40,17 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public ServiceCallType GetServiceCallType(ServiceCallTypeParams ServiceCallTypeParams)
 		{
-            ServiceCallType RetVal;
-            // Command 200 reads a single type, and the result is cast to ServiceCallType.
-            RetVal = (ServiceCallType)this.InvokeDiService<ServiceCallType>("ServiceCallTypesService","GetServiceCallType", 200, ServiceCallTypeParams );
-            return RetVal;
+            // Command 200 reads a single type, and the result is a ServiceCallType.
+            return this.InvokeDiService<ServiceCallType>("ServiceCallTypesService","GetServiceCallType", 200, ServiceCallTypeParams );
 		}
 		
         /// <returns>Service call type list</returns>
 		[Command(206)]
 		public ServiceCallTypeParamsCollection GetServiceCallTypeList()
 		{
-            ServiceCallTypeParamsCollection RetVal;
             // The list is returned as params, so each entry needs a GetServiceCallType call to
             // load full details.
-            RetVal = (ServiceCallTypeParamsCollection)this.InvokeDiService<ServiceCallTypeParamsCollection>("ServiceCallTypesService","GetServiceCallTypeList", 206 );
-            return RetVal;
+            return this.InvokeDiService<ServiceCallTypeParamsCollection>("ServiceCallTypesService","GetServiceCallTypeList", 206 );
 		}
 	}
 }

@@ -15,29 +15,25 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public ServiceGroupParams AddServiceGroup(ServiceGroup ServiceGroup)
 		{
-            ServiceGroupParams RetVal;
             // Returns the params of the created group, which identify it for later reads and
             // deletes.
-            RetVal = (ServiceGroupParams)this.InvokeDiService<ServiceGroupParams>("ServiceGroupsService","AddServiceGroup", 201, ServiceGroup );
-            return RetVal;
+            return this.InvokeDiService<ServiceGroupParams>("ServiceGroupsService","AddServiceGroup", 201, ServiceGroup );
 		}
 		
 		[Command(202)]
 		public void UpdateServiceGroup(ServiceGroup ServiceGroup)
 		{
-            object localObject;
             // The reply is thrown away, so a failed update is only seen if InvokeDiService raises
             // it.
-            localObject = (object)this.InvokeDiService<object>("ServiceGroupsService","UpdateServiceGroup", 202, ServiceGroup );
+            this.InvokeDiService<object>("ServiceGroupsService","UpdateServiceGroup", 202, ServiceGroup );
 		}
 		
 		/// <param name="ServiceGroupParams">Defines the id of ServiceGroup</param>
 		[Command(203)]
 		public void DeleteServiceGroup(ServiceGroupParams ServiceGroupParams)
 		{
-            object localObject;
             // The params must name an existing group; no group body is sent.
-            localObject = (object)this.InvokeDiService<object>("ServiceGroupsService","DeleteServiceGroup", 203, ServiceGroupParams );
+            this.InvokeDiService<object>("ServiceGroupsService","DeleteServiceGroup", 203, ServiceGroupParams );
 		}
 		
 		/// <param name="ServiceGroupParams">Defines the id of ServiceGroup</param>
@@ -45,20 +41,16 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public ServiceGroup GetServiceGroup(ServiceGroupParams ServiceGroupParams)
 		{
-            ServiceGroup RetVal;
-            RetVal = (ServiceGroup)this.InvokeDiService<ServiceGroup>("ServiceGroupsService","GetServiceGroup", 200, ServiceGroupParams );
-            return RetVal;
+            return this.InvokeDiService<ServiceGroup>("ServiceGroupsService","GetServiceGroup", 200, ServiceGroupParams );
 		}
 		
         /// <returns>Service call group list</returns>
 		[Command(206)]
 		public ServiceGroupsParams GetServiceGroupList()
 		{
-            ServiceGroupsParams RetVal;
             // Unlike the service call lists, the list type here is ServiceGroupsParams rather than
             // a ParamsCollection.
-            RetVal = (ServiceGroupsParams)this.InvokeDiService<ServiceGroupsParams>("ServiceGroupsService","GetServiceGroupList", 206 );
-            return RetVal;
+            return this.InvokeDiService<ServiceGroupsParams>("ServiceGroupsService","GetServiceGroupList", 206 );
 		}
 	}
 }

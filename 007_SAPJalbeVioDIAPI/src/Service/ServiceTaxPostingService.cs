@@ -15,20 +15,17 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(208)]
 		public void PostServiceTax(ServiceTaxPostingParams ServiceTaxPostingParams)
 		{
-            object localObject;
             // Command 208 posts tax for the given params and returns nothing, so the caller cannot
             // read a result here.
-            localObject = (object)this.InvokeDiService<object>("ServiceTaxPostingService","PostServiceTax", 208, ServiceTaxPostingParams );
+            this.InvokeDiService<object>("ServiceTaxPostingService","PostServiceTax", 208, ServiceTaxPostingParams );
 		}
 		
         /// <returns>Returns the taxable list</returns>
 		[Command(209)]
 		public ServiceTaxPostingParamsCollection GetTaxableDeliveries()
 		{
-            ServiceTaxPostingParamsCollection RetVal;
             // Takes no filter; the DI layer decides which deliveries are listed as taxable.
-            RetVal = (ServiceTaxPostingParamsCollection)this.InvokeDiService<ServiceTaxPostingParamsCollection>("ServiceTaxPostingService","GetTaxableDeliveries", 209 );
-            return RetVal;
+            return this.InvokeDiService<ServiceTaxPostingParamsCollection>("ServiceTaxPostingService","GetTaxableDeliveries", 209 );
 		}
 	}
 }

@@ -20,11 +20,9 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public SpecialPriceParams Add(SpecialPrice SpecialPrice)
 		{
-            SpecialPriceParams RetVal;
             // Method names here are the short forms "Add", "Update", "Remove" and "GetByParams",
             // and the strings must match them for the DI layer to route the call.
-            RetVal = (SpecialPriceParams)this.InvokeDiService<SpecialPriceParams>("SpecialPricesService","Add", 201, SpecialPrice );
-            return RetVal;
+            return this.InvokeDiService<SpecialPriceParams>("SpecialPricesService","Add", 201, SpecialPrice );
 		}
 		
 		/// <summary>
@@ -34,9 +32,8 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(202)]
 		public void Update(SpecialPrice SpecialPrice)
 		{
-            object localObject;
             // The reply is discarded, so only an exception from InvokeDiService signals failure.
-            localObject = (object)this.InvokeDiService<object>("SpecialPricesService","Update", 202, SpecialPrice );
+            this.InvokeDiService<object>("SpecialPricesService","Update", 202, SpecialPrice );
 		}
 		
 		/// <summary>
@@ -46,10 +43,9 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(203)]
 		public void Remove(SpecialPriceParams SpecialPriceParams)
 		{
-            object localObject;
             // Uses command 203 under the name "Remove", while other services call the same command
             // "Delete".
-            localObject = (object)this.InvokeDiService<object>("SpecialPricesService","Remove", 203, SpecialPriceParams );
+            this.InvokeDiService<object>("SpecialPricesService","Remove", 203, SpecialPriceParams );
 		}
 		
 		/// <summary>
@@ -60,10 +56,8 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public SpecialPrice GetByParams(SpecialPriceParams SpecialPriceParams)
 		{
-            SpecialPrice RetVal;
             // This service has no list command; records can only be read through known params.
-            RetVal = (SpecialPrice)this.InvokeDiService<SpecialPrice>("SpecialPricesService","GetByParams", 200, SpecialPriceParams );
-            return RetVal;
+            return this.InvokeDiService<SpecialPrice>("SpecialPricesService","GetByParams", 200, SpecialPriceParams );
 		}
 	}
 }

@@ -15,27 +15,23 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(201)]
 		public StateParams AddState(State State)
 		{
-            StateParams RetVal;
             // Returns the params of the new state so it can be fetched or deleted later.
-            RetVal = (StateParams)this.InvokeDiService<StateParams>("StatesService","AddState", 201, State );
-            return RetVal;
+            return this.InvokeDiService<StateParams>("StatesService","AddState", 201, State );
 		}
 		
 		[Command(202)]
 		public void UpdateState(State State)
 		{
-            object localObject;
             // The reply is discarded; nothing here confirms the update took effect.
-            localObject = (object)this.InvokeDiService<object>("StatesService","UpdateState", 202, State );
+            this.InvokeDiService<object>("StatesService","UpdateState", 202, State );
 		}
 		
 		/// <param name="StateParams">Defines the id of State</param>
 		[Command(203)]
 		public void DeleteState(StateParams StateParams)
 		{
-            object localObject;
             // The params alone pick the state to delete.
-            localObject = (object)this.InvokeDiService<object>("StatesService","DeleteState", 203, StateParams );
+            this.InvokeDiService<object>("StatesService","DeleteState", 203, StateParams );
 		}
 		
 		/// <param name="StateParams">Defines the id of State</param>
@@ -43,19 +39,15 @@ namespace SAP.JalbeVio.DIAPI.Service
 		[Command(200)]
 		public State GetState(StateParams StateParams)
 		{
-            State RetVal;
-            RetVal = (State)this.InvokeDiService<State>("StatesService","GetState", 200, StateParams );
-            return RetVal;
+            return this.InvokeDiService<State>("StatesService","GetState", 200, StateParams );
 		}
 		
         /// <returns>State list</returns>
 		[Command(206)]
 		public StatesParams GetStateList()
 		{
-            StatesParams RetVal;
             // Returns StatesParams, the plural params type, not full State records.
-            RetVal = (StatesParams)this.InvokeDiService<StatesParams>("StatesService","GetStateList", 206 );
-            return RetVal;
+            return this.InvokeDiService<StatesParams>("StatesService","GetStateList", 206 );
 		}
 	}
 }

@@ -22,7 +22,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 0xc9 is 201, the same add command the decimal services use. A draft is sent as a
             // StockTransfer, and the new draft's params come back.
-            return (StockTransferParams) this.InvokeDiService<StockTransferParams>("StockTransferDraftService", "Add", 0xc9, StockTransfer );
+            return this.InvokeDiService<StockTransferParams>("StockTransferDraftService", "Add", 0xc9, StockTransfer );
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Cancel(StockTransferParams StockTransferParams)
         {
             // 0xcd is 205. Cancel takes only the params of the draft to cancel.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferDraftService", "Cancel", 0xcd, StockTransferParams );
+            this.InvokeDiService<object>("StockTransferDraftService", "Cancel", 0xcd, StockTransferParams );
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Close(StockTransferParams StockTransferParams)
         {
             // 0xcc is 204. Close takes only the params of the draft to close.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferDraftService", "Close", 0xcc, StockTransferParams );
+            this.InvokeDiService<object>("StockTransferDraftService", "Close", 0xcc, StockTransferParams );
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 0xd3 is 211. No document is passed, so the DI layer decides which document the
             // templates are checked against.
-            return (StockTransfer) this.InvokeDiService<StockTransfer>("StockTransferDraftService", "GetApprovalTemplates", 0xd3 );
+            return this.InvokeDiService<StockTransfer>("StockTransferDraftService", "GetApprovalTemplates", 0xd3 );
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // Draft reads also return a StockTransfer, so drafts and posted transfers share one
             // data type.
-            return (StockTransfer) this.InvokeDiService<StockTransfer>("StockTransferDraftService", "GetByParams", 200, StockTransferParams );
+            return this.InvokeDiService<StockTransfer>("StockTransferDraftService", "GetByParams", 200, StockTransferParams );
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 0xd6 is 214. It sends no argument and returns nothing, so its outcome can only show
             // as an exception.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferDraftService", "HandleApprovalRequest", 0xd6 );
+            this.InvokeDiService<object>("StockTransferDraftService", "HandleApprovalRequest", 0xd6 );
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Remove(StockTransferParams StockTransferParams)
         {
             // 0xcb is 203, the remove or delete command.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferDraftService", "Remove", 0xcb, StockTransferParams );
+            this.InvokeDiService<object>("StockTransferDraftService", "Remove", 0xcb, StockTransferParams );
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void SaveDraftToDocument()
         {
             // Command 210 sends no params, so the DI layer must decide which draft is saved.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferDraftService", "SaveDraftToDocument", 210 );
+            this.InvokeDiService<object>("StockTransferDraftService", "SaveDraftToDocument", 210 );
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(StockTransfer StockTransfer)
         {
             // 0xca is 202, the update command. The reply is discarded.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferDraftService", "Update", 0xca, StockTransfer );
+            this.InvokeDiService<object>("StockTransferDraftService", "Update", 0xca, StockTransfer );
         }
     }
 }

@@ -22,7 +22,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public StockTransferParams Add(StockTransfer StockTransfer)
         {
             // 0xc9 is 201. Returns the params of the added transfer.
-            return (StockTransferParams) this.InvokeDiService<StockTransferParams>("StockTransferService", "Add", 0xc9, StockTransfer );
+            return this.InvokeDiService<StockTransferParams>("StockTransferService", "Add", 0xc9, StockTransfer );
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Cancel(StockTransferParams StockTransferParams)
         {
             // 0xcd is 205. Only the params of the document to cancel are sent.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferService", "Cancel", 0xcd, StockTransferParams );
+            this.InvokeDiService<object>("StockTransferService", "Cancel", 0xcd, StockTransferParams );
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Close(StockTransferParams StockTransferParams)
         {
             // 0xcc is 204. Only the params of the document to close are sent.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferService", "Close", 0xcc, StockTransferParams );
+            this.InvokeDiService<object>("StockTransferService", "Close", 0xcc, StockTransferParams );
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public StockTransfer GetApprovalTemplates()
         {
             // 0xd3 is 211. No document argument is sent with this call.
-            return (StockTransfer) this.InvokeDiService<StockTransfer>("StockTransferService", "GetApprovalTemplates", 0xd3 );
+            return this.InvokeDiService<StockTransfer>("StockTransferService", "GetApprovalTemplates", 0xd3 );
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public StockTransfer GetByParams(StockTransferParams StockTransferParams)
         {
             // Command 200 reads one transfer by its params.
-            return (StockTransfer) this.InvokeDiService<StockTransfer>("StockTransferService", "GetByParams", 200, StockTransferParams );
+            return this.InvokeDiService<StockTransfer>("StockTransferService", "GetByParams", 200, StockTransferParams );
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void HandleApprovalRequest()
         {
             // 0xd6 is 214. There is no argument and no result.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferService", "HandleApprovalRequest", 0xd6 );
+            this.InvokeDiService<object>("StockTransferService", "HandleApprovalRequest", 0xd6 );
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Remove(StockTransferParams StockTransferParams)
         {
             // 0xcb is 203. The params identify the transfer to remove.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferService", "Remove", 0xcb, StockTransferParams );
+            this.InvokeDiService<object>("StockTransferService", "Remove", 0xcb, StockTransferParams );
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void SaveDraftToDocument()
         {
             // Command 210 sends no params here either.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferService", "SaveDraftToDocument", 210 );
+            this.InvokeDiService<object>("StockTransferService", "SaveDraftToDocument", 210 );
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(StockTransfer StockTransfer)
         {
             // 0xca is 202. The reply is discarded, so failure only shows as an exception.
-            object localObject = (object) this.InvokeDiService<object>("StockTransferService", "Update", 0xca, StockTransfer );
+            this.InvokeDiService<object>("StockTransferService", "Update", 0xca, StockTransfer );
         }
     }
 }

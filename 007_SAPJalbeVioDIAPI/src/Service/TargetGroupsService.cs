@@ -19,7 +19,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public TargetGroupParams Add(TargetGroup TargetGroup)
         {
-            return (TargetGroupParams) this.InvokeDiService<TargetGroupParams>("TargetGroupsService", "Add", 0xc9, TargetGroup );
+            return this.InvokeDiService<TargetGroupParams>("TargetGroupsService", "Add", 0xc9, TargetGroup );
         }
 
         /// <param name="TargetGroupParams">Defines the id of TargetGroup</param>
@@ -27,7 +27,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Delete(TargetGroupParams TargetGroupParams)
         {
             // 0xcb is 203. The params alone identify the group to delete.
-            object localObject = (object) this.InvokeDiService<object>("TargetGroupsService", "Delete", 0xcb, TargetGroupParams );
+            this.InvokeDiService<object>("TargetGroupsService", "Delete", 0xcb, TargetGroupParams );
         }
 
         /// <param name="TargetGroupParams">Defines the id of TargetGroup</param>
@@ -36,7 +36,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public TargetGroup Get(TargetGroupParams TargetGroupParams)
         {
             // Command 200 reads one group by its params.
-            return (TargetGroup) this.InvokeDiService<TargetGroup>("TargetGroupsService", "Get", 200, TargetGroupParams );
+            return this.InvokeDiService<TargetGroup>("TargetGroupsService", "Get", 200, TargetGroupParams );
         }
 
         /// <returns>Target Group list</returns>
@@ -45,7 +45,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 0xce is 206, the list command used in decimal elsewhere. It returns
             // TargetGroupsParams.
-            return (TargetGroupsParams) this.InvokeDiService<TargetGroupsParams>("TargetGroupsService", "GetList", 0xce );
+            return this.InvokeDiService<TargetGroupsParams>("TargetGroupsService", "GetList", 0xce );
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void Update(TargetGroup TargetGroup)
         {
-            object localObject = (object) this.InvokeDiService<object>("TargetGroupsService", "Update", 0xca, TargetGroup );
+            this.InvokeDiService<object>("TargetGroupsService", "Update", 0xca, TargetGroup );
         }
     }
 }

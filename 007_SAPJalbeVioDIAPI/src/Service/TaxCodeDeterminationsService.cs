@@ -18,7 +18,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public TaxCodeDeterminationParams AddTaxCodeDetermination(TaxCodeDetermination TaxCodeDetermination)
         {
-            return (TaxCodeDeterminationParams) this.InvokeDiService<TaxCodeDeterminationParams>("TaxCodeDeterminationsService", "AddTaxCodeDetermination", 0xc9, TaxCodeDetermination );
+            return this.InvokeDiService<TaxCodeDeterminationParams>("TaxCodeDeterminationsService", "AddTaxCodeDetermination", 0xc9, TaxCodeDetermination );
         }
 
         /// <param name="TaxCodeDeterminationParams">Defines the id of TaxCodeDetermination</param>
@@ -26,7 +26,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void DeleteTaxCodeDetermination(TaxCodeDeterminationParams TaxCodeDeterminationParams)
         {
             // 0xcb is 203. Only params are sent to delete a rule.
-            object localObject = (object) this.InvokeDiService<object>("TaxCodeDeterminationsService", "DeleteTaxCodeDetermination", 0xcb, TaxCodeDeterminationParams );
+            this.InvokeDiService<object>("TaxCodeDeterminationsService", "DeleteTaxCodeDetermination", 0xcb, TaxCodeDeterminationParams );
         }
 
         /// <param name="TaxCodeDeterminationParams">Defines the id of TaxCodeDetermination</param>
@@ -35,7 +35,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public TaxCodeDetermination GetTaxCodeDetermination(TaxCodeDeterminationParams TaxCodeDeterminationParams)
         {
             // Command 200 returns one rule by its params.
-            return (TaxCodeDetermination) this.InvokeDiService<TaxCodeDetermination>("TaxCodeDeterminationsService", "GetTaxCodeDetermination", 200, TaxCodeDeterminationParams );
+            return this.InvokeDiService<TaxCodeDetermination>("TaxCodeDeterminationsService", "GetTaxCodeDetermination", 200, TaxCodeDeterminationParams );
         }
 
         /// <returns>Tax Code Determination list</returns>
@@ -44,7 +44,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 0xce is 206. The list comes back as params, so each rule needs a separate get to
             // load details.
-            return (TaxCodeDeterminationsParams) this.InvokeDiService<TaxCodeDeterminationsParams>("TaxCodeDeterminationsService", "GetTaxCodeDeterminationList", 0xce );
+            return this.InvokeDiService<TaxCodeDeterminationsParams>("TaxCodeDeterminationsService", "GetTaxCodeDeterminationList", 0xce );
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xca)]
         public void UpdateTaxCodeDetermination(TaxCodeDetermination TaxCodeDetermination)
         {
-            object localObject = (object) this.InvokeDiService<object>("TaxCodeDeterminationsService", "UpdateTaxCodeDetermination", 0xca, TaxCodeDetermination );
+            this.InvokeDiService<object>("TaxCodeDeterminationsService", "UpdateTaxCodeDetermination", 0xca, TaxCodeDetermination );
         }
     }
 }

@@ -18,7 +18,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         [Command(0xc9)]
         public TaxWebSiteParams AddTaxWebSite(TaxWebSite TaxWebSite)
         {
-            return (TaxWebSiteParams) this.InvokeDiService<TaxWebSiteParams>("TaxWebSitesService", "AddTaxWebSite", 0xc9, TaxWebSite );
+            return this.InvokeDiService<TaxWebSiteParams>("TaxWebSitesService", "AddTaxWebSite", 0xc9, TaxWebSite );
         }
 
         /// <param name="TaxWebSiteParams">Defines the id of TaxWebSite</param>
@@ -26,7 +26,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void RemoveTaxWebSite(TaxWebSiteParams TaxWebSiteParams)
         {
             // 0xcb is 203, named "RemoveTaxWebSite" here.
-            object localObject = (object) this.InvokeDiService<object>("TaxWebSitesService", "RemoveTaxWebSite", 0xcb, TaxWebSiteParams );
+            this.InvokeDiService<object>("TaxWebSitesService", "RemoveTaxWebSite", 0xcb, TaxWebSiteParams );
         }
 
         /// <param name="TaxWebSiteParams">Defines the id of TaxWebSite</param>
@@ -34,7 +34,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void SetAsDefault(TaxWebSiteParams TaxWebSiteParams)
         {
             // 0xd0 is 208. This marks the given site as default and returns nothing.
-            object localObject = (object) this.InvokeDiService<object>("TaxWebSitesService", "SetAsDefault", 0xd0, TaxWebSiteParams );
+            this.InvokeDiService<object>("TaxWebSitesService", "SetAsDefault", 0xd0, TaxWebSiteParams );
         }
 
         /// <param name="TaxWebSiteParams">Defines the id of TaxWebSite</param>
@@ -43,7 +43,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public TaxWebSite GetTaxWebSite(TaxWebSiteParams TaxWebSiteParams)
         {
             // Command 200 reads one site by its params.
-            return (TaxWebSite) this.InvokeDiService<TaxWebSite>("TaxWebSitesService", "GetTaxWebSite", 200, TaxWebSiteParams );
+            return this.InvokeDiService<TaxWebSite>("TaxWebSitesService", "GetTaxWebSite", 200, TaxWebSiteParams );
         }
 
         /// <returns>details of tax web site</returns>
@@ -52,7 +52,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 0xd1 is 209. It returns only params for the default site, so a GetTaxWebSite call is
             // needed to load its details.
-            return (TaxWebSiteParams) this.InvokeDiService<TaxWebSiteParams>("TaxWebSitesService", "GetDefaultWebSite", 0xd1 );
+            return this.InvokeDiService<TaxWebSiteParams>("TaxWebSitesService", "GetDefaultWebSite", 0xd1 );
         }
 
         /// <returns>tax web site list</returns>
@@ -60,14 +60,14 @@ namespace SAP.JalbeVio.DIAPI.Service
         public TaxWebSitesParams GetTaxWebSiteList()
         {
             // 0xce is 206. Returns the list of sites as params.
-            return (TaxWebSitesParams) this.InvokeDiService<TaxWebSitesParams>("TaxWebSitesService", "GetTaxWebSiteList", 0xce );
+            return this.InvokeDiService<TaxWebSitesParams>("TaxWebSitesService", "GetTaxWebSiteList", 0xce );
         }
 
         [Command(0xca)]
         public void UpdateTaxWebSite(TaxWebSite TaxWebSite)
         {
             // 0xca is 202. The reply is discarded.
-            object localObject = (object) this.InvokeDiService<object>("TaxWebSitesService", "UpdateTaxWebSite", 0xca, TaxWebSite );
+            this.InvokeDiService<object>("TaxWebSitesService", "UpdateTaxWebSite", 0xca, TaxWebSite );
         }
     }
 }

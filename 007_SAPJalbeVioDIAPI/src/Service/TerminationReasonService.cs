@@ -21,7 +21,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public TerminationReasonParams Add(TerminationReason TerminationReason)
         {
             // 0xc9 is 201. Returns the params that identify the new reason.
-            return (TerminationReasonParams) this.InvokeDiService<TerminationReasonParams>("TerminationReasonService", "Add", 0xc9, TerminationReason );
+            return this.InvokeDiService<TerminationReasonParams>("TerminationReasonService", "Add", 0xc9, TerminationReason );
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Delete(TerminationReasonParams TerminationReasonParams)
         {
             // 0xcb is 203. The params alone pick the reason to delete.
-            object localObject = (object) this.InvokeDiService<object>("TerminationReasonService", "Delete", 0xcb, TerminationReasonParams );
+            this.InvokeDiService<object>("TerminationReasonService", "Delete", 0xcb, TerminationReasonParams );
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public TerminationReason Get(TerminationReasonParams TerminationReasonParams)
         {
             // Command 200 returns the full reason for the given params.
-            return (TerminationReason) this.InvokeDiService<TerminationReason>("TerminationReasonService", "Get", 200, TerminationReasonParams );
+            return this.InvokeDiService<TerminationReason>("TerminationReasonService", "Get", 200, TerminationReasonParams );
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public TerminationReasonParamsCollection GetList()
         {
             // 0xce is 206. It lists all reasons as params, not full records.
-            return (TerminationReasonParamsCollection) this.InvokeDiService<TerminationReasonParamsCollection>("TerminationReasonService", "GetList", 0xce );
+            return this.InvokeDiService<TerminationReasonParamsCollection>("TerminationReasonService", "GetList", 0xce );
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(TerminationReason TerminationReason)
         {
             // 0xca is 202. The result is discarded, so a failure only shows as an exception.
-            object localObject = (object) this.InvokeDiService<object>("TerminationReasonService", "Update", 0xca, TerminationReason );
+            this.InvokeDiService<object>("TerminationReasonService", "Update", 0xca, TerminationReason );
         }
     }
 }

@@ -21,7 +21,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public TransactionCodeParams Add(TransactionCode TransactionCode)
         {
             // 0xc9 is 201. Returns the params of the added code.
-            return (TransactionCodeParams) this.InvokeDiService<TransactionCodeParams>("TransactionCodesService", "Add", 0xc9, TransactionCode );
+            return this.InvokeDiService<TransactionCodeParams>("TransactionCodesService", "Add", 0xc9, TransactionCode );
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 0xcb is 203. The doc comment says remove, but the name sent to the DI layer must
             // stay "Delete".
-            object localObject = (object) this.InvokeDiService<object>("TransactionCodesService", "Delete", 0xcb, TransactionCodeParams );
+            this.InvokeDiService<object>("TransactionCodesService", "Delete", 0xcb, TransactionCodeParams );
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public TransactionCode Get(TransactionCodeParams TransactionCodeParams)
         {
             // Command 200 returns the full code for the given params.
-            return (TransactionCode) this.InvokeDiService<TransactionCode>("TransactionCodesService", "Get", 200, TransactionCodeParams );
+            return this.InvokeDiService<TransactionCode>("TransactionCodesService", "Get", 200, TransactionCodeParams );
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public TransactionCodeParamsCollection GetList()
         {
             // 0xce is 206. It returns params for every code without filtering.
-            return (TransactionCodeParamsCollection) this.InvokeDiService<TransactionCodeParamsCollection>("TransactionCodesService", "GetList", 0xce );
+            return this.InvokeDiService<TransactionCodeParamsCollection>("TransactionCodesService", "GetList", 0xce );
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Update(TransactionCode TransactionCode)
         {
             // 0xca is 202. The result is discarded.
-            object localObject = (object) this.InvokeDiService<object>("TransactionCodesService", "Update", 0xca, TransactionCode );
+            this.InvokeDiService<object>("TransactionCodesService", "Update", 0xca, TransactionCode );
         }
     }
 }

@@ -22,7 +22,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public UnitOfMeasurementGroupParams Add(UnitOfMeasurementGroup UnitOfMeasurementGroup)
         {
             // 0xc9 is 201. Returns the params of the created group.
-            return (UnitOfMeasurementGroupParams) this.InvokeDiService<UnitOfMeasurementGroupParams>("UnitOfMeasurementGroupsService", "Add", 0xc9, UnitOfMeasurementGroup );
+            return this.InvokeDiService<UnitOfMeasurementGroupParams>("UnitOfMeasurementGroupsService", "Add", 0xc9, UnitOfMeasurementGroup );
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public void Delete(UnitOfMeasurementGroupParams UnitOfMeasurementGroupParams)
         {
             // 0xcb is 203. The params alone identify the group to delete.
-            object localObject = (object) this.InvokeDiService<object>("UnitOfMeasurementGroupsService", "Delete", 0xcb, UnitOfMeasurementGroupParams );
+            this.InvokeDiService<object>("UnitOfMeasurementGroupsService", "Delete", 0xcb, UnitOfMeasurementGroupParams );
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public UnitOfMeasurementGroup Get(UnitOfMeasurementGroupParams UnitOfMeasurementGroupParams)
         {
             // Command 200 returns one full group.
-            return (UnitOfMeasurementGroup) this.InvokeDiService<UnitOfMeasurementGroup>("UnitOfMeasurementGroupsService", "Get", 200, UnitOfMeasurementGroupParams );
+            return this.InvokeDiService<UnitOfMeasurementGroup>("UnitOfMeasurementGroupsService", "Get", 200, UnitOfMeasurementGroupParams );
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         public UnitOfMeasurementGroupParamsCollection GetList()
         {
             // 0xce is 206. It returns group params, not full records.
-            return (UnitOfMeasurementGroupParamsCollection) this.InvokeDiService<UnitOfMeasurementGroupParamsCollection>("UnitOfMeasurementGroupsService", "GetList", 0xce );
+            return this.InvokeDiService<UnitOfMeasurementGroupParamsCollection>("UnitOfMeasurementGroupsService", "GetList", 0xce );
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace SAP.JalbeVio.DIAPI.Service
         {
             // 0xca is 202. The result is discarded, so errors only appear as exceptions from
             // InvokeDiService.
-            object localObject = (object) this.InvokeDiService<object>("UnitOfMeasurementGroupsService", "Update", 0xca, UnitOfMeasurementGroup );
+            this.InvokeDiService<object>("UnitOfMeasurementGroupsService", "Update", 0xca, UnitOfMeasurementGroup );
         }
     }
 }
