@@ -207,9 +207,9 @@ namespace SAP.JalbeVio.WebBridge
                 {
                     // if result.Body can not be casted to xml document caused by output error xml content
                     // set default stuff which current HELP server responsed.
-                    string key1 = "</Assertion>";
-                    int indexToCut = sldResult.Body.IndexOf(key1);
-                    xmldoc.LoadXml(sldResult.Body.Substring(0, indexToCut + key1.Length) + "</Response>\r\n</soap-env:Body>\r\n</soap-env:Envelope>");
+                    string assertionEndTag = "</Assertion>";
+                    int indexToCut = sldResult.Body.IndexOf(assertionEndTag);
+                    xmldoc.LoadXml(sldResult.Body.Substring(0, indexToCut + assertionEndTag.Length) + "</Response>\r\n</soap-env:Body>\r\n</soap-env:Envelope>");
                 }
                 // Post SAML response to destination
                 soapPayload = xmldoc.DocumentElement.OuterXml.Replace("\r\n", "");
@@ -839,13 +839,13 @@ namespace SAP.JalbeVio.WebBridge
             string[] serviceUrlArray = serviceUrlList.Split('\x0001');
             foreach (string serviceUrl in serviceUrlArray)
             {
-                string str = "Y";
+                string enabledFlag = "Y";
                 try
                 {
                     HttpResult hr = HttpBot.Get(serviceUrl, cookies: cookies.ToDynamicData());
                     if (hr.Status != HttpStatusCode.OK)
                     {
-                        str = "N";
+                        enabledFlag = "N";
                     }
                     else
                     {
@@ -855,7 +855,7 @@ namespace SAP.JalbeVio.WebBridge
                             IDictionary<string, object> headers = hr.Headers as IDictionary<string, object>;
                             if (object.Equals(headers["command.status"], STATUS_FAILURE))
                             {
-                                str = "N";
+                                enabledFlag = "N";
                             }
                         }
                         catch(Exception ex)
@@ -866,11 +866,11 @@ namespace SAP.JalbeVio.WebBridge
                 }
                 catch (Exception ex)
                 {
-                    str = "N";
+                    enabledFlag = "N";
                     log.Error(ex);
                 }
 
-                sbRet.Append(str);
+                sbRet.Append(enabledFlag);
             }
 
             return sbRet.ToString();
@@ -898,13 +898,13 @@ namespace SAP.JalbeVio.WebBridge
                             if (string.Equals(server.Name, "server")
                                 && string.Equals(server.InnerText.Trim().ToLower(),strServer.Trim().ToLower()))
                             {
-                                XmlElement xe1 = (XmlElement)server;
-                                if (xe1 == null)
+                                XmlElement serverElement = (XmlElement)server;
+                                if (serverElement == null)
                                 {
                                     break;
                                 }
 
-                                retServerID = xe1.GetAttribute("id");
+                                retServerID = serverElement.GetAttribute("id");
 
                                 break;
                             }
@@ -951,15 +951,15 @@ namespace SAP.JalbeVio.WebBridge
                         {
                             if (string.Equals(schema.Name, "company"))
                             {
-                                XmlElement xe1 = (XmlElement)schema;
-                                if (xe1 != null)
+                                XmlElement companyElement = (XmlElement)schema;
+                                if (companyElement != null)
                                 {
-                                    string strAttribute = xe1.GetAttribute("sourceSchema");
+                                    string strAttribute = companyElement.GetAttribute("sourceSchema");
                                     if (string.Equals(strAttribute, strSrcSchema.Trim()))
                                     {
                                         // Found the result.
-                                        strTgtSchema = xe1.GetAttribute("schema");
-                                        strTgtPack = xe1.GetAttribute("package");
+                                        strTgtSchema = companyElement.GetAttribute("schema");
+                                        strTgtPack = companyElement.GetAttribute("package");
                                         break;
                                     }
                                 }

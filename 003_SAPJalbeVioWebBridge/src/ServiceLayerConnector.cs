@@ -99,11 +99,11 @@ namespace SAP.JalbeVio.WebBridge
                 var headerList = xmlDoc.GetElementsByTagName("soap-env:Header");
                 headerList[0].RemoveAll();
 
-                var xmlString1 = xmlDoc.DocumentElement.OuterXml;
+                var soapPayload = xmlDoc.DocumentElement.OuterXml;
 
                 #region Request II
 
-                var cookies1 = new Dictionary<string, object>()
+                var sessionCookies = new Dictionary<string, object>()
                 {
                     {COOKIE_JSESSIONID, jsessionId}
                 };
@@ -112,7 +112,7 @@ namespace SAP.JalbeVio.WebBridge
 
                 #region Request III
 
-                response = HttpBot.Post(address, xmlString1, "text/xml", headers, cookies1);
+                response = HttpBot.Post(address, soapPayload, "text/xml", headers, sessionCookies);
                 if (response.Status != 200)
                 {
                     log.ErrorFormat("Failed in B1 Service Layer SAML: {0}", response);
@@ -127,15 +127,15 @@ namespace SAP.JalbeVio.WebBridge
                 #endregion
 
                 #region Request IV
-                HttpResult response2 = null;
+                HttpResult destinationResponse = null;
                 for (int i = 0; i < 3; i++)
                 {
-                    response2 = HttpBot.Post(destination, b64Xml, "text/xml", headers, cookies, null, null, null, 100, false);
-                    if (response2.Status == 200) break;
+                    destinationResponse = HttpBot.Post(destination, b64Xml, "text/xml", headers, cookies, null, null, null, 100, false);
+                    if (destinationResponse.Status == 200) break;
                 }
-                if (response2.Status != 200)
+                if (destinationResponse.Status != 200)
                 {
-                    log.ErrorFormat("Failed in B1 Service Layer SAML: {0}", response2);
+                    log.ErrorFormat("Failed in B1 Service Layer SAML: {0}", destinationResponse);
                     return string.Empty;
                 }
 
