@@ -162,10 +162,10 @@ namespace B1CrystalServerBridge
 					executingLogFileName = null;
 					// Runs newest-first so each move lands on a freed name; with a MaxFileNumber
 					// of 0 or 1 this loop does nothing.
-					for (int num = (int)maxLogFileNumber - 2; num >= 0; num--)
+					for (int backupNumber = (int)maxLogFileNumber - 2; backupNumber >= 0; backupNumber--)
 					{
-						string previousLogFileName = string.Format("{0}{1}.txt", name, num);
-						executingLogFileName = string.Format("{0}{1}.txt", name, num + 1);
+						string previousLogFileName = string.Format("{0}{1}.txt", name, backupNumber);
+						executingLogFileName = string.Format("{0}{1}.txt", name, backupNumber + 1);
 						if (File.Exists(previousLogFileName))
 						{
 							File.Move(previousLogFileName, executingLogFileName);
