@@ -69,19 +69,19 @@ namespace SAP.JalbeVio.Cockpit
       // Kinds 1 to 5 map to schema, userId, user, locale and connection; any other kind leaves the
       // buffer untouched.
       switch (kind) {
-        case 1:
+        case InteropContext.NCP_SCHEMA:
           buffer.Append(_data["schema"]);
           break;
-        case 2:
+        case InteropContext.NCP_USER_ID:
           buffer.Append(_data["userId"]);
           break;
-        case 3:
+        case InteropContext.NCP_USER:
           buffer.Append(_data["user"]);
           break;
-        case 4:
+        case InteropContext.NCP_LOCALE:
           buffer.Append(_data["locale"]);
           break;
-        case 5:
+        case InteropContext.NCP_CONNECTION:
           buffer.Append(_data["connection"]);
           break;
       }
