@@ -77,7 +77,7 @@ namespace SAP.JalbeVio.Cockpit
         string name = 'f' + i++.ToString();
         var p = cmd.CreateParameter();
 
-        p.ParameterName = name.ToString();
+        p.ParameterName = name;
         p.Value = param;
         cmd.Parameters.Add(p);
 
