@@ -192,7 +192,7 @@ namespace UDOFormManagement.FormUtility
                             // the metadata classes before the layout XML is built.
                             B1TabDefMetaData temp = (B1TabDefMetaData)DataExchangeManager.GetInstance().LoadFormString(
                                                                                      typeof(B1TabDefMetaData), udoEventArgs.TableDefinitionSchema);
-                            UDOFormXmlBuilder visitor = new UDOFormXmlBuilder(temp, (int)udoEventArgs.ObjectType);
+                            UDOFormXmlBuilder visitor = new UDOFormXmlBuilder(temp, udoEventArgs.ObjectType);
 
                             string strXml = visitor.BuildApplication();
 
@@ -222,7 +222,7 @@ namespace UDOFormManagement.FormUtility
                     {
                         // Any failure is logged and swallowed so an open error never propagates
                         // back into the client event loop.
-                        OpenUDOBySRFString(udoEventArgs.UDOCode, udoEventArgs.FormSrf, udoEventArgs.ObjectKey, (int)udoEventArgs.ObjectType);
+                        OpenUDOBySRFString(udoEventArgs.UDOCode, udoEventArgs.FormSrf, udoEventArgs.ObjectKey, udoEventArgs.ObjectType);
                     }
                     catch (Exception exp)
                     {
