@@ -387,7 +387,7 @@ namespace UDOFormManagement.FormUtility
         {
             // Form data event values start at 33, giving a 0-based index; for example, a type of
             // 34 goes to slot 1.
-            int EventTypeOrder = (int)EventType - 33;
+            int EventTypeOrder = (int)EventType - (int)BoEventTypes.et_FORM_DATA_ADD;
             this.m_FormDataEventDels[EventTypeOrder] = formDataEventDelegate;
         }
 
@@ -433,7 +433,7 @@ namespace UDOFormManagement.FormUtility
                                             out bool BubbleEvent)
         {
             BubbleEvent = true;
-            int cOrder = (int)BusinessObjectInfo.EventType - 33;
+            int cOrder = (int)BusinessObjectInfo.EventType - (int)BoEventTypes.et_FORM_DATA_ADD;
             if (this.m_FormDataEventDels[cOrder] != null)
                 this.m_FormDataEventDels[cOrder](ref BusinessObjectInfo, out BubbleEvent);
         }
