@@ -393,8 +393,7 @@ namespace UDOFormManagement.FormUtility
                                                      TranslationResource.UDOTranslationInfo.OKButtonCaption,
                                                      TranslationResource.UDOTranslationInfo.CancelButtonCaption,
                                                      UDOResourceManager.Empty);
-                        int result = retButton;
-                        switch (result)
+                        switch (retButton)
                         {
                             case 1:
                                 BubbleEvent = true;
@@ -414,8 +413,7 @@ namespace UDOFormManagement.FormUtility
                                                      TranslationResource.UDOTranslationInfo.OKButtonCaption,
                                                      TranslationResource.UDOTranslationInfo.CancelButtonCaption,
                                                      UDOResourceManager.Empty);
-                        int result = retButton;
-                        switch (result)
+                        switch (retButton)
                         {
                             case 1:
                                 BubbleEvent = true;
