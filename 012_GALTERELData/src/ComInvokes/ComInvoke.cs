@@ -59,7 +59,7 @@ namespace GALTEREL.Data.ComInvokes
             try
             {
                 // The conversion result is discarded; only its exception matters.
-                int num = System.Convert.ToInt32(val);
+                System.Convert.ToInt32(val);
             }
             catch (Exception ex)
             {

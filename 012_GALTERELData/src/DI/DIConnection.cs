@@ -69,7 +69,7 @@ namespace GALTEREL.Data.DI
             {
                 compType = Type.GetTypeFromProgID("SAPbobsCOM.Company", true);
             }
-            catch (COMException cOMException)
+            catch (COMException)
             {
                 // A COMException from the ProgID lookup is replaced by an installation hint, and
                 // the original error is dropped. The DI API registration must match the process
@@ -134,7 +134,7 @@ namespace GALTEREL.Data.DI
             {
                 compType = Type.GetTypeFromProgID("SAPbobsCOM.Company", true);
             }
-            catch (COMException cOMException)
+            catch (COMException)
             {
                 throw new Exception("Make sure you have installed both SAP JalbeVio Studio and DI API in 32-bit or 64-bit.");
             }
