@@ -62,8 +62,8 @@ namespace GALTEREL.Data.DI
         public List<string> GetCompanyList()
         {
             #region
-            dynamic _CompanyList;
-            List<string> m_CompanyList = new List<string>();
+            dynamic company;
+            List<string> companyNames = new List<string>();
             Type compType = null;
             try
             {
@@ -85,7 +85,7 @@ namespace GALTEREL.Data.DI
             try
             {
 
-                _CompanyList = Activator.CreateInstance(compType, true);
+                company = Activator.CreateInstance(compType, true);
 
             }
             catch (Exception ex)
@@ -95,24 +95,24 @@ namespace GALTEREL.Data.DI
 
             // Listing companies needs only the server, the DB type and the license server. No user
             // credentials are set.
-            _CompanyList.Server = _ConnectionInfo.DBServer;
-            _CompanyList.DbServerType = _ConnectionInfo.DBType;
-            _CompanyList.LicenseServer = _ConnectionInfo.LicenseServer;
+            company.Server = _ConnectionInfo.DBServer;
+            company.DbServerType = _ConnectionInfo.DBType;
+            company.LicenseServer = _ConnectionInfo.LicenseServer;
 
             dynamic oCompanyList;
-            oCompanyList = _CompanyList.GetCompanyList();
+            oCompanyList = company.GetCompanyList();
             while (!oCompanyList.EoF)
             {
                 // Only the first field of each row is collected, which is taken as the company
                 // database name. The result is empty when no rows are returned.
-                m_CompanyList.Add(oCompanyList.Fields.Item(0).Value);
+                companyNames.Add(oCompanyList.Fields.Item(0).Value);
                 oCompanyList.MoveNext();
             }
             // Both COM objects are fully released after reading. If an exception is thrown in the
             // loop, they are not released.
-            Marshal.FinalReleaseComObject(_CompanyList);
+            Marshal.FinalReleaseComObject(company);
             Marshal.FinalReleaseComObject(oCompanyList);
-            return m_CompanyList;
+            return companyNames;
             #endregion
         }
 
