@@ -254,9 +254,9 @@ namespace DrataZo.Designer.UDOPackage
         {
             LoadXml();
 
-            string sUDOCode = xmlDoc.GetElementsByTagName(sFormElmt)[0].Attributes[sFormTypeTag].Value;
+            string sFormType = xmlDoc.GetElementsByTagName(sFormElmt)[0].Attributes[sFormTypeTag].Value;
 
-            return sUDOCode.StartsWith(UDOStr);
+            return sFormType.StartsWith(UDOStr);
         }
 
         /// <summary>
@@ -280,9 +280,9 @@ namespace DrataZo.Designer.UDOPackage
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.LoadXml(udoFormContent);
 
-            string sUDOCode = xmlDocument.GetElementsByTagName(sFormElmt)[0].Attributes[sFormTypeTag].Value;
+            string sFormType = xmlDocument.GetElementsByTagName(sFormElmt)[0].Attributes[sFormTypeTag].Value;
 
-            return sUDOCode.StartsWith(UDOStr);
+            return sFormType.StartsWith(UDOStr);
         }
     }
 }
