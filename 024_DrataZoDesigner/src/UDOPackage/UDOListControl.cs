@@ -240,7 +240,7 @@ namespace DrataZo.Designer.UDOPackage
 
             // The default view is what Find_TextChanged filters; filtering does not change
             // m_udoDataSource.
-            m_view = CollectionViewSource.GetDefaultView(m_udoDataSource) as ICollectionView;
+            m_view = CollectionViewSource.GetDefaultView(m_udoDataSource);
             UDOListView.ItemsSource = m_view;
 
             // Preselects the first row so OK works without a click.
