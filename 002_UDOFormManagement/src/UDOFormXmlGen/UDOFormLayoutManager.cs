@@ -338,12 +338,12 @@ namespace UDOFormXmlGen
         /// </summary>
         private void InitMap()
         {
-            m_LayoutMap[4] = new ButtonLayoutHelper();
-            m_LayoutMap[8] = new StaticTextLayoutHelper();
-            m_LayoutMap[16] = new EditTextLayoutHelper();
-            m_LayoutMap[99] = new FolderLayoutHelper();
-            m_LayoutMap[100] = new RectangleLayoutHelper();
-            m_LayoutMap[127] = new GridLayoutHelper();
+            m_LayoutMap[B1UIItemTypes.it_BUTTON] = new ButtonLayoutHelper();
+            m_LayoutMap[B1UIItemTypes.it_STATIC] = new StaticTextLayoutHelper();
+            m_LayoutMap[B1UIItemTypes.it_EDIT] = new EditTextLayoutHelper();
+            m_LayoutMap[B1UIItemTypes.it_FOLDER] = new FolderLayoutHelper();
+            m_LayoutMap[B1UIItemTypes.it_RECTANGLE] = new RectangleLayoutHelper();
+            m_LayoutMap[B1UIItemTypes.it_MATRIX] = new GridLayoutHelper();
             
         }
 
@@ -357,12 +357,12 @@ namespace UDOFormXmlGen
             // StaticTextLayoutHelper resets positions after itself; folders, frames and grids
             // follow as they depend on the final column heights, and buttons come last because
             // they need ButtonPosY.
-            m_LayoutMap[8].PerformLayout(itemTagArrs.GetItemListByType(8));
-            m_LayoutMap[16].PerformLayout(itemTagArrs.GetItemListByType(16));
-            m_LayoutMap[99].PerformLayout(itemTagArrs.GetItemListByType(99));
-            m_LayoutMap[100].PerformLayout(itemTagArrs.GetItemListByType(100));
-            m_LayoutMap[127].PerformLayout(itemTagArrs.GetItemListByType(127));
-            m_LayoutMap[4].PerformLayout(itemTagArrs.GetItemListByType(4));
+            m_LayoutMap[B1UIItemTypes.it_STATIC].PerformLayout(itemTagArrs.GetItemListByType(B1UIItemTypes.it_STATIC));
+            m_LayoutMap[B1UIItemTypes.it_EDIT].PerformLayout(itemTagArrs.GetItemListByType(B1UIItemTypes.it_EDIT));
+            m_LayoutMap[B1UIItemTypes.it_FOLDER].PerformLayout(itemTagArrs.GetItemListByType(B1UIItemTypes.it_FOLDER));
+            m_LayoutMap[B1UIItemTypes.it_RECTANGLE].PerformLayout(itemTagArrs.GetItemListByType(B1UIItemTypes.it_RECTANGLE));
+            m_LayoutMap[B1UIItemTypes.it_MATRIX].PerformLayout(itemTagArrs.GetItemListByType(B1UIItemTypes.it_MATRIX));
+            m_LayoutMap[B1UIItemTypes.it_BUTTON].PerformLayout(itemTagArrs.GetItemListByType(B1UIItemTypes.it_BUTTON));
 
         }
     }
