@@ -199,11 +199,11 @@ namespace UDOFormXmlGen
                             // GridWidth 500 give 300 in total, so the last column is 100 + 500 -
                             // 300 + 1 = 301. If the fields already fill the grid, every column
                             // stays 100.
-                            int nTotalColumnWidth = 100 * specificTag.fieldMD.Length;
+                            int nTotalColumnWidth = UDOFormLayoutManager.DefaultColumnWInt * specificTag.fieldMD.Length;
 
                             if (nTotalColumnWidth < UDOFormLayoutManager.GridWidth)
                             {
-                                int nFinalColWidth = 100 + UDOFormLayoutManager.GridWidth - nTotalColumnWidth +
+                                int nFinalColWidth = UDOFormLayoutManager.DefaultColumnWInt + UDOFormLayoutManager.GridWidth - nTotalColumnWidth +
                                                         1;
                                 column.width = nFinalColWidth.ToString();
                             }

@@ -156,25 +156,25 @@ namespace UDOFormXmlGen
                     // Each tab is 116 wide, plus a 7 margin. For example, 5 child tables give 587.
                     // That exceeds 508, so the border grows and the right-hand column shifts. 4
                     // tables give 471 and the fixed layout is used.
-                    int nCalculatedBorderWidth = 116 * m_B1TableMD.ChildTableMDs.Length + 7;
+                    int nCalculatedBorderWidth = UDOFormLayoutManager.FolderDefaultWidth * m_B1TableMD.ChildTableMDs.Length + 7;
                     if (nCalculatedBorderWidth > 508)
                     {
                         UDOFormLayoutManager.FolderBorderWidth = nCalculatedBorderWidth;
                         // 121 and 148 are the widths of the label and the edit box. This keeps the
                         // right-hand field pair inside the border.
-                        UDOFormLayoutManager.RightSideItemTopX = UDOFormLayoutManager.RectanglePosX + UDOFormLayoutManager.FolderBorderWidth - 121 - 148;
+                        UDOFormLayoutManager.RightSideItemTopX = UDOFormLayoutManager.RectanglePosX + UDOFormLayoutManager.FolderBorderWidth - UDOFormLayoutManager.StaticTextDefaultWidth - UDOFormLayoutManager.EditTextDefaultWidth;
                     }
                     else
                     {
-                        UDOFormLayoutManager.RightSideItemTopX = 306;
+                        UDOFormLayoutManager.RightSideItemTopX = UDOFormLayoutManager.DefaultRightSideItemTopX;
                         // Fixed layout: 306 + 121 + 148 - 5 = 570.
-                        UDOFormLayoutManager.FolderBorderWidth = UDOFormLayoutManager.RightSideItemTopX + 121 + 148 - 5;
+                        UDOFormLayoutManager.FolderBorderWidth = UDOFormLayoutManager.RightSideItemTopX + UDOFormLayoutManager.StaticTextDefaultWidth + UDOFormLayoutManager.EditTextDefaultWidth - 5;
                     }
                 }
                 else
                 {
-                    UDOFormLayoutManager.RightSideItemTopX = 306;
-                    UDOFormLayoutManager.FolderBorderWidth = UDOFormLayoutManager.RightSideItemTopX + 121 + 148 - 5;
+                    UDOFormLayoutManager.RightSideItemTopX = UDOFormLayoutManager.DefaultRightSideItemTopX;
+                    UDOFormLayoutManager.FolderBorderWidth = UDOFormLayoutManager.RightSideItemTopX + UDOFormLayoutManager.StaticTextDefaultWidth + UDOFormLayoutManager.EditTextDefaultWidth - 5;
                 }
 
                 if (m_B1TableMD.MainTableMD != null)
@@ -313,7 +313,7 @@ namespace UDOFormXmlGen
 
             // Label is 121 by 14 on the row of this field.
             staticTextTag.Bounds = new System.Drawing.Rectangle(UDOFormLayoutManager.GetStaticTextStartPosX(Uid), UDOFormLayoutManager.GetItemPosY(Uid),
-                                                121, 14);
+                                                UDOFormLayoutManager.StaticTextDefaultWidth, UDOFormLayoutManager.ItemDefaultHeight);
             return staticTextTag;
         }
         private ItemTag BuildEditTextTag(int Uid, B1MainTableMD mainTableMD, FieldMD fieldMD)
@@ -327,7 +327,7 @@ namespace UDOFormXmlGen
             editTextTag.enabled = fieldMD.Editable;
 
             editTextTag.Bounds = new System.Drawing.Rectangle(UDOFormLayoutManager.GetEditTextStartPosX(Uid), UDOFormLayoutManager.GetItemPosY(Uid),
-                                                 148, 14);
+                                                 UDOFormLayoutManager.EditTextDefaultWidth, UDOFormLayoutManager.ItemDefaultHeight);
 
             // Moves the next row down. This must come after the edit box takes its Y position, so
             // both items of a pair share one row.
@@ -383,7 +383,7 @@ namespace UDOFormXmlGen
             itemTag.to_pane = (gridID + 1).ToString();
 
             itemTag.Bounds = new System.Drawing.Rectangle(UDOFormLayoutManager.GridPosX, UDOFormLayoutManager.GridPosY,
-                                                UDOFormLayoutManager.GridWidth, 163);
+                                                UDOFormLayoutManager.GridWidth, UDOFormLayoutManager.GridDefaultHeight);
 
             return itemTag;
         }
@@ -406,8 +406,8 @@ namespace UDOFormXmlGen
             UDOFormLayoutManager.SetButtonPosY(((m_B1TableMD.ChildTableMDs == null || m_B1TableMD.ChildTableMDs.Length == 0 || (IsNeedBuildChild(m_B1TableMD.ChildTableMDs) == false)) == true) ? false : true);
 
             OKButton.Bounds = new System.Drawing.Rectangle(UDOFormLayoutManager.GetButtonPosX(nCnt++), UDOFormLayoutManager.ButtonPosY,
-                                                65,
-                                                19);
+                                                UDOFormLayoutManager.DefaultButtonWidth,
+                                                UDOFormLayoutManager.DefaultButtonHeight);
             // Set after OnBuildItemAddTag, because the button builder replaces specific with a new
             // object.
             OKButton.specific.caption = UDOFormManagement.TranslationResource.UDOTranslationInfo.OKButtonCaption;
@@ -419,8 +419,8 @@ namespace UDOFormXmlGen
 
             OnBuildItemAddTag(CancelButton);
             CancelButton.Bounds = new System.Drawing.Rectangle(UDOFormLayoutManager.GetButtonPosX(nCnt++), UDOFormLayoutManager.ButtonPosY,
-                                                65,
-                                                19);
+                                                UDOFormLayoutManager.DefaultButtonWidth,
+                                                UDOFormLayoutManager.DefaultButtonHeight);
             CancelButton.specific.caption = UDOFormManagement.TranslationResource.UDOTranslationInfo.CancelButtonCaption;
             m_cachedItemTags.Append(CancelButton);
         }
@@ -462,8 +462,8 @@ namespace UDOFormXmlGen
 
                     itemTag.specific.AutoPaneSelection = "1";
 
-                    itemTag.Bounds = new System.Drawing.Rectangle(UDOFormLayoutManager.GetFolderPosX(i), UDOFormLayoutManager.FolderPosY, 116,
-                                                            19);
+                    itemTag.Bounds = new System.Drawing.Rectangle(UDOFormLayoutManager.GetFolderPosX(i), UDOFormLayoutManager.FolderPosY, UDOFormLayoutManager.FolderDefaultWidth,
+                                                            UDOFormLayoutManager.FolderDefaultHeight);
 
                     m_cachedItemTags.Append(itemTag);
 
@@ -494,7 +494,7 @@ namespace UDOFormXmlGen
             // The rectangle spans the tab border width computed in BuildUDOFormElemnts and is a
             // fixed 207 high.
             itemTag.Bounds = new System.Drawing.Rectangle(UDOFormLayoutManager.RectanglePosX, UDOFormLayoutManager.RectanglePosY,
-                                                UDOFormLayoutManager.FolderBorderWidth, 207);
+                                                UDOFormLayoutManager.FolderBorderWidth, UDOFormLayoutManager.RectDefaultHeight);
             m_cachedItemTags.Append(itemTag);
         }
 
