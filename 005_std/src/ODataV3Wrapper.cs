@@ -126,7 +126,7 @@ namespace AlteNix.ODataWrapper
             // The 220-byte block is initialised by aep. If aep throws, the flag stays false and
             // the finally block deletes the raw block, so a failed construction does not leak it.
             // If the allocation returns null, the context is left null and no exception is raised.
-            memory = (OData.ObjectContext*)Module1.@new((uint)220u);
+            memory = (OData.ObjectContext*)Module1.@new(220u);
             constructed = false;
 
             try
@@ -276,7 +276,7 @@ namespace AlteNix.ODataWrapper
             bool constructed;
             // A 4-byte native object is allocated and its single word is zeroed. A null allocation
             // leaves the wrapper holding null.
-            memory = (OData.OObject*)Module1.@new((uint)4u);
+            memory = (OData.OObject*)Module1.@new(4u);
             constructed = false;
 
             try
@@ -313,7 +313,7 @@ namespace AlteNix.ODataWrapper
             bool constructed;
             // tu builds a new native object from the given one into fresh memory. If tu throws,
             // the raw block is freed in the finally block.
-            memory = (OData.OObject*)Module1.@new((uint)4u);
+            memory = (OData.OObject*)Module1.@new(4u);
             constructed = false;
 
             try
@@ -458,7 +458,7 @@ namespace AlteNix.ODataWrapper
             OData.OMethod* method;
             bool constructed;
             // A 4-byte method object is allocated with its single word set to zero.
-            memory = (OData.OMethod*)Module1.@new((uint)4u);
+            memory = (OData.OMethod*)Module1.@new(4u);
             constructed = false;
 
             try
@@ -652,7 +652,7 @@ namespace AlteNix.ODataWrapper
             m_context = context.getCurrentODataContext();
             // An 8-byte login object is built by xc around the context. If xc throws, the raw
             // block is freed in the finally block.
-            memory = (SSOlogin*)Module1.@new((uint)8u);
+            memory = (SSOlogin*)Module1.@new(8u);
             constructed = false;
 
             try
