@@ -231,10 +231,10 @@ namespace DotNetInterop
 
 							default:
 								object[] arrayValO = new object[this.paramValues.Count];
-								Type valueC = Type.GetType(this.paramType);
+								Type elementType = Type.GetType(this.paramType);
 								for (int a = 0; a < arrayValO.Length; a++)
 								{
-									arrayValO[a] = Convert.ChangeType(this.paramValues.ElementAt(a), valueC);
+									arrayValO[a] = Convert.ChangeType(this.paramValues.ElementAt(a), elementType);
 								}
 								return arrayValO;
 						}
