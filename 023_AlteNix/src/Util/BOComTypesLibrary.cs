@@ -39,9 +39,8 @@ namespace AlteNix.Util
 
             Dictionary<Guid, List<System.Type>> dict = new Dictionary<Guid, List<System.Type>>();
 
-            foreach (System.Type item in GetListTypes())
+            foreach (System.Type type in GetListTypes())
             {
-                System.Type type = item;
                 // Types without a GUID cannot be looked up and are skipped.
                 if (type.GUID == Guid.Empty) continue;
 
@@ -57,39 +56,35 @@ namespace AlteNix.Util
                 }
             }
 
-            foreach (KeyValuePair<Guid, List<System.Type>> item in dict)
+            foreach (KeyValuePair<Guid, List<System.Type>> kvp in dict)
             {
-                KeyValuePair<Guid, List<System.Type>> kvp = item;
                 List<System.Type> subinterfaces = new List<Type>();
-                foreach (System.Type item1 in kvp.Value)
+                foreach (System.Type type in kvp.Value)
                 {
-                    System.Type type = item1;
                     subinterfaces.AddRange(type.GetInterfaces());
                 }
 
-                foreach (System.Type item1 in subinterfaces)
+                foreach (System.Type type in subinterfaces)
                 {
-                    System.Type type = item1;
                     List<System.Type> types = null;
 
                     // Only interfaces that have their own group receive the implementers.
                     if (type.GUID == kvp.Key) continue;
                     if (dict.TryGetValue(type.GUID, out types))
                     {
-                        foreach (System.Type item2 in kvp.Value)
+                        foreach (System.Type implementer in kvp.Value)
                         {
-                            if (!types.Contains(item2))
+                            if (!types.Contains(implementer))
                             {
-                                types.Add(item2);
+                                types.Add(implementer);
                             }
                         }
                     }
                 }
             }
 
-            foreach (KeyValuePair<Guid, List<System.Type>> item in dict)
+            foreach (KeyValuePair<Guid, List<System.Type>> kvp in dict)
             {
-                KeyValuePair<Guid, List<System.Type>> kvp = item;
                 for (int i = kvp.Value.Count - 1; i >= 0; i--)
                 {
                     // Iterates backwards so RemoveAt does not shift unvisited entries. A group of
