@@ -880,8 +880,6 @@ namespace AlteNix.Proxy
                     {
                         Log.Instance.LogInfo(e.Message);
                     }
-                    XmlNode xmlNode;
-                    xmlNode = xmlDoc.DocumentElement;
                     XmlNodeList nodeList = xmlDoc.GetElementsByTagName("Debugger");
                     // if no path stored, debugging not enabled.  
                     debuggerPath = nodeList[0].Attributes["path"].Value;
@@ -1027,8 +1025,6 @@ namespace AlteNix.Proxy
             {
                 Log.Instance.LogInfo(ex.Message);
             }
-            XmlNode xmlNode;
-            xmlNode = xmlDoc.DocumentElement;
             XmlNodeList nodeList = xmlDoc.GetElementsByTagName("Editor");
             // if no path stored, editing not enabled
             editor = nodeList[0].Attributes["path"].Value;
@@ -1040,7 +1036,7 @@ namespace AlteNix.Proxy
 
                 string docEntry = editFile.Code;
                 string editFileData = "";
-                bool exist = ScriptContent.TryGetValue(docEntry, out editFileData);
+                ScriptContent.TryGetValue(docEntry, out editFileData);
                 // Check docEntry to see if it's an import or from the database
                 // If from database, must open DB connection
                 if (!ScriptContent.TryGetValue(docEntry, out editFileData))
@@ -1255,13 +1251,10 @@ namespace AlteNix.Proxy
                 ScriptContent.Clear();
                 DataOriginal.Clear();
 
-                string userDefault = "";
-
                 Dictionary<string, List<DataEntity>> scriptView = AccessHelper.GetScriptView();
 
                 foreach (KeyValuePair<string, List<DataEntity>> pair in scriptView)
                 {
-                    userDefault = pair.Key;
                     // Each pass overwrites the last one, so the baseline and table show only the
                     // last group returned by the view; DataOriginal becomes that list itself, not
                     // a copy.
@@ -1328,10 +1321,9 @@ namespace AlteNix.Proxy
             //filter old&new data in process
             foreach (string str in DataCurrent.Keys)
             {
-                string sub = str;
                 // Codes with the "A" prefix were created by add or import in this session and do
                 // not exist on the server yet.
-                if (sub.Substring(0, 1) == "A")
+                if (str.Substring(0, 1) == "A")
                     DataInsert.Add(DataCurrent[str]);
             }
             //Disable click button event for disabled script files
@@ -1495,12 +1487,10 @@ namespace AlteNix.Proxy
                 DataDelete.Clear();
                 DataOriginal.Clear();
                 ScriptContent.Clear();
-                string userDefault = "";
                 // Only the last group of the view is kept as the comparison baseline, the same
                 // rule ReloadData uses.
                 foreach (KeyValuePair<string, List<DataEntity>> pair in DataReturn)
                 {
-                    userDefault = pair.Key;
                     DataOriginal = pair.Value;
                 }
                 // Clear removes the columns as well as the rows, so the same six columns are added
