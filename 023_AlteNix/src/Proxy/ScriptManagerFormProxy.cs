@@ -966,11 +966,11 @@ namespace AlteNix.Proxy
                             // underscore becomes the partner and the second part becomes the
                             // starting form. For example, "P1_139.js" gives partner "P1" and form
                             // "139.js".
-                            string[] args = scriptname.Split('_');
-                            m_dt.SetValue("U_Partner", m_dt.Rows.Count - 1, args[0]);
-                            if (args.Length > 1)
+                            string[] nameParts = scriptname.Split('_');
+                            m_dt.SetValue("U_Partner", m_dt.Rows.Count - 1, nameParts[0]);
+                            if (nameParts.Length > 1)
                             {
-                                m_dt.SetValue("U_Starting", m_dt.Rows.Count - 1, args[1]);
+                                m_dt.SetValue("U_Starting", m_dt.Rows.Count - 1, nameParts[1]);
                             }
                             m_dt.SetValue("U_Status", m_dt.Rows.Count - 1, "Disable");
                             m_dt.SetValue("DocEntry", m_dt.Rows.Count - 1, "A" + NewDocEntry);
