@@ -1527,10 +1527,10 @@ namespace AlteNix.Proxy
             {
                 B1Form.Mode = BoFormMode.fm_OK_MODE;
             }
-            // Equivalent to updateFlag && insertFlag && deleteFlag; any failed insert, update or
+            // Any failed insert, update or
             // delete makes the save return false, which the OK-button handler passes back as
             // BubbleEvent and so keeps the form open in update mode.
-            result = !updateFlag ? false : (insertFlag != false ? deleteFlag : false);
+            result = updateFlag && insertFlag && deleteFlag;
             return result;
         }
         /// <summary>
