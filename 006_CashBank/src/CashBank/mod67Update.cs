@@ -84,8 +84,7 @@ namespace CashBank
             {
                 bMsgErr = false;
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
-                var _with1 = modCashAndBank.goApp;
-                _with1.MessageBox(modTools.LoadMyResString(67) + " VAT: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(67) + " VAT: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD);
@@ -108,8 +107,7 @@ namespace CashBank
             {
                 bMsgErr = false;
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
-                var _with2 = modCashAndBank.goApp;
-                _with2.MessageBox(modTools.LoadMyResString(67) + " VATAmount: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(67) + " VATAmount: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD1)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD1);
@@ -132,8 +130,7 @@ namespace CashBank
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
                 iErrorCode = 67;
                 iErrorCode2 = 54;
-                var _with3 = modCashAndBank.goApp;
-                _with3.MessageBox(modTools.LoadMyResString(iErrorCode) + " " + modTools.LoadMyResString(iErrorCode2) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(iErrorCode) + " " + modTools.LoadMyResString(iErrorCode2) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD2);
@@ -156,8 +153,7 @@ namespace CashBank
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
                 iErrorCode = 67;
                 iErrorCode2 = 55;
-                var _with4 = modCashAndBank.goApp;
-                _with4.MessageBox(modTools.LoadMyResString(iErrorCode) + " " + modTools.LoadMyResString(iErrorCode2) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(iErrorCode) + " " + modTools.LoadMyResString(iErrorCode2) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD3)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD3);
@@ -181,8 +177,7 @@ namespace CashBank
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
                 iErrorCode = 65;
                 iErrorCode2 = 56;
-                var _with5 = modCashAndBank.goApp;
-                _with5.MessageBox(modTools.LoadMyResString(iErrorCode) + " " + modTools.LoadMyResString(iErrorCode2) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(iErrorCode) + " " + modTools.LoadMyResString(iErrorCode2) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD4)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD4);
@@ -203,8 +198,7 @@ namespace CashBank
             {
                 bMsgErr = false;
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
-                var _with6 = modCashAndBank.goApp;
-                _with6.MessageBox(modTools.LoadMyResString(67) + " Foreign AOut: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(67) + " Foreign AOut: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD5)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD5);
@@ -225,8 +219,7 @@ namespace CashBank
             {
                 bMsgErr = false;
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
-                var _with7 = modCashAndBank.goApp;
-                _with7.MessageBox(modTools.LoadMyResString(65) + " Foreign AIn: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(65) + " Foreign AIn: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD6)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD6);
@@ -248,8 +241,7 @@ namespace CashBank
             {
                 bMsgErr = false;
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
-                var _with8 = modCashAndBank.goApp;
-                _with8.MessageBox(modTools.LoadMyResString(65) + " Foreign Currency: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(65) + " Foreign Currency: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD7)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD7);
@@ -272,8 +264,7 @@ namespace CashBank
             {
                 bMsgErr = false;
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
-                var _with9 = modCashAndBank.goApp;
-                _with9.MessageBox(modTools.LoadMyResString(65) + "Foreign Rate: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(65) + "Foreign Rate: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD8)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD8);
@@ -360,8 +351,7 @@ namespace CashBank
             {
                 bMsgErr = false;
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
-                var _with1 = modCashAndBank.goApp;
-                _with1.MessageBox(modTools.LoadMyResString(67) + " FVAT: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(67) + " FVAT: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD);
@@ -383,8 +373,7 @@ namespace CashBank
             {
                 bMsgErr = false;
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
-                var _with2 = modCashAndBank.goApp;
-                _with2.MessageBox(modTools.LoadMyResString(67) + " JE Series: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(67) + " JE Series: " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD1)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD1);
@@ -407,8 +396,7 @@ namespace CashBank
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
                 iErrorCode = 67;
                 iErrorCode1 = 54;
-                var _with3 = modCashAndBank.goApp;
-                _with3.MessageBox(modTools.LoadMyResString(iErrorCode) + " IP Series" + modTools.LoadMyResString(iErrorCode1) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(iErrorCode) + " IP Series" + modTools.LoadMyResString(iErrorCode1) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD2);
@@ -431,8 +419,7 @@ namespace CashBank
                 modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
                 iErrorCode = 76;
                 iErrorCode1 = 55;
-                var _with4 = modCashAndBank.goApp;
-                _with4.MessageBox(modTools.LoadMyResString(iErrorCode) + " OP Series" + modTools.LoadMyResString(iErrorCode1) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(iErrorCode) + " OP Series" + modTools.LoadMyResString(iErrorCode1) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
             }
 
             if (System.Runtime.InteropServices.Marshal.IsComObject(oUserFieldsMD3)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oUserFieldsMD3);
@@ -497,8 +484,7 @@ namespace CashBank
                     modCashAndBank.oCmp.GetLastError(out lErrCode, out sErrMsg);
                     iErrorCode2 = 67;
                     short iErrorCode3 = 55;
-                    var _with5 = modCashAndBank.goApp;
-                    _with5.MessageBox(modTools.LoadMyResString(iErrorCode2) + " Rate 2005" + modTools.LoadMyResString(iErrorCode3) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
+                    modCashAndBank.goApp.MessageBox(modTools.LoadMyResString(iErrorCode2) + " Rate 2005" + modTools.LoadMyResString(iErrorCode3) + " " + lErrCode + ": " + sErrMsg, 1, "Ok", "", "");
                 }
             }
 
