@@ -175,15 +175,8 @@ namespace CashBank
             SAPbouiCOM.Cell oCell = null;
             SAPbouiCOM.Form oForm = null;
             short newLeft = 0;
-            SAPbouiCOM.Form oForm2 = null;
             short newLeft2 = 0;
-            SAPbouiCOM.Form oForm3 = null;
-            short Left_type = 0;
             SAPbouiCOM.Form okte = null;
-            short Left_type2 = 0;
-            SAPbouiCOM.Form okte2 = null;
-            short Left_type3 = 0;
-            SAPbouiCOM.Matrix okte4 = null;
             string sReturnFCCurr = null;
             SAPbouiCOM.ComboBox oCombo2 = null;
             string sCurrencyCharacter;
