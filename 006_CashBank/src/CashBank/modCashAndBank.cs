@@ -176,7 +176,7 @@ namespace CashBank
             SAPbouiCOM.Form oForm = null;
             short newLeft = 0;
             short newLeft2 = 0;
-            SAPbouiCOM.Form okte = null;
+            SAPbouiCOM.Form oIncomingPaymentForm = null;
             string sReturnFCCurr = null;
             SAPbouiCOM.ComboBox oCombo2 = null;
             string sCurrencyCharacter;
@@ -1062,18 +1062,18 @@ namespace CashBank
                 // when the draft screen is open and another draft is started, then switch to it
                 if (pVal.EventType == SAPbouiCOM.BoEventTypes.et_FORM_LOAD && bStartFromBankStatement && !pVal.BeforeAction)
                 {
-                    okte = goApp.Forms.Item(FormUID);
+                    oIncomingPaymentForm = goApp.Forms.Item(FormUID);
                     // also switch the form off screen
-                    newLeft2 = (short)okte.Left;
+                    newLeft2 = (short)oIncomingPaymentForm.Left;
                     if (Convert.ToBoolean(bRadioButtonAccount))
                     {
                         // only make invisible if it doesn't belong to a bank statement
-                        okte.Left = -1000;
+                        oIncomingPaymentForm.Left = -1000;
                     }
                     else
                     {
-                        okte.Left = 100;
-                        oLastPaymentForm = okte;
+                        oIncomingPaymentForm.Left = 100;
+                        oLastPaymentForm = oIncomingPaymentForm;
                     }
 
                     //adjust the layout of the screen manually uage of user fields etc.pp.
@@ -1089,9 +1089,9 @@ namespace CashBank
                     {
                         // but only for the call from the button on the Account Screen, as the
                         // BankStatement has its own way of switching
-                        okte = goApp.Forms.Item(FormUID);
-                        okte.Visible = false;
-                        okte.Left = 100;
+                        oIncomingPaymentForm = goApp.Forms.Item(FormUID);
+                        oIncomingPaymentForm.Visible = false;
+                        oIncomingPaymentForm.Left = 100;
                     }
                 }
             }
