@@ -332,7 +332,6 @@ namespace CashBank
             SAPbobsCOM.UserFieldsMD oUserFieldsMD1, oUserFieldsMD2, oUserFieldsMD3;
             short iErrorCode1;
             short i;
-            bool bExit;
             SAPbobsCOM.UserFieldsMD oUserFieldsMD4;
             short iErrorCode2;
 
@@ -427,7 +426,6 @@ namespace CashBank
 
             // BP_FRate
             i = 0;
-            bExit = false;
             // The field's numeric FieldID is needed because UserFieldsMD.GetByKey takes a table
             // name and index, not an alias.
             oRecordSet = (SAPbobsCOM.Recordset)modCashAndBank.oCmp.GetBusinessObject(SAPbobsCOM.BoObjectTypes.BoRecordset);
@@ -467,7 +465,7 @@ namespace CashBank
 
             // Loads the existing BP_FRate definition so its subtype can be compared and rewritten
             // in place.
-            bExit = oUserFieldsMD4.GetByKey("OBNK", i);
+            oUserFieldsMD4.GetByKey("OBNK", i);
 
             // Type and subtype are written together, making the field a float with the Rate
             // subtype. Update is only called when the subtype differs, so a second run does not

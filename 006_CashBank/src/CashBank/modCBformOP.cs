@@ -19,7 +19,6 @@ namespace CashBank
 		{
 			Form oForm = null;
 			Matrix oMatrix = null;
-			object dummy = null;
 			Cells oCells = null;
 			EditText oEdit = null;
 			string currentGlAccount = "";
