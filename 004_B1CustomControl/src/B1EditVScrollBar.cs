@@ -87,23 +87,23 @@ namespace B1CustomControl
             // info.
             if (Parent != null)
             {
-                MS.WinAPI.Struct.SCROLLINFO __vertSi = MS.WinAPI.ScrollHelper.GetVScrollInfo((Parent as B1ListBoxEx).Handle);
+                MS.WinAPI.Struct.SCROLLINFO vertSi = MS.WinAPI.ScrollHelper.GetVScrollInfo((Parent as B1ListBoxEx).Handle);
                 // nMax 0 is treated as having no scroll info. Value is set before Maximum, so its
                 // clamp uses the previous Maximum.
-                if (__vertSi.nMax != 0 && __vertSi.nPos != Value)
+                if (vertSi.nMax != 0 && vertSi.nPos != Value)
                 {
-                    Value = (int)__vertSi.nPos;
+                    Value = (int)vertSi.nPos;
                 }
-                if (__vertSi.nMax != 0)
+                if (vertSi.nMax != 0)
                 {
                     // The highest top position is nMax minus nPage plus 1. With nMax 99 and nPage
                     // 10 that is 90.
-                    Maximum = (int)(__vertSi.nMax - (long)(ulong)__vertSi.nPage + 1);
+                    Maximum = (int)(vertSi.nMax - (long)(ulong)vertSi.nPage + 1);
                 }
-                if (__vertSi.nPos == __vertSi.nMax - (long)(ulong)__vertSi.nPage + 1)
+                if (vertSi.nPos == vertSi.nMax - (long)(ulong)vertSi.nPage + 1)
                 {
                     // At that last top position Maximum becomes nMax itself.
-                    Maximum = (int)__vertSi.nMax;
+                    Maximum = (int)vertSi.nMax;
                 }
             }
         }

@@ -42,10 +42,10 @@ namespace B1CustomControl
             {
                 // The page and range must be cached before SetThumbSize, which divides by the
                 // range.
-                SCROLLINFO __vertSi = MS.WinAPI.ScrollHelper.GetVScrollInfo(m_scrollService.TargetHandle);
+                SCROLLINFO vertSi = MS.WinAPI.ScrollHelper.GetVScrollInfo(m_scrollService.TargetHandle);
 
-                m_pageSize = (int)__vertSi.nPage;
-                m_range = __vertSi.nMax;
+                m_pageSize = (int)vertSi.nPage;
+                m_range = vertSi.nMax;
             }
             SetThumbSize();
             ResumeLayout();
