@@ -92,18 +92,18 @@ namespace B1CustomControl
                 // clamp uses the previous Maximum.
                 if (vertSi.nMax != 0 && vertSi.nPos != Value)
                 {
-                    Value = (int)vertSi.nPos;
+                    Value = vertSi.nPos;
                 }
                 if (vertSi.nMax != 0)
                 {
                     // The highest top position is nMax minus nPage plus 1. With nMax 99 and nPage
                     // 10 that is 90.
-                    Maximum = (int)(vertSi.nMax - (long)(ulong)vertSi.nPage + 1);
+                    Maximum = (int)(vertSi.nMax - (long)vertSi.nPage + 1);
                 }
-                if (vertSi.nPos == vertSi.nMax - (long)(ulong)vertSi.nPage + 1)
+                if (vertSi.nPos == vertSi.nMax - (long)vertSi.nPage + 1)
                 {
                     // At that last top position Maximum becomes nMax itself.
-                    Maximum = (int)vertSi.nMax;
+                    Maximum = vertSi.nMax;
                 }
             }
         }
