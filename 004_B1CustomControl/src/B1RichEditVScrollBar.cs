@@ -35,7 +35,7 @@ namespace B1CustomControl
                 m_range = scrollInfo.nMax;
                 if (scrollInfo.nMax != 0 && scrollInfo.nPos != Value)
                 {
-                    Value = (int)scrollInfo.nPos;
+                    Value = scrollInfo.nPos;
                 }
                 if (scrollInfo.nMax != 0)
                 {
