@@ -26,7 +26,7 @@ namespace B1CustomControl
         }
 
         /// <summary>
-        /// Closes my.
+        /// Closes the list and enables and activates its owner form again.
         /// </summary>
         public override void CloseMe()
         {
