@@ -30,40 +30,40 @@ namespace CashBank
         {
             string functionReturnValue = null;
             System.DateTime dDate = default(System.DateTime);
-            object sDay = null;
+            object sYear = null;
             object sMonth = null;
-            string sYear = null;
+            string sDay = null;
 
             dDate = ConvertStringToDate(sDate);
 
-            // The year goes into sDay and the day into sYear, so the pieces join as year, month,
+            // The pieces join as year, month,
             // day. With style 112 this gives yyyymmdd, for example 20240305. Month and day are
             // padded to two digits, but the year is not.
-            sDay = Strings.Trim(Conversion.Str(DateAndTime.Year(dDate)));
+            sYear = Strings.Trim(Conversion.Str(DateAndTime.Year(dDate)));
             sMonth = Strings.Trim(Conversion.Str(DateAndTime.Month(dDate)));
             if (Strings.Len(sMonth) == 1)
             {
                 sMonth = "0" + sMonth;
             }
-            sYear = Strings.Trim(Conversion.Str(DateAndTime.Day(dDate)));
-            if (Strings.Len(sYear) == 1)
+            sDay = Strings.Trim(Conversion.Str(DateAndTime.Day(dDate)));
+            if (Strings.Len(sDay) == 1)
             {
-                sYear = "0" + sYear;
+                sDay = "0" + sDay;
             }
 
             // Each server type gets its own date expression for SQL text. Any server that is
             // neither HANA nor DB2 falls through to the CONVERT form.
             if (modCashAndBank.sCompanyDB == Convert.ToInt16(BoDataServerTypes.dst_HANADB))
             {
-                functionReturnValue = "TO_TIMESTAMP('" + sDay + "-" + sMonth + "-" + sYear + " 00:00:00')";
+                functionReturnValue = "TO_TIMESTAMP('" + sYear + "-" + sMonth + "-" + sDay + " 00:00:00')";
             }
             else if (modCashAndBank.sCompanyDB != Convert.ToInt16(BoDataServerTypes.dst_DB_2))
             {
-                functionReturnValue = "CONVERT(datetime,'" + sDay + sMonth + sYear + "',112)";
+                functionReturnValue = "CONVERT(datetime,'" + sYear + sMonth + sDay + "',112)";
             }
             else
             {
-                functionReturnValue = "TIMESTAMP_ISO('" + sDay + "-" + sMonth + "-" + sYear + "')";
+                functionReturnValue = "TIMESTAMP_ISO('" + sYear + "-" + sMonth + "-" + sDay + "')";
             }
             return functionReturnValue;
         }
