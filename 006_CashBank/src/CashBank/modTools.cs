@@ -15,9 +15,9 @@ namespace CashBank
             // "str8505" is read. The hundreds of the code pick a block of 4000 ids, and the
             // language picks a 100-wide slot inside it.
             iError = 4000 * Convert.ToInt16(iErrorCode / 100) + (short)modCashAndBank.goApp.Language * 100 + iErrorCode;
-            string model = My.Resources.Resources.ResourceManager.GetString("str" + Convert.ToString(iError));
+            string resourceText = My.Resources.Resources.ResourceManager.GetString("str" + Convert.ToString(iError));
 
-            return model;
+            return resourceText;
 
         }
 
