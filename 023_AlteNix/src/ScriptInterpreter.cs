@@ -455,18 +455,18 @@ namespace AlteNix
             try
             {
                     
-                string temp = "";
+                string name = "";
                 if (boInfo.BeforeAction)
                 {
-                    EventHandlerManger.dictBeforeEvent.TryGetValue(boInfo.EventType,out temp);
+                    EventHandlerManger.dictBeforeEvent.TryGetValue(boInfo.EventType,out name);
                 }
                 else
                 {
 
-                    EventHandlerManger.dictAfterEvent.TryGetValue(boInfo.EventType, out temp);
+                    EventHandlerManger.dictAfterEvent.TryGetValue(boInfo.EventType, out name);
                 }
 
-                BubbleEvent = eventManager.DispatchFormDataEvent(temp, ref boInfo, m_globalContext);
+                BubbleEvent = eventManager.DispatchFormDataEvent(name, ref boInfo, m_globalContext);
             }
             catch (JavascriptException ex)
             {
@@ -494,8 +494,8 @@ namespace AlteNix
 
             try
             {
-            string temp = pVal.BeforeAction ? EventHandlerManger.beforeMenuPressed : EventHandlerManger.afterMenuPressed;
-            BubbleEvent = eventManager.DispatchMenuEvent(temp, ref pVal, m_globalContext);
+            string name = pVal.BeforeAction ? EventHandlerManger.beforeMenuPressed : EventHandlerManger.afterMenuPressed;
+            BubbleEvent = eventManager.DispatchMenuEvent(name, ref pVal, m_globalContext);
             }
             catch (JavascriptException ex)
             {
