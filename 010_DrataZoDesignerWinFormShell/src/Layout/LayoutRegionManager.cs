@@ -537,8 +537,6 @@ namespace DrataZo.Designer.WinFormShell.Layout
         {
             int height;
             int hs;
-            int height2;
-            int hs2;
             if (m_rootRegion.m_headerRegion.LayoutCategory == LayoutCategoryEnum.VerticalLinked)
             {
                 if (linkBefore)
@@ -558,12 +556,12 @@ namespace DrataZo.Designer.WinFormShell.Layout
                 }
                 else
                 {
-                    height2 = m_rootRegion.Height;
-                    hs2 = height2 / 2;
-                    m_rootRegion.ResizeHeightFromBottom(-hs2);
+                    height = m_rootRegion.Height;
+                    hs = height / 2;
+                    m_rootRegion.ResizeHeightFromBottom(-hs);
                     m_rootRegion.LinkLast(newRegion, LayoutCategoryEnum.VerticalLinked);
                     m_rootRegion.Height = m_rootRegion.Height - m_rootRegion.RecentHeightOffset;
-                    newRegion.Height = height2 + m_rootRegion.RecentHeightOffset - LayoutSplitterConstant.Size;
+                    newRegion.Height = height + m_rootRegion.RecentHeightOffset - LayoutSplitterConstant.Size;
                     newRegion.Width = m_rootRegion.Width;
 
                 }
@@ -620,8 +618,6 @@ namespace DrataZo.Designer.WinFormShell.Layout
         {
             int width;
             int ws;
-            int width2;
-            int ws2;
             if (m_rootRegion.m_headerRegion.LayoutCategory == LayoutCategoryEnum.HorizontalLinked)
             {
 
@@ -638,12 +634,12 @@ namespace DrataZo.Designer.WinFormShell.Layout
                 }
                 else
                 {
-                    width2 = m_rootRegion.Width;
-                    ws2 = width2 / 2;
-                    m_rootRegion.ResizeWidthFromRight(-ws2);
+                    width = m_rootRegion.Width;
+                    ws = width / 2;
+                    m_rootRegion.ResizeWidthFromRight(-ws);
                     m_rootRegion.LinkLast(newRegion, LayoutCategoryEnum.HorizontalLinked);
                     m_rootRegion.Width = m_rootRegion.Width - m_rootRegion.RecentWidthOffset;
-                    newRegion.Width = width2 + m_rootRegion.RecentWidthOffset - LayoutSplitterConstant.Size;
+                    newRegion.Width = width + m_rootRegion.RecentWidthOffset - LayoutSplitterConstant.Size;
                     newRegion.Height = m_rootRegion.Height;
 
                 }
