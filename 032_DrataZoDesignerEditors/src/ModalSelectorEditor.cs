@@ -31,7 +31,7 @@ namespace DrataZo.Designer.Editors
         [PermissionSetAttribute(SecurityAction.Demand)]
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
-            IWindowsFormsEditorService s = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+            provider.GetService(typeof(IWindowsFormsEditorService));
             object o = context.Instance;
 
 

@@ -36,7 +36,7 @@ namespace DrataZo.Designer.Editors
         [PermissionSetAttribute(SecurityAction.Demand)]
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
-            IWindowsFormsEditorService s = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+            provider.GetService(typeof(IWindowsFormsEditorService));
             object o = context.Instance;
             // Created on every call, unlike the Windows Forms editor, which reuses its dialog.
             this.m_Dialog = this.CreateDialog(context);
