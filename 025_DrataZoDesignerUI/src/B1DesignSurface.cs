@@ -18,15 +18,15 @@ namespace DrataZo.Designer.UI
         {
             // The surface's own services always come first; the outside provider is asked only
             // when it returns null, and only if one was set.
-            object b = base.GetService(serviceType);
-            if (b == null)
+            object service = base.GetService(serviceType);
+            if (service == null)
             {
                 if (serviceProvider != null)
                 {
                     return serviceProvider.GetService(serviceType);
                 }
             }
-            return b;
+            return service;
         }
 
         public void SetServiceProvider(IServiceProvider serPro)

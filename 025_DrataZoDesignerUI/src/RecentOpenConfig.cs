@@ -279,10 +279,10 @@ namespace DrataZo.Designer.UI
 
             //写解决方案文件
             filePath = RecentOpenCommandConfig.DirectoryPath + RecentOpenCommandConfig.RecentSolution;
-            MenuItemTags menutags1 = new MenuItemTags();
-            menutags1.Items = m_solutionsList.ToArray();
+            MenuItemTags solutionTags = new MenuItemTags();
+            solutionTags.Items = m_solutionsList.ToArray();
             //序列化
-            DataExchangeManager.Instance.SaveToXml(menutags1, filePath);
+            DataExchangeManager.Instance.SaveToXml(solutionTags, filePath);
         }
         #endregion
 

@@ -296,35 +296,35 @@ namespace DrataZo.Designer.UI
                 bmpImage.EndInit();
                 m_startPageControl.imageControl.ImageSource = bmpImage;
 
-                BitmapImage bmpImage1 = new BitmapImage();
-                bmpImage1.BeginInit();
+                BitmapImage b1LogoImage = new BitmapImage();
+                b1LogoImage.BeginInit();
                 // Pack URI for a PNG resource in the DrataZo.UI assembly, for example
                 // component/Resource/Images/b1_logo.png.
-                string path1 = String.Format("pack://application:,,,/{0};component/Resource/Images/{1}.png", "DrataZo.UI", "b1_logo");
-                bmpImage1.UriSource = new Uri(path1);
-                bmpImage1.EndInit();
-                m_startPageControl.B1logoControl.ImageSource = bmpImage1;
+                string b1LogoPath = String.Format("pack://application:,,,/{0};component/Resource/Images/{1}.png", "DrataZo.UI", "b1_logo");
+                b1LogoImage.UriSource = new Uri(b1LogoPath);
+                b1LogoImage.EndInit();
+                m_startPageControl.B1logoControl.ImageSource = b1LogoImage;
 
-                BitmapImage bmpImage2 = new BitmapImage();
-                bmpImage2.BeginInit();
-                string path2 = String.Format("pack://application:,,,/{0};component/Resource/Images/{1}.png", "DrataZo.UI", "recentProject");
-                bmpImage2.UriSource = new Uri(path2);
-                bmpImage2.EndInit();
-                m_startPageControl.recentProjectControl.ImageSource = bmpImage2;
+                BitmapImage recentProjectImage = new BitmapImage();
+                recentProjectImage.BeginInit();
+                string recentProjectPath = String.Format("pack://application:,,,/{0};component/Resource/Images/{1}.png", "DrataZo.UI", "recentProject");
+                recentProjectImage.UriSource = new Uri(recentProjectPath);
+                recentProjectImage.EndInit();
+                m_startPageControl.recentProjectControl.ImageSource = recentProjectImage;
 
-                BitmapImage bmpImage3 = new BitmapImage();
-                bmpImage3.BeginInit();
-                string path3 = String.Format("pack://application:,,,/{0};component/Resource/Images/{1}.png", "DrataZo.UI", "recentFile");
-                bmpImage3.UriSource = new Uri(path3);
-                bmpImage3.EndInit();
-                m_startPageControl.recentFileControl.ImageSource = bmpImage3;
+                BitmapImage recentFileImage = new BitmapImage();
+                recentFileImage.BeginInit();
+                string recentFilePath = String.Format("pack://application:,,,/{0};component/Resource/Images/{1}.png", "DrataZo.UI", "recentFile");
+                recentFileImage.UriSource = new Uri(recentFilePath);
+                recentFileImage.EndInit();
+                m_startPageControl.recentFileControl.ImageSource = recentFileImage;
 
-                BitmapImage bmpImage4 = new BitmapImage();
-                bmpImage4.BeginInit();
-                string path4 = String.Format("pack://application:,,,/{0};component/Resource/Images/{1}.png", "DrataZo.UI", "sap_logo");
-                bmpImage4.UriSource = new Uri(path4);
-                bmpImage4.EndInit();
-                m_startPageControl.logoControl.ImageSource = bmpImage4;
+                BitmapImage logoImage = new BitmapImage();
+                logoImage.BeginInit();
+                string logoPath = String.Format("pack://application:,,,/{0};component/Resource/Images/{1}.png", "DrataZo.UI", "sap_logo");
+                logoImage.UriSource = new Uri(logoPath);
+                logoImage.EndInit();
+                m_startPageControl.logoControl.ImageSource = logoImage;
 
                 host.Child = m_startPageControl;
 

@@ -43,8 +43,8 @@ namespace DrataZo.Designer.Editors
                 foreach (ICloneable item in list)
                 {
                     // Cloning keeps the original items unchanged until OK is pressed.
-                    Object obj = item.Clone();
-                    this.m_listbox.Items.Add(obj);
+                    Object clone = item.Clone();
+                    this.m_listbox.Items.Add(clone);
                 }
                 // Selects the last item. For an empty list this is -1, so nothing is selected.
                 m_listbox.SelectedIndex = m_listbox.Items.Count - 1;
@@ -243,10 +243,10 @@ namespace DrataZo.Designer.Editors
         private void PerformAdd()
         {
             // Only the first entry of NewItemTypes is used.
-            object obj = CreateInstance(this.NewItemTypes[0]);
+            object newItem = CreateInstance(this.NewItemTypes[0]);
 
-            this.m_listbox.Items.Add(obj);
-            this.m_listbox.SelectedIndex = this.m_listbox.Items.IndexOf(obj);
+            this.m_listbox.Items.Add(newItem);
+            this.m_listbox.SelectedIndex = this.m_listbox.Items.IndexOf(newItem);
         }
 
         /// <summary>
@@ -288,9 +288,9 @@ namespace DrataZo.Designer.Editors
         {
             try
             {
-                Object obj = this.m_editor.CreateInstance(type);
+                Object instance = this.m_editor.CreateInstance(type);
                 
-                return obj;
+                return instance;
             }
             catch (Exception ex)
             {

@@ -47,13 +47,13 @@ namespace DrataZo.Module
                 string[] configFiles = ConfigManager.GetPackageConfigFiles(dirName);
                 foreach (string filePath in configFiles)
                 {
-                    ViewConfigTag s = DataExchangeManager.Instance.LoadFromXml(typeof(ViewConfigTag), filePath) as ViewConfigTag;
+                    ViewConfigTag viewConfig = DataExchangeManager.Instance.LoadFromXml(typeof(ViewConfigTag), filePath) as ViewConfigTag;
                     // Files that do not load as a ViewConfigTag are skipped rather than stopping
                     // the remaining registrations.
-                    if (s != null)
+                    if (viewConfig != null)
                     {
-                        DesignerEnvironment.Instance.RegisterViewConfig(s.ViewModelTag.Category, s);
-                        ProjectTemplateManager.Instance.LoadTemplate(s.ProjectsTemplateTag);
+                        DesignerEnvironment.Instance.RegisterViewConfig(viewConfig.ViewModelTag.Category, viewConfig);
+                        ProjectTemplateManager.Instance.LoadTemplate(viewConfig.ProjectsTemplateTag);
                     }
                 }
             }

@@ -248,20 +248,20 @@ namespace DrataZo.Designer.FormPackage.Model
             // before the descriptors are returned.
             ReadOnlyAttribute captionAttribute = (ReadOnlyAttribute)captionDescriptor.Attributes[typeof(ReadOnlyAttribute)];
             ReadOnlyAttribute imageAttribute = (ReadOnlyAttribute)imageDescriptor.Attributes[typeof(ReadOnlyAttribute)];
-            FieldInfo attributeInstance1 = captionAttribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
-            FieldInfo attributeInstance2 = imageAttribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo captionReadOnlyField = captionAttribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo imageReadOnlyField = imageAttribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
 
             // Only the field of the active mode stays editable. Caption is locked in Image mode,
             // and Image is locked otherwise.
             if (m_buttonType == BoButtonTypes.bt_Image)
             {
-                attributeInstance1.SetValue(captionAttribute, true);
-                attributeInstance2.SetValue(imageAttribute, false);
+                captionReadOnlyField.SetValue(captionAttribute, true);
+                imageReadOnlyField.SetValue(imageAttribute, false);
             }
             else
             {
-                attributeInstance1.SetValue(captionAttribute, false);
-                attributeInstance2.SetValue(imageAttribute, true);
+                captionReadOnlyField.SetValue(captionAttribute, false);
+                imageReadOnlyField.SetValue(imageAttribute, true);
             }
 
             return base.GetProperties();

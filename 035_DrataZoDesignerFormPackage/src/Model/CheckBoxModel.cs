@@ -145,11 +145,11 @@ namespace DrataZo.Designer.FormPackage.Model
             // "none". Setting the same alias again unbinds it and then binds it once more.
             set
             {
-                string str = m_alias;
+                string old = m_alias;
                 m_alias = value;
-                if (!string.IsNullOrEmpty(str))
+                if (!string.IsNullOrEmpty(old))
                 {
-                    DataSourceBind.UnbindAlias(str, this);
+                    DataSourceBind.UnbindAlias(old, this);
                 }
                 if (!string.IsNullOrEmpty(value))
                 {
@@ -170,9 +170,9 @@ namespace DrataZo.Designer.FormPackage.Model
             // Anything listening to the status change therefore still sees the previous width.
             set
             {
-                object str = m_caption;
+                object old = m_caption;
                 m_caption = value;
-                NotifyStatusChangedService.NotifyStatusChanged("Caption", str, m_caption);
+                NotifyStatusChangedService.NotifyStatusChanged("Caption", old, m_caption);
                 if (m_captionChangedHandler != null)
                 {
                     m_captionChangedHandler(this, EventArgs.Empty);

@@ -306,15 +306,15 @@ namespace DrataZo.Designer.FormPackage.Model {
             public override void OnInit() {
                 try
                 {
-                    object obj;
+                    object clone;
                     foreach (var item in SelectedValue as IList)
                     {
                         // Items are cloned, so edits in the dialog do not touch the model's own
                         // columns before OK.
-                        obj = ((ICloneable) item).Clone();
-                        (obj as DataTableColumn).Number = m_number++;
-                        m_listbox.Items.Add(obj);
-                        m_original.Add((DataTableColumn)obj);
+                        clone = ((ICloneable) item).Clone();
+                        (clone as DataTableColumn).Number = m_number++;
+                        m_listbox.Items.Add(clone);
+                        m_original.Add((DataTableColumn)clone);
                     }
                     // This selects the last item. With no columns the index is -1, which means no
                     // selection.

@@ -199,8 +199,8 @@ namespace DrataZo.Designer.FormPackage.Model
                 }
                 if (!String.IsNullOrEmpty(value))
                 {
-                    bool flag = DataSourceBind.BindChooseFromList(value, this);
-                    NotifyStatusChangedService.NotifyStatusChanged("ChooseFromListUID", null, flag);
+                    bool bound = DataSourceBind.BindChooseFromList(value, this);
+                    NotifyStatusChangedService.NotifyStatusChanged("ChooseFromListUID", null, bound);
                 }
                 else
                 {

@@ -268,7 +268,7 @@ namespace DrataZo.Designer.FormPackage.Model
         {
             if (model is ItemModel && String.IsNullOrEmpty((model as ItemModel).UniqueID))
             {
-                bool flag = true;
+                bool searching = true;
                 do
                 {
                     string itemUID = "Item_" + (m_itemCount++);
@@ -276,10 +276,10 @@ namespace DrataZo.Designer.FormPackage.Model
                     if (itemModel == null)
                     {
                         (model as ItemModel).UniqueID = itemUID;
-                        flag = false;   
+                        searching = false;   
                     }
                 }
-                while (flag == true);
+                while (searching == true);
             }
         }
 
@@ -321,10 +321,10 @@ namespace DrataZo.Designer.FormPackage.Model
 
         public override void SetSite(object site)
         {
-            ISite site2 = site as ISite;
-            if (site2 != null)
+            ISite componentSite = site as ISite;
+            if (componentSite != null)
             {
-                Site = site2;
+                Site = componentSite;
             }
         }
 

@@ -152,8 +152,8 @@ namespace DrataZo.Designer.FormPackage.Model
             {
                 var column = m_listbox.SelectedItem as GridColumn;
                 var index = m_listbox.Items.IndexOf(column);
-                var obj = s as PropertyGrid;
-                var item = obj.SelectedGridItem;
+                var propertyGrid = s as PropertyGrid;
+                var item = propertyGrid.SelectedGridItem;
               
                 // Only a Type change needs extra work; other properties are already written to the
                 // column by the PropertyGrid.
@@ -179,7 +179,7 @@ namespace DrataZo.Designer.FormPackage.Model
                 m_listbox.Items[index] = column;
                 // The selected grid row is restored, because replacing the listbox item resets the
                 // PropertyGrid selection.
-                obj.SelectedGridItem = item;
+                propertyGrid.SelectedGridItem = item;
             }
         }
     }

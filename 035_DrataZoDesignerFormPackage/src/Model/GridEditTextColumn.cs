@@ -115,11 +115,11 @@ namespace DrataZo.Designer.FormPackage.Model
             // list".
             set
             {
-                string str = m_chooseFromListUID;
+                string old = m_chooseFromListUID;
                 m_chooseFromListUID = value;
-                if (!string.IsNullOrEmpty(str))
+                if (!string.IsNullOrEmpty(old))
                 {
-                    DataSourceBind.UnbindChooseFromList(str, this);
+                    DataSourceBind.UnbindChooseFromList(old, this);
                 }
                 if (!string.IsNullOrEmpty(value))
                 {

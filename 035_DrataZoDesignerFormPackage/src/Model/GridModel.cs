@@ -230,7 +230,7 @@ namespace DrataZo.Designer.FormPackage.Model
                     }
                     #endregion
                     #region dispose
-                    bool flag = false;
+                    bool reused = false;
 
                     for (int i = 0; i < ((e.Value) as List<DataTableColumn>).Count; i++)
                     {
@@ -238,7 +238,7 @@ namespace DrataZo.Designer.FormPackage.Model
                         {
                             if (((e.Value) as List<DataTableColumn>)[i].Number == ((e.OldVal) as List<DataTableColumn>)[j].Number)
                             {
-                                flag = true;
+                                reused = true;
                                 GridColumn col = disposeList[j];
                                 col.UniqueID = ((e.Value) as List<DataTableColumn>)[i].Name;
                                 // New entries are inserted at the front and the old tail is
@@ -249,14 +249,14 @@ namespace DrataZo.Designer.FormPackage.Model
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!reused)
                         {
                             GridEditTextColumn gridCol = new GridEditTextColumn();
                             gridCol.UniqueID = ((e.Value) as List<DataTableColumn>)[i].Name;
                             gridCol.Title = gridCol.UniqueID;
                             Columns.Insert(i, gridCol);
                         }
-                        flag = false;
+                        reused = false;
                     }
                     Columns.RemoveRange(((e.Value) as List<DataTableColumn>).Count, ((e.OldVal) as List<DataTableColumn>).Count);
 

@@ -110,11 +110,11 @@ namespace DrataZo.Designer.FormPackage.Model
             // first.
             set
             {
-                string str = m_alias;
+                string old = m_alias;
                 m_alias = value;
-                if (!string.IsNullOrEmpty(str))
+                if (!string.IsNullOrEmpty(old))
                 {
-                    DataSourceBind.UnbindAlias(str, this);
+                    DataSourceBind.UnbindAlias(old, this);
                 }
                 if (!string.IsNullOrEmpty(value))
                 {

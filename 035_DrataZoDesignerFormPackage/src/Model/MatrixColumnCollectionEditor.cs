@@ -135,8 +135,8 @@ namespace DrataZo.Designer.FormPackage.Model
             {
                 var column = m_listbox.SelectedItem as MatrixColumn;
                 var index = m_listbox.Items.IndexOf(column);
-                var obj = s as PropertyGrid;
-                var item = obj.SelectedGridItem;
+                var propertyGrid = s as PropertyGrid;
+                var item = propertyGrid.SelectedGridItem;
 
                 // UniqueID needs checking here because column IDs must stay unique across the
                 // matrix.
@@ -172,7 +172,7 @@ namespace DrataZo.Designer.FormPackage.Model
                 // The column is written back at its index, so a Type change replaces the entry in
                 // place.
                 m_listbox.Items[index] = column;
-                obj.SelectedGridItem = item;
+                propertyGrid.SelectedGridItem = item;
             }
 
             /// <summary>

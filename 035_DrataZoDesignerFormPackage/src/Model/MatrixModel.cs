@@ -111,18 +111,18 @@ namespace DrataZo.Designer.FormPackage.Model
         public override void CopyTo(IBaseModel model)
         {
             base.CopyTo(model);
-            MatrixModel model2 = model as MatrixModel;
-            model2.CellHeight = this.CellHeight;
-            model2.MatrixLayout = this.MatrixLayout;
-            model2.SelectionMode = this.SelectionMode;
-            model2.TabOrder = this.TabOrder;
-            model2.TitleHeight = this.TitleHeight;
+            MatrixModel matrixModel = model as MatrixModel;
+            matrixModel.CellHeight = this.CellHeight;
+            matrixModel.MatrixLayout = this.MatrixLayout;
+            matrixModel.SelectionMode = this.SelectionMode;
+            matrixModel.TabOrder = this.TabOrder;
+            matrixModel.TitleHeight = this.TitleHeight;
             List<MatrixColumn> list = new List<MatrixColumn>();
             for (int i = 0; i < this.Columns.Count; i++)
             {
                 list.Add(this.Columns[i].Clone() as MatrixColumn);
             }
-            model2.Columns = list;
+            matrixModel.Columns = list;
         }
 
 
@@ -148,17 +148,17 @@ namespace DrataZo.Designer.FormPackage.Model
             this.m_titleHeight = 20;
             this.m_tabOrder = 0L;
             // The default columns are "#" (25 wide) followed by "Col_0" (50 wide).
-            MatrixEditTextColumn col = new MatrixEditTextColumn();
-            col.Title = "#";
-            col.UniqueID = "#";
-            col.Width = 25;
-            col.BackColor = Color.FromArgb(-1);
-            MatrixEditTextColumn col2 = new MatrixEditTextColumn();
-            col2.Title = "Col_0";
-            col2.UniqueID = "Col_0";
-            col2.Width = 50;
-            this.m_columns.Add(col);
-            this.m_columns.Add(col2);
+            MatrixEditTextColumn rowNumberColumn = new MatrixEditTextColumn();
+            rowNumberColumn.Title = "#";
+            rowNumberColumn.UniqueID = "#";
+            rowNumberColumn.Width = 25;
+            rowNumberColumn.BackColor = Color.FromArgb(-1);
+            MatrixEditTextColumn firstColumn = new MatrixEditTextColumn();
+            firstColumn.Title = "Col_0";
+            firstColumn.UniqueID = "Col_0";
+            firstColumn.Width = 50;
+            this.m_columns.Add(rowNumberColumn);
+            this.m_columns.Add(firstColumn);
 
             this.NotifyStatusChangedService.NotifyStatusChanged("Columns", null, this.m_columns);
         }
