@@ -87,7 +87,7 @@ namespace DrataZo.VSIntegration.Wizard
                 AddSystemFormCommand command = new AddSystemFormCommand();
                 FormIDAppIDStuctParam commandParam = new FormIDAppIDStuctParam();
                 commandParam.WinHandle = dteInstance.MainWindow.HWnd;
-                command.Invoke((object)commandParam);
+                command.Invoke(commandParam);
                 this._sysFormType = command.SysFormTitle;
                 this._sysFmFilePath = AddSystemFormCommand.GetSysFormFilePath(this._sysFormType.TypeID);
                 // A form type with no layout file on disk cancels the wizard rather than producing

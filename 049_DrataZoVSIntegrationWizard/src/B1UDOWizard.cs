@@ -66,7 +66,7 @@ namespace DrataZo.VSIntegration.Wizard
                     // Only the form ID and SRF are needed here, so the form itself is not loaded.
                     commandParam.IsToLoadForm = false;
                     commandParam.WinHandle = dteInstance.MainWindow.HWnd;
-                    command.Invoke((object)commandParam);
+                    command.Invoke(commandParam);
 
                     // A null result means nothing was chosen, and the wizard is cancelled.
                     if (command.UDOFormIDContent == null)
