@@ -83,7 +83,7 @@ namespace GALTEREL.Windows.Controls.Recorders
 namespace DrataZo.Designer.UI.Library
 {
     /// <summary>
-    /// Named by a using alias in WFUICommand.2.cs and used nowhere.
+    /// Named by a using alias in WFUICommand.ToolbarCommands.cs and used nowhere.
     /// </summary>
     public enum NodeShape
     {
