@@ -262,9 +262,9 @@ namespace DrataZo.Designer.Workflow.Serialization
             //属性解析
             foreach (XmlAttribute attr in xml.Attributes)
             {
-                string name1 = string.Empty;
-                AttrReflect.TryGetValue(GetName(attr.Name), out name1);
-                if (!string.IsNullOrEmpty(name1))
+                string propertyName = string.Empty;
+                AttrReflect.TryGetValue(GetName(attr.Name), out propertyName);
+                if (!string.IsNullOrEmpty(propertyName))
                 {
                     string value2 = attr.Value;
                     // A "default" flow may name an element that is not parsed yet. The reference
@@ -275,11 +275,11 @@ namespace DrataZo.Designer.Workflow.Serialization
                         m_object.TryGetValue(attr.Value, out value);
                         if (value == null)
                         {
-                            m_missing.Add(new KeyValuePair<string, SObject>(attr.Value, new SObject(obj, name1)));
+                            m_missing.Add(new KeyValuePair<string, SObject>(attr.Value, new SObject(obj, propertyName)));
                         }
                         else
                         {
-                            ComInvoke.Put(obj, name1, value);
+                            ComInvoke.Put(obj, propertyName, value);
                         }
                     }
                     else if (string.Compare(attr.Name, "sourceRef", true) == 0)
@@ -309,27 +309,27 @@ namespace DrataZo.Designer.Workflow.Serialization
                         // Value types and strings are converted directly. Other property types are
                         // wrapped in a model object whose inner property is named by the WFXml
                         // attributes on the property.
-                        if (obj.GetType().GetProperty(name1).PropertyType.IsValueType
-                            || obj.GetType().GetProperty(name1).PropertyType.Name == "String")
+                        if (obj.GetType().GetProperty(propertyName).PropertyType.IsValueType
+                            || obj.GetType().GetProperty(propertyName).PropertyType.Name == "String")
                         {
-                            SetProperty(obj, name1, attr.Value);
+                            SetProperty(obj, propertyName, attr.Value);
                         }
                         else
                         {
-                            string name2 = string.Empty;
-                            string name3 = string.Empty;
-                            foreach (Object attr1 in obj.GetType().GetProperty(name1).GetCustomAttributes(true))
+                            string innerPropertyName = string.Empty;
+                            string modelName = string.Empty;
+                            foreach (Object customAttribute in obj.GetType().GetProperty(propertyName).GetCustomAttributes(true))
                             {
-                                if (attr1 is WFXmlAttributeAttribute)
+                                if (customAttribute is WFXmlAttributeAttribute)
                                 {
-                                    name3 = (attr1 as WFXmlAttributeAttribute).AttributeName;
-                                    name2 = (attr1 as WFXmlNameAttribute).PropertyName;
+                                    modelName = (customAttribute as WFXmlAttributeAttribute).AttributeName;
+                                    innerPropertyName = (customAttribute as WFXmlNameAttribute).PropertyName;
                                 }
                             }
-                            Type attrType = ElementManager.GetModelType(name3);
+                            Type attrType = ElementManager.GetModelType(modelName);
                             Object attrObj = Activator.CreateInstance(attrType);
-                            SetProperty(attrObj, name2, attr.Value);
-                            SetProperty(obj, name1, attrObj);
+                            SetProperty(attrObj, innerPropertyName, attr.Value);
+                            SetProperty(obj, propertyName, attrObj);
                         }
                     }
                 }
@@ -419,8 +419,8 @@ namespace DrataZo.Designer.Workflow.Serialization
                         }
                         else if ("b1:item".Equals(ele.Name))
                         {
-                            Type t1 = ElementManager.GetModelType("item");
-                            Object properyObj = Activator.CreateInstance(t1);
+                            Type itemType = ElementManager.GetModelType("item");
+                            Object properyObj = Activator.CreateInstance(itemType);
                             if (ele.Attributes["key"] != null)
                             {
                                 SetProperty(properyObj, "Key", ele.Attributes["key"].Value);
@@ -484,20 +484,20 @@ namespace DrataZo.Designer.Workflow.Serialization
                             }
                             #endregion
                             XmlElement childXml = node as XmlElement;
-                            string name1 = string.Empty;
-                            ElementReflect.TryGetValue(childXml.Name, out name1);
+                            string propertyName = string.Empty;
+                            ElementReflect.TryGetValue(childXml.Name, out propertyName);
 
                             // Child elements with a complex type are parsed recursively as nested,
                             // not top-level. Generic lists receive the result via Add.
                             // Simple-typed children take the element's text.
-                            if (name1 == null || (!obj.GetType().GetProperty(name1).PropertyType.IsValueType && obj.GetType().GetProperty(name1).PropertyType.Name != "String"))
+                            if (propertyName == null || (!obj.GetType().GetProperty(propertyName).PropertyType.IsValueType && obj.GetType().GetProperty(propertyName).PropertyType.Name != "String"))
                             {
                                 isOnTopLayer = false;
                                 object childObj = Action(node as XmlElement); //循环解析子元素
 
-                                if (name1 != null)
+                                if (propertyName != null)
                                 {
-                                    PropertyInfo childInfo = obj.GetType().GetProperty(name1);
+                                    PropertyInfo childInfo = obj.GetType().GetProperty(propertyName);
                                     object tmp = childInfo.GetValue(obj, null);
                                     if (typeof(IList).IsAssignableFrom(childInfo.PropertyType) && childInfo.PropertyType.IsGenericType)
                                     {
@@ -511,7 +511,7 @@ namespace DrataZo.Designer.Workflow.Serialization
                             }
                             else
                             {
-                                SetProperty(obj, name1, (node as XmlElement).InnerText);
+                                SetProperty(obj, propertyName, (node as XmlElement).InnerText);
                             }
                         }
                     }

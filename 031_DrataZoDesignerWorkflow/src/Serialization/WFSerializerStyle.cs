@@ -124,18 +124,18 @@ namespace DrataZo.Designer.Workflow.Serialization
                 XmlElement omgdiBounds = m_xmlDoc.CreateElement("omgdc", "Bounds", "http://www.omg.org/spec/DD/20100524/DC");
                 // Bounds use the top-left Location plus Size. For example, Location (100, 50) with
                 // Size 80×40 becomes x=100, y=50, width=80, height=40.
-                XmlAttribute xmlAttribute2= m_xmlDoc.CreateAttribute("height");
-                xmlAttribute2.Value = Convert.ToString(((FlowElementModel)curMode).Size.Height);
-                omgdiBounds.Attributes.Append(xmlAttribute2);
-                XmlAttribute xmlAttribute3 = m_xmlDoc.CreateAttribute("width");
-                xmlAttribute3.Value = Convert.ToString(((FlowElementModel)curMode).Size.Width);
-                omgdiBounds.Attributes.Append(xmlAttribute3);
-                XmlAttribute xmlAttribute4 = m_xmlDoc.CreateAttribute("x");
-                xmlAttribute4.Value = Convert.ToString(((FlowElementModel)curMode).Location.X);
-                omgdiBounds.Attributes.Append(xmlAttribute4);
-                XmlAttribute xmlAttribute5 = m_xmlDoc.CreateAttribute("y");
-                xmlAttribute5.Value = Convert.ToString(((FlowElementModel)curMode).Location.Y);
-                omgdiBounds.Attributes.Append(xmlAttribute5);
+                XmlAttribute xmlAttributeHeight= m_xmlDoc.CreateAttribute("height");
+                xmlAttributeHeight.Value = Convert.ToString(((FlowElementModel)curMode).Size.Height);
+                omgdiBounds.Attributes.Append(xmlAttributeHeight);
+                XmlAttribute xmlAttributeWidth = m_xmlDoc.CreateAttribute("width");
+                xmlAttributeWidth.Value = Convert.ToString(((FlowElementModel)curMode).Size.Width);
+                omgdiBounds.Attributes.Append(xmlAttributeWidth);
+                XmlAttribute xmlAttributeX = m_xmlDoc.CreateAttribute("x");
+                xmlAttributeX.Value = Convert.ToString(((FlowElementModel)curMode).Location.X);
+                omgdiBounds.Attributes.Append(xmlAttributeX);
+                XmlAttribute xmlAttributeY = m_xmlDoc.CreateAttribute("y");
+                xmlAttributeY.Value = Convert.ToString(((FlowElementModel)curMode).Location.Y);
+                omgdiBounds.Attributes.Append(xmlAttributeY);
                 bpmdiShape.AppendChild(omgdiBounds);
                 xmlNode = bpmdiShape;
             }
