@@ -266,7 +266,6 @@ namespace DrataZo.Designer.Workflow.Serialization
                 AttrReflect.TryGetValue(GetName(attr.Name), out propertyName);
                 if (!string.IsNullOrEmpty(propertyName))
                 {
-                    string value2 = attr.Value;
                     // A "default" flow may name an element that is not parsed yet. The reference
                     // is then queued and set once that element is complete.
                     if (string.Compare(attr.Name, "default", true) == 0)
@@ -290,7 +289,7 @@ namespace DrataZo.Designer.Workflow.Serialization
                         {
                             throw new ProcessValidationException(GeneralResources.ERROR_MSG7_STR);
                         }
-                        object sourceRefObj = obj.GetType().GetProperty("SourceRef").GetValue(obj, null);
+                        obj.GetType().GetProperty("SourceRef").GetValue(obj, null);
                         ComInvoke.Call(obj, "SetSourceNode", value);
                     }
                     else if (string.Compare(attr.Name, "targetRef", true) == 0)
@@ -301,7 +300,7 @@ namespace DrataZo.Designer.Workflow.Serialization
                         {
                             throw new ProcessValidationException(GeneralResources.ERROR_MSG7_STR);
                         }
-                        object targetRefObj = obj.GetType().GetProperty("TargetRef").GetValue(obj, null);
+                        obj.GetType().GetProperty("TargetRef").GetValue(obj, null);
                         ComInvoke.Call(obj, "SetTargetNode", value);
                     }
                     else
