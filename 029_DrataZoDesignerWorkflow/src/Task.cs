@@ -240,9 +240,9 @@ namespace DrataZo.Designer.Workflow
             List<Point> rs = new List<Point>(2);
 
             Rect rect = Utility.GetBoundsInPane(this);
-            Point p0 = new Point(), p1 = new Point(), p2 = new Point(), p3 = new Point();
+            Point topLeft = new Point(), topRight = new Point(), bottomRight = new Point(), bottomLeft = new Point();
 
-            WFMath.GetRectangle(rect, out p0, out p1, out p2, out p3);
+            WFMath.GetRectangle(rect, out topLeft, out topRight, out bottomRight, out bottomLeft);
 
             // Any failure in the line math ends the search quietly and returns the points found so
             // far.
@@ -262,22 +262,22 @@ namespace DrataZo.Designer.Workflow
                     double a = -1, b = -1;
                     WFMath.GetLine(start, end, out a, out b);
 
-                    temp = WFMath.GetIntersection(p0, p1, a, b);
+                    temp = WFMath.GetIntersection(topLeft, topRight, a, b);
                     if (!temp.Equals(invalid))
                     {
                         rs.Add(temp);
                     }
-                    temp = WFMath.GetIntersection(p1, p2, a, b);
+                    temp = WFMath.GetIntersection(topRight, bottomRight, a, b);
                     if (!temp.Equals(invalid))
                     {
                         rs.Add(temp);
                     }
-                    temp = WFMath.GetIntersection(p2, p3, a, b);
+                    temp = WFMath.GetIntersection(bottomRight, bottomLeft, a, b);
                     if (!temp.Equals(invalid))
                     {
                         rs.Add(temp);
                     }
-                    temp = WFMath.GetIntersection(p3, p0, a, b);
+                    temp = WFMath.GetIntersection(bottomLeft, topLeft, a, b);
                     if (!temp.Equals(invalid))
                     {
                         rs.Add(temp);
@@ -285,22 +285,22 @@ namespace DrataZo.Designer.Workflow
                 }
                 else
                 {
-                    temp = WFMath.GetIntersection(p0, p1, start.X);
+                    temp = WFMath.GetIntersection(topLeft, topRight, start.X);
                     if (!temp.Equals(invalid))
                     {
                         rs.Add(temp);
                     }
-                    temp = WFMath.GetIntersection(p1, p2, start.X);
+                    temp = WFMath.GetIntersection(topRight, bottomRight, start.X);
                     if (!temp.Equals(invalid))
                     {
                         rs.Add(temp);
                     }
-                    temp = WFMath.GetIntersection(p2, p3, start.X);
+                    temp = WFMath.GetIntersection(bottomRight, bottomLeft, start.X);
                     if (!temp.Equals(invalid))
                     {
                         rs.Add(temp);
                     }
-                    temp = WFMath.GetIntersection(p3, p0, start.X);
+                    temp = WFMath.GetIntersection(bottomLeft, topLeft, start.X);
                     if (!temp.Equals(invalid))
                     {
                         rs.Add(temp);
