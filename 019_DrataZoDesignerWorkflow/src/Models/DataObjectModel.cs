@@ -229,10 +229,10 @@ namespace DrataZo.Designer.Workflow.Models
                     }
                 }
                 //更新属性框对象类型
-                B1KeyValueItem item1 = m_KeyValues.Find(x => x.Key.Equals("ObjType"));
-                if (item1 != null)
+                B1KeyValueItem objTypeItem = m_KeyValues.Find(x => x.Key.Equals("ObjType"));
+                if (objTypeItem != null)
                 {
-                    m_KeyValues.Remove(item1);
+                    m_KeyValues.Remove(objTypeItem);
                     m_KeyValues.Add(new B1KeyValueItem { Key = "ObjType", Type = "b1:string", Value = DIMetaDataProvider.GetDataObjectKey(this.BusinessObject) });
                 }  
                 else

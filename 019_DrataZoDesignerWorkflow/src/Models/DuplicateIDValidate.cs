@@ -48,16 +48,16 @@ namespace DrataZo.Designer.Workflow.Models
 
                 // Each element matches itself once, so a count of 2 means another element has the
                 // same WFID. The cost is quadratic in the number of elements.
-                foreach (var item2 in m_process.Elements)
+                foreach (var otherItem in m_process.Elements)
                 {
-                    if ((item.Value as FlowElementModel).WFID == (item2.Value as FlowElementModel).WFID)
+                    if ((item.Value as FlowElementModel).WFID == (otherItem.Value as FlowElementModel).WFID)
                     {
                         count++;
                     }
 
                     if (count == 2)
                     {
-                        throw new Exceptions.ElementValidationException(new ValidationResult { Message = Resources.Globalization.GeneralResources.Element_Str + "  " + (item2.Value as FlowElementModel).WFID + " " + Resources.Globalization.GeneralResources.ERROR_MSG10_STR });
+                        throw new Exceptions.ElementValidationException(new ValidationResult { Message = Resources.Globalization.GeneralResources.Element_Str + "  " + (otherItem.Value as FlowElementModel).WFID + " " + Resources.Globalization.GeneralResources.ERROR_MSG10_STR });
                     }
 
                 }
