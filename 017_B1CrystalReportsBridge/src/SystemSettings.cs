@@ -90,7 +90,6 @@ namespace B1CrystalReportsBridge
             {
                 string crRuntimePath = Utilities.GetCRRuntimePath();
 
-                // PR 1189: 29.11.2013: bad design but workaround for internal issue SV-24725
                 if (string.IsNullOrEmpty(crRuntimePath)) return;
 
                 // Append additional path for Crystal Reports

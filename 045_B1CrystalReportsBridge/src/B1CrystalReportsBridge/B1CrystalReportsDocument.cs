@@ -2089,7 +2089,6 @@ namespace B1CrystalReportsBridge
 
                     // This is a temproary work around solution to solve the problem that the report builder can't create a connection string. 
                     // Then we have to use this solution to let report builder be satisfied.
-                    // Refer to CR - 634, 635, 951
                     // In such a design, if there is something wrong happened to the reports following this rule, we should update the temp file.
                     Utilities.SaveConnectionStringToFile(dbLogonInfo);
                 }
