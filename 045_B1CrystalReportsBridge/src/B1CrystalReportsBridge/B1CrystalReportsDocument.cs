@@ -216,7 +216,7 @@ namespace B1CrystalReportsBridge
             {
                 foreach (KeyValuePair<ReportDocument, Table> tblEntry in this.AllTables)
                 {
-                    Table tbl = (Table)tblEntry.Value;
+                    Table tbl = tblEntry.Value;
 
                     if (B1CrystalReportsSourceType.B1CR_XML == B1CrystalReportsSource.GetTypeFromAttribute(tbl.LogOnInfo.ConnectionInfo.Attributes))
                     {
@@ -289,7 +289,7 @@ namespace B1CrystalReportsBridge
             {
                 foreach (KeyValuePair<ReportDocument, Table> tblEntry in this.AllTables)
                 {
-                    Table tbl = (Table)tblEntry.Value;
+                    Table tbl = tblEntry.Value;
 
                     if (B1CrystalReportsSourceType.B1CR_XML == B1CrystalReportsSource.GetTypeFromAttribute(tbl.LogOnInfo.ConnectionInfo.Attributes))
                     {
@@ -752,7 +752,7 @@ namespace B1CrystalReportsBridge
             {
                 foreach (KeyValuePair<ReportDocument, Table> tblEntry in this.AllTables)
                 {
-                    Table tbl = (Table)tblEntry.Value;
+                    Table tbl = tblEntry.Value;
                     B1CrystalReportsSourceType tblSourceType = B1CrystalReportsSource.GetTypeFromAttribute(tbl.LogOnInfo.ConnectionInfo.Attributes);
                     if (Utilities.IsSupportedDBDataBase(tblSourceType))
                     {
@@ -930,7 +930,7 @@ namespace B1CrystalReportsBridge
                 isIMCEBased = false;
                 foreach (KeyValuePair<ReportDocument, Table> tblEntry in this.AllTables)
                 {
-                    Table tbl = (Table)tblEntry.Value;
+                    Table tbl = tblEntry.Value;
                     if (B1CrystalReportsSource.IsIMCEDriverTypeConnection(tbl.LogOnInfo.ConnectionInfo.Attributes))
                     {
                         isIMCEBased = true;
@@ -957,7 +957,7 @@ namespace B1CrystalReportsBridge
                 bool bHDBODBCBased = false;
                 foreach (KeyValuePair<ReportDocument, Table> tblEntry in this.AllTables)
                 {
-                    Table tbl = (Table)tblEntry.Value;
+                    Table tbl = tblEntry.Value;
                     if (B1CrystalReportsSource.IsHDBODBCDriverTypeConnection(tbl.LogOnInfo.ConnectionInfo.Attributes))
                     {
                         bHDBODBCBased = true;
@@ -2183,7 +2183,7 @@ namespace B1CrystalReportsBridge
             {
                 foreach (KeyValuePair<ReportDocument, Table> tblEntry in this.AllTables)
                 {
-                    Table tbl = (Table)tblEntry.Value;
+                    Table tbl = tblEntry.Value;
 
                     // The report java engine always work between CR and DataSource with copied info, not with the runtime report objects of crystal report.
                     // So, CR's changing of datasource works only in java sdk or c++ sdk level. 

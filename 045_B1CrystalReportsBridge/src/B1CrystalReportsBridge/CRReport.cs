@@ -189,8 +189,8 @@ namespace B1CrystalReportsBridge
                 // added. 0 is still treated as a valid folio.
                 if (folioNum > -1)
                 {
-                    this.documentLayout.AddLayoutParameter("FolioPref@", (object)folioPref);
-                    this.documentLayout.AddLayoutParameter("FolioNum@", (object)folioNum);
+                    this.documentLayout.AddLayoutParameter("FolioPref@", folioPref);
+                    this.documentLayout.AddLayoutParameter("FolioNum@", folioNum);
                 }
             }
             finally
@@ -209,7 +209,7 @@ namespace B1CrystalReportsBridge
                 // cleared by it.
                 if (!string.IsNullOrEmpty(extParam))
                 {
-                    this.documentLayout.AddLayoutParameter("ExtParam@", (object)extParam);
+                    this.documentLayout.AddLayoutParameter("ExtParam@", extParam);
                 }
             }
             finally

@@ -47,23 +47,23 @@ namespace B1CrystalReportsBridge.PLD.VirtualPrinter
         public string TranslateFormat(int rawFormat)
         {
             StringBuilder format = new StringBuilder("_____");
-            if ((rawFormat & (int)1) > 0)
+            if ((rawFormat & 1) > 0)
             {
                 format[0] = 'I';
             }
-            if ((rawFormat & (int)2) > 0)
+            if ((rawFormat & 2) > 0)
             {
                 format[1] = 'B';
             }
-            if ((rawFormat & (int)4) > 0)
+            if ((rawFormat & 4) > 0)
             {
                 format[2] = 'I';
             }
-            if ((rawFormat & (int)8) > 0)
+            if ((rawFormat & 8) > 0)
             {
                 format[3] = 'U';
             }
-            if ((rawFormat & (int)16) > 0)
+            if ((rawFormat & 16) > 0)
             {
                 format[4] = 'S';
             }
