@@ -43,7 +43,7 @@ namespace B1CrystalReportsLanguageTranslation.Replacor
                 if (!string.IsNullOrEmpty(dataTitle) && dataTitle.Trim() != string.Empty && dataTitle != dataTitleText)
                 {
                     textOptions.DataTitle = dataTitleText;
-                    if (this.Lang == 15L)
+                    if (this.Lang == LangConst.zhCN)
                     {
                         textOptions.DataTitleFont.Font.Name = "宋体";
                     }
@@ -55,7 +55,7 @@ namespace B1CrystalReportsLanguageTranslation.Replacor
                 if (!string.IsNullOrEmpty(groupTitle) && groupTitle.Trim() != string.Empty && groupTitle != groupTitleText)
                 {
                     textOptions.GroupTitle = groupTitleText;
-                    if (this.Lang == 15L)
+                    if (this.Lang == LangConst.zhCN)
                     {
                         textOptions.GroupTitleFont.Font.Name = "宋体";
                     }
@@ -67,7 +67,7 @@ namespace B1CrystalReportsLanguageTranslation.Replacor
                 if (!string.IsNullOrEmpty(subtitle) && subtitle.Trim() != string.Empty && subtitle != subtitleText)
                 {
                     textOptions.Subtitle = subtitleText;
-                    if (this.Lang == 15L)
+                    if (this.Lang == LangConst.zhCN)
                     {
                         textOptions.SubtitleFont.Font.Name = "宋体";
                     }
@@ -79,7 +79,7 @@ namespace B1CrystalReportsLanguageTranslation.Replacor
                 if (!string.IsNullOrEmpty(footnote) && footnote.Trim() != string.Empty && footnote != footnoteText)
                 {
                     textOptions.Footnote = footnoteText;
-                    if (this.Lang == 15L)
+                    if (this.Lang == LangConst.zhCN)
                     {
                         textOptions.FootnoteFont.Font.Name = "宋体";
                     }
@@ -91,7 +91,7 @@ namespace B1CrystalReportsLanguageTranslation.Replacor
                 if (!string.IsNullOrEmpty(title) && title.Trim() != string.Empty && title != titleText)
                 {
                     textOptions.Title = titleText;
-                    if (this.Lang == 15L)
+                    if (this.Lang == LangConst.zhCN)
                     {
                         textOptions.TitleFont.Font.Name = "宋体";
                     }

@@ -64,7 +64,7 @@ namespace B1CrystalReportsLanguageTranslation.Replacor
                                     {
                                         textElement.Text = translated + suffix;
                                         changed = true;
-                                        if (this.Lang == 15L)
+                                        if (this.Lang == LangConst.zhCN)
                                         {
                                             textElement.FontColor.Font.Name = "宋体";
                                         }

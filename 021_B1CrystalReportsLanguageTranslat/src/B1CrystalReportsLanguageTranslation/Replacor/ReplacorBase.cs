@@ -11,7 +11,7 @@ namespace B1CrystalReportsLanguageTranslation.Replacor
     {
         protected ReportDocument Doc;
         protected string Key = string.Empty;
-        protected long Lang = 4L;
+        protected long Lang = LangConst.xxXX;
         protected Dictionary<string, string> TransStrs;
 
         protected ReplacorBase(ReportDocument doc, long lang, string key, Dictionary<string, string> transStrs)
