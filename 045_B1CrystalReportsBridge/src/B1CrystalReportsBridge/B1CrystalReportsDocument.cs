@@ -702,12 +702,12 @@ namespace B1CrystalReportsBridge
 
             
             Logger.LogInfo("==>B1CrystalReportsDocument::SetPrinterInfo():Checkpoint 13"); 
-            System.Drawing.Printing.PaperSource ps2 = new System.Drawing.Printing.PaperSource();
-            ps2.RawKind = settings.PaperSource;
+            System.Drawing.Printing.PaperSource paperSource = new System.Drawing.Printing.PaperSource();
+            paperSource.RawKind = settings.PaperSource;
             // A paper source of 0 or less keeps the printer's current source.
-            if (ps2.RawKind > 0)
+            if (paperSource.RawKind > 0)
             {
-                defaultPageSettings.PaperSource = ps2;
+                defaultPageSettings.PaperSource = paperSource;
             }
             Logger.LogInfo("-B1CrystalReportsDocument::SetPrinterInfo()");
         }
@@ -797,11 +797,11 @@ namespace B1CrystalReportsBridge
                                 if (errorOccured)
                                 {
                                     // We still don't know why, so try it again.
-                                    TableLogOnInfo info2 = (TableLogOnInfo)tbl.LogOnInfo.Clone();
+                                    TableLogOnInfo tblLogonInfo = (TableLogOnInfo)tbl.LogOnInfo.Clone();
 
-                                    ApplyDatabaseDatasource(info2, srcType, RptLoadTime.crRunTime);
+                                    ApplyDatabaseDatasource(tblLogonInfo, srcType, RptLoadTime.crRunTime);
 
-                                    tbl.ApplyLogOnInfo(info2);
+                                    tbl.ApplyLogOnInfo(tblLogonInfo);
 
                                     tbl.Location = dbLogonInfo.dbCompanyName + "." + targetLocation;
                                 }
@@ -1018,10 +1018,10 @@ namespace B1CrystalReportsBridge
             Logger.LogInfo("+B1CrystalReportsDocument:SetParameterValue()");
             try
             {
-                ParameterValues params1 = new ParameterValues();
-                params1.AddValue(value);
+                ParameterValues paramValues = new ParameterValues();
+                paramValues.AddValue(value);
 
-                rptDocument.DataDefinition.ParameterFields[name].ApplyCurrentValues(params1);
+                rptDocument.DataDefinition.ParameterFields[name].ApplyCurrentValues(paramValues);
             }
             finally
             {

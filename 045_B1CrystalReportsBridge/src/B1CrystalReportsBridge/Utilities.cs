@@ -240,17 +240,17 @@ namespace B1CrystalReportsBridge
 
         private static string EncryptConnectionString(string value, string key)
         {
-            byte[] keyBytes = System.Text.Encoding.ASCII.GetBytes(value);
-            byte[] keyBytes2 = System.Text.Encoding.ASCII.GetBytes(key);
+            byte[] valueBytes = System.Text.Encoding.ASCII.GetBytes(value);
+            byte[] keyBytes = System.Text.Encoding.ASCII.GetBytes(key);
 
             int index = 0; //key bytes index
-            for (int i = 0; i < keyBytes.Length; i++)
+            for (int i = 0; i < valueBytes.Length; i++)
             {
-                keyBytes[i] ^= keyBytes2[index];
-                index = (++index == keyBytes2.Length) ? 0 : index;
+                valueBytes[i] ^= keyBytes[index];
+                index = (++index == keyBytes.Length) ? 0 : index;
             }
 
-            return Convert.ToBase64String(keyBytes);
+            return Convert.ToBase64String(valueBytes);
         }
 
         public static string GetConnectStringFileName(int postIndex)
