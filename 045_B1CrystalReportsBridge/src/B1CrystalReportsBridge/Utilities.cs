@@ -326,10 +326,7 @@ namespace B1CrystalReportsBridge
                         if (tableLogonInfo.ConnectionInfo.LogonProperties.ContainsKey("DSN") ||
                             tableLogonInfo.ConnectionInfo.LogonProperties.ContainsKey("FILEDSN"))
                         {
-                            String tempString;
-                            tempString = Utilities.BuildConnectionString(logonInfo, false);
-
-                            tableLogonInfo.ConnectionInfo.ServerName = tempString;
+                            tableLogonInfo.ConnectionInfo.ServerName = Utilities.BuildConnectionString(logonInfo, false);
                             return;
                         }
                         else
