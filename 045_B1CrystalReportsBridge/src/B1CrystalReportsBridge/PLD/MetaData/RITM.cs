@@ -25,7 +25,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
         /// Kept at 10 unless the object's CssClass sets Type; InitRITM treats Type 1 to 7 as a
         /// section item.
         /// </summary>
-        private int type = 10;
+        private int type = PLDSection.item;
 
         /// <summary>
         /// "Y"/"N" flag; InitRITM sets "N" when the report object has suppression enabled.
@@ -110,7 +110,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
         /// Set to 2 together with HightAdjst "Y" when the object can grow outside containers 4 and
         /// 5.
         /// </summary>
-        private int wRAP = 1;
+        private int wRAP = PLDConst.WRAP_JustToCell;
 
         private int pictSize = 1;
 
@@ -118,7 +118,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
         /// InitRITM sets 3 when a file name is bound, 2 for a variable number, 4 for a formula, and
         /// leaves 1 otherwise.
         /// </summary>
-        private int dataSource = 1;
+        private int dataSource = PldDataSource.text;
 
         private string itemStr = "";
 

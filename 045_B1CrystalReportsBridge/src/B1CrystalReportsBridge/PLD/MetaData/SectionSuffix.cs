@@ -27,31 +27,31 @@ namespace B1CrystalReportsBridge.PLD.MetaData
         {
             if (sec == PH)
             {
-                return 1;
+                return PLDSection.pageHeader;
             }
             else if (sec == RH)
             {
-                return 2;
+                return PLDSection.reportHeader;
             }
             else if (sec.StartsWith(RAH))
             {
-                return 3;
+                return PLDSection.repeatAreaHeader;
             }
             else if (sec.StartsWith(RAD))
             {
-                return 4;
+                return PLDSection.repeatAreaDetail;
             }
             else if (sec.StartsWith(RAF))
             {
-                return 5;
+                return PLDSection.repeatAreaFooter;
             }
             else if (sec == RF)
             {
-                return 6;
+                return PLDSection.reportFooter;
             }
             else if (sec == PF)
             {
-                return 7;
+                return PLDSection.pageFooter;
             }
             return 0;
         }

@@ -166,9 +166,9 @@ namespace B1CrystalReportsBridge.PLD.Transform
             if (!(IsSectionItem(config) && sec != null))
                 item.Width = ((obj.Width + 40 * (item.LeftLine + item.RightLine)) / 20);
             item.Height = ((obj.Height + 40 * (item.TopLine + item.BottomLine)) / 20);
-            if (obj.ObjectFormat.EnableCanGrow && item.Container != 4 && item.Container != 5)
+            if (obj.ObjectFormat.EnableCanGrow && item.Container != PLDSection.repeatAreaDetail && item.Container != PLDSection.repeatAreaFooter)
             {
-                item.WRAP = 2;
+                item.WRAP = PLDConst.WRAP_DivideIntoRows;
                 item.HightAdjst = "Y";
             }
             switch (obj.ObjectFormat.HorizontalAlignment)
@@ -191,17 +191,17 @@ namespace B1CrystalReportsBridge.PLD.Transform
             // returns.
             if (fileName != null)
             {
-                item.DataSource = 3;
+                item.DataSource = PldDataSource.database;
                 return;
             }
             if (varNum != null)
             {
-                item.DataSource = 2;
+                item.DataSource = PldDataSource.var;
                 return;
             }
             if (Formula != null)
             {
-                item.DataSource = 4;
+                item.DataSource = PldDataSource.formula;
                 item.ItemStr = Formula;
             }
         }
@@ -286,7 +286,7 @@ namespace B1CrystalReportsBridge.PLD.Transform
                 item.Container = SectionSuffix.ToPLDContainer(sectionCode);
                 item.ContIndex = SectionSuffix.GetRepeatAreaIndex(sectionCode);
             }
-            item.DataSource = 3;
+            item.DataSource = PldDataSource.database;
             item.FileName = GetInternalTableName(alias);
             item.FieldNum = fldObj.DataSource.Name;
         }
