@@ -106,7 +106,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
         // S - System
         private string status;
         private string b1Version;
-        private string cRVersion;
+        private string crVersion;
         private string local;
 
         //   Y. Yes
@@ -512,8 +512,8 @@ namespace B1CrystalReportsBridge.PLD.MetaData
 
         public string CRVersion
         {
-            get { return cRVersion; }
-            set { cRVersion = value; }
+            get { return crVersion; }
+            set { crVersion = value; }
         }
 
         public string Local

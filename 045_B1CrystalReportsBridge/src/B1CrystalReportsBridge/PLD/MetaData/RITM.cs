@@ -30,7 +30,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
         /// <summary>
         /// "Y"/"N" flag; InitRITM sets "N" when the report object has suppression enabled.
         /// </summary>
-        private string vISIBLE = "Y";
+        private string visible = "Y";
 
         private string supZeros = "N";
 
@@ -64,17 +64,17 @@ namespace B1CrystalReportsBridge.PLD.MetaData
         /// Background and marker colours start at 255,255,255 while foreground and border start at
         /// 0,0,0.
         /// </summary>
-        private int bGRed = 255;
+        private int bgRed = 255;
 
-        private int bGGreen = 255;
+        private int bgGreen = 255;
 
-        private int bGBlue = 255;
+        private int bgBlue = 255;
 
-        private int fGRed = 0;
+        private int fgRed = 0;
 
-        private int fGGreen = 0;
+        private int fgGreen = 0;
 
-        private int fGBlue = 0;
+        private int fgBlue = 0;
 
         private int mrkrRed = 255;
 
@@ -110,7 +110,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
         /// Set to 2 together with HightAdjst "Y" when the object can grow outside containers 4 and
         /// 5.
         /// </summary>
-        private int wRAP = PLDConst.WRAP_JustToCell;
+        private int wrap = PLDConst.WRAP_JustToCell;
 
         private int pictSize = 1;
 
@@ -168,7 +168,7 @@ namespace B1CrystalReportsBridge.PLD.MetaData
 
         private int operation = 0;
 
-        private int bCStandard = 0;
+        private int bcStandard = 0;
 
         private string sumInWords = "N";
 
@@ -205,13 +205,13 @@ namespace B1CrystalReportsBridge.PLD.MetaData
         /// </summary>
         private string fieldId = "";
 
-        private string fGEnabled = "Y";
+        private string fgEnabled = "Y";
 
-        private string bGEnabled = "Y";
+        private string bgEnabled = "Y";
 
-        private string mKEnabled = "Y";
+        private string mkEnabled = "Y";
 
-        private string bDEnabled = "Y";
+        private string bdEnabled = "Y";
 
         private string hidEmpRptt = "N";
 
@@ -296,8 +296,8 @@ namespace B1CrystalReportsBridge.PLD.MetaData
 
         public string VISIBLE
         {
-            get { return vISIBLE; }
-            set { vISIBLE = value; }
+            get { return visible; }
+            set { visible = value; }
         }
 
         public string SupZeros
@@ -386,38 +386,38 @@ namespace B1CrystalReportsBridge.PLD.MetaData
 
         public int BGRed
         {
-            get { return bGRed; }
-            set { bGRed = value; }
+            get { return bgRed; }
+            set { bgRed = value; }
         }
 
         public int BGGreen
         {
-            get { return bGGreen; }
-            set { bGGreen = value; }
+            get { return bgGreen; }
+            set { bgGreen = value; }
         }
 
         public int BGBlue
         {
-            get { return bGBlue; }
-            set { bGBlue = value; }
+            get { return bgBlue; }
+            set { bgBlue = value; }
         }
 
         public int FGRed
         {
-            get { return fGRed; }
-            set { fGRed = value; }
+            get { return fgRed; }
+            set { fgRed = value; }
         }
 
         public int FGGreen
         {
-            get { return fGGreen; }
-            set { fGGreen = value; }
+            get { return fgGreen; }
+            set { fgGreen = value; }
         }
 
         public int FGBlue
         {
-            get { return fGBlue; }
-            set { fGBlue = value; }
+            get { return fgBlue; }
+            set { fgBlue = value; }
         }
 
         public int MrkrRed
@@ -510,8 +510,8 @@ namespace B1CrystalReportsBridge.PLD.MetaData
 
         public int WRAP
         {
-            get { return wRAP; }
-            set { wRAP = value; }
+            get { return wrap; }
+            set { wrap = value; }
         }
 
         public int PictSize
@@ -660,8 +660,8 @@ namespace B1CrystalReportsBridge.PLD.MetaData
 
         public int BCStandard
         {
-            get { return bCStandard; }
-            set { bCStandard = value; }
+            get { return bcStandard; }
+            set { bcStandard = value; }
         }
 
         public string SumInWords
@@ -750,26 +750,26 @@ namespace B1CrystalReportsBridge.PLD.MetaData
 
         public string FGEnabled
         {
-            get { return fGEnabled; }
-            set { fGEnabled = value; }
+            get { return fgEnabled; }
+            set { fgEnabled = value; }
         }
 
         public string BGEnabled
         {
-            get { return bGEnabled; }
-            set { bGEnabled = value; }
+            get { return bgEnabled; }
+            set { bgEnabled = value; }
         }
 
         public string MKEnabled
         {
-            get { return mKEnabled; }
-            set { mKEnabled = value; }
+            get { return mkEnabled; }
+            set { mkEnabled = value; }
         }
 
         public string BDEnabled
         {
-            get { return bDEnabled; }
-            set { bDEnabled = value; }
+            get { return bdEnabled; }
+            set { bdEnabled = value; }
         }
 
         public string HidEmpRptt
