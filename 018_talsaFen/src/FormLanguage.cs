@@ -129,7 +129,7 @@ namespace talsaFen
                 {
                     // Every row must hold a non-null name and a bool in the visible cell, or this
                     // cast throws.
-                    _selectedLanguageDic.Add(dgvrow.Cells[0].Value.ToString(), (bool)dgvrow.Cells[1].Value);
+                    _selectedLanguageDic.Add(dgvrow.Cells[INT_SELGRID_LANGINDEX].Value.ToString(), (bool)dgvrow.Cells[INT_SELGRID_VISIBLEINDEX].Value);
                 }
             }
             else
@@ -213,7 +213,7 @@ namespace talsaFen
                 bExist = false;
                 foreach (DataGridViewRow row in dgvSelectedLang.Rows)
                 {
-                    if (sLang == row.Cells[0].Value.ToString())
+                    if (sLang == row.Cells[INT_SELGRID_LANGINDEX].Value.ToString())
                     {
                         bExist = true;
                         break;
