@@ -585,13 +585,13 @@ namespace talsaFen
         /// </summary>
         private void UpdateBlob(string reportFile, string reportCode)
         {
-            FileStream f1 = new FileStream(reportFile, FileMode.Open);
+            FileStream fileStream = new FileStream(reportFile, FileMode.Open);
             // The cast to int limits the file to 2 GB, and a single Read call is relied on to fill
             // the buffer.
-            int nSize = (int)f1.Length;
+            int nSize = (int)fileStream.Length;
             Byte[] bytes = new Byte[nSize];
-            f1.Read(bytes, 0, nSize);
-            f1.Dispose();
+            fileStream.Read(bytes, 0, nSize);
+            fileStream.Dispose();
 
             string docEntry = reportCode;
 
