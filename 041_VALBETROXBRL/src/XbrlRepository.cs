@@ -358,7 +358,7 @@ namespace VALBETRO.XBRL
             XDocument vDoc = XDocument.Load(FileSystemHelper.ConcatToPath(extractTempRoot, "info.xml"));
             // Local file addresses are rewritten to the cache scheme so reloaded documents resolve
             // through the package cache instead of the original disk paths.
-            var infList = (from x in vDoc.Element("Information").Elements("Item") select new w<string, string, Uri,string,string,string,List<string>>(x.Element("DataType").Value, x.Element("Key").Value.Replace("file:///", "cache:///"), UriHelper.newUri(x.Element("Uri").Value.Replace("file:///", "cache:///")), x.Element("TargetFileName").Value,x.Element("TempFileNameInZip").Value,x.Element("ReferencedBy").Value
+            var infList = (from x in vDoc.Element("Information").Elements("Item") select new PackageInfoItem<string, string, Uri,string,string,string,List<string>>(x.Element("DataType").Value, x.Element("Key").Value.Replace("file:///", "cache:///"), UriHelper.newUri(x.Element("Uri").Value.Replace("file:///", "cache:///")), x.Element("TargetFileName").Value,x.Element("TempFileNameInZip").Value,x.Element("ReferencedBy").Value
                 , (from y in x.Element("DirectReferences").Elements("URI") select y.Value).ToList())).ToList();
             //恢复原始的文件名
             foreach (var f in infList)
