@@ -114,10 +114,9 @@ namespace VALBETRO.XBRL
         /// <param name="p_referencer"></param>
         public void ResolveUri(IXbrlResource p_referencer)
         {
-            var checkUri = Href;
             // Lookup uses the document address alone, so links to different fragments of one file
             // parse it once.
-            checkUri = UriHelper.GetUriWithoutFragements(checkUri);
+            var checkUri = UriHelper.GetUriWithoutFragements(Href);
             {
                 //先查看是否已经解析过了
                 if (m_mgr.Repository.ContainsUri(checkUri) == false)
