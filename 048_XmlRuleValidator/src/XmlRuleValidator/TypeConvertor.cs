@@ -1,97 +1,66 @@
 using System;
-using System.Xml.XPath;
+using System.Xml.Serialization;
 
 namespace XmlRuleValidator
 {
-    public class ConvertToFloat : IConvertor
+    #region TypeConvertor
+
+    /// <summary>
+    /// Value-type key naming a conversion by the full names of its source and target types.
+    /// </summary>
+    public class TypeConvertor
     {
-        #region IConvertor Members
+
+        private string sourceType;
+        private string destType;
+
+        public TypeConvertor(string SourceType, string DestType)
+        {
+            this.sourceType = SourceType;
+            this.destType = DestType;
+        }
+
+        
+        /// <summary>
+        /// Implementation of Equals() defined in Object class
+        /// Returns true if both the TypeConvertor Objects contain
+        /// same values for both data members
+        /// </summary>
+        /// <param name="obj"></param>
+        /// <returns></returns>
+        public override bool Equals(Object obj)
+        {
+            //Check for null and compare run-time types.
+            if (obj == null) return false;
+            TypeConvertor tE = obj as TypeConvertor;
+            if (tE == null)
+                return false;
+            else
+                return (sourceType == tE.sourceType && destType == tE.destType);
+        }
 
         /// <summary>
-        /// A node-set is converted through its text; a text that does not parse as a number throws
-        /// FormatException.
+        /// Typed overload with the same rule as Equals(Object), so both paths agree.
         /// </summary>
-        public object Convert(object obj)
+        public bool Equals(TypeConvertor typeConvertor)
         {
-            if (obj is System.Xml.XPath.XPathNodeIterator)
-            {
-                return System.Convert.ToSingle(ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator), System.Globalization.CultureInfo.InvariantCulture);
-            }
-            return System.Convert.ToSingle(obj, System.Globalization.CultureInfo.InvariantCulture);
+            if (typeConvertor == null)
+                return false;
+            else
+                return (sourceType == typeConvertor.sourceType && destType == typeConvertor.destType);
         }
 
-        #endregion
-    }
-
-    public class ConvertToDouble : IConvertor
-    {
-        #region IConvertor Members
-
-        public object Convert(object obj)
+        /// <summary>
+        /// Equal pairs concatenate to the same string, so equal keys share a hash. Different pairs
+        /// can also collide, for example "ab"+"c" and "a"+"bc"; Equals still tells them apart.
+        /// </summary>
+        public override int GetHashCode()
         {
-            if (obj is System.Xml.XPath.XPathNodeIterator)
-            {
-                return System.Convert.ToDouble(ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator), System.Globalization.CultureInfo.InvariantCulture);
-            }
-            return System.Convert.ToDouble(obj, System.Globalization.CultureInfo.InvariantCulture);
+            return (this.sourceType + this.destType).GetHashCode();
         }
 
-        #endregion
     }
 
-    public class ConvertToString : IConvertor
-    {
-        #region IConvertor Members
-
-        public object Convert(object obj)
-        {
-            if (obj is System.Xml.XPath.XPathNodeIterator)
-            {
-                string txt = ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator);
-                return txt;
-            }
-            // A null argument throws NullReferenceException here.
-            return obj.ToString();
-        }
-
-        #endregion
-    }
-
-    public class ConvertToInt : IConvertor
-    {
-        #region IConvertor Members
-
-        public object Convert(object obj)
-        {
-            if (obj is System.Xml.XPath.XPathNodeIterator)
-            {
-                return System.Convert.ToInt32(ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator));
-            }
-            // Convert.ToInt32 rounds a double to the nearest even integer, e.g. 2.5 gives 2 and
-            // 3.5 gives 4.
-            return System.Convert.ToInt32(obj);
-        }
-
-        #endregion
-    }
-
-    public class ConvertToBoolean : IConvertor
-    {
-        #region IConvertor Members
-
-        public object Convert(object obj)
-        {
-            if (obj is System.Xml.XPath.XPathNodeIterator)
-            {
-                // The text must read "True" or "False", in any case; other text such as "1" throws
-                // FormatException.
-                return System.Convert.ToBoolean(ConvertUtility.GetTextFromNodeIterator(obj as System.Xml.XPath.XPathNodeIterator));
-            }
-            // A number converts as nonzero gives true, e.g. 0.0 gives false.
-            return System.Convert.ToBoolean(obj);
-        }
-
-        #endregion
-    }
+    #endregion
 
 }
