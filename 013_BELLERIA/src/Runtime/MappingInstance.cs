@@ -214,14 +214,14 @@ namespace BELLERIA.Runtime
 			}
 			else
 			{
-				FlowRunTimeException ex2 = new FlowRunTimeException(string.Format("target of mapping #{0} is not completely defined", this.mappingDefinition.id));
+				FlowRunTimeException ex = new FlowRunTimeException(string.Format("target of mapping #{0} is not completely defined", this.mappingDefinition.id));
 				LoggerHelper.GetLogger().Error("Error in MappingInstance.Execute() on format name = {0} and mapping id = {1}, technical details: {2}", new object[]
 				{
 					this.flowInstance.formatDefinition.name,
 					this.Id,
-					ex2.Message
+					ex.Message
 				});
-				throw ex2;
+				throw ex;
 			}
 		}
 		[ComVisible(false)]
@@ -416,23 +416,23 @@ namespace BELLERIA.Runtime
                 // "@3"; run-time exceptions pass through unchanged so their codes survive.
                 throw new FlowRunTimeException("@2", e);
             }
-            catch (FlowRunTimeException e2)
+            catch (FlowRunTimeException e)
             {
                 LoggerHelper.GetLogger().Error("EFM Run-time throws an exception on tree \"{0}\" in function \"ExecuteAndValidateEx\".\n Details: {1}", new object[]
                 {
                     this.Output.Name,
-                    LoggerHelper.GetInnerExceptionMessage(e2)
+                    LoggerHelper.GetInnerExceptionMessage(e)
                 });
                 throw;
             }
-            catch (Exception e3)
+            catch (Exception e)
             {
                 LoggerHelper.GetLogger().Error("EFM Run-time throws a general exception on tree \"{0}\" in function \"ExecuteAndValidateEx\".\n Details: {1}", new object[]
                 {
                     this.Output.Name,
-                    LoggerHelper.GetInnerExceptionMessage(e3)
+                    LoggerHelper.GetInnerExceptionMessage(e)
                 });
-                throw new FlowRunTimeException("@3", e3);
+                throw new FlowRunTimeException("@3", e);
             }
             finally
             {
