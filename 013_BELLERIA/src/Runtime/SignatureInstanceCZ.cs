@@ -122,30 +122,30 @@ namespace BELLERIA.Runtime
 			// Reopens the certificate's key container under the default provider's type and name,
 			// keeping the same container, so SignHash can be asked for SHA-256.
 			CspParameters cspParams = new CspParameters(info.ProviderType,info.ProviderName,rsa.CspKeyContainerInfo.KeyContainerName);
-			RSACryptoServiceProvider rsa2 = new RSACryptoServiceProvider(cspParams);
+			RSACryptoServiceProvider rsaSha256 = new RSACryptoServiceProvider(cspParams);
 
 			// Vytvoření RSA podpisu
-			byte[] signature = rsa2.SignHash(hashFromData, CryptoConfig.MapNameToOID("SHA256"));
+			byte[] signature = rsaSha256.SignHash(hashFromData, CryptoConfig.MapNameToOID("SHA256"));
 
 			// Konvertování podpisu do řetězce base64
 			string base64 = Convert.ToBase64String(signature);
 
 			// Vytvoření SHA-1 z podpisu
-			SHA1 sha2 = SHA1.Create();
+			SHA1 sha1 = SHA1.Create();
 			// SHA-1 gives 20 bytes, i.e. 40 hex characters, which the five 8-character slices
 			// below use exactly.
-			byte[] hashFromKeys = sha2.ComputeHash(signature);
+			byte[] hashFromKeys = sha1.ComputeHash(signature);
 
 			// Conversion of hash to requested form
 			string hexString = BitConverter.ToString(hashFromKeys).Replace("-", string.Empty);
 			// Example: 40 hex characters "AAAAAAAA…EEEEEEEE" become
 			// "AAAAAAAA-BBBBBBBB-CCCCCCCC-DDDDDDDD-EEEEEEEE"; BitConverter gives upper-case
 			// digits.
-			string hexString2 = string.Format("{0}-{1}-{2}-{3}-{4}", hexString.Substring(0, 8),hexString.Substring(8, 8), hexString.Substring(16, 8), hexString.Substring(24, 8), hexString.Substring(32, 8));
+			string bkpCode = string.Format("{0}-{1}-{2}-{3}-{4}", hexString.Substring(0, 8),hexString.Substring(8, 8), hexString.Substring(16, 8), hexString.Substring(24, 8), hexString.Substring(32, 8));
 
 			// Přidání vypočítaných údajů do elementů pkp a bkp
 			pkp.InnerText = base64;
-			bkp.InnerText = hexString2;
+			bkp.InnerText = bkpCode;
 
 			// Vytvoření elementu Envelope a Body
 			XmlElement envelope = SOAPenv.GetMessage11(xmlDoc);
@@ -194,7 +194,7 @@ namespace BELLERIA.Runtime
 
 			// Signature ID
 			string signatureID = "Signature" + (new System.Random()).Next(12345678, 99999999);
-			Signature signature3 = new Signature(signatureID);
+			Signature xmlSignature = new Signature(signatureID);
 			SignatureReference signatureReference = null;
 
 			// Declaring ds on the envelope lets the signing code pick up the prefix from the
@@ -203,17 +203,17 @@ namespace BELLERIA.Runtime
 
 			// The reference targets the Body by its wsu:Id, so the Id attribute must already be
 			// set.
-			signatureReference = signature3.AddDocument(bodyEvelope, "DOC-" + randStr);
+			signatureReference = xmlSignature.AddDocument(bodyEvelope, "DOC-" + randStr);
 			signatureReference.AddTransform(new XmlDsigExcC14NTransform(), true);
 			signatureReference.DigestMethod = SignatureReference.DgstMethod.SHA256;
 			signatureReference.ID = signatureID + "-DocumentReference";
 
-			signature3.AddNamespace("ds", Signature.NS_DS);
-			signature3.AddNamespace("soap", NS_SOAPENV);
-			signature3.SignatureMethod = Signature.SignMethod.RSA_SHA256;
+			xmlSignature.AddNamespace("ds", Signature.NS_DS);
+			xmlSignature.AddNamespace("soap", NS_SOAPENV);
+			xmlSignature.SignatureMethod = Signature.SignMethod.RSA_SHA256;
 			// The signature must be computed before it is placed in the header, since the header
 			// is outside the signed Body.
-			XmlElement signatureElement = signature3.Sign(xmlDoc, new XmlDsigExcC14NTransform(), SignatureCertificate );
+			XmlElement signatureElement = xmlSignature.Sign(xmlDoc, new XmlDsigExcC14NTransform(), SignatureCertificate );
 
 			wsseSecurity.AppendChild(signatureElement);
 
