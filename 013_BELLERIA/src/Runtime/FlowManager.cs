@@ -421,7 +421,7 @@ namespace BELLERIA.Runtime
 
                 // The host passes its own numeric language code, which is converted to the
                 // internal enum used for display texts.
-                this.DisplayLanguage = (Languages.Code)Languages.ConvertFromB1Language((int)p_nLanguageCode);
+                this.DisplayLanguage = (Languages.Code)Languages.ConvertFromB1Language(p_nLanguageCode);
             }
             finally
             {

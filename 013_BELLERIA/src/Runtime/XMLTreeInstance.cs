@@ -894,7 +894,7 @@ namespace BELLERIA.Runtime
                 catch (Exception e)
                 {
                     ret = false;
-                    ValidateMessage msg = new ValidateMessage("3_31", 1, (string)null, (string)null, this.Id, this.mappingIns.Id, e.Message);
+                    ValidateMessage msg = new ValidateMessage("3_31", 1, null, null, this.Id, this.mappingIns.Id, e.Message);
                     msgList.Add(msg);
                     LoggerHelper.GetLogger().Error("Xml schema validation error on document {0}.\n Details: {1}", this.Name, e.Message);
                 }
@@ -913,7 +913,7 @@ namespace BELLERIA.Runtime
 
             Console.WriteLine("[{0}]: {1} \n", e.Severity, e.Message);
 
-            ValidateMessage msg = new ValidateMessage("3_31", 1, (string)null, (string)null, this.Id, this.mappingIns.Id, e.Message);
+            ValidateMessage msg = new ValidateMessage("3_31", 1, null, null, this.Id, this.mappingIns.Id, e.Message);
             if (o is XmlReader)
             {
                 XmlReader r = o as XmlReader;

@@ -136,7 +136,7 @@ namespace BELLERIA.Data.Translation.Data
                 // Two content elements with the same langId make ToDictionary throw.
                 Dictionary<Languages.Code, string> dictLanguages =
                     item.Elements("content").Select(x => new KeyValuePair<string, string>(x.Attribute("langId").Value, x.Value)).
-                        ToDictionary(kv => Languages.StringToLangCode(kv.Key), x => (String) x.Value);
+                        ToDictionary(kv => Languages.StringToLangCode(kv.Key), x => x.Value);
                 tmpItem.UpdateLanguages(dictLanguages);
                 // A duplicate id in the file throws here, also before Data is changed.
                 tmpItems.Add(tmpItem.Key, tmpItem);
