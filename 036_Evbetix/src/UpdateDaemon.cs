@@ -50,43 +50,43 @@ public class UpdateDaemon
         switch (request.RequestName)
         {
             case "UpgradeB1Client":
-                operation = (UpdateOperation)new UpgradeB1ClientOperation(m_componentCenter.Components, parameters);
+                operation = new UpgradeB1ClientOperation(m_componentCenter.Components, parameters);
                 break;
             case "InstallAddon":
-                operation = (UpdateOperation)new InstallAddonOperation(m_componentCenter.Components, parameters);
+                operation = new InstallAddonOperation(m_componentCenter.Components, parameters);
                 break;
             case "UninstallAddon":
-                operation = (UpdateOperation)new UninstallAddonOperation(m_componentCenter.Components, parameters);
+                operation = new UninstallAddonOperation(m_componentCenter.Components, parameters);
                 break;
             case "CheckResult":
-                operation = (UpdateOperation)new CheckResultOperation(parameters);
+                operation = new CheckResultOperation(parameters);
                 break;
             case "GetAgentVersion":
                 operation = new GetAgentVersionOperation();
                 break;
             case "WriteAddOnsRegistrationFile":
-                operation = (UpdateOperation)new WriteAddOnsRegistrationFileOperation(m_componentCenter.Components, parameters);
+                operation = new WriteAddOnsRegistrationFileOperation(m_componentCenter.Components, parameters);
                 break;
             case "WriteAddOnsInstallFile":
-                operation = (UpdateOperation)new WriteAddOnsInstallFileOperation(m_componentCenter.Components, parameters);
+                operation = new WriteAddOnsInstallFileOperation(m_componentCenter.Components, parameters);
                 break;
             case "WriteB1ClientConfigFile":
-                operation = (UpdateOperation)new WriteB1ConfigFileOperation(parameters);
+                operation = new WriteB1ConfigFileOperation(parameters);
                 break;
             case "DeployAddonUninstallerFile":
-                operation = (UpdateOperation)new DeployAddonUninstallerOperation(m_componentCenter.Components, parameters);
+                operation = new DeployAddonUninstallerOperation(m_componentCenter.Components, parameters);
                 break;
             case "InstallLWAddon":
-                operation = (UpdateOperation)new InstallLWAddonOperation(parameters);
+                operation = new InstallLWAddonOperation(parameters);
                 break;
             case "UnInstallLWAddon":
-                operation = (UpdateOperation)new UnInstallLWAddonOperation(parameters);
+                operation = new UnInstallLWAddonOperation(parameters);
                 break;
             case "RegisterLWAddonComponents":
-                operation = (UpdateOperation)new RegisterLWAddonComponentsOperation(parameters);
+                operation = new RegisterLWAddonComponentsOperation(parameters);
                 break;
             case "UnRegisterLWAddonComponents":
-                operation = (UpdateOperation)new UnRegisterLWAddonComponentsOperation(parameters);
+                operation = new UnRegisterLWAddonComponentsOperation(parameters);
                 break;
             default:
                 break;

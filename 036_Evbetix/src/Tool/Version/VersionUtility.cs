@@ -27,8 +27,8 @@ namespace Tool.Version
             if (v1 == null && v2 == null)
                 throw new ArgumentNullException("not valid version format");
 
-            string[] xs = v1.Split('.') as string[];
-            string[] ys = v2.Split('.') as string[];
+            string[] xs = v1.Split('.');
+            string[] ys = v2.Split('.');
             int lengthx = xs.Length;
             int lengthy = ys.Length;
             // The loop always returns: once i reaches the end of both arrays it returns 0.

@@ -135,7 +135,7 @@ namespace SAP.JalbeVio.Upgrade
             int valueSize = installerPath.Length * 2; //as Unicode
             byte[] value = new byte[valueSize];
             IntPtr hProc = OpenProcess(ClientUpgradeConsts.PROCESS_ALL_ACCESS, false,
-                (int)procId);
+                procId);
             if (hProc == IntPtr.Zero)
             {
                 string msgErr = string.Format(
