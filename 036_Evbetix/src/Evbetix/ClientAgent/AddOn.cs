@@ -632,10 +632,10 @@ namespace Evbetix.ClientAgent
         /// </summary>
         protected override void UninstallInternal(Evbetix.ClientAgent.Model.InstalledAddOn addon)
         {
-            Tool.Model.Extension ek = Parse(addon.Path);
-            if (ek != null)
+            Tool.Model.Extension ard = Parse(addon.Path);
+            if (ard != null)
             {
-                foreach (Tool.Model.FileInfo fileinfo in ek.UninstallationFiles)
+                foreach (Tool.Model.FileInfo fileinfo in ard.UninstallationFiles)
                 {                   
                     // Paths are resolved inside the add-on's own folder. A name that leads outside
                     // it throws before any unregistration of that file.

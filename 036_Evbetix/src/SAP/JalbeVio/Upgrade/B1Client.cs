@@ -677,24 +677,24 @@ namespace SAP.JalbeVio.Upgrade
 
         private static bool SetB1ConfLeaf(XmlDocument doc, XmlNode parent, string leaf, string val)
         {
-            XmlNode leaf2 = parent.SelectSingleNode("descendant::leaf[@name='" + leaf + "']");
-            if (leaf2 == null)
+            XmlNode leafNode = parent.SelectSingleNode("descendant::leaf[@name='" + leaf + "']");
+            if (leafNode == null)
             {
                 XmlElement elemLeaf = doc.CreateElement("leaf");
                 elemLeaf.SetAttribute("type", "String");
                 elemLeaf.SetAttribute("name", leaf);
                 elemLeaf.SetAttribute("kind", "single");
                 parent.AppendChild(elemLeaf);
-                leaf2 = elemLeaf;
+                leafNode = elemLeaf;
             }
 
-            XmlNode value = leaf2.SelectSingleNode("descendant::value");
+            XmlNode value = leafNode.SelectSingleNode("descendant::value");
 
             if (value == null)
             {
                 XmlElement elemValue = doc.CreateElement("value");
                 elemValue.InnerText = val;
-                leaf2.AppendChild(elemValue);
+                leafNode.AppendChild(elemValue);
                 value = elemValue;
             }
             else
