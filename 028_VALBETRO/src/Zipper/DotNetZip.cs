@@ -9,15 +9,13 @@ namespace VALBETRO.Zipper
         // Extract zip package in archivePath to toPath
         public static int Extract(string archivePath, string toPath)
         {
-            string archivePathCompletePath = archivePath;
-            string toPathCompletePath = toPath;
             try
             {
                 // Names inside the archive are read as UTF-8. Only ZipException is turned into -1;
                 // other exceptions propagate.
-                using (ZipFile zip = new ZipFile(archivePathCompletePath, System.Text.Encoding.UTF8))
+                using (ZipFile zip = new ZipFile(archivePath, System.Text.Encoding.UTF8))
                 {
-                    zip.ExtractAll(toPathCompletePath);
+                    zip.ExtractAll(toPath);
                 }
             }
             catch (ZipException)
@@ -30,14 +28,12 @@ namespace VALBETRO.Zipper
 
         public static int Compress(string fromPath, string[] fileList, string archivePath)
         {
-            string archivePathCompletePath = archivePath ;
-
             try
             {
                 string filePathCompletePath; 
                 // Opens the archive, or creates it if absent; Save writes the added entries into
                 // it.
-                using (ZipFile zip = new ZipFile(archivePathCompletePath, System.Text.Encoding.UTF8))
+                using (ZipFile zip = new ZipFile(archivePath, System.Text.Encoding.UTF8))
                 {
                     foreach (string filePath in fileList)
                     {
