@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -20,6 +21,11 @@ namespace talsaFen
         public const string STR_Blob_FieldName = "Template";
         public const string STR_DocCode_KeySegmentName = "DocCode";
         public const string STR_LangCode_KeySegmentName = "LangCode";
+
+        /* For Encrypt and Decrypt */
+        private const int INT_SaltSize = 16;
+        private const int INT_KeyIterations = 10000;
+        private const int INT_MacSize = 32;
 
         /// <summary>
         /// Returns the temp folder taken from System.Environment.GetEnvironmentVariable("TEMP"),
@@ -56,21 +62,25 @@ namespace talsaFen
             // because the encryption algorithm only works on byte arrays.
             byte[] toEncryptArray = UTF8Encoding.UTF8.GetBytes(toEncrypt);
 
-            // MD5 is used to consistently transform the key string into a fixed length of byte array.
-            MD5CryptoServiceProvider hashMD5 = new MD5CryptoServiceProvider();
-            byte[] keyArray = hashMD5.ComputeHash(UTF8Encoding.UTF8.GetBytes(key));
-            hashMD5.Clear();
+            // PBKDF2 with a random salt transforms the key string into the cipher key and the MAC key.
+            Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(key, INT_SaltSize, INT_KeyIterations);
+            byte[] saltArray = deriveBytes.Salt;
+            byte[] keyArray = deriveBytes.GetBytes(24);
+            byte[] macKeyArray = deriveBytes.GetBytes(INT_MacSize);
+            deriveBytes.Dispose();
 
             TripleDESCryptoServiceProvider encAlg = new TripleDESCryptoServiceProvider();
             encAlg.Key = keyArray;
-            encAlg.Mode = CipherMode.ECB;
+            encAlg.Mode = CipherMode.CBC;
             encAlg.Padding = PaddingMode.PKCS7;
 
             ICryptoTransform cTransform = encAlg.CreateEncryptor();
 
-            // The encryption takes place here.
-            byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+            // The encryption takes place here. The salt and the random IV go ahead of the cipher text,
+            // and the MAC of all three follows it.
+            byte[] resultArray = saltArray.Concat(encAlg.IV).Concat(cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length)).ToArray();
             encAlg.Clear();
+            resultArray = resultArray.Concat(new HMACSHA256(macKeyArray).ComputeHash(resultArray)).ToArray();
 
             // Base64-encode the encrypted String so that it is a standard String.
             return Convert.ToBase64String(resultArray, 0, resultArray.Length);
@@ -88,20 +98,30 @@ namespace talsaFen
             // We turn the String to be decrypted into a byte array, because the decryption algorithm only works on byte arrays.
             byte[] cipherArray = Convert.FromBase64String(cipherString);
 
-            // MD5 is used to consistently transform the key string into a fixed length of byte array.
-            MD5CryptoServiceProvider hashMD5 = new MD5CryptoServiceProvider();
-            byte[] keyArray = hashMD5.ComputeHash(UTF8Encoding.UTF8.GetBytes(key));
-            hashMD5.Clear();
+            // PBKDF2 with the salt that Encrypt put first transforms the key string into the cipher key and the MAC key.
+            Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(key, cipherArray.Take(INT_SaltSize).ToArray(), INT_KeyIterations);
+            byte[] keyArray = deriveBytes.GetBytes(24);
+            byte[] macKeyArray = deriveBytes.GetBytes(INT_MacSize);
+            deriveBytes.Dispose();
+
+            // A wrong key or a changed string fails the MAC that Encrypt put last.
+            int macStart = cipherArray.Length - INT_MacSize;
+            if (!new HMACSHA256(macKeyArray).ComputeHash(cipherArray, 0, macStart).SequenceEqual(cipherArray.Skip(macStart)))
+            {
+                throw new CryptographicException("The encrypted string does not match its key.");
+            }
 
             TripleDESCryptoServiceProvider encAlg = new TripleDESCryptoServiceProvider();
             encAlg.Key = keyArray;
-            encAlg.Mode = CipherMode.ECB;
+            encAlg.Mode = CipherMode.CBC;
             encAlg.Padding = PaddingMode.PKCS7;
+            encAlg.IV = cipherArray.Skip(INT_SaltSize).Take(encAlg.BlockSize / 8).ToArray();
 
             ICryptoTransform cTransform = encAlg.CreateDecryptor();
 
-            // The decryption takes place here.
-            byte[] resultArray = cTransform.TransformFinalBlock(cipherArray, 0, cipherArray.Length);
+            // The decryption takes place here, on the cipher text between the IV and the MAC.
+            int cipherStart = INT_SaltSize + encAlg.IV.Length;
+            byte[] resultArray = cTransform.TransformFinalBlock(cipherArray, cipherStart, macStart - cipherStart);
             encAlg.Clear();
 
             // Convert the bytes back to a String as it was encoded.

@@ -191,6 +191,19 @@ namespace talsaFen.Tests
             Assert.ThrowsAny<System.Security.Cryptography.CryptographicException>(() => Utilities.Decrypt(encrypted, Utilities.MakeKey("127.0.0.1", "SBODEMO", "clerk")));
         }
 
+        [Fact]
+        public void EncryptsRepeatedTextApartAndRefusesAChangedString()
+        {
+            string key = Utilities.MakeKey("127.0.0.1", "SBODEMO", "manager");
+            byte[] encrypted = Convert.FromBase64String(Utilities.Encrypt("secret12secret12", key));
+
+            List<string> blocks = Enumerable.Range(0, encrypted.Length / 8).Select(i => Convert.ToBase64String(encrypted, i * 8, 8)).ToList();
+            Assert.Equal(blocks.Count, blocks.Distinct().Count());
+            Assert.NotEqual(Utilities.Encrypt("secret12secret12", key), Utilities.Encrypt("secret12secret12", key));
+            encrypted[0] ^= 1;
+            Assert.ThrowsAny<System.Security.Cryptography.CryptographicException>(() => Utilities.Decrypt(Convert.ToBase64String(encrypted), key));
+        }
+
         private static bool SaveAs(Form form)
         {
             User.Find<RadioButton>(form, "radioReport").Checked = true;
