@@ -145,6 +145,7 @@ namespace CRUFL_SAP_B1
 
             if (!fSuccess)
             {
+                CryptReleaseContext(hProv, 0);
                 return 2;
             }
 
@@ -152,6 +153,7 @@ namespace CRUFL_SAP_B1
 
             if (!fSuccess)
             {
+                CryptReleaseContext(hProv, 0);
                 return 3;
             }
 
@@ -160,6 +162,7 @@ namespace CRUFL_SAP_B1
 
             if (!fSuccess)
             {
+                CryptReleaseContext(hProv, 0);
                 return 4;
             }
 
@@ -167,6 +170,7 @@ namespace CRUFL_SAP_B1
 
             if (!fSuccess)
             {
+                CryptReleaseContext(hProv, 0);
                 return 5;
             }
 
@@ -180,6 +184,7 @@ namespace CRUFL_SAP_B1
 
                 if (!fSuccess)
                 {
+                    CryptReleaseContext(hProv, 0);
                     return 6;
                 }
 
@@ -192,6 +197,7 @@ namespace CRUFL_SAP_B1
 
                 if (!fSuccess)
                 {
+                    CryptReleaseContext(hProv, 0);
                     return 7;
                 }
 
@@ -199,6 +205,7 @@ namespace CRUFL_SAP_B1
 
                 if (!fSuccess)
                 {
+                    CryptReleaseContext(hProv, 0);
                     return 8;
                 }
 
@@ -206,6 +213,7 @@ namespace CRUFL_SAP_B1
 
                 if (!fSuccess)
                 {
+                    CryptReleaseContext(hProv, 0);
                     return 9;
                 }
             }
@@ -216,6 +224,7 @@ namespace CRUFL_SAP_B1
 
             if (!fSuccess)
             {
+                CryptReleaseContext(hProv, 0);
                 return 10;
             }
 
