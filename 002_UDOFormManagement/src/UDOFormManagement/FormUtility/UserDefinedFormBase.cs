@@ -244,8 +244,8 @@ namespace UDOFormManagement.FormUtility
             XmlNode node = m_CurrentDoc.SelectSingleNode(@"descendant::action[datasource]");
             if (node != null && node.HasChildNodes)
             {
-                // The array gets one slot per child node; if a proxy constructor throws, the node
-                // is not advanced and the loop repeats it forever.
+                // The array gets one slot per child node; a node whose proxy constructor throws
+                // leaves its slot empty.
                 m_DataSources = new object[node.ChildNodes.Count];
                 string tableName;
                 XmlNode dataSourceNode = node.FirstChild;
@@ -257,13 +257,13 @@ namespace UDOFormManagement.FormUtility
                     {
                         UIApiDataSourceProxy dataSourceProxy = new UIApiDataSourceProxy(tableName);
                         m_DataSources[dataSourceIndex] = dataSourceProxy;
-                        dataSourceNode = dataSourceNode.NextSibling;
-                        dataSourceIndex++;
                     }
                     catch (System.Exception e)
                     {
                         UsedLogger.TraceError(UDOResourceManager.FailToInitDataSource, e.ToString());
                     }
+                    dataSourceNode = dataSourceNode.NextSibling;
+                    dataSourceIndex++;
                 }
             }
         }
