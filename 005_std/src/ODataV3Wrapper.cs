@@ -619,15 +619,9 @@ namespace AlteNix.ODataWrapper
 
         private unsafe void ReleaseResources()
         {
-            OData.ObjectContext* context;
             SSOlogin* ssoLogin;
-            // The context is released before the login object that was built around it.
-            context = m_context;
-            if (context != null)
-            {
-                Module1.aeo(context);
-                Module1.delete(context);
-            }
+            // The context is borrowed: the ODataContext that lent it releases it, so only the
+            // reference is dropped here.
             m_context = default(OData.ObjectContext*);
             ssoLogin = m_SSOlogin;
             if (ssoLogin != null)
@@ -646,9 +640,8 @@ namespace AlteNix.ODataWrapper
             SSOlogin* memory;
             SSOlogin* ssoLogin;
             bool constructed;
-            // The context pointer is borrowed from the given wrapper and stored. ReleaseResources
-            // later calls aeo and delete on the same pointer, so both wrappers refer to one native
-            // context.
+            // The context pointer is borrowed from the given wrapper and stored; that wrapper
+            // keeps it and releases it, so both wrappers refer to one native context.
             m_context = context.getCurrentODataContext();
             // An 8-byte login object is built by xc around the context. If xc throws, the raw
             // block is freed in the finally block.
