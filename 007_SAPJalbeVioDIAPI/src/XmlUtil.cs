@@ -252,10 +252,10 @@ namespace SAP.JalbeVio.DIAPI
                         }
                         else if (type.IsSubclassOf(typeof(DIData)))
                         {
-                            // The nested object is read only to advance the reader; its values are
-                            // not assigned to data.
+                            // The nested object reads its own element and is assigned to data.
                             object propValue = Activator.CreateInstance(type);
                             (propValue as DIData).ReadXml(reader);
+                            info.SetValue(data, propValue, null);
                             continue;
                         }
                         else

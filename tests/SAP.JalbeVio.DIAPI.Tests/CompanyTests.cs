@@ -90,6 +90,18 @@ namespace SAP.JalbeVio.DIAPI.Tests
         }
 
         [Fact]
+        public void Document_NestedAddressIsReadBack()
+        {
+            Company company = Connect("ADDRESSES");
+            var invoices = company.GetBusinessService<InvoicesService>();
+            var document = new Document { CardCode = "C1", AddressExtension = new AddressExtension { ShipToStreet = "Main Street 1" } };
+
+            DocumentParams key = invoices.Add(document);
+            Assert.Equal("Main Street 1", invoices.GetByParams(key).AddressExtension.ShipToStreet);
+            company.Disconnect();
+        }
+
+        [Fact]
         public void BusinessPartner_AddGetUpdateRemove()
         {
             Company company = Connect("PARTNERS");
