@@ -39,6 +39,14 @@ public class ArdParserTests
     }
 
     [Fact]
+    public void NewArdParserKeepsTheExtNameWhenTheAddonHasNoAddonname()
+    {
+        string ard = Write("no-addonname.ard",
+            "<AddOnRegData SchemaVersion=\"3.0\" Type=\"LightAddOn\" ExtName=\"Tool\" ExtVersion=\"2.0\"><Addon Name=\"Tool AddOn\" /></AddOnRegData>");
+        Assert.Equal("Tool", new NewArdParser().parse(ard).Name);
+    }
+
+    [Fact]
     public void ArdParserReadsTheFilesAfterAnEmptyActionsElement()
     {
         string ard = Write("empty-actions.ard",

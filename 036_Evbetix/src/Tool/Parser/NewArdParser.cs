@@ -150,7 +150,7 @@ namespace Tool.Parser
             }
 
             // Name and version come from ExtName and ExtVersion here. handleAddon later reads
-            // "addonname" into name, and a missing attribute sets it to null.
+            // "addonname" into name when the Addon element has that attribute.
             nvMap.TryGetValue("ExtName", out name);
             nvMap.TryGetValue("ExtVersion", out version);
 
@@ -195,9 +195,9 @@ namespace Tool.Parser
             nvMap.TryGetValue("zipnameuninst", out uninstallerParamsFile);
             nvMap.TryGetValue("zipsiguninst", out uninstallerParamsFileSignature);
 
-            // This runs after handleAddOnRegData, so the result of ExtName is replaced here, with
-            // null if the Addon element has no addonname attribute.
-            nvMap.TryGetValue("addonname", out name);
+            // This runs after handleAddOnRegData, so an addonname attribute replaces the result of
+            // ExtName; without one, the ExtName stays.
+            name = getValueFromMap(nvMap, "addonname") ?? name;
             int.TryParse(getValueFromMap(nvMap, "esttime"), out installEstimatedTime);
             int.TryParse(getValueFromMap(nvMap, "ugdesttime"), out upgradeEstimatedTime);
             int.TryParse(getValueFromMap(nvMap, "unesttime"), out uninstallEstimatedTime);
