@@ -75,12 +75,11 @@ namespace B1CrystalReportsLanguageTranslation.Replacor
                         }
                     }
                     paragraphIndex++;
-                    // This check runs inside the paragraph loop, so once something has changed,
-                    // Modify is called again after every later paragraph.
-                    if (changed)
-                    {
-                        this._reportObjectController.Modify(this._fieldHeadingTextObj, headingCopy);
-                    }
+                }
+                // Modify is called once, after all paragraphs, and only when something changed.
+                if (changed)
+                {
+                    this._reportObjectController.Modify(this._fieldHeadingTextObj, headingCopy);
                 }
             }
             catch (Exception)
