@@ -7,8 +7,10 @@ using DrataZo.Designer.Framework.Controller;
 using DrataZo.Designer.Framework.Env;
 using DrataZo.Designer.Framework.Interface;
 using DrataZo.Designer.Framework.SolutionManagement;
+using DrataZo.Designer.Framework.View;
 using DrataZo.Designer.UI.Config;
 using DrataZo.Common.AssemblyManager;
+using DrataZo.Common.IO;
 using DrataZo.Interface;
 using DrataZo.Localization;
 using DrataZo.UI;
@@ -210,6 +212,24 @@ namespace DrataZo.Designer.WFPackage.Tests
                 string assembly = string.IsNullOrEmpty(item.CommandAssembly) ? m_fixture.Toolbar.CommandAssembly : item.CommandAssembly;
                 Assert.IsAssignableFrom<IUICommand>(DrataZoAssemblyLoader.LoadFrom(assembly).CreateInstance(item.CommandName));
                 Assert.NotNull(LocalizationService.Instance.GetLocalizedString(item.Text));
+            }
+        }
+
+        /// <summary>
+        /// A design whose view model declares no notify services has its views initialized all
+        /// the same.
+        /// </summary>
+        [Fact]
+        public void InitializesTheViewsOfAViewModelThatDeclaresNoNotifyServices()
+        {
+            ViewConfigTag config = (ViewConfigTag)DataExchangeManager.Instance.LoadFromXml(typeof(ViewConfigTag), Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "WFDesigner.xml"));
+            config.ViewModelTag.Category = "NoNotifyServices";
+            config.ViewModelTag.NotifyServicesTag = null;
+            config.ViewsTag = new ViewTag[0];
+            DesignerEnvironment.Instance.RegisterViewConfig("NoNotifyServices", config);
+            using (ViewModelManagerProxy proxy = new ViewModelManagerProxy())
+            {
+                Assert.Null(Record.Exception(() => proxy.CreateViews("NoNotifyServices")));
             }
         }
 

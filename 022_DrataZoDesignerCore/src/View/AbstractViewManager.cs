@@ -69,8 +69,7 @@ namespace DrataZo.Designer.Core.View
             if (m_viewCreationStage == ViewCreationStage.ViewsCreated)
             {
                 ViewConfigTag viewConfig = m_viewConfigCollection.ViewConfig;
-                // With no notify services the stage stays ViewsCreated, and OnInitializeViews will
-                // then throw.
+                // A view model with no notify services is initialized all the same.
                 if (viewConfig.ViewModelTag.NotifyServicesTag != null)
                 {
                     foreach (NotifyServiceTag notifyServiceTag in viewConfig.ViewModelTag.NotifyServicesTag)
@@ -83,8 +82,8 @@ namespace DrataZo.Designer.Core.View
                         }
                         m_viewModel.AddService(notifyServiceTag);
                     }
-                    m_viewCreationStage = ViewCreationStage.ViewModelInitialized;
                 }
+                m_viewCreationStage = ViewCreationStage.ViewModelInitialized;
             }
             else
             {
