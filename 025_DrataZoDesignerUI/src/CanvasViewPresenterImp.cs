@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DrataZo.Designer.Core.Interface;
 using DrataZo.Designer.Core.View;
 using System.Windows.Forms;
@@ -260,13 +261,14 @@ namespace DrataZo.Designer.UI
 
         /// <summary>
         /// Disposes every hosted control in both panels before emptying them. Clearing the
-        /// collections alone would not dispose them.
+        /// collections alone would not dispose them; a disposed control leaves its panel, so each
+        /// panel's controls are taken first.
         /// </summary>
         public void Cleared()
         {
             SelectionService.ClearSelection();
             m_figureCollection.Clear();
-            foreach (Control control in m_canvasSplitContainer.Panel1.Controls)
+            foreach (Control control in m_canvasSplitContainer.Panel1.Controls.Cast<Control>().ToArray())
             {
                 if (!control.IsDisposed)
                 {
@@ -275,7 +277,7 @@ namespace DrataZo.Designer.UI
             }
             m_canvasSplitContainer.Panel1.Controls.Clear();
 
-            foreach (Control control in m_canvasSplitContainer.Panel2.Controls)
+            foreach (Control control in m_canvasSplitContainer.Panel2.Controls.Cast<Control>().ToArray())
             {
                 if (!control.IsDisposed)
                 {
