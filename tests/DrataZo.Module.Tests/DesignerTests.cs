@@ -4,12 +4,15 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using DrataZo.Common;
 using DrataZo.Designer.Core.Config;
+using DrataZo.Designer.Core.Model;
 using DrataZo.Designer.FileManager;
 using DrataZo.Designer.Framework.Controller;
 using DrataZo.Designer.Framework.Env;
 using DrataZo.Designer.Framework.Interface;
+using DrataZo.Designer.Framework.Model;
 using DrataZo.Designer.Framework.SolutionManagement;
 using DrataZo.Designer.Workflow.Models;
 using DrataZo.Interface;
@@ -218,6 +221,23 @@ namespace DrataZo.Module.Tests
             CommandManager.Instance.UndoCommand();
             Assert.True(item.IsDirty);
             m_projects.CloseSolution(CloseState.CloseWithoutSave);
+        }
+
+        /// <summary>
+        /// A value of the program's own types is written in binary after the XML, at the offset
+        /// the XML names.
+        /// </summary>
+        [Fact]
+        public void TheXmlBytesOfAValueOfTheProgramsOwnTypesHoldItsBinaryPart()
+        {
+            ModelIDCollection ids = new ModelIDCollection();
+            ids.Add("Figure1");
+            byte[] bytes;
+            Assert.True(XmlModelConverter.Instance.Object2XmlByte(ids, out bytes));
+            int binary = sizeof(long) + (int)BitConverter.ToInt64(bytes, 0);
+            int length = (int)BitConverter.ToInt64(bytes, binary);
+            ModelIDCollection read = (ModelIDCollection)new BinaryFormatter().Deserialize(new MemoryStream(bytes, binary + sizeof(long), length));
+            Assert.True(read.Contains("Figure1"));
         }
     }
 }

@@ -58,6 +58,7 @@ namespace DrataZo.Designer.Core.Model
             List<byte> bytelist = new List<byte>();
             bytelist.AddRange(BitConverter.GetBytes(paramLen));
             bytelist.AddRange(ms.ToArray());
+            bytelist.AddRange(m_xmlBufferInMemory);
             xmlByte = bytelist.ToArray();
             
             return true;
