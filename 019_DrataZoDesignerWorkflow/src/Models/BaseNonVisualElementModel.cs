@@ -48,12 +48,13 @@ namespace DrataZo.Designer.Workflow.Models
 
         /// <summary>
         /// Copies the name and a fresh copy of each documentation entry, so copies share no
-        /// documentation objects.
+        /// documentation objects; the entries the base copy added are replaced, not repeated.
         /// </summary>
         public override void CopyTo(BaseModel m)
         {
             base.CopyTo(m);
             (m as BaseNonVisualElementModel).Name = Name;
+            (m as BaseNonVisualElementModel).Documentations.Clear();
             foreach (DocumentationModel documentModel in this.Documentations)
             {
                 (m as BaseNonVisualElementModel).Documentations.Add(documentModel.Copy() as DocumentationModel);
