@@ -13,12 +13,14 @@ using DrataZo.Common.B1Connection;
 using DrataZo.Common.IO;
 using DrataZo.Designer.Core.Config;
 using DrataZo.Designer.Core.Interface;
+using DrataZo.Designer.Core.Model;
 using DrataZo.Designer.Core.View;
 using DrataZo.Designer.FileManager;
 using DrataZo.Designer.FormPackage.Model;
 using DrataZo.Designer.Framework.Controller;
 using DrataZo.Designer.Framework.Env;
 using DrataZo.Designer.Framework.Interface;
+using DrataZo.Designer.Framework.Model;
 using DrataZo.Designer.Framework.SolutionManagement;
 using DrataZo.Designer.UI.Interface;
 using DrataZo.Designer.UI.Toolbox;
@@ -137,6 +139,23 @@ namespace DrataZo.Designer.UI.Tests
                 Assert.False(first.Behavior.IsSelected || second.Behavior.IsSelected);
                 new UndoCommand().Invoke(null);
                 Assert.Equal(new Point(100, 80), second.UISurface.Location);
+                m_projects.CloseSolution(CloseState.CloseWithoutSave);
+            });
+        }
+
+        [Fact]
+        public void ASelectionNoticeNamesTheActiveModel()
+        {
+            m_fixture.Run(() =>
+            {
+                m_fixture.CreateSolution("Selected", "Forms");
+                m_fixture.AddExistingForm("Selected");
+                ICanvasFigurePresenter label = AddControl(OpenForm, new Point(10, 10));
+                BaseViewModel viewModel = (BaseViewModel)typeof(DesignerEnvironment).GetProperty("ActiveViewModel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(DesignerEnvironment.Instance, null);
+                string active = null;
+                ((ModelSelectionNotifyService)viewModel.GetService(NotifyServiceEnum.ModelSelectionNotifyService)).ModelSelected += e => active = e.ActiveModelID;
+                CommandManager.Instance.SilentInvokeCommand(new SelectModelCommand { ModelID = label.ModelID });
+                Assert.Equal(label.ModelID, active);
                 m_projects.CloseSolution(CloseState.CloseWithoutSave);
             });
         }

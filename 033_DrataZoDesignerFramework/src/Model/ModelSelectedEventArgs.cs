@@ -50,7 +50,7 @@ namespace DrataZo.Designer.Framework.Model
         {
             get
             {
-                return m_eventArgsImp.ActiveModelID;
+                return m_eventArgsImp.ModelIDs.ActiveModelID;
             }
         }
 
