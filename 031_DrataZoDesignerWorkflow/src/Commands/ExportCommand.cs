@@ -47,15 +47,15 @@ namespace DrataZo.Designer.Workflow.Commands
                 modelCommand.Serializer = new WFSerializerStyle();
                 CommandManager.Instance.SilentInvokeCommand(modelCommand);
 
-                // The existing file is deleted before the XML is parsed, so a parse failure after
-                // this point leaves no file at all.
+                // The XML is parsed before the existing file is deleted, so a parse failure leaves
+                // that file as it was.
+                XmlDocument doc = new XmlDocument();
+                doc.InnerXml = modelCommand.Serializer.OutputData as string;
+
                 if (System.IO.File.Exists(filePath))
                 {
                     System.IO.File.Delete(filePath);
                 }
-
-                XmlDocument doc = new XmlDocument();
-                doc.InnerXml = modelCommand.Serializer.OutputData as string;
 
                 using (System.IO.TextWriter writer = new System.IO.StreamWriter(filePath, false, System.Text.Encoding.UTF8))
                 {
