@@ -57,5 +57,18 @@ namespace DrataZo.Designer.WFPackage.Tests
             // the second at its top (305,200); the elbow turns halfway between them.
             Assert.Equal(new[] { new Point(95, 60), new Point(95, 130), new Point(305, 130), new Point(305, 200) }, path);
         }
+
+        [Fact]
+        public void PathFinderRoutesAConnectorBetweenTheLeftSidesOfTwoFigures()
+        {
+            // Two figures stacked with their left sides in line: the line along those sides meets
+            // each figure at a left corner, and the connector must run on to the second one.
+            Rect start = new Rect(0, 0, 100, 60);
+            Rect end = new Rect(0, 200, 100, 60);
+            List<Point> path = PathFinder.FindPath(start, end, new Point(0, 30), new Point(0, 230));
+
+            Assert.Equal(new Point(0, 60), path[0]);
+            Assert.Equal(new Point(0, 200), path[path.Count - 1]);
+        }
     }
 }

@@ -234,7 +234,8 @@ namespace DrataZo.Designer.Workflow.Utilities
     
         /// <summary>
         /// The elbow shape depends on which side of its rectangle each endpoint lies on. For
-        /// Left-Left and Right-Right the list holds only ptStart.
+        /// Left-Left and Right-Right the horizontal middle segment runs at the y halfway between
+        /// the endpoints.
         /// </summary>
         public static List<Point> GeneratePolyPath(Rect rtStart, Rect rtDest, Point ptStart, Point ptDest)
         {
@@ -311,6 +312,10 @@ namespace DrataZo.Designer.Workflow.Utilities
                 }
                 else if (Direction.Right == directionStart && Direction.Right == directionDest)
                 {
+                    double ytemp = (ptStart.Y + ptDest.Y) / 2;
+                    pt.Add(new Point(ptStart.X, ytemp));
+                    pt.Add(new Point(ptDest.X, ytemp));
+                    pt.Add(ptDest);
                 }
                 else if (Direction.Right == directionStart && Direction.Bottom == directionDest)
                 {
@@ -347,6 +352,13 @@ namespace DrataZo.Designer.Workflow.Utilities
                     pt.Add(new Point(xtemp, ptDest.Y));
                     pt.Add(ptDest);
                 }
+            }
+            else
+            {
+                double ytemp = (ptStart.Y + ptDest.Y) / 2;
+                pt.Add(new Point(ptStart.X, ytemp));
+                pt.Add(new Point(ptDest.X, ytemp));
+                pt.Add(ptDest);
             }
             return pt;
         }
