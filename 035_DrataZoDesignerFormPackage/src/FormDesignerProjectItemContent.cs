@@ -108,9 +108,9 @@ namespace DrataZo.Designer.FormPackage
                     // The read-only flag is cleared before the delete, because File.Delete throws
                     // on a read-only file.
                     FileInfo fileInfo = new FileInfo(FilePath);
-                    fileInfo.IsReadOnly = false;
                     if (File.Exists(FilePath))
                     {
+                        fileInfo.IsReadOnly = false;
                         File.Delete(FilePath);
                     }
                     m_xmlDoc = new XmlDocument();
