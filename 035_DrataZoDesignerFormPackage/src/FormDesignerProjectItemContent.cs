@@ -183,17 +183,13 @@ namespace DrataZo.Designer.FormPackage
         }
 
         /// <summary>
-        /// Any existing export file is deleted before the transform, so a failed transform leaves
-        /// no file at the path.
+        /// Any existing export file is deleted only after the transform succeeds, so a failed
+        /// transform leaves that file in place.
         /// </summary>
         public override void OnExport(string exportFilePath)
         {
             try
             {
-                if (File.Exists(exportFilePath))
-                {
-                    File.Delete(exportFilePath);
-                }
                 B1S2SRF b1s2srfTransform = new B1S2SRF();
                 b1s2srfTransform.XmlInputString = Data as string;
                 if (!b1s2srfTransform.Transform())
@@ -202,6 +198,10 @@ namespace DrataZo.Designer.FormPackage
                 }
                 else
                 {
+                    if (File.Exists(exportFilePath))
+                    {
+                        File.Delete(exportFilePath);
+                    }
                     if (b1s2srfTransform.Srfpath == string.Empty && exportFilePath != string.Empty)
                     {
                         XmlDocument srfdoc = new XmlDocument();
