@@ -329,5 +329,20 @@ namespace DrataZo.Designer.FormPackage.Tests
             Assert.Null(doc.SelectSingleNode("//item[@uid='lCard']"));
             Assert.Null(doc.SelectSingleNode("//datasource[@tablename='ORDR']"));
         }
+
+        [Fact]
+        public void ExportsASystemFormWithAnAddedTabGroupAsADeltaOfItsBaseline()
+        {
+            // The designer adds a second tab control with two tabs to the client's form.
+            string b1f = B1fUtil.SRF2B1FString(OrderSrf).Replace("</form>",
+                "<item UniqueID=\"rNotes\" Type=\"9000\" Left=\"6\" Top=\"200\" Height=\"100\" Width=\"300\">" +
+                "<item UniqueID=\"fNotes\" Type=\"99\" Left=\"6\" Top=\"200\" Width=\"100\" Height=\"20\" FromPane=\"0\" ToPane=\"0\"><specific Pane=\"3\" Caption=\"Notes\" /></item>" +
+                "<item UniqueID=\"fLog\" Type=\"99\" Left=\"106\" Top=\"200\" Width=\"100\" Height=\"20\" FromPane=\"0\" ToPane=\"0\"><specific Pane=\"4\" Caption=\"Log\" /></item></item></form>");
+
+            XmlDeltaCaculator delta = new XmlDeltaCaculator { OrigXmlString = OrderSrf, NewXmlString = B1fUtil.B1F2SRFString(b1f), DeltaCategory = DeltaType.DELTATYPE_ADDED };
+            Assert.True(delta.Caculate());
+            XmlDocument doc = Xml(delta.DeltaXmlString);
+            Assert.Equal(new[] { "fNotes", "fLog" }, doc.SelectNodes("//action[@type='group']/item/@uid").Cast<XmlNode>().Select(n => n.Value));
+        }
     }
 }

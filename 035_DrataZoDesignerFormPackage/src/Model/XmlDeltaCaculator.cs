@@ -14,7 +14,7 @@ namespace DrataZo.Designer.FormPackage.Model
     public class XmlDeltaCaculator
     {
         #region Constants
-        private const string SRFtemplate = "<?xml version=\"1.0\" encoding=\"UTF-16\" ?><Application><forms><action type=\"update\"><form uid=\"\"><datasources><DataTables><action type=\"add\"/></DataTables><dbdatasources><action type=\"add\"/></dbdatasources><userdatasources><action type=\"add\"/></userdatasources></datasources><Menus/><items><action type=\"add\"/><action type=\"update\"/></items><ChooseFromListCollection><action type=\"add\"/></ChooseFromListCollection><DataBrowser/><Settings /></form></action></forms></Application>";
+        private const string SRFtemplate = "<?xml version=\"1.0\" encoding=\"UTF-16\" ?><Application><forms><action type=\"update\"><form uid=\"\"><datasources><DataTables><action type=\"add\"/></DataTables><dbdatasources><action type=\"add\"/></dbdatasources><userdatasources><action type=\"add\"/></userdatasources></datasources><Menus/><items><action type=\"add\"/><action type=\"update\"/><action type=\"group\"/></items><ChooseFromListCollection><action type=\"add\"/></ChooseFromListCollection><DataBrowser/><Settings /></form></action></forms></Application>";
         #endregion
         #region Members
 
@@ -607,7 +607,7 @@ namespace DrataZo.Designer.FormPackage.Model
 
         /// <summary>
         /// Moves the category wrappers from the intermediate delta into the template. Add sections
-        /// are written before the form and item updates.
+        /// are written before the form and item updates, and added groups after them.
         /// </summary>
         private bool Finish()
         {
@@ -622,6 +622,7 @@ namespace DrataZo.Designer.FormPackage.Model
             XmlNode nodeDbDataSrcAdd = m_docDelta.SelectSingleNode("items/items[@type='add'][@category='" + ItemCategory.dbdatasources + "']");
             XmlNode nodeUserDataSrcAdd = m_docDelta.SelectSingleNode("items/items[@type='add'][@category='" + ItemCategory.userdatasources + "']");
             XmlNode nodeChooseFromListSrcAdd = m_docDelta.SelectSingleNode("items/items[@type='add'][@category='" + ItemCategory.ChooseFromListCollection + "']");
+            XmlNode nodeGroupAdd = m_docDelta.SelectSingleNode("items/items[@type='add'][@category='" + ItemCategory.group + "']");
 
             if (!InternalWriteElem(ElementPath.XPathItemsAdd, nodeItemsAdd, ref SRFTempDoc)) return false;
             if (!InternalWriteElem(ElementPath.XPathDatatableAdd, nodeDataTableAdd, ref SRFTempDoc)) return false;
@@ -630,6 +631,7 @@ namespace DrataZo.Designer.FormPackage.Model
             if (!InternalWriteElem(ElementPath.XPathChoosefromlistAdd, nodeChooseFromListSrcAdd, ref SRFTempDoc)) return false;
             if (!InternalWriteForm(ElementPath.XPathFormUpdate, nodeForm, ref SRFTempDoc)) return false;
             if (!InternalWriteElem(ElementPath.XPathItemsUpdate, nodeItemElement, ref SRFTempDoc)) return false ;
+            if (!InternalWriteElem(ElementPath.XPathGroupsAdd, nodeGroupAdd, ref SRFTempDoc)) return false;
 
             // DeltaXmlFile receives the intermediate delta, not the template-based string returned
             // in DeltaXmlString.
@@ -713,6 +715,7 @@ namespace DrataZo.Designer.FormPackage.Model
         public static string XPathChoosefromlistAdd = "Application/forms/action[@type='update']/form/ChooseFromListCollection/action[@type='add']";
         public static string XPathFormUpdate = "Application/forms/action[@type='update']/form";
         public static string XPathItemsUpdate = "Application/forms/action[@type='update']/form/items/action[@type='update']";
+        public static string XPathGroupsAdd = "Application/forms/action[@type='update']/form/items/action[@type='group']";
 
     }
     #endregion
