@@ -603,7 +603,9 @@ namespace SAP.JalbeVio.WebBridge.Framework
         Log.Error("Failed to invoke method", e);
         if (arg != null)
         {
-          arg.Put(false).PutString(e.Message);
+          // A fresh reader over the same block writes the reply from its start, over a true flag
+          // already put before the return value failed to convert.
+          new Args(args).Put(false).PutString(e.Message);
         }
       }
 
