@@ -88,12 +88,8 @@ namespace B1CustomControl
             if (Parent != null)
             {
                 MS.WinAPI.Struct.SCROLLINFO vertSi = MS.WinAPI.ScrollHelper.GetVScrollInfo((Parent as B1ListBoxEx).Handle);
-                // nMax 0 is treated as having no scroll info. Value is set before Maximum, so its
-                // clamp uses the previous Maximum.
-                if (vertSi.nMax != 0 && vertSi.nPos != Value)
-                {
-                    Value = vertSi.nPos;
-                }
+                // nMax 0 is treated as having no scroll info. Maximum is set before Value, so its
+                // clamp uses the new Maximum.
                 if (vertSi.nMax != 0)
                 {
                     // The highest top position is nMax minus nPage plus 1. With nMax 99 and nPage
@@ -104,6 +100,10 @@ namespace B1CustomControl
                 {
                     // At that last top position Maximum becomes nMax itself.
                     Maximum = vertSi.nMax;
+                }
+                if (vertSi.nMax != 0 && vertSi.nPos != Value)
+                {
+                    Value = vertSi.nPos;
                 }
             }
         }

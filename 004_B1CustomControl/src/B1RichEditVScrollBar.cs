@@ -33,13 +33,13 @@ namespace B1CustomControl
                 SCROLLINFO scrollInfo = MS.WinAPI.ScrollHelper.GetVScrollInfo(m_scrollService.TargetHandle);
                 m_pageSize = (int)scrollInfo.nPage;
                 m_range = scrollInfo.nMax;
-                if (scrollInfo.nMax != 0 && scrollInfo.nPos != Value)
-                {
-                    Value = scrollInfo.nPos;
-                }
                 if (scrollInfo.nMax != 0)
                 {
                     Maximum = scrollInfo.nMax;
+                }
+                if (scrollInfo.nMax != 0 && scrollInfo.nPos != Value)
+                {
+                    Value = scrollInfo.nPos;
                 }
             }
         }
