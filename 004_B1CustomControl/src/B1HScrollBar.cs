@@ -285,12 +285,12 @@ namespace B1CustomControl
 
         #region Overriders
         /// <summary>
-        /// Sets m_Value to 0, not Minimum, and raises no event.
+        /// Sets m_Value to Minimum and raises no event.
         /// </summary>
         internal void Reset()
         {
             m_scrollThumb.Location = new Point(m_leftArrow.Location.X + m_leftArrow.Width, 1);
-            m_Value = 0;
+            m_Value = Minimum;
         }
 
         protected override void OnResize(EventArgs e)

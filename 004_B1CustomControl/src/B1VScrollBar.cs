@@ -275,13 +275,12 @@ namespace B1CustomControl
         #region ----- methods -----
 
         /// <summary>
-        /// Puts the thumb under the up arrow and sets the value to 0 without raising events;
-        /// Minimum is not consulted.
+        /// Puts the thumb under the up arrow and sets the value to Minimum without raising events.
         /// </summary>
         internal void Reset()
         {
             this.m_scrollThumb.Location = new Point(1, this.m_upArrow.Location.Y + this.m_upArrow.Height);
-            this.m_Value = 0;
+            this.m_Value = this.Minimum;
         }
 
         /// <summary>

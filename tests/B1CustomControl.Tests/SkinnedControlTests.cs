@@ -89,6 +89,20 @@ namespace B1CustomControl.Tests
         }
 
         [Fact]
+        public void ResetScrollBarStartsAtItsMinimum()
+        {
+            ThemeManager.Instance.SelectTheme("Nova");
+            // the system metrics that user32 would give: scroll bar height 17, thumb height 17
+            foreach (string metric in new[] { "m_HScrollbarH", "m_HSThumnbH" })
+                typeof(B1CommonScrollUtility).GetField(metric, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 17);
+            using (B1HScrollBar bar = new B1HScrollBar { Size = new Size(200, 17), Minimum = 5 })
+            {
+                bar.Reset();
+                Assert.Equal(5, bar.Value);
+            }
+        }
+
+        [Fact]
         public void ControlScrolledOutOfTheClipAreaIsHidden()
         {
             Rectangle clip = new Rectangle(5, 25, 389, 270);
