@@ -116,6 +116,27 @@ insert into OITM values ('A1', 'Apple'), ('B2', 'Bread'), ('C3', 'Cheese');";
         }
 
         [Fact]
+        public void PutNumbersTheFirstTileOneWhileNoTileIsSaved()
+        {
+            using (var db = new SQLiteConnection((string)JObject.Parse(File.ReadAllText("cockpit.fake"))["connection"]))
+            {
+                db.Open();
+                new SQLiteCommand("create table SavedTiles as select * from NCP1; delete from NCP1", db).ExecuteNonQuery();
+                try
+                {
+                    var put = Send("PUT", "/sap/evbetix/cockpit/api/pages", "[{\"PageId\":10,\"Name\":\"Home\",\"UserId\":1,\"Tiles\":[{\"TileId\":0,\"WidgetEntry\":9,\"Type\":\"Workbench\"}]}]");
+
+                    Assert.Equal(200, put.Item1);
+                    Assert.Equal(1, (int)JToken.Parse(put.Item2)[0]["Tiles"][0]["TileId"]);
+                }
+                finally
+                {
+                    new SQLiteCommand("delete from NCP1; insert into NCP1 select * from SavedTiles; drop table SavedTiles", db).ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
         public void PutBindsAJsonBodyWhoseContentTypeNamesACharset()
         {
             var put = Send("PUT", "/sap/evbetix/cockpit/api/pages", "[{\"PageId\":10,\"Name\":\"Home\",\"UserId\":1,\"Tiles\":[{\"TileId\":21,\"WidgetEntry\":7,\"Type\":\"BOList\",\"Size\":\"2x1\",\"Index\":1}]}]", "application/json; charset=utf-8");

@@ -74,8 +74,8 @@ namespace SAP.JalbeVio.Cockpit.Services
 
         private int GetNextTileIdentity(CockpitDbContext db)
         {
-            // Max over an empty Tiles table throws rather than returning zero.
-            return db.Tiles.Max(p => p.TileId) + 1;
+            // An empty Tiles table gives no maximum, so the first tile gets 1.
+            return (db.Tiles.Max(p => (int?)p.TileId) ?? 0) + 1;
         }
 
         internal string DeletePages()
