@@ -29,8 +29,8 @@ namespace SAP.JalbeVio.Cockpit.Services
                 return new { Title = "Quick Access" };
             }
 
-            // The user id is fixed at 1 here, not taken from the session context.
-            int user = 1;
+            // The user id is the current user's, taken from the session context.
+            int user = int.Parse(InteropService.Context.UserId);
 
             // This picks the latest 20 logged actions by this user on registered business objects.
             // Each object and key appears once, through its newest log row, and is left out when
