@@ -1098,15 +1098,15 @@ namespace AlteNix.Proxy
                 proc.StartInfo.UseShellExecute = true;
                 //temp path may contain spaces, so quote it
                 proc.StartInfo.Arguments = editorArg + "\"" + tempPath + "\"";
-                proc.EnableRaisingEvents = true;
                 proc.StartInfo.CreateNoWindow = false;
                 proc.Start();
-                // The exit handler is attached after Start; an editor that exits very quickly can
-                // raise Exited before the handler is in place.
                 proc.Exited += new EventHandler(EditorProc_Exited);
 
                 //add the editor process to EditDic
                 EditDic.Add(editFile,proc);
+                // Exit is watched only once the handler and the entry are in place; an editor that
+                // has already exited raises Exited now.
+                proc.EnableRaisingEvents = true;
             }
         }
         /// <summary>
