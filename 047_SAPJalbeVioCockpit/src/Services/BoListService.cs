@@ -23,8 +23,8 @@ namespace SAP.JalbeVio.Cockpit.Services
         }
         object Get(UrlAction action, int id, CockpitDbContext db)
         {
-            // The user id is fixed at 1, so every "$[USER]" in the query text becomes 1.
-            var currentUserId = 1;
+            // Every "$[USER]" in the query text becomes the current user's id, taken from the session context.
+            var currentUserId = int.Parse(InteropService.Context.UserId);
             var objQueries =
                 db.BusiObjectQuerys.Where(t => t.DocEntry == id)
                     .Select(t => new {t.Name, t.Desc, t.MenuId, QueryText = t.Query.QueryText}).ToArray();
