@@ -79,6 +79,18 @@ namespace CashBank.Tests
             Assert.Equal(BoFormMode.fm_OK_MODE, form.Mode);
         }
 
+        [Fact]
+        public void AnEmptyValueDateBecomesTodayAndTheDebitDateStays()
+        {
+            FormClass form = m_StandIn.OpenStatement();
+            Edit(form, "BP_EPDate").Value = "20200102";
+            Edit(form, "BP_ETDate").String = "";
+            form.Leave("BP_ETDate");
+
+            Assert.Equal("20200102", Edit(form, "BP_EPDate").Value);
+            Assert.Equal(System.DateTime.Today.ToString("yyyyMMdd"), Edit(form, "BP_ETDate").Value);
+        }
+
         /// <summary>
         /// A statement of account 1020 with its lines, each with the draft of its payment.
         /// </summary>

@@ -774,7 +774,7 @@ namespace CashBank
                 {
                     if (string.IsNullOrEmpty(((SAPbouiCOM.EditText)goApp.Forms.Item(FormUID).Items.Item("BP_ETDate").Specific).String))
                     {
-                        ((SAPbouiCOM.EditText)goApp.Forms.Item(FormUID).Items.Item("BP_EPDate").Specific).String = "*";
+                        ((SAPbouiCOM.EditText)goApp.Forms.Item(FormUID).Items.Item("BP_ETDate").Specific).String = "*";
                     }
                     else
                     {
