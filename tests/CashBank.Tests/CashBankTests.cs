@@ -185,6 +185,18 @@ namespace CashBank.Tests
         }
 
         [Fact]
+        public void AnInvoiceNumberFillsTheRowWithTheInvoicesPartnerAndForeignAmount()
+        {
+            StandIn.Run("INSERT INTO OINV (\"DocEntry\", \"DocNum\", \"CardCode\", \"CardName\", \"DocTotal\", \"DocTotalFC\", \"DocCur\", \"DocRate\", \"PaymentRef\") VALUES (1, 1, 'C100', 'Customer One', 125, 100, 'USD', 1.25, 'R1')");
+            FormClass form = EnterStatement("BP_MIn 125.00 8000");
+            ((ComboBox)((Matrix)form.Items.Item("BP_Matrix").Specific).Columns.Item("BP_MDocTyp").Cells.Item(1).Specific).Select("I");
+            Cell(form, "BP_MDocNr", 1).String = "R1";
+            form.PressKey("BP_Matrix", 9, "BP_MDocNr", 1);
+
+            Assert.Equal("C100 USD 100", string.Join(" ", Cell(form, "BP_MBPCode", 1).Value, Cell(form, "BP_FCurr", 1).Value, Cell(form, "BP_FMIn", 1).Value));
+        }
+
+        [Fact]
         public void ForeignAmountsAndRatesCompleteEachOther()
         {
             FormClass form = EnterStatement("BP_MOut 100.00 6000", "BP_MOut 0 6000", "BP_MIn 100.00 8000");

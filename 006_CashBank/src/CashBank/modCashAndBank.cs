@@ -2327,7 +2327,7 @@ namespace CashBank
                 ((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_MBPName").Cells.Item(lRow).Specific).Value = sBPName;
 
                 // Only update editboxes with currency specific values if the fields contain appropriate values
-                if ((int)oRecordset.Fields.Item(3).Value != 0)
+                if (Convert.ToDouble(oRecordset.Fields.Item(3).Value) != 0)
                 {
                     ((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FCurr").Cells.Item(lRow).Specific).Value = Convert.ToString(oRecordset.Fields.Item(4).Value);
                     // The next field is actually irrelevant, but the user might change it in the screen
