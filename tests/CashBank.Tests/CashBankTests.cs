@@ -197,6 +197,20 @@ namespace CashBank.Tests
         }
 
         [Fact]
+        public void AnUnknownInvoiceNumberClearsARowWithAForeignRate()
+        {
+            FormClass form = EnterStatement("BP_MIn 100.00 8000");
+            Cell(form, "BP_FCurr", 1).String = "USD";
+            Cell(form, "BP_FRate", 1).String = "1.25";
+            Cell(form, "BP_FMIn", 1).String = "80.00";
+            ((ComboBox)((Matrix)form.Items.Item("BP_Matrix").Specific).Columns.Item("BP_MDocTyp").Cells.Item(1).Specific).Select("I");
+            Cell(form, "BP_MDocNr", 1).String = "R9";
+            form.PressKey("BP_Matrix", 9, "BP_MDocNr", 1);
+
+            Assert.Equal("", Cell(form, "BP_FCurr", 1).String + Cell(form, "BP_FRate", 1).String + Cell(form, "BP_FMIn", 1).String + Cell(form, "BP_MIn", 1).String);
+        }
+
+        [Fact]
         public void ForeignAmountsAndRatesCompleteEachOther()
         {
             FormClass form = EnterStatement("BP_MOut 100.00 6000", "BP_MOut 0 6000", "BP_MIn 100.00 8000");

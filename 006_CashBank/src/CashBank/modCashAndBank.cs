@@ -2169,12 +2169,12 @@ namespace CashBank
                     }
 
                     // Is still used for switching between FC and LC, but is not the right field for this
-                    if (Convert.ToInt32(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FRate").Cells.Item(lRow).Specific).Value) != 0)
+                    if (Convert.ToDouble(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FRate").Cells.Item(lRow).Specific).Value) != 0)
                     {
                         ((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FRate").Cells.Item(lRow).Specific).String = "";
                     }
 
-                    if (Convert.ToInt32(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FMIn").Cells.Item(lRow).Specific).Value) != 0)
+                    if (Convert.ToDouble(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FMIn").Cells.Item(lRow).Specific).Value) != 0)
                     {
                         ((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FMIn").Cells.Item(lRow).Specific).String = "";
                     }
@@ -2229,12 +2229,12 @@ namespace CashBank
                     }
 
                     // Is still used for switching between FC and LC, but is not the right field for this
-                    if (Convert.ToInt32(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FRate").Cells.Item(lRow).Specific).Value) != 0)
+                    if (Convert.ToDouble(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FRate").Cells.Item(lRow).Specific).Value) != 0)
                     {
                         ((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FRate").Cells.Item(lRow).Specific).String = "";
                     }
 
-                    if (Convert.ToInt32(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FMIn").Cells.Item(lRow).Specific).Value) != 0)
+                    if (Convert.ToDouble(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FMIn").Cells.Item(lRow).Specific).Value) != 0)
                     {
                         ((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FMIn").Cells.Item(lRow).Specific).String = "";
                     }
@@ -2276,12 +2276,12 @@ namespace CashBank
                     }
 
                     // Is still used for switching between FC and LC, but is not the right field for this
-                    if (Convert.ToInt32(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FRate").Cells.Item(lRow).Specific).Value) != 0)
+                    if (Convert.ToDouble(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FRate").Cells.Item(lRow).Specific).Value) != 0)
                     {
                         ((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FRate").Cells.Item(lRow).Specific).String = "";
                     }
 
-                    if (Convert.ToInt32(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FMIn").Cells.Item(lRow).Specific).Value) != 0)
+                    if (Convert.ToDouble(((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FMIn").Cells.Item(lRow).Specific).Value) != 0)
                     {
                         ((SAPbouiCOM.EditText)oMatrix.Columns.Item("BP_FMIn").Cells.Item(lRow).Specific).String = "";
                     }
