@@ -823,7 +823,7 @@ namespace CashBank
             oStaticText.Caption = modCashAndBank.sDocumentNumber;
 
             // Only the account path is shown and submitted at once. The customer path is shown
-            // after its remarks are set, and the supplier path is not made visible here.
+            // after its remarks are set, and the supplier path as it is.
             if (System.Convert.ToBoolean(modCashAndBank.bRadioButtonAccount))
             {
                 oCurrForm.Visible = true;
@@ -838,6 +838,10 @@ namespace CashBank
                 oCurrForm = modCashAndBank.goApp.Forms.Item(FormUID);
                 oEditText = (EditText)oCurrForm.Items.Item("26").Specific;
                 oEditText.String = "Cash and Bank: A/R Credit Memo";
+                oCurrForm.Visible = true;
+            }
+            else if (System.Convert.ToBoolean(modCashAndBank.bRadioButtonSupplier))
+            {
                 oCurrForm.Visible = true;
             }
         }
