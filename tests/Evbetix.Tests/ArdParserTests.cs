@@ -47,6 +47,16 @@ public class ArdParserTests
     }
 
     [Fact]
+    public void NewArdParserReadsEveryFileWrittenWithoutWhitespace()
+    {
+        string ard = Write("compact-files.ard",
+            "<AddOnRegData SchemaVersion=\"3.0\" Type=\"LightAddOn\" ExtName=\"Tool\"><x86 AddonExe=\"Tool.exe\">" +
+            "<Installation><Files><File FileName=\"a.dll\" /><File FileName=\"b.dll\" /><File FileName=\"c.dll\" /></Files></Installation>\n" +
+            "</x86></AddOnRegData>");
+        Assert.Equal(new[] { "a.dll", "b.dll", "c.dll" }, new NewArdParser().parse(ard).InstallationFiles.Select(f => f.FileName));
+    }
+
+    [Fact]
     public void ArdParserReadsTheFilesAfterAnEmptyActionsElement()
     {
         string ard = Write("empty-actions.ard",

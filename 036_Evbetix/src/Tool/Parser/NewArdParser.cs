@@ -290,7 +290,8 @@ namespace Tool.Parser
                 do
                 {
                     // ReadOuterXml copies the whole File element and moves the outer reader past
-                    // it, so ReadToNextSibling continues from the next sibling.
+                    // it. When the next File follows without whitespace the reader already sits on
+                    // it, and ReadToNextSibling would skip it.
                     using (var fileReader = XmlReader.Create(new StringReader(reader.ReadOuterXml())))
                     {
                         fileReader.ReadToFollowing("File");
@@ -307,7 +308,7 @@ namespace Tool.Parser
                         rs.Add(file);
                     }
                 }
-                while (reader.ReadToNextSibling("File"));
+                while ((reader.NodeType == XmlNodeType.Element && reader.Name == "File") || reader.ReadToNextSibling("File"));
             }
             return rs;
         }
