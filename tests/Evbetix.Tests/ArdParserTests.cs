@@ -57,6 +57,16 @@ public class ArdParserTests
     }
 
     [Fact]
+    public void NewArdParserReadsTheUninstallationRightAfterTheInstallation()
+    {
+        string ard = Write("compact-sections.ard",
+            "<AddOnRegData SchemaVersion=\"3.0\" Type=\"LightAddOn\" ExtName=\"Tool\"><x86 AddonExe=\"Tool.exe\">" +
+            "<Installation><Files><File FileName=\"a.dll\" /></Files></Installation>" +
+            "<Uninstallation><Files><File FileName=\"u.dll\" /></Files></Uninstallation></x86></AddOnRegData>");
+        Assert.Equal(new[] { "u.dll" }, new NewArdParser().parse(ard).UninstallationFiles.Select(f => f.FileName));
+    }
+
+    [Fact]
     public void ArdParserReadsTheFilesAfterAnEmptyActionsElement()
     {
         string ard = Write("empty-actions.ard",

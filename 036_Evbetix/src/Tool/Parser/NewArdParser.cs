@@ -206,8 +206,9 @@ namespace Tool.Parser
         }
 
         /// <summary>
-        /// The main reader is moved forward inside x86. ReadInnerXml leaves it after Installation,
-        /// so ReadToNextSibling finds Uninstallation only when it follows Installation as a
+        /// The main reader is moved forward inside x86. ReadInnerXml leaves it on the node after
+        /// Installation, which is Uninstallation itself when no whitespace comes between them;
+        /// otherwise ReadToNextSibling finds Uninstallation when it follows Installation as a
         /// sibling.
         /// </summary>
         protected virtual void handleX86(XmlReader reader, Dictionary<string, string> nvMap)
@@ -229,7 +230,7 @@ namespace Tool.Parser
                 }
             }
 
-            if (reader.ReadToNextSibling("Uninstallation"))
+            if ((reader.NodeType == XmlNodeType.Element && reader.Name == "Uninstallation") || reader.ReadToNextSibling("Uninstallation"))
             {
                 var uninstallationInnerXml = reader.ReadInnerXml();
 
@@ -264,7 +265,7 @@ namespace Tool.Parser
                 }
             }
 
-            if (reader.ReadToNextSibling("Uninstallation"))
+            if ((reader.NodeType == XmlNodeType.Element && reader.Name == "Uninstallation") || reader.ReadToNextSibling("Uninstallation"))
             {
                 var uninstallationInnerXml = reader.ReadInnerXml();
 
