@@ -67,6 +67,15 @@ public class ArdParserTests
     }
 
     [Fact]
+    public void NewArdParserReadsTheX64AfterAnX86WithoutUninstallation()
+    {
+        string ard = Write("compact-x86.ard",
+            "<AddOnRegData SchemaVersion=\"3.0\" Type=\"LightAddOn\" ExtName=\"Tool\"><x86 AddonExe=\"Tool.exe\">" +
+            "<Installation><Files><File FileName=\"a.dll\" /></Files></Installation></x86><x64 AddonExe=\"Tool64.exe\" /></AddOnRegData>");
+        Assert.Equal("Tool64.exe", new NewArdParser().parse(ard).X64AddonExecutable);
+    }
+
+    [Fact]
     public void ArdParserReadsTheFilesAfterAnEmptyActionsElement()
     {
         string ard = Write("empty-actions.ard",

@@ -209,7 +209,7 @@ namespace Tool.Parser
         /// The main reader is moved forward inside x86. ReadInnerXml leaves it on the node after
         /// Installation, which is Uninstallation itself when no whitespace comes between them;
         /// otherwise ReadToNextSibling finds Uninstallation when it follows Installation as a
-        /// sibling.
+        /// sibling. On the x86 end tag it is not called, as it would skip the elements after x86.
         /// </summary>
         protected virtual void handleX86(XmlReader reader, Dictionary<string, string> nvMap)
         {
@@ -230,7 +230,8 @@ namespace Tool.Parser
                 }
             }
 
-            if ((reader.NodeType == XmlNodeType.Element && reader.Name == "Uninstallation") || reader.ReadToNextSibling("Uninstallation"))
+            if ((reader.NodeType == XmlNodeType.Element && reader.Name == "Uninstallation")
+                || (reader.NodeType != XmlNodeType.EndElement && reader.ReadToNextSibling("Uninstallation")))
             {
                 var uninstallationInnerXml = reader.ReadInnerXml();
 
