@@ -519,8 +519,8 @@ namespace VALBETRO.XBRL
             InitForFile(target);
 
             int nCount = 10;
-            // The loop stops as soon as the target exists. Move errors are swallowed, so after ten
-            // failed attempts the method returns quietly without moving the file.
+            // The loop stops as soon as the target exists. Move errors are swallowed; after ten
+            // failed attempts the method throws, as DeleteFile does.
             while (nCount-- > 0 && !File.Exists(target))
             {
                 try
@@ -535,6 +535,11 @@ namespace VALBETRO.XBRL
                 {
                     System.Threading.Thread.Sleep(1000);
                 }
+            }
+
+            if (!File.Exists(target))
+            {
+                throw new XbrlException("Failed to move file '" + source + "' to '" + target + "'");
             }
         }
 

@@ -136,6 +136,17 @@ namespace VALBETRO.XBRL.Tests
             Assert.False(File.Exists(Path.Combine(folder, "t.xsd")));
         }
 
+        [Fact]
+        public void MoveFile_ThrowsWhenTheFileCannotBeMoved()
+        {
+            string source = Path.Combine(folder, "t.xsd");
+            File.WriteAllText(source, Schema);
+
+            // A name longer than the file system allows: every attempt fails.
+            Assert.Throws<XbrlException>(() => FileSystemHelper.MoveFile(source, Path.Combine(folder, new string('t', 300) + ".xsd")));
+            Assert.True(File.Exists(source));
+        }
+
         static XbrlTaxonomyManager Load(params string[] entries)
         {
             XbrlTaxonomyManager mgr = new XbrlTaxonomyManager();
