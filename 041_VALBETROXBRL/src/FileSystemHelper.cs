@@ -304,13 +304,16 @@ namespace VALBETRO.XBRL
                     }
                 }
 
-                // When the whole current root matched, it is kept unchanged even if the other
-                // directory is longer.
-                if (j != commonRoot.Length)
+                // When the whole current root matched, it is kept unchanged only if the other
+                // directory goes on with a backslash; C:\a\b and C:\a\bc give C:\a.
+                if (j != commonRoot.Length || (j < fileName.Length && fileName[j] != '\\' && !commonRoot.EndsWith("\\")))
                 {
+                    // An other directory that ends here, at a whole folder name, is itself the
+                    // common root: C:\a\b\c and C:\a\b give C:\a\b.
+                    bool ancestor = j == fileName.Length && (commonRoot[j] == '\\' || fileName.EndsWith("\\"));
                     commonRoot = commonRoot.Substring(0, j);
                     
-                    if (commonRoot.Contains('\\'))
+                    if (!ancestor && commonRoot.Contains('\\'))
                     {
                         commonRoot = commonRoot.Substring(0, commonRoot.LastIndexOf('\\'));
                     }
