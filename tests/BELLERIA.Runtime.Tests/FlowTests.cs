@@ -98,6 +98,15 @@ namespace BELLERIA.Runtime.Tests
         }
 
         [Fact]
+        public void SetContent_ReportsAMissingMandatoryNodeWithoutReferenceID()
+        {
+            FlowInstance flow = new FlowManager().GetInstance(Encoding.UTF8.GetBytes(Bfp.Replace("<ReferenceID>D1</ReferenceID>", "")), false);
+            ValidateMessage missing = flow.GetMappingInstances().Single().GetTreeInstances().Single().SetContent(Encoding.UTF8.GetBytes("X;Salary;3000.00\n")).Single();
+            Assert.Equal("\"Date\" not exist.", missing.GetText());
+            flow.Clean();
+        }
+
+        [Fact]
         public void FormatData_KeepsTheZeroOfALeftZeroPaddedAmountBelowOne()
         {
             Assert.Equal("0.50", DataFormatHelper.FormatData("0000.50", "Numeric", "_5_LeftZeroPadding_Float_DotSplit"));

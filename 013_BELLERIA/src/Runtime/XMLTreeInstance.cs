@@ -762,13 +762,8 @@ namespace BELLERIA.Runtime
                                         {
                                             displayName = name.InnerText;
                                         }
-                                        // A message is added only when ReferenceID exists, so
-                                        // mandatory fields without one are found but not reported.
                                         // Severity 2 is used for these messages.
-                                        if (referenceId != null)
-                                        {
-                                            msgList.Add(new ValidateMessage(String.Format("\"{0}\" {1}.", displayName, "not exist"), 2, this.Id));
-                                        }
+                                        msgList.Add(new ValidateMessage(String.Format("\"{0}\" {1}.", displayName, "not exist"), 2, this.Id));
                                     }
                                 }
                             }
