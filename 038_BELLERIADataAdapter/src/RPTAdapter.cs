@@ -472,6 +472,7 @@ namespace BELLERIA.Data.Adapter
             }
             catch
             {
+                throw;
             }
             return groupHeader;
         }

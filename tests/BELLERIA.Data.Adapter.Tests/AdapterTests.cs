@@ -94,6 +94,14 @@ namespace BELLERIA.Data.Adapter.Tests
         }
 
         [Fact]
+        public void ReportsASubreportThatFailsToOpenWhileReadingTheTree()
+        {
+            string rpt = Write("<Report><Area kind=\"Detail\"><Section><Subreport name=\"Lines\" report=\"Missing\"/></Section></Area></Report>");
+
+            Assert.Throws<RPTTreeParsingException>(() => RPTAdapter.GetRPTTree(rpt));
+        }
+
+        [Fact]
         public void KeepsTheAfternoonHourOfDateTimeAndTimeDefaults()
         {
             Report tree = RPTAdapter.GetRPTTree(Write("<Report><Parameter name=\"Stamp\" type=\"DateTime\"><Default>2024-03-15T13:05:09</Default></Parameter>"
