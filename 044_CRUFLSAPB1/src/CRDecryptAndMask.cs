@@ -29,6 +29,8 @@ namespace CRUFL_SAP_B1
         static extern bool CryptDeriveKey(uint hProv, uint AlgID, uint hBaseData, uint dwFlags, ref uint phKey);
         [DllImport("Advapi32.dll")]
         static extern bool CryptSetKeyParam(uint hKey, uint dwParam, byte[] pbData, uint dwFlags);
+        [DllImport("Advapi32.dll")]
+        static extern bool CryptDestroyKey(uint hKey);
 
         [DllImport("Advapi32.dll")]
         static extern bool CryptDecrypt(uint hKey, uint hHash, bool final,
@@ -170,6 +172,7 @@ namespace CRUFL_SAP_B1
 
             if (!fSuccess)
             {
+                CryptDestroyKey(hKey);
                 CryptReleaseContext(hProv, 0);
                 return 5;
             }
@@ -184,6 +187,7 @@ namespace CRUFL_SAP_B1
 
                 if (!fSuccess)
                 {
+                    CryptDestroyKey(hKey);
                     CryptReleaseContext(hProv, 0);
                     return 6;
                 }
@@ -197,6 +201,7 @@ namespace CRUFL_SAP_B1
 
                 if (!fSuccess)
                 {
+                    CryptDestroyKey(hKey);
                     CryptReleaseContext(hProv, 0);
                     return 7;
                 }
@@ -205,6 +210,7 @@ namespace CRUFL_SAP_B1
 
                 if (!fSuccess)
                 {
+                    CryptDestroyKey(hKey);
                     CryptReleaseContext(hProv, 0);
                     return 8;
                 }
@@ -213,6 +219,7 @@ namespace CRUFL_SAP_B1
 
                 if (!fSuccess)
                 {
+                    CryptDestroyKey(hKey);
                     CryptReleaseContext(hProv, 0);
                     return 9;
                 }
@@ -224,10 +231,12 @@ namespace CRUFL_SAP_B1
 
             if (!fSuccess)
             {
+                CryptDestroyKey(hKey);
                 CryptReleaseContext(hProv, 0);
                 return 10;
             }
 
+            CryptDestroyKey(hKey);
             fSuccess = CryptReleaseContext(hProv, 0);
 
             if (!fSuccess)
