@@ -148,6 +148,21 @@ namespace BELLERIA.Runtime.Tests
         }
 
         [Fact]
+        public void LoadFromTabSeperatedTXT_TakesBackATranslationWithATabAndALineBreak()
+        {
+            string xml = Path.Combine(Packages.Folder, "translation.xml");
+            File.WriteAllText(xml, "<root><item id='M' desc='Menu' itemType='Menu'><content langId='xxXX'>Invoices</content><content langId='deDE'>Offene&#9;Rechnungen&#13;&#10;\"alle\"</content></item></root>");
+            TranslationControllerBase controller = new TranslationControllerBase();
+            controller.LoadFromXML(xml, false);
+            string txt = Path.Combine(Packages.Folder, "translation.txt");
+            controller.SaveToTabSeperatedTXT(txt);
+            controller.Data.Items["M"].UpdateLanguage(Languages.Code.deDE, "Rechnungen");
+
+            controller.LoadFromTabSeperatedTXT(txt);
+            Assert.Equal("Offene\tRechnungen\r\n\"alle\"", controller.Data.Items["M"].Values[Languages.Code.deDE]);
+        }
+
+        [Fact]
         public void DisplayLanguage_SelectsMenuTextAndRuleMessages()
         {
             string translation = "<root><item id='M' desc='Menu' itemType='Menu'><content langId='xxXX'>Invoices</content><content langId='deDE'>Rechnungen</content></item>"

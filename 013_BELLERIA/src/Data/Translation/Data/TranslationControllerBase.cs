@@ -310,8 +310,7 @@ namespace BELLERIA.Data.Translation.Data
             {
                 p_str = p_str.Replace("\"", "\"\"");
             }
-            // Line breaks stay inside quotes, but the reader splits the file into lines first, so
-            // such values break the column count on import.
+            // Tabs and line breaks stay inside the quotes, where the reader keeps them in the value.
             if (p_str.Contains('\r') || p_str.Contains('\n') || p_str.Contains('\t') || p_str.Contains('"'))
             {
                 p_str = string.Format("\"{0}\"", p_str);
@@ -339,14 +338,59 @@ namespace BELLERIA.Data.Translation.Data
         }
 
         /// <summary>
+        /// Splits the text into lines of tab seperated values, as File.ReadAllLines and Split('\t')
+        /// would, except that a tab or line break inside quotes stays in its value, so a value
+        /// quoted by toCSVCompatibleString comes back whole. The quotes are kept for
+        /// fromCSVCompatibleString.
+        /// </summary>
+        private static List<string[]> splitTabSeperatedLines(string p_text)
+        {
+            List<string[]> lines = new List<string[]>();
+            List<string> values = new List<string>();
+            StringBuilder sb = new StringBuilder();
+            bool bQuoted = false;
+            for (int i = 0; i < p_text.Length; i++)
+            {
+                char c = p_text[i];
+                if (c == '"')
+                {
+                    bQuoted = !bQuoted;
+                }
+                if (bQuoted || (c != '\t' && c != '\r' && c != '\n'))
+                {
+                    sb.Append(c);
+                    continue;
+                }
+                values.Add(sb.ToString());
+                sb.Length = 0;
+                if (c != '\t')
+                {
+                    lines.Add(values.ToArray());
+                    values.Clear();
+                    // "\r\n" is one line break.
+                    if (c == '\r' && i + 1 < p_text.Length && p_text[i + 1] == '\n')
+                    {
+                        i++;
+                    }
+                }
+            }
+            if (sb.Length > 0 || values.Count > 0)
+            {
+                values.Add(sb.ToString());
+                lines.Add(values.ToArray());
+            }
+            return lines;
+        }
+
+        /// <summary>
         /// Load the translations from tab seperated values file.
         /// Throw excepion if something not good.
         /// </summary>
         /// <param name="p_File"></param>
         public void LoadFromTabSeperatedTXT(string p_File)
         {
-            string[] lines = File.ReadAllLines(p_File, Encoding.Unicode);
-            if (lines.Length <= 0)
+            List<string[]> lines = splitTabSeperatedLines(File.ReadAllText(p_File, Encoding.Unicode));
+            if (lines.Count <= 0)
             {
                 throw new TransException_InvalidCSVFormat("No header found");
             }
@@ -360,7 +404,7 @@ namespace BELLERIA.Data.Translation.Data
             }
             // Only the whole line is trimmed, so the column names and their order must match
             // exactly.
-            if (lines[0].Trim() != sb.ToString())
+            if (string.Join("\t", lines[0]).Trim() != sb.ToString())
             {
                 throw new TransException_InvalidCSVFormat("Header is not valid");
             }
@@ -368,11 +412,9 @@ namespace BELLERIA.Data.Translation.Data
             // Iterate the items.
             int nColCount = Languages.Names.Length + 2;
             Dictionary<string, TranslationItem> tmpItems = new Dictionary<string, TranslationItem>();
-            for (int i = 1; i < lines.Length; i++)
+            for (int i = 1; i < lines.Count; i++)
             {
-                // A quoted tab inside a value still splits here, so its line fails the column
-                // count check.
-                string[] vales = lines[i].Split('\t');
+                string[] vales = lines[i];
                 if (vales.Length != nColCount)
                 {
                     // Here i is the 1-based data row number, since the header is row 0.
