@@ -96,7 +96,7 @@ namespace DrataZo.Designer.FormPackage
         /// <summary>
         /// Writes the designer XML to FilePath first and then overwrites the same path with the
         /// transformed output, so the file on disk ends up in the exported format. Any exception is
-        /// swallowed, so a failed save reports nothing.
+        /// passed on to the caller, so a failed save is reported.
         /// </summary>
         public override void OnSave()
         {
@@ -150,11 +150,12 @@ namespace DrataZo.Designer.FormPackage
             catch (Exception e)
             {
                 string strError = e.Message;
+                throw;
             }
         }
 
         /// <summary>
-        /// Returns the transformed text of GetTempData(), or null if the transform fails. Unlike
+        /// Returns the transformed text of GetTempData(), or null if the transform fails. As in
         /// OnSave, other exceptions are rethrown.
         /// </summary>
         public override void GenerateExportedData(out string data)
