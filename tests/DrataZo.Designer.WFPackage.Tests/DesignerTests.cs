@@ -17,6 +17,7 @@ using DrataZo.UI;
 using DrataZo.Designer.Workflow;
 using DrataZo.Designer.Workflow.Commands;
 using DrataZo.Designer.Workflow.Models;
+using DrataZo.Designer.Workflow.Serialization;
 using Xunit;
 using WinPoint = System.Windows.Point;
 
@@ -197,6 +198,15 @@ namespace DrataZo.Designer.WFPackage.Tests
             Assert.Equal("Approve", byWFID[e["approve"].WFID].Name);
             Assert.Equal(e["start"].Bounds, byWFID[e["start"].WFID].Bounds);
             m_projects.CloseSolution(CloseState.CloseWithoutSave);
+        }
+
+        [Fact]
+        public void TheFirstDeserializerKeepsTheOwnerOfAUserTask()
+        {
+            WFDeserializer reader = new WFDeserializer { InputData = "<definitions><process><userTask id=\"approve\" name=\"Approve\">"
+                + "<potentialOwner><resourceRef>Manager</resourceRef></potentialOwner></userTask></process></definitions>" };
+            UserTaskModel task = (UserTaskModel)((ProcessModel)reader.Deserialize()).FlowElements.Values.Single();
+            Assert.Equal("Manager", task.ResourceRole.ResourceRef);
         }
 
         /// <summary>

@@ -487,7 +487,8 @@ namespace DrataZo.Designer.Workflow.Serialization
                             ElementReflect.TryGetValue(childXml.Name, out propertyName);
 
                             // Child elements with a complex type are parsed recursively as nested,
-                            // not top-level. Generic lists receive the result via Add.
+                            // not top-level. Generic lists receive the result via Add; other
+                            // properties are set to it.
                             // Simple-typed children take the element's text.
                             if (propertyName == null || (!obj.GetType().GetProperty(propertyName).PropertyType.IsValueType && obj.GetType().GetProperty(propertyName).PropertyType.Name != "String"))
                             {
@@ -501,6 +502,10 @@ namespace DrataZo.Designer.Workflow.Serialization
                                     if (typeof(IList).IsAssignableFrom(childInfo.PropertyType) && childInfo.PropertyType.IsGenericType)
                                     {
                                         ComInvoke.Call(tmp, "Add", childObj);
+                                    }
+                                    else
+                                    {
+                                        ComInvoke.Put(obj, propertyName, childObj);
                                     }
                                 }
                                 else
