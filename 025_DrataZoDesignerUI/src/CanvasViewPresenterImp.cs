@@ -63,9 +63,13 @@ namespace DrataZo.Designer.UI
             protected override void OnSizeChanged(EventArgs e)
             {
                 base.OnSizeChanged(e);
-                // Holds the bottom pane at 70 pixels less the splitter on every resize. If Height
-                // drops below the minimum pane sizes, the SplitterDistance setter can throw.
-                SplitterDistance = Height - 70;
+                // Holds the bottom pane at 70 pixels less the splitter on every resize. A Height
+                // below that, which the SplitterDistance setter would refuse, keeps the last
+                // distance until the window grows again.
+                if (Height >= 70)
+                {
+                    SplitterDistance = Height - 70;
+                }
                 Invalidate(this.SplitterRectangle);
             }
 

@@ -185,6 +185,29 @@ namespace DrataZo.Designer.UI.Tests
             });
         }
 
+        [Fact]
+        public void TheCanvasFollowsItsWindowDownBelowTheHeightOfItsPanesAndBack()
+        {
+            m_fixture.Run(() =>
+            {
+                m_fixture.CreateSolution("Lowered", "Forms");
+                m_fixture.AddExistingForm("Lowered");
+                Control window = (Control)DesignerEnvironment.Instance.GetViewContainerPresenter("CanvasType");
+                SplitContainer canvas = (SplitContainer)Find("CanvasType", c => c.GetType().Name == "CanvasSplitContainer");
+                // The window's messages hand a failed resize to the application, as in the studio.
+                Exception failure = null;
+                ThreadExceptionEventHandler record = (s, e) => failure = failure ?? e.Exception;
+                Application.ThreadException += record;
+                window.Size = new Size(800, 40);
+                Assert.True(canvas.Height < 70);
+                window.Size = new Size(800, 600);
+                Application.ThreadException -= record;
+                Assert.Null(failure);
+                Assert.Equal(canvas.Height - 70, canvas.SplitterDistance);
+                m_projects.CloseSolution(CloseState.CloseWithoutSave);
+            });
+        }
+
         /// <summary>
         /// The forms the package file holds for a project, by name.
         /// </summary>
