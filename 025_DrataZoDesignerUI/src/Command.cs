@@ -612,8 +612,8 @@ namespace DrataZo.Designer.UI
 		private const string SysProjName = "EditSystemForm";
 
 		/// <summary>
-		/// The parameter is kept between calls. A later call with a non-matching parameter reuses
-		/// the previous one.
+		/// The parameter of the current call. A call with a non-matching parameter clears it, so
+		/// the user picks the form.
 		/// </summary>
 		private FormIDAppIDStuctParam par;
 
@@ -643,6 +643,10 @@ namespace DrataZo.Designer.UI
 			if (parameter != null && parameter is FormIDAppIDStuctParam)
 			{
 				par = parameter as FormIDAppIDStuctParam;
+			}
+			else
+			{
+				par = null;
 			}
 			// With no parameter, or one that asks for user interaction, the user picks the form in
 			// a dialog. Otherwise the form is fetched from the running application by AppID and
