@@ -86,6 +86,28 @@ namespace AlteNix.Tests
             Assert.Equal(new[] { true, false, true }, System.Array.ConvertAll(codes, stored.Contains));
         }
 
+        [Fact]
+        public void DeletingAScriptAfterABlankRowDropsTheBlankRowAndThatScriptAlone()
+        {
+            string[] codes = { AddOnFixture.Store("BlankRowForm", "var a = 1;"), AddOnFixture.Store("BlankRowForm", "var b = 1;") };
+            fixture.Client.ActivateMenuItem("ScriptMgr");
+            fixture.Client.Forms.Item("ScriptMgrForm").Items.Item("2").Click();
+            fixture.Client.ActivateMenuItem("ScriptMgr");
+            Form manager = fixture.Client.Forms.Item("ScriptMgrForm");
+            MatrixClass scripts = (MatrixClass)manager.Items.Item("myMatrix").Specific;
+            int rows = scripts.RowCount;
+
+            // A row without an entry code, as the client adds one, stands first.
+            scripts.AddRow(1, 0);
+            Select(manager, codes[0]);
+            fixture.Client.ActivateMenuItem("1293");
+            Assert.Equal(rows - 1, scripts.RowCount);
+            manager.Items.Item("1").Click();
+            manager.Items.Item("2").Click();
+            List<string> stored = AccessHelper.GetScriptView()["0"].ConvertAll(s => s.Code);
+            Assert.Equal(new[] { false, true }, System.Array.ConvertAll(codes, stored.Contains));
+        }
+
         private static void Select(Form manager, string code)
         {
             MatrixClass scripts = (MatrixClass)manager.Items.Item("myMatrix").Specific;

@@ -789,9 +789,10 @@ namespace AlteNix.Proxy
                     List<string> delArr = new List<string>();
                     if (m_myMatrix.RowCount > 0)
                     {
-                        // The loop bound is the matrix row count, while rows with an empty
-                        // DocEntry are removed from m_dt during the same loop.
-                        for (int i = 0; i < m_myMatrix.RowCount; i++)
+                        // Rows with an empty DocEntry are removed from m_dt during the same
+                        // loop, so it runs from the last row, whose removal shifts no row still to
+                        // be read.
+                        for (int i = m_myMatrix.RowCount - 1; i >= 0; i--)
                         {
                             if (string.IsNullOrEmpty(m_dt.GetValue("DocEntry", i).ToString()))
                             {
