@@ -43,6 +43,7 @@ namespace CRUFL_SAP_B1
         private const uint CALG_SHA1 = 0x8003;
         private const uint CALG_AES_256 = 0x6610;
         private const uint CRYPT_EXPORTABLE = 1;
+        private const uint CRYPT_VERIFYCONTEXT = 0xF0000000;
         private const uint HP_HASHVAL = 2;
         private const uint KP_IV = 1;
 
@@ -115,7 +116,7 @@ namespace CRUFL_SAP_B1
 
             uint hProv = 0;
             bool fSuccess = CryptAcquireContext(ref hProv, null, null,
-                PROV_RSA_AES, 0);
+                PROV_RSA_AES, CRYPT_VERIFYCONTEXT);
 
             if (!fSuccess)
             {
